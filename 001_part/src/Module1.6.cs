@@ -1,0 +1,842 @@
+using System;
+using System.Drawing.Design;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft.VisualC;
+using WeifenLuo.WinFormsUI.Docking;
+using Aga.Controls.Tree;
+using OctoEditor;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// EBT_VERTEX_AND_INDEX bumps both counters. EBT_VERTEX bumps only the one at offset 8,
+    /// EBT_INDEX only the one at offset 12. Any other type changes neither. piw and pix read them
+    /// back.
+    /// </summary>
+    internal unsafe static void piv(irr.scene.rm* meshBuffer, irr.scene.E_BUFFER_TYPE Buffer)
+    {
+        if (Buffer == irr.scene.E_BUFFER_TYPE.EBT_VERTEX_AND_INDEX || Buffer == irr.scene.E_BUFFER_TYPE.EBT_VERTEX)
+        {
+            *(int*)((byte*)meshBuffer + 8) = *(int*)((byte*)meshBuffer + 8) + 1;
+        }
+        if (Buffer == irr.scene.E_BUFFER_TYPE.EBT_VERTEX_AND_INDEX || Buffer == irr.scene.E_BUFFER_TYPE.EBT_INDEX)
+        {
+            *(int*)((byte*)meshBuffer + 12) = *(int*)((byte*)meshBuffer + 12) + 1;
+        }
+    }
+
+    internal unsafe static uint piw(irr.scene.rm* meshBuffer)
+    {
+        return *(uint*)((byte*)meshBuffer + 8);
+    }
+
+    internal unsafe static uint pix(irr.scene.rm* meshBuffer)
+    {
+        return *(uint*)((byte*)meshBuffer + 12);
+    }
+
+    /// <summary>
+    /// Constructs a copy of element in place. A null ptr is treated as done and nothing is written.
+    /// If the copy throws, constructed is still false and the finally releases the storage.
+    /// </summary>
+    internal unsafe static void pjf(irr.core.tb* allocator, irr.scene.SParticle* ptr, irr.scene.SParticle* element)
+    {
+        irr.scene.SParticle* original = ptr;
+        bool constructed = false;
+        try
+        {
+            if (ptr == null)
+            {
+                constructed = true;
+                return;
+            }
+            pjg(ptr, element);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)original, (void*)ptr);
+            }
+        }
+    }
+
+    /// <summary>
+    /// 2-byte elements. The index is not checked against the used count at offset 8.
+    /// </summary>
+    internal unsafe static ushort* pjj(irr.core.qh* array, uint index)
+    {
+        return (ushort*)(*(byte**)array + index * 2);
+    }
+
+    /// <summary>
+    /// Array layout: data pointer at 0, capacity at 4, used count at 8. The array only grows, when
+    /// capacity is below usedNow. Shrinking just lowers the used count and keeps the allocation.
+    /// </summary>
+    internal unsafe static void pjk(irr.core.qh* array, uint usedNow)
+    {
+        if (*(uint*)((byte*)array + 4) < usedNow)
+        {
+            ooy(array, usedNow, true);
+        }
+        *(int*)((byte*)array + 8) = (int)usedNow;
+    }
+
+    internal unsafe static void pjl(irr.core.px* array, uint usedNow)
+    {
+        if (*(uint*)((byte*)array + 4) < usedNow)
+        {
+            oli(array, usedNow, true);
+        }
+        *(int*)((byte*)array + 8) = (int)usedNow;
+    }
+
+    /// <summary>
+    /// 36-byte S3DVertex elements. The index is not checked against the used count.
+    /// </summary>
+    internal unsafe static irr.video.S3DVertex* pjm(irr.core.px* array, uint index)
+    {
+        return (irr.video.S3DVertex*)(*(byte**)array + index * 36);
+    }
+
+    /// <summary>
+    /// Unit quaternion (x, y, z, w at float indices 0..3) to a column-major 4x4 with zero
+    /// translation (m[12..14]) and m[15] = 1. The input is not normalised, so a non-unit quaternion
+    /// also scales the result. Example: (0, 0, 0, 1) gives the identity matrix.
+    /// </summary>
+    internal unsafe static void pjn(irr.core.quaternion* quaternion, irr.core.cn* dest)
+    {
+        float* q = (float*)quaternion;
+        float* m = (float*)dest;
+        m[0] = (float)(1 - (double)q[1] * 2 * q[1] - (double)q[2] * 2 * q[2]);
+        m[4] = (float)((double)q[2] * 2 * q[3] + (double)q[0] * 2 * q[1]);
+        m[8] = (float)((double)q[0] * 2 * q[2] - (double)q[1] * 2 * q[3]);
+        m[12] = 0;
+        m[1] = (float)((double)q[0] * 2 * q[1] - (double)q[2] * 2 * q[3]);
+        m[5] = (float)(1 - (double)q[0] * 2 * q[0] - (double)q[2] * 2 * q[2]);
+        m[9] = (float)((double)q[2] * 2 * q[1] + (double)q[0] * 2 * q[3]);
+        m[13] = 0;
+        m[2] = (float)((double)q[0] * 2 * q[2] + (double)q[1] * 2 * q[3]);
+        m[6] = (float)((double)q[2] * 2 * q[1] - (double)q[0] * 2 * q[3]);
+        m[10] = (float)(1 - (double)q[0] * 2 * q[0] - (double)q[1] * 2 * q[1]);
+        m[14] = 0;
+        m[3] = 0;
+        m[7] = 0;
+        m[11] = 0;
+        m[15] = 1;
+    }
+
+    /// <summary>
+    /// Angle-axis to quaternion: w = cos(angle/2), xyz = axis * sin(angle/2). System.Math takes
+    /// radians. The result is unit length only if axis is. Example: angle = pi, axis (0, 0, 1)
+    /// gives about (0, 0, 1, 0).
+    /// </summary>
+    internal unsafe static irr.core.quaternion* pjo(irr.core.quaternion* quaternion, float angle, irr.core.bo* axis)
+    {
+        float sinHalf;
+        float halfAngle = angle * 0.5f;
+        sinHalf = (float)System.Math.Sin((double)halfAngle);
+        *(float*)((byte*)quaternion + 12) = (float)System.Math.Cos((double)halfAngle);
+        *(float*)quaternion = (float)((double)(*(float*)axis) * (double)sinHalf);
+        *(float*)((byte*)quaternion + 4) = (float)((double)(*(float*)((byte*)axis + 4)) * (double)sinHalf);
+        *(float*)((byte*)quaternion + 8) = (float)((double)(*(float*)((byte*)axis + 8)) * (double)sinHalf);
+        return quaternion;
+    }
+
+    /// <summary>
+    /// Reads the pointer stored at the start of the name field at node+8, the field both pjt
+    /// overloads write.
+    /// </summary>
+    internal unsafe static sbyte* pjs(irr.scene.ISceneNode* node)
+    {
+        return *(sbyte**)((byte*)node + 8);
+    }
+
+    internal unsafe static void pjt(irr.scene.ISceneNode* node, irr.core.et* name)
+    {
+        nil((irr.core.et*)((byte*)node + 8), name);
+    }
+
+    internal unsafe static void pjt(irr.scene.ISceneNode* node, sbyte* name)
+    {
+        ndx((irr.core.et*)((byte*)node + 8), name);
+    }
+
+    /// <summary>
+    /// U1 marshals the bool as one byte. A nonzero byte at 244 reads as true.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool pjw(irr.scene.ISceneNode* node)
+    {
+        return *(byte*)((byte*)node + 244) != 0;
+    }
+
+    internal unsafe static void pjy(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isVisible)
+    {
+        *(bool*)((byte*)node + 244) = isVisible;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool pjz(irr.scene.ISceneNode* node)
+    {
+        return *(byte*)((byte*)node + 245) != 0;
+    }
+
+    internal unsafe static void pka(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isVisible)
+    {
+        *(bool*)((byte*)node + 245) = isVisible;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool pkb(irr.scene.ISceneNode* node)
+    {
+        return *(byte*)((byte*)node + 248) != 0;
+    }
+
+    internal unsafe static void pkc(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isPickable)
+    {
+        *(bool*)((byte*)node + 248) = isPickable;
+    }
+
+    internal unsafe static int pkd(irr.scene.ISceneNode* node)
+    {
+        return *(int*)((byte*)node + 232);
+    }
+
+    internal unsafe static void pke(irr.scene.ISceneNode* node, int id)
+    {
+        *(int*)((byte*)node + 232) = id;
+    }
+
+    internal unsafe static uint pkl(irr.scene.ISceneNode* node)
+    {
+        return 0;
+    }
+
+    /// <summary>
+    /// Translation of a column-major matrix is m[12..14], at byte offsets 48..56.
+    /// </summary>
+    internal unsafe static irr.core.bo* pkm(irr.core.cn* matrix, irr.core.bo* result)
+    {
+        float z, y;
+        float x = *(float*)((byte*)matrix + 48);
+        y = *(float*)((byte*)matrix + 52);
+        z = *(float*)((byte*)matrix + 56);
+        *(float*)result = x;
+        *(float*)((byte*)result + 4) = y;
+        *(float*)((byte*)result + 8) = z;
+        return result;
+    }
+
+    /// <summary>
+    /// Same translation read as pkm, from the matrix stored at node+24 (the one plz returns).
+    /// </summary>
+    internal unsafe static irr.core.bo* pkn(irr.scene.ISceneNode* node, irr.core.bo* result)
+    {
+        float z, y;
+        float x = *(float*)((byte*)node + 24 + 48);
+        y = *(float*)((byte*)node + 24 + 52);
+        z = *(float*)((byte*)node + 24 + 56);
+        *(float*)result = x;
+        *(float*)((byte*)result + 4) = y;
+        *(float*)((byte*)result + 8) = z;
+        return result;
+    }
+
+    internal unsafe static void pko(irr.scene.ISceneNode* node, int state)
+    {
+        *(int*)((byte*)node + 240) = state;
+    }
+
+    internal unsafe static irr.scene.ITriangleSelector* pkx(irr.scene.ISceneNode* node)
+    {
+        return *(irr.scene.ITriangleSelector**)((byte*)node + 228);
+    }
+
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE pla(irr.scene.ISceneNode* node)
+    {
+        return irr.scene.ESCENE_NODE_TYPE.ESNT_UNKNOWN;
+    }
+
+    internal unsafe static irr.scene.ISceneNode* plb(irr.scene.ISceneNode* node, irr.scene.ISceneNode* newParent, irr.scene.ISceneManager* newManager)
+    {
+        return null;
+    }
+
+    internal unsafe static irr.scene.ISceneManager* plc(irr.scene.ISceneNode* node)
+    {
+        return *(irr.scene.ISceneManager**)((byte*)node + 224);
+    }
+
+    internal unsafe static void* plg(irr.core.gp* allocator, uint cnt)
+    {
+        return @new(cnt);
+    }
+
+    internal unsafe static void pli(irr.core.gp* allocator, void* ptr)
+    {
+        delete(ptr);
+    }
+
+    internal unsafe static void pln(irr.scene.IParticleSystemSceneNode* node)
+    {
+        plm((irr.scene.ISceneNode*)node);
+    }
+
+    internal unsafe static irr.core.bo* plq(irr.scene.ISceneNode* node)
+    {
+        return (irr.core.bo*)((byte*)node + 152);
+    }
+
+    internal unsafe static irr.core.bo* plr(irr.scene.ISceneNode* node)
+    {
+        return (irr.core.bo*)((byte*)node + 164);
+    }
+
+    internal unsafe static irr.core.bo* pls(irr.scene.ISceneNode* node)
+    {
+        return (irr.core.bo*)((byte*)node + 176);
+    }
+
+    /// <summary>
+    /// Every setter here also sets the byte at 247. Writing through the pointers from plq, plr or
+    /// pls leaves that byte unchanged.
+    /// </summary>
+    internal unsafe static void plv(irr.scene.ISceneNode* node, irr.core.bo* newpos)
+    {
+        *(float*)((byte*)node + 152) = *(float*)newpos;
+        *(float*)((byte*)node + 152 + 4) = *(float*)((byte*)newpos + 4);
+        *(float*)((byte*)node + 152 + 8) = *(float*)((byte*)newpos + 8);
+        *(sbyte*)((byte*)node + 247) = 1;
+    }
+
+    internal unsafe static void plw(irr.scene.ISceneNode* node, irr.core.bo* rotation)
+    {
+        *(float*)((byte*)node + 164) = *(float*)rotation;
+        *(float*)((byte*)node + 164 + 4) = *(float*)((byte*)rotation + 4);
+        *(float*)((byte*)node + 164 + 8) = *(float*)((byte*)rotation + 8);
+        *(sbyte*)((byte*)node + 247) = 1;
+    }
+
+    internal unsafe static void plx(irr.scene.ISceneNode* node, irr.core.bo* scale)
+    {
+        *(float*)((byte*)node + 176) = *(float*)scale;
+        *(float*)((byte*)node + 176 + 4) = *(float*)((byte*)scale + 4);
+        *(float*)((byte*)node + 176 + 8) = *(float*)((byte*)scale + 8);
+        *(sbyte*)((byte*)node + 247) = 1;
+    }
+
+    /// <summary>
+    /// Returns false only when the 4x4 at node+24 equals identity exactly. The last column
+    /// (m[12..15]) is tested first. Comparisons are exact float equality, so a value such as
+    /// 0.9999999 on the diagonal counts as non-identity.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool ply(irr.scene.ISceneNode* node)
+    {
+        if (*(float*)((byte*)node + 72) == 0 && *(float*)((byte*)node + 76) == 0 && *(float*)((byte*)node + 80) == 0 && *(float*)((byte*)node + 84) == 1)
+        {
+            if (*(float*)((byte*)node + 24) == 1 && *(float*)((byte*)node + 28) == 0 && *(float*)((byte*)node + 32) == 0 && *(float*)((byte*)node + 36) == 0)
+            {
+                if (*(float*)((byte*)node + 40) == 0 && *(float*)((byte*)node + 44) == 1 && *(float*)((byte*)node + 48) == 0 && *(float*)((byte*)node + 52) == 0)
+                {
+                    if (*(float*)((byte*)node + 56) == 0 && *(float*)((byte*)node + 60) == 0 && *(float*)((byte*)node + 64) == 1 && *(float*)((byte*)node + 68) == 0)
+                    {
+                        return false;
+                    }
+                    return true;
+                }
+                return true;
+            }
+            return true;
+        }
+        return true;
+    }
+
+    internal unsafe static irr.core.cn* plz(irr.scene.ISceneNode* node)
+    {
+        return (irr.core.cn*)((byte*)node + 24);
+    }
+
+    /// <summary>
+    /// Column-major product matrix = other_a * other_b: m[c*4+r] = sum over k of m1[k*4+r] *
+    /// m2[c*4+k]. The destination is written while later entries still read the inputs, so matrix
+    /// must not alias other_a or other_b. Sums run in double and are rounded to float once per
+    /// entry.
+    /// </summary>
+    internal unsafe static irr.core.cn* pma(irr.core.cn* matrix, irr.core.cn* other_a, irr.core.cn* other_b)
+    {
+        float* m = (float*)matrix;
+        float* m1 = (float*)other_a;
+        float* m2 = (float*)other_b;
+        m[0] = (float)((double)m1[0] * m2[0] + (double)m1[4] * m2[1] + (double)m1[8] * m2[2] + (double)m2[3] * m1[12]);
+        m[1] = (float)((double)m1[5] * m2[1] + (double)m1[1] * m2[0] + (double)m1[9] * m2[2] + (double)m2[3] * m1[13]);
+        m[2] = (float)((double)m1[6] * m2[1] + (double)m1[2] * m2[0] + (double)m1[10] * m2[2] + (double)m2[3] * m1[14]);
+        m[3] = (float)((double)m1[7] * m2[1] + (double)m2[0] * m1[3] + (double)m1[11] * m2[2] + (double)m2[3] * m1[15]);
+        m[4] = (float)((double)m1[0] * m2[4] + (double)m1[4] * m2[5] + (double)m1[8] * m2[6] + (double)m2[7] * m1[12]);
+        m[5] = (float)((double)m1[5] * m2[5] + (double)m1[1] * m2[4] + (double)m1[9] * m2[6] + (double)m2[7] * m1[13]);
+        m[6] = (float)((double)m1[6] * m2[5] + (double)m1[2] * m2[4] + (double)m1[10] * m2[6] + (double)m2[7] * m1[14]);
+        m[7] = (float)((double)m1[7] * m2[5] + (double)m2[4] * m1[3] + (double)m1[11] * m2[6] + (double)m2[7] * m1[15]);
+        m[8] = (float)((double)m1[0] * m2[8] + (double)m1[4] * m2[9] + (double)m1[8] * m2[10] + (double)m2[11] * m1[12]);
+        m[9] = (float)((double)m1[5] * m2[9] + (double)m1[1] * m2[8] + (double)m1[9] * m2[10] + (double)m2[11] * m1[13]);
+        m[10] = (float)((double)m1[6] * m2[9] + (double)m1[2] * m2[8] + (double)m1[10] * m2[10] + (double)m1[14] * m2[11]);
+        m[11] = (float)((double)m1[7] * m2[9] + (double)m2[8] * m1[3] + (double)m1[11] * m2[10] + (double)m1[15] * m2[11]);
+        m[12] = (float)((double)m2[13] * m1[4] + (double)m2[12] * m1[0] + (double)m2[14] * m1[8] + (double)m2[15] * m1[12]);
+        m[13] = (float)((double)m2[13] * m1[5] + (double)m2[12] * m1[1] + (double)m2[14] * m1[9] + (double)m2[15] * m1[13]);
+        m[14] = (float)((double)m2[12] * m1[2] + (double)m1[6] * m2[13] + (double)m2[14] * m1[10] + (double)m2[15] * m1[14]);
+        m[15] = (float)((double)m2[12] * m1[3] + (double)m1[7] * m2[13] + (double)m1[11] * m2[14] + (double)m1[15] * m2[15]);
+        return matrix;
+    }
+
+    internal unsafe static void pmf(SceneObject* sceneObject)
+    {
+    }
+
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE pmg(SceneObject* sceneObject)
+    {
+        return irr.scene.ESCENE_NODE_TYPE.ESNT_EMPTY;
+    }
+
+    /// <summary>
+    /// True when the int at offset 16 is zero.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool pmu(SceneTreeIterator* iterator)
+    {
+        return *(int*)((byte*)iterator + 16) == 0;
+    }
+
+    /// <summary>
+    /// Stores the pointer itself. The material must stay alive while the shader holds it.
+    /// </summary>
+    internal unsafe static void pmz(WaterShader* shader, irr.video.SMaterial* material)
+    {
+        *(irr.video.SMaterial**)((byte*)shader + 8) = material;
+    }
+
+    internal unsafe static void* pnh(irr.core.hq* allocator, uint cnt)
+    {
+        return @new(cnt);
+    }
+
+    internal unsafe static void pni(irr.core.hq* allocator, void* ptr)
+    {
+        delete(ptr);
+    }
+
+    internal unsafe static void* pnl(irr.core.hs* allocator, uint cnt)
+    {
+        return @new(cnt);
+    }
+
+    internal unsafe static void pnm(irr.core.hs* allocator, void* ptr)
+    {
+        delete(ptr);
+    }
+
+    /// <summary>
+    /// Fills one cloth particle per mesh point. The point pointer is read at meshDesc+4 and the
+    /// count at meshDesc+8. Each particle is xyz plus inverse mass, so it steps 4 floats against 3
+    /// per point. clothParticles must hold at least count entries. Always returns true.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool pnv(physx.PxClothMeshDesc* meshDesc, physx.PxClothParticle* clothParticles, float massPerParticle)
+    {
+        float* particle;
+        float* point;
+        uint index;
+        float invMass;
+        physx.PxVec3* points = *(physx.PxVec3**)((byte*)meshDesc + 4);
+        index = 0;
+        // With a count of zero nothing is written and the inverse mass is never computed.
+        if (0 < *(uint*)((byte*)meshDesc + 8))
+        {
+            // Example: massPerParticle 2 gives 0.5. A mass of 0 gives positive infinity, because
+            // the division is done in floating point.
+            invMass = (float)(1 / (double)massPerParticle);
+            particle = (float*)clothParticles;
+            point = (float*)points;
+            do
+            {
+                particle[0] = point[0];
+                particle[1] = point[1];
+                particle[2] = point[2];
+                particle[3] = invMass;
+                index = index + 1;
+                point = point + 3;
+                particle = particle + 4;
+            } while (index < *(uint*)((byte*)meshDesc + 8));
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Same grow-then-set rule as pjk, for 16-byte cloth particles.
+    /// </summary>
+    internal unsafe static void pob(irr.core.ti* array, uint usedNow)
+    {
+        if (*(uint*)((byte*)array + 4) < usedNow)
+        {
+            poj(array, usedNow, true);
+        }
+        *(int*)((byte*)array + 8) = (int)usedNow;
+    }
+
+    /// <summary>
+    /// 16-byte particle stride, matching pnv's 4 floats per particle.
+    /// </summary>
+    internal unsafe static physx.PxClothParticle* poc(irr.core.ti* array, uint index)
+    {
+        return (physx.PxClothParticle*)(*(byte**)array + index * 16);
+    }
+
+    internal unsafe static physx.PxClothParticle* pod(irr.core.ti* array)
+    {
+        return *(physx.PxClothParticle**)array;
+    }
+
+    internal unsafe static void* pof(irr.core.tj* allocator, uint cnt)
+    {
+        return @new(cnt);
+    }
+
+    internal unsafe static void pog(irr.core.tj* allocator, void* ptr)
+    {
+        delete(ptr);
+    }
+
+    /// <summary>
+    /// 12-byte PxVec3 stride.
+    /// </summary>
+    internal unsafe static physx.PxVec3* poh(irr.core.nk* array, uint index)
+    {
+        return (physx.PxVec3*)(*(byte**)array + index * 12);
+    }
+
+    /// <summary>
+    /// Same placement pattern as pjf, copying 16 bytes: position plus inverse mass.
+    /// </summary>
+    internal unsafe static void pom(irr.core.tj* allocator, physx.PxClothParticle* ptr, physx.PxClothParticle* element)
+    {
+        physx.PxClothParticle* original = ptr;
+        bool constructed = false;
+        try
+        {
+            if (ptr == null)
+            {
+                constructed = true;
+                return;
+            }
+            *(float*)ptr = *(float*)element;
+            *(float*)((byte*)ptr + 4) = *(float*)((byte*)element + 4);
+            *(float*)((byte*)ptr + 8) = *(float*)((byte*)element + 8);
+            *(float*)((byte*)ptr + 12) = *(float*)((byte*)element + 12);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)original, (void*)ptr);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same placement pattern as pjf, copying 12 bytes (x, y, z).
+    /// </summary>
+    internal unsafe static void pon(irr.core.nl* allocator, physx.PxVec3* ptr, physx.PxVec3* element)
+    {
+        physx.PxVec3* original = ptr;
+        bool constructed = false;
+        try
+        {
+            if (ptr == null)
+            {
+                constructed = true;
+                return;
+            }
+            *(float*)ptr = *(float*)element;
+            *(float*)((byte*)ptr + 4) = *(float*)((byte*)element + 4);
+            *(float*)((byte*)ptr + 8) = *(float*)((byte*)element + 8);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)original, (void*)ptr);
+            }
+        }
+    }
+
+    internal unsafe static void poo(irr.core.qk* array, uint* element)
+    {
+        opo(array, element, *(uint*)((byte*)array + 8));
+    }
+
+    /// <summary>
+    /// Conjugate: xyz negated, w kept. It equals the inverse only for a unit quaternion. All fields
+    /// are read into locals before writing, so result may be the same as quat.
+    /// </summary>
+    internal unsafe static physx.PxQuat* pop(physx.PxQuat* quat, physx.PxQuat* result)
+    {
+        float w, z, y;
+        float x = -*(float*)quat;
+        y = -*(float*)((byte*)quat + 4);
+        z = -*(float*)((byte*)quat + 8);
+        w = *(float*)((byte*)quat + 12);
+        *(float*)result = x;
+        *(float*)((byte*)result + 4) = y;
+        *(float*)((byte*)result + 8) = z;
+        *(float*)((byte*)result + 12) = w;
+        return result;
+    }
+
+    /// <summary>
+    /// Hamilton product quat * q, with the value at offset 12 as w: x = rx*lw + lx*rw + ly*rz -
+    /// lz*ry. Each component is written straight into result while later ones still read both
+    /// inputs, so result must not alias quat or q.
+    /// </summary>
+    internal unsafe static physx.PxQuat* pov(physx.PxQuat* quat, physx.PxQuat* result, physx.PxQuat* q)
+    {
+        float* lhs = (float*)quat;
+        float* rhs = (float*)q;
+        float* product = (float*)result;
+        product[0] = (float)((double)rhs[0] * lhs[3] + (double)lhs[0] * rhs[3] + (double)rhs[2] * lhs[1] - (double)rhs[1] * lhs[2]);
+        product[1] = (float)((double)rhs[1] * lhs[3] + (double)lhs[1] * rhs[3] + (double)lhs[2] * rhs[0] - (double)rhs[2] * lhs[0]);
+        product[2] = (float)((double)lhs[2] * rhs[3] + (double)rhs[2] * lhs[3] + (double)rhs[1] * lhs[0] - (double)lhs[1] * rhs[0]);
+        product[3] = (float)((double)rhs[3] * lhs[3] - (double)rhs[0] * lhs[0] - (double)rhs[1] * lhs[1] - (double)lhs[2] * rhs[2]);
+        return result;
+    }
+
+    /// <summary>
+    /// Identity rotation (0, 0, 0, 1).
+    /// </summary>
+    internal unsafe static physx.PxQuat* pow(physx.PxQuat* quat)
+    {
+        *(float*)quat = 0;
+        *(float*)((byte*)quat + 4) = 0;
+        *(float*)((byte*)quat + 8) = 0;
+        *(float*)((byte*)quat + 12) = 1;
+        return quat;
+    }
+
+    internal unsafe static physx.PxSphereGeometry* pox(physx.PxSphereGeometry* geometry, float ir)
+    {
+        *(int*)geometry = 0;
+        *(float*)((byte*)geometry + 4) = ir;
+        return geometry;
+    }
+
+    /// <summary>
+    /// Copies seven floats: the rotation quaternion (16 bytes) and then the position (12 bytes).
+    /// </summary>
+    [SpecialName]
+    internal unsafe static physx.PxTransform* poy(physx.PxTransform* transform, physx.PxTransform* other)
+    {
+        *(float*)transform = *(float*)other;
+        *(float*)((byte*)transform + 4) = *(float*)((byte*)other + 4);
+        *(float*)((byte*)transform + 8) = *(float*)((byte*)other + 8);
+        *(float*)((byte*)transform + 12) = *(float*)((byte*)other + 12);
+        *(float*)((byte*)transform + 16) = *(float*)((byte*)other + 16);
+        *(float*)((byte*)transform + 16 + 4) = *(float*)((byte*)other + 16 + 4);
+        *(float*)((byte*)transform + 16 + 8) = *(float*)((byte*)other + 16 + 8);
+        return transform;
+    }
+
+    internal unsafe static uint ppf(TieManager* manager)
+    {
+        return *(uint*)((byte*)manager + 16);
+    }
+
+    internal unsafe static void ppn(irr.core.tl* map)
+    {
+        ppo(map);
+    }
+
+    internal unsafe static void* ppr(irr.core.ff* allocator, uint cnt)
+    {
+        return @new(cnt);
+    }
+
+    internal unsafe static void pps(irr.core.ff* allocator, void* ptr)
+    {
+        delete(ptr);
+    }
+
+    /// <summary>
+    /// Copies fields in layout order: int at 0, two et at 4 and 20, two hb at 36 and 52.
+    /// </summary>
+    internal unsafe static TieDescription* ppv(TieDescription* description, TieDescription* other)
+    {
+        *(int*)description = *(int*)other;
+        nil((irr.core.et*)((byte*)description + 4), (irr.core.et*)((byte*)other + 4));
+        nil((irr.core.et*)((byte*)description + 20), (irr.core.et*)((byte*)other + 20));
+        ndm((irr.core.hb*)((byte*)description + 36), (irr.core.hb*)((byte*)other + 36));
+        ndm((irr.core.hb*)((byte*)description + 52), (irr.core.hb*)((byte*)other + 52));
+        return description;
+    }
+
+    /// <summary>
+    /// Walks a binary search tree: key at node+12, smaller keys go to the child at offset 0, larger
+    /// keys to the child at offset 4. Returns null for an empty map or a missing key. With equal
+    /// keys the first one on the path wins.
+    /// </summary>
+    internal unsafe static irr.core.tl.tn* ppx(irr.core.tl* map, int* keyToFind)
+    {
+        irr.core.tl.tn* node = *(irr.core.tl.tn**)map;
+        if (node != null)
+        {
+            int nodeKey;
+            int key = *keyToFind;
+            do
+            {
+                nodeKey = *(int*)((byte*)node + 12);
+                if (key == nodeKey)
+                {
+                    return node;
+                }
+                if (key < nodeKey)
+                {
+                    node = *(irr.core.tl.tn**)node;
+                }
+                else
+                {
+                    node = *(irr.core.tl.tn**)((byte*)node + 4);
+                }
+            } while (node != null);
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Same placement pattern as pjf, using ppc for the copy.
+    /// </summary>
+    internal unsafe static void ppz(irr.core.ff* allocator, TieDescription* ptr, TieDescription* element)
+    {
+        TieDescription* original = ptr;
+        bool constructed = false;
+        try
+        {
+            if (ptr == null)
+            {
+                constructed = true;
+                return;
+            }
+            ppc(ptr, element);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)original, (void*)ptr);
+            }
+        }
+    }
+
+    internal unsafe static void pqc(irr.core.tl.tn* node)
+    {
+        *(sbyte*)((byte*)node + 84) = 1;
+    }
+
+    internal unsafe static void pqd(irr.core.tl.tn* node)
+    {
+        *(sbyte*)((byte*)node + 84) = 0;
+    }
+
+    internal unsafe static irr.core.tl.tn* pqe(irr.core.tl.tn* node)
+    {
+        return *(irr.core.tl.tn**)node;
+    }
+
+    internal unsafe static irr.core.tl.tn* pqf(irr.core.tl.tn* node)
+    {
+        return *(irr.core.tl.tn**)((byte*)node + 8);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool pqg(irr.core.tl.tn* node)
+    {
+        return *(byte*)((byte*)node + 84) != 0;
+    }
+
+    /// <summary>
+    /// The byte at 349 is tested before the one at 348, so if both are set only pqn runs. pqq and
+    /// pqr always set exactly one of them.
+    /// </summary>
+    internal unsafe static void pqo(TransitionManager* manager, float timeStep)
+    {
+        if (*(byte*)((byte*)manager + 349) != 0)
+        {
+            pqn(manager, timeStep);
+        }
+        else if (*(byte*)((byte*)manager + 348) != 0)
+        {
+            pqm(manager, timeStep);
+        }
+    }
+
+    internal unsafe static void pqp(TransitionManager* manager)
+    {
+        // Nothing happens unless the float at 312 is above zero. A NaN also passes, because only
+        // <= 0 is rejected. Selector values outside 0..5 do nothing.
+        if (!(*(float*)((byte*)manager + 312) <= 0))
+        {
+            switch (*(int*)((byte*)manager + 304))
+            {
+            case 0:
+                pqu(manager, *(int*)((byte*)manager + 328));
+                break;
+            case 1:
+                pqu(manager, *(int*)((byte*)manager + 332));
+                break;
+            case 2:
+                pqv(manager, (uint)*(int*)((byte*)manager + 332), true);
+                break;
+            case 3:
+                pqv(manager, (uint)*(int*)((byte*)manager + 336), true);
+                break;
+            // The float at 316 is set before pqv so the call sees the new value. pqx writes the
+            // same field.
+            case 4:
+                *(float*)((byte*)manager + 316) = 100;
+                pqv(manager, (uint)*(int*)((byte*)manager + 332), true);
+                break;
+            case 5:
+                *(float*)((byte*)manager + 316) = 0.5f;
+                pqw(manager, (uint)*(int*)((byte*)manager + 340));
+                break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Flag 348 on and 349 off, with both floats at 312 and 320 reset to 0. pqr is the mirror image
+    /// with 1.
+    /// </summary>
+    internal unsafe static void pqq(TransitionManager* manager)
+    {
+        *(sbyte*)((byte*)manager + 348) = 1;
+        *(sbyte*)((byte*)manager + 349) = 0;
+        *(float*)((byte*)manager + 312) = 0;
+        *(float*)((byte*)manager + 320) = 0;
+    }
+
+    internal unsafe static void pqr(TransitionManager* manager)
+    {
+        *(sbyte*)((byte*)manager + 348) = 0;
+        *(sbyte*)((byte*)manager + 349) = 1;
+        *(float*)((byte*)manager + 312) = 1;
+        *(float*)((byte*)manager + 320) = 1;
+    }
+
+    internal unsafe static void pqx(TransitionManager* manager, float time)
+    {
+        *(float*)((byte*)manager + 316) = time;
+    }
+}
