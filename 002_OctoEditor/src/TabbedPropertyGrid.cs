@@ -89,6 +89,14 @@ namespace OctoEditor
                 }
             }
 
+            // Mono's grid has no DocComment: its help area is the help_panel field, and its
+            // PropertyGridView is the only child of the grid's first control.
+            if (this.docComment == null)
+            {
+                this.docComment = (Control)typeof(PropertyGrid).GetField("help_panel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+                this.propertyGridView = this.Controls[0].Controls[0];
+            }
+
             // register for the size changed event of the doc comment control
             this.docComment.SizeChanged +=
                 new EventHandler(this.HandleDocCommentSizeChanged);
@@ -346,7 +354,9 @@ namespace OctoEditor
                     this.propertyGridView == null ||
                     this.linesProperty == null)
                 {
-                    throw new TypeLoadException("Not all of the objects required to set the field were found.");
+                    // Mono's help area has no line count, so there the count is only kept.
+                    this.descriptionAreaLineCount = value;
+                    return;
                 }
 
                 try
@@ -458,7 +468,7 @@ namespace OctoEditor
             // adjusting the splitter between the property grid view and the
             // description area, then we will fire an event to notify the
             // outside world that the description area was resized
-            if (this.sizeChangeIsFromUser)
+            if (this.sizeChangeIsFromUser && this.linesProperty != null)
             {
                 try
                 {
