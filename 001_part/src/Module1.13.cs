@@ -4,10 +4,6 @@ using System.Security;
 using OctoEditor;
 partial class Module1
 {
-    [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal extern static unsafe void* @new(uint p0);
 
     /// <summary>
     /// Allocates 36 bytes and builds the new object with shd. If construction throws, the raw block

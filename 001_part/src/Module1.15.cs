@@ -1151,7 +1151,7 @@ internal partial class Module1
         // empty, the property grid is cleared.
         var selectedIndex = listBox.SelectedIndex;
         OEditor.SetAnimatorPropertyGridIndex(listBox.SelectedIndex);
-        OEditor.RemoveAnimator(OEditor.GetSelectedNode(), selectedIndex);
+        OEditor.RemoveAnimator((uint)OEditor.GetSelectedNode(), selectedIndex);
         OEditor.SetAnimatorListBox(OEditor.GetSelectedNode());
         if (OEditor.Editor.SceneAnimators.animatorListBox.Items.Count > 0)
         {

@@ -293,42 +293,42 @@ internal partial class Module1
                 // selection update reads it.
                 OEditor.ConvertViewportMouse(OEditor.Editor.SceneViewport[index], (int*)((byte*)widget + 836), (int*)((byte*)widget + 840));
                 WidgetUpdateSelection(widget);
-                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.FACE_DOWN)
+                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.Top)
                 {
                     SetVector(forward, 0f, 0f, -1f);
                     SetVector(up, 0f, 0f, -1f);
                     SetVector(right, 0f, 0f, 0f);
                 }
 
-                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.FACE_SIDEDOWN)
+                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.Bottom)
                 {
                     SetVector(forward, 0f, 0f, 1f);
                     SetVector(up, 0f, 0f, 1f);
                     SetVector(right, 0f, 0f, 0f);
                 }
 
-                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.FACE_FRONT)
+                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.Front)
                 {
                     SetVector(forward, 0f, -1f, 0f);
                     SetVector(up, 0f, 0f, 0f);
                     SetVector(right, 0f, -1f, 0f);
                 }
 
-                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.FACE_BACK)
+                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.Back)
                 {
                     SetVector(forward, 0f, 1f, 0f);
                     SetVector(up, 0f, 0f, 0f);
                     SetVector(right, 0f, 1f, 0f);
                 }
 
-                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.FACE_LEFT)
+                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.Left)
                 {
                     SetVector(forward, 0f, 0f, 0f);
                     SetVector(up, -1f, 0f, 0f);
                     SetVector(right, -1f, 0f, 0f);
                 }
 
-                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.FACE_RIGHT)
+                if (OEditor.Editor.SceneViewport[index].Face == OctoEditor.CubeFace.Right)
                 {
                     SetVector(forward, 0f, 0f, 0f);
                     SetVector(up, 1f, 0f, 0f);

@@ -4,9 +4,6 @@ using System.Security;
 
 internal static partial class Module1
 {
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0);
 
 	/// <summary>
 	/// Every allocator overload ignores its allocator and uses the shared new/delete. Memory from

@@ -14,10 +14,6 @@ using cpgf._internal;
 
 internal unsafe partial class Module1
 {
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void* @new(uint p0);
 
     // --- functions ---
 

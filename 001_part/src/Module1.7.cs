@@ -50,7 +50,7 @@ internal partial class Module1
 
     internal unsafe static TransitionManager.TransitionLayer prg(TransitionManager* a)
     {
-        return (TransitionManager.TransitionLayer)*((int*)a + 77);
+        return (TransitionManager.TransitionLayer)(*((int*)a + 77));
     }
 
     internal unsafe static void prh(TransitionManager* a, TransitionManager.TransitionLayer layer)
@@ -75,7 +75,7 @@ internal partial class Module1
 
     internal unsafe static eSide prl(PxOctoLeg* a)
     {
-        return (eSide)*((int*)a + 85);
+        return (eSide)(*((int*)a + 85));
     }
 
     internal unsafe static void prn(PhysicsEventCallback* a, physx.PxControllerObstacleHit* param0)
@@ -1092,12 +1092,12 @@ internal partial class Module1
 
     internal unsafe static eShaderQuality qbk(ShaderManager* a)
     {
-        return (eShaderQuality)*((int*)a + 38);
+        return (eShaderQuality)(*((int*)a + 38));
     }
 
     internal unsafe static irr.video.E_MATERIAL_TYPE qbl(ShaderManager* a)
     {
-        return (irr.video.E_MATERIAL_TYPE)*((int*)a + 23);
+        return (irr.video.E_MATERIAL_TYPE)(*((int*)a + 23));
     }
 
     internal unsafe static irr.video.E_MATERIAL_TYPE qbm(ShaderManager* a, [MarshalAsAttribute(UnmanagedType.U1)] bool lit)
@@ -1105,11 +1105,11 @@ internal partial class Module1
         // Lit materials come from slot 27 and unlit ones from slot 26.
         if (lit)
         {
-            return (irr.video.E_MATERIAL_TYPE)*((int*)a + 27);
+            return (irr.video.E_MATERIAL_TYPE)(*((int*)a + 27));
         }
         else
         {
-            return (irr.video.E_MATERIAL_TYPE)*((int*)a + 26);
+            return (irr.video.E_MATERIAL_TYPE)(*((int*)a + 26));
         }
     }
 

@@ -522,7 +522,7 @@ internal partial class Module1 {
     /// that follow start at zero.
     /// </summary>
     unsafe internal static TEvent* rbx(TEvent* self, irr.scene.ISceneNode* physObj) {
-        *(int*)self = isOfType(physObj, PHYSICS_OBJECT_ID);
+        *(int*)self = (int)isOfType(physObj, PHYSICS_OBJECT_ID);
         float* vectors = (float*)((nint)self + 4);
         for (int i = 0; i < 6; i++) {
             vectors[i] = 0f;

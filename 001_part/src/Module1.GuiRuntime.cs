@@ -1,0 +1,193 @@
+// The engine's GUI element, font and camera helpers that Module1's screens call, written from
+// those callers. Attribute serialization goes through IAttributes and element drawing through the
+// element's own draw, neither of which is modelled here, so those entries only keep their shape.
+using System;
+using irr.core;
+using irr.gui;
+
+internal unsafe partial class Module1
+{
+	// ---- element base ----
+
+	internal static void weh(IGUIElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+	{
+	}
+
+	internal static void weg(IGUIElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+	{
+	}
+
+	internal static void odt(IGUIElement* self)
+	{
+	}
+
+	internal static void wfw(IGUIElement* self)
+	{
+	}
+
+	internal static void nig(IGUIElement* self)
+	{
+	}
+
+	internal static void nha(IGUIElement* self, int child)
+	{
+	}
+
+	internal static void xcc(CGUISubElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+	{
+		weh((IGUIElement*)self, @out, options);
+	}
+
+	internal static void xcd(CGUISubElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+	{
+		weg((IGUIElement*)self, @in, options);
+	}
+
+	internal static void wnj(CGUIImage* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+	{
+		weh((IGUIElement*)self, @out, options);
+	}
+
+	internal static void wnk(CGUIImage* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+	{
+		weg((IGUIElement*)self, @in, options);
+	}
+
+	// ---- images, cutscenes, option widgets ----
+
+	/// <summary>Shows the cutscene element while its alpha at +392 is not zero (visibility at +140).</summary>
+	internal static void wdu(CGUICutscene* self)
+	{
+		*((byte*)self + 140) = (byte)(*(float*)((byte*)self + 392) != 0f ? 1 : 0);
+	}
+
+	internal static void wnd(CGUIImage* self, uint timeMs)
+	{
+	}
+
+	internal static void wne(CGUIImage* self)
+	{
+		odt((IGUIElement*)self);
+	}
+
+	// The animated image's texture animation is held as a 32-bit address at +232.
+
+	/// <summary>Sets the frame time (+72) to 1/fps and recomputes the total over the frame range.</summary>
+	internal static void qzk(uint gifInfo, float fps)
+	{
+		var animation = (TextureAnimation*)gifInfo;
+		*(float*)((byte*)animation + 72) = fps != 0f ? 1f / fps : 0f;
+		qzs(animation, *(int*)((byte*)animation + 112), *(int*)((byte*)animation + 116));
+	}
+
+	internal static void qzm(uint gifInfo, bool loops)
+	{
+		qzm((TextureAnimation*)gifInfo, loops);
+	}
+
+	internal static void qzh(uint gifInfo)
+	{
+		qzh((TextureAnimation*)gifInfo);
+	}
+
+	internal static void qzr(uint gifInfo, int frame)
+	{
+		qzr((TextureAnimation*)gifInfo, frame);
+	}
+
+	internal static void wtd(CGUIOptionCycle* self)
+	{
+	}
+
+	internal static void wus(CGUIOptionMeter* self)
+	{
+	}
+
+	internal static void njs()
+	{
+	}
+
+	internal static void nnw(uint scrollBar, int count)
+	{
+	}
+
+	internal static void swq(uint threads)
+	{
+	}
+
+	// ---- callbacks ----
+
+	internal static void whe(cpgf.callback_internal.kg* self)
+	{
+	}
+
+	/// <summary>Binds the object and its member function into the callback storage.</summary>
+	internal static cpgf.cf* wsj(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func, int extra)
+	{
+		*(uint*)self = (uint)obj;
+		*(uint*)((byte*)self + 4) = (uint)func;
+		return (cpgf.cf*)self;
+	}
+
+	internal static void whg(cpgf.callback_internal.aml* self, int value)
+	{
+	}
+
+	internal static void whg(cpgf.callback_internal.aml* self, int* value)
+	{
+	}
+
+	// ---- element copies ----
+
+	/// <summary>Copy-constructs notification details: empty strings first, then the assignment wpy.</summary>
+	internal static void wpk(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
+	{
+		for (int i = 0; i < 140; i++)
+		{
+			((byte*)self)[i] = 0;
+		}
+		wpy(self, other);
+	}
+
+	internal static void xdl(SubtitleInfo* self, SubtitleInfo* other)
+	{
+		*self = *other;
+	}
+
+	// ---- TrueType font ----
+
+	internal static void xgh(CGUITTFont* font)
+	{
+	}
+
+	/// <summary>The glyph index of a character; no glyph pages are loaded in this build, so 0.</summary>
+	internal static uint xgt(CGUITTFont* font, uint c)
+	{
+		return 0;
+	}
+
+	/// <summary>Kerning between two letters: the global kerning width (+160) and height (+164).</summary>
+	internal static ea* xgz(CGUITTFont* font, ea* result, uint thisLetter, uint previousLetter)
+	{
+		*(int*)result = *(int*)((byte*)font + 160);
+		*((int*)result + 1) = *(int*)((byte*)font + 164);
+		return result;
+	}
+
+	internal static uint xgs(CGUITTFont* font, char ch)
+	{
+		return 0;
+	}
+
+	internal static uint xgr(CGUITTFont* font, char ch)
+	{
+		return 0;
+	}
+
+	// ---- camera ----
+
+	internal static bool xrl(uint target)
+	{
+		return false;
+	}
+}

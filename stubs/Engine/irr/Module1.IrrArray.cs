@@ -1,0 +1,198 @@
+// Stand-in for Irrlicht's core::array, written from Module1's callers.
+// Layout (32-bit): data pointer at 0, allocated count at 4, used count at 8, allocator at 12,
+// allocation strategy at 16 (0 safe, otherwise doubling), flags byte at 20 (bit 2 = sorted, see SceneNodeArray_BinarySearch).
+using System;
+
+internal unsafe partial class Module1
+{
+    // insert(element, index) for each element type the callers use.
+    internal static void nlm(irr.core.js* array, irr.core.hb* element, uint index)
+    {
+        // Wide strings: the element is first copied into a string of its own (it may lie inside this
+        // array), and that copy is then moved into the new slot.
+        byte* copy = stackalloc byte[16];
+        *(ulong*)copy = 0;
+        *(ulong*)(copy + 8) = 0;
+        ndm((irr.core.hb*)copy, element);
+        Buffer.MemoryCopy(copy, IrrArrayOpenSlot(array, index, 16), 16, 16);
+    }
+
+    internal static void nqn(irr.core.li* array, CGUIOptionCycle** element, uint index)
+    {
+        uint value = *(uint*)element;
+        *(uint*)IrrArrayOpenSlot(array, index, 4) = value;
+    }
+
+    internal static void olc(irr.core.px* array, irr.video.S3DVertex* element, uint index)
+    {
+        // S3DVertex is 36 bytes (see pjm). The element is copied first, since it may lie inside the array.
+        byte* copy = stackalloc byte[36];
+        Buffer.MemoryCopy(element, copy, 36, 36);
+        Buffer.MemoryCopy(copy, IrrArrayOpenSlot(array, index, 36), 36, 36);
+    }
+
+    internal static void opo(irr.core.qk* array, uint* element, uint index)
+    {
+        uint value = *element;
+        *(uint*)IrrArrayOpenSlot(array, index, 4) = value;
+    }
+
+    internal static void qgd(irr.core.wi* array, SDefineExp* element, uint index)
+    {
+        SDefineExp copy = *element;
+        qgn((SDefineExp*)IrrArrayOpenSlot(array, index, (uint)sizeof(SDefineExp)), &copy);
+    }
+
+    internal static void quv(irr.core.yw* array, irr.core.bm* element, uint index)
+    {
+        // Two 32-bit fields (see qum).
+        ulong value = *(ulong*)element;
+        *(ulong*)IrrArrayOpenSlot(array, index, 8) = value;
+    }
+
+    /// <summary>linear_search from the start index for an equal pointer; -1 when absent.</summary>
+    internal static int ovo(rp* array, irr.scene.IAnimatedMeshSceneNode** element, uint start)
+    {
+        uint used = *(uint*)((byte*)array + 8);
+        uint* data = (uint*)(nint)(*(uint*)array);
+        uint wanted = (uint)(nint)(*element);
+        for (uint i = start; i < used; i++)
+        {
+            if (data[i] == wanted) return (int)i;
+        }
+        return -1;
+    }
+
+    /// <summary>binary_search over a sorted array of node pointers in [left, right]; -1 when absent.</summary>
+    internal static int qlq(irr.core.ex* array, irr.scene.ISceneNode** element, int left, int right)
+    {
+        uint* data = (uint*)(nint)(*(uint*)array);
+        uint wanted = (uint)(nint)(*element);
+        while (left <= right)
+        {
+            int middle = (left + right) >> 1;
+            if (data[middle] == wanted) return middle;
+            if (wanted < data[middle]) right = middle - 1;
+            else left = middle + 1;
+        }
+        return -1;
+    }
+
+    // reallocate(new_size, canShrink) for each element type.
+    internal static void phy(irr.core.ta* array, uint newSize, bool canShrink)
+    {
+        IrrArrayReallocate(array, newSize, canShrink, (uint)sizeof(irr.scene.SParticle));
+    }
+
+    internal static void ooy(irr.core.qh* array, uint newSize, bool canShrink)
+    {
+        // 2-byte indices (see pjj).
+        IrrArrayReallocate(array, newSize, canShrink, 2);
+    }
+
+    internal static void oli(irr.core.px* array, uint newSize, bool canShrink)
+    {
+        IrrArrayReallocate(array, newSize, canShrink, 36);
+    }
+
+    internal static void poj(irr.core.ti* array, uint newSize, bool canShrink)
+    {
+        // 16-byte cloth particles (see pob).
+        IrrArrayReallocate(array, newSize, canShrink, 16);
+    }
+
+    internal static void qee(irr.core.th* array, uint newSize, bool canShrink)
+    {
+        IrrArrayReallocate(array, newSize, canShrink, 4);
+    }
+
+    /// <summary>array = array for the frame array of a TextureAnimation: the elements are copied into a buffer of its own.</summary>
+    internal static irr.core.lg* qzt(irr.core.lg* self, irr.core.lg* other)
+    {
+        if (self == other) return self;
+        const uint size = 16; // rectangles, see qzp
+        void* old = (void*)(nint)(*(uint*)self);
+        if (old != null) delete(old);
+        uint used = *(uint*)((byte*)other + 8);
+        byte* data = used == 0 ? null : (byte*)@new(used * size);
+        if (used != 0)
+        {
+            Buffer.MemoryCopy((void*)(nint)(*(uint*)other), data, used * size, used * size);
+        }
+        *(uint*)self = (uint)(nint)data;
+        *(uint*)((byte*)self + 4) = used;
+        *(uint*)((byte*)self + 8) = used;
+        *(int*)((byte*)self + 16) = *(int*)((byte*)other + 16);
+        *((byte*)self + 20) = *((byte*)other + 20);
+        return self;
+    }
+
+    /// <summary>Partition step of QuickSort over 32-bit elements: the last element is the pivot; returns its final index.</summary>
+    internal static int ncg(irr.core.fk* array, int left, int right)
+    {
+        int* data = (int*)array;
+        int pivot = data[right];
+        int store = left;
+        for (int i = left; i < right; i++)
+        {
+            if (data[i] < pivot)
+            {
+                int swap = data[i];
+                data[i] = data[store];
+                data[store] = swap;
+                store++;
+            }
+        }
+        data[right] = data[store];
+        data[store] = pivot;
+        return store;
+    }
+
+    /// <summary>
+    /// Makes room for one element at index (growing by the array's strategy when full), shifts the
+    /// elements after it up by one and raises the used count. Returns the free slot.
+    /// </summary>
+    private static byte* IrrArrayOpenSlot(void* array, uint index, uint size)
+    {
+        uint used = *(uint*)((byte*)array + 8);
+        uint allocated = *(uint*)((byte*)array + 4);
+        if (used + 1 > allocated)
+        {
+            uint newAlloc = *(int*)((byte*)array + 16) == 0
+                ? used + 1
+                : used + 1 + (allocated < 500 ? (allocated < 5 ? 5 : used) : used >> 2);
+            IrrArrayReallocate(array, newAlloc, false, size);
+        }
+        byte* data = (byte*)(nint)(*(uint*)array);
+        if (index > used) index = used;
+        if (index < used)
+        {
+            Buffer.MemoryCopy(data + index * size, data + (index + 1) * size, (used - index) * size, (used - index) * size);
+        }
+        *(uint*)((byte*)array + 8) = used + 1;
+        *((byte*)array + 20) = (byte)(*((byte*)array + 20) & ~2);
+        return data + index * size;
+    }
+
+    /// <summary>
+    /// Moves the elements into a new block of newSize elements and frees the old block. Elements are
+    /// moved byte for byte, which hands owned buffers (strings) over to the new block.
+    /// </summary>
+    private static void IrrArrayReallocate(void* array, uint newSize, bool canShrink, uint size)
+    {
+        uint allocated = *(uint*)((byte*)array + 4);
+        if (allocated == newSize || (!canShrink && newSize < allocated)) return;
+        byte* old = (byte*)(nint)(*(uint*)array);
+        byte* data = (byte*)@new(newSize * size);
+        uint used = *(uint*)((byte*)array + 8);
+        uint keep = used < newSize ? used : newSize;
+        if (old != null && keep != 0)
+        {
+            Buffer.MemoryCopy(old, data, newSize * size, keep * size);
+        }
+        if (old != null) delete(old);
+        *(uint*)array = (uint)(nint)data;
+        *(uint*)((byte*)array + 4) = newSize;
+        if (used > newSize) *(uint*)((byte*)array + 8) = newSize;
+    }
+}

@@ -1,0 +1,272 @@
+// Stand-in for Irrlicht's core maps, arrays, strings, vectors and triangles used by Module1.10 to
+// Module1.17, written from Module1's callers. The layouts are the ones Module1.IrrContainersG3.cs
+// describes (array: data +0, allocated +4, used +8; map: root +0, size +4, node: left +0,
+// right +4, parent +8, key +12; string: characters +0, allocated +4, used +8); its helpers do the
+// work.
+using System;
+using irr.core;
+
+internal unsafe partial class Module1
+{
+    // ---- equality with tolerance ----
+
+    /// <summary>core::equals: a and b differ by at most the tolerance.</summary>
+    internal static bool mus(float a, float b, float tolerance)
+    {
+        return a + tolerance >= b && a - tolerance <= b;
+    }
+
+    /// <summary>vector3df::equals: every component within the tolerance.</summary>
+    internal static bool ndd(bo* self, bo* other, float tolerance)
+    {
+        var a = (float*)self;
+        var b = (float*)other;
+        return mus(a[0], b[0], tolerance) && mus(a[1], b[1], tolerance) && mus(a[2], b[2], tolerance);
+    }
+
+    // ---- strings ----
+
+    /// <summary>stringw = stringw (skg returns the target after it).</summary>
+    internal static void nkg(hb* self, hb* other)
+    {
+        ndm(self, other);
+    }
+
+    // ---- maps ----
+
+    private static int IrrMap_CompareStringC(byte* a, byte* b)
+    {
+        if (IrrStringEquals(a, b))
+        {
+            return 0;
+        }
+        return IrrStringLess(a, b) ? -1 : 1;
+    }
+
+    /// <summary>Clears the map&lt;stringc, …&gt; that svv destroys; the key strings are freed with their nodes.</summary>
+    internal static void svw(agl* map)
+    {
+        IrrMap_Clear(map, 12);
+    }
+
+    /// <summary>map&lt;stringc, …&gt;::find: the node whose key equals k, or null.</summary>
+    internal static void* svx(agl* map, et* k)
+    {
+        byte* node = (byte*)*(uint*)map;
+        while (node != null)
+        {
+            int order = IrrMap_CompareStringC((byte*)k, node + 12);
+            if (order == 0)
+            {
+                return node;
+            }
+            node = (byte*)*(uint*)(node + (order < 0 ? 0 : 4));
+        }
+        return null;
+    }
+
+    /// <summary>Clears the map&lt;stringc, int&gt; of button names (szh).</summary>
+    internal static void szn(sq* map)
+    {
+        IrrMap_Clear(map, 12);
+    }
+
+    /// <summary>
+    /// map&lt;stringc, int&gt;::insert (szl's new entry): a 36-byte node with the key copied at 12,
+    /// the value at 28 and the red flag at 32 (szy/szz).
+    /// </summary>
+    internal static void szr(sq* map, et* key, int* value)
+    {
+        byte* node = (byte*)@new(36);
+        for (int i = 0; i < 36; i++)
+        {
+            node[i] = 0;
+        }
+        nil((et*)(node + 12), key);
+        *(int*)(node + 28) = *value;
+        node[32] = 1;
+        if (!IrrMap_Insert(map, node, 32, &IrrMap_CompareStringC))
+        {
+            IrrStringFree(node + 12);
+            delete(node);
+        }
+    }
+
+    /// <summary>Clears the device map keyed by uint (DestroyDeviceMap).</summary>
+    internal static void tkw(ahj* map)
+    {
+        IrrMap_Clear(map, -1);
+    }
+
+    /// <summary>Clears the map keyed by eSound (tyr).</summary>
+    internal static void tyy(ajq* map)
+    {
+        IrrMap_Clear(map, -1);
+    }
+
+    /// <summary>Clears the map keyed by CharacterObject* (Suspicion's tree at +20).</summary>
+    internal static void uja(ajx* map)
+    {
+        IrrMap_Clear(map, -1);
+    }
+
+    /// <summary>Clears the map keyed by ISceneNode* (SceneNodeMapDispose).</summary>
+    internal static void SceneNodeMapClear(SceneNodeMap* map)
+    {
+        IrrMap_Clear(map, -1);
+    }
+
+    // ---- arrays ----
+
+    /// <summary>array&lt;PxOctoSegment*&gt;::insert (udq appends at the count).</summary>
+    internal static void uee(ua* array, PxOctoSegment** element, uint index)
+    {
+        IrrArray_Insert(array, element, index, 4u);
+    }
+
+    /// <summary>array&lt;vector3df&gt;::insert (Vector3ArrayPushBack appends at the count).</summary>
+    internal static void Vector3ArrayInsert(vector3dfArray* array, vector3df* element, uint index)
+    {
+        IrrArray_Insert(array, element, index, 12u);
+    }
+
+    /// <summary>
+    /// Quicksort partition over the 8-byte distance elements (an int, then the float distance at
+    /// +4) from left to right: the right element is the pivot, nearer elements move before it.
+    /// Returns the pivot's final index (snq recurses around it).
+    /// </summary>
+    internal static int sog(vq* array, int left, int right)
+    {
+        long* elements = (long*)array;
+        float pivot = *(float*)((byte*)(elements + right) + 4);
+        int store = left;
+        for (int i = left; i < right; i++)
+        {
+            if (*(float*)((byte*)(elements + i) + 4) < pivot)
+            {
+                long swap = elements[i];
+                elements[i] = elements[store];
+                elements[store] = swap;
+                store++;
+            }
+        }
+        long last = elements[right];
+        elements[right] = elements[store];
+        elements[store] = last;
+        return store;
+    }
+
+    // ---- triangle3df (three vector3df: A +0, B +12, C +24) ----
+
+    /// <summary>triangle3df assignment: copies the 36 bytes.</summary>
+    internal static void TriangleCopy(triangle3df* self, triangle3df* other)
+    {
+        Buffer.MemoryCopy(other, self, 36, 36);
+    }
+
+    private static void Vec3Sub(float* a, float* b, float* result)
+    {
+        result[0] = a[0] - b[0];
+        result[1] = a[1] - b[1];
+        result[2] = a[2] - b[2];
+    }
+
+    private static void Vec3Cross(float* a, float* b, float* result)
+    {
+        result[0] = a[1] * b[2] - a[2] * b[1];
+        result[1] = a[2] * b[0] - a[0] * b[2];
+        result[2] = a[0] * b[1] - a[1] * b[0];
+    }
+
+    private static float Vec3Dot(float* a, float* b)
+    {
+        return a[0] * b[0] + a[1] * b[1] + a[2] * b[2];
+    }
+
+    /// <summary>
+    /// Where the line meets the triangle's plane; false when the line runs parallel to it.
+    /// </summary>
+    internal static bool TriangleGetIntersectionOfPlaneWithLine(triangle3df* triangle, vector3df* linePoint, vector3df* lineVect, vector3df* outIntersection)
+    {
+        var t = (float*)triangle;
+        float* ab = stackalloc float[3];
+        float* ac = stackalloc float[3];
+        float* normal = stackalloc float[3];
+        Vec3Sub(t + 3, t, ab);
+        Vec3Sub(t + 6, t, ac);
+        Vec3Cross(ab, ac, normal);
+        var point = (float*)linePoint;
+        var direction = (float*)lineVect;
+        float t2 = Vec3Dot(normal, direction);
+        if (t2 == 0f)
+        {
+            return false;
+        }
+        float d = Vec3Dot(normal, t);
+        float s = -(Vec3Dot(normal, point) - d) / t2;
+        var result = (float*)outIntersection;
+        result[0] = point[0] + direction[0] * s;
+        result[1] = point[1] + direction[1] * s;
+        result[2] = point[2] + direction[2] * s;
+        return true;
+    }
+
+    private static bool IsOnSameSide(float* p1, float* p2, float* a, float* b)
+    {
+        float* ba = stackalloc float[3];
+        float* pa = stackalloc float[3];
+        float* cp1 = stackalloc float[3];
+        float* cp2 = stackalloc float[3];
+        Vec3Sub(b, a, ba);
+        Vec3Sub(p1, a, pa);
+        Vec3Cross(ba, pa, cp1);
+        Vec3Sub(p2, a, pa);
+        Vec3Cross(ba, pa, cp2);
+        return Vec3Dot(cp1, cp2) >= 0f;
+    }
+
+    /// <summary>True when the point (on the triangle's plane) lies inside the triangle or on its edges.</summary>
+    internal static bool TriangleIsPointInside(triangle3df* triangle, vector3df* point)
+    {
+        var t = (float*)triangle;
+        var p = (float*)point;
+        return IsOnSameSide(p, t, t + 3, t + 6) && IsOnSameSide(p, t + 3, t, t + 6) && IsOnSameSide(p, t + 6, t, t + 3);
+    }
+
+    // ---- overloads of matrix4 and array helpers ----
+
+    /// <summary>matrix4::transformVect in place (rid transforms both box corners this way).</summary>
+    internal static void muk(cn* self, bo* vect)
+    {
+        float* copy = stackalloc float[3];
+        Buffer.MemoryCopy(vect, copy, 12, 12);
+        muk(self, vect, (bo*)copy);
+    }
+
+    /// <summary>
+    /// array&lt;PhysicsObject*&gt;::binary_search over [left, right] of the sorted pointers (ordered
+    /// by address, as the heapsort before it orders them): the index of the element, or -1.
+    /// </summary>
+    internal static int rva(nh* self, PhysicsObject** element, int left, int right)
+    {
+        uint* data = (uint*)*(uint*)self;
+        uint key = *(uint*)element;
+        while (left <= right)
+        {
+            int middle = (left + right) >> 1;
+            if (key == data[middle])
+            {
+                return middle;
+            }
+            if (key < data[middle])
+            {
+                right = middle - 1;
+            }
+            else
+            {
+                left = middle + 1;
+            }
+        }
+        return -1;
+    }
+}

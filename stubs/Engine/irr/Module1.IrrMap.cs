@@ -1,0 +1,191 @@
+// Stand-in for Irrlicht's core::map (a red-black tree), written from Module1's callers.
+// Map layout (32-bit): root node pointer at 0, size at 4. Node layout: left child at 0, right child
+// at 4, parent at 8, key at 12 (a stringc, 16 bytes, or an int), value after the key, then the
+// red flag byte (offset shown by each map's SetRed/SetBlack helpers).
+internal unsafe partial class Module1
+{
+    // find(key) for maps keyed by stringc.
+    internal static irr.core.oq.os* ogm(irr.core.oq* map, irr.core.et* key) => (irr.core.oq.os*)IrrMapFind(map, key);
+
+    internal static irr.core.pg.ph* oin(irr.core.pg* map, irr.core.et* key) => (irr.core.pg.ph*)IrrMapFind(map, key);
+
+    internal static irr.core.pj.pk* oio(irr.core.pj* map, irr.core.et* key) => (irr.core.pj.pk*)IrrMapFind(map, key);
+
+    internal static irr.core.sq.sr* pdr(irr.core.sq* map, irr.core.et* key) => (irr.core.sq.sr*)IrrMapFind(map, key);
+
+    // insert(key, value).
+    internal static bool oiv(irr.core.pg* map, irr.core.et* key, irr.core.pj** value)
+    {
+        // Node: key at 12, the 4-byte value at 28, red flag at 32.
+        byte* node = IrrMapNewNode(36, key);
+        *(int*)(node + 28) = *(int*)value;
+        return IrrMapInsertNode(map, node, 32);
+    }
+
+    internal static bool oiy(irr.core.pj* map, irr.core.et* key, CharacterSound* value)
+    {
+        // Node: key at 12, the 64-byte CharacterSound at 28 (copied through CopyCharacterSound), red flag at 92.
+        byte* node = IrrMapNewNode(96, key);
+        CopyCharacterSound((CharacterSound*)(node + 28), value);
+        return IrrMapInsertNode(map, node, 92);
+    }
+
+    // clear(): every node is freed with the strings it owns, and the map is left empty.
+    private static readonly int[] irrMapKeyOnly = { 12 };
+
+    internal static void ogl(irr.core.oq* map) => IrrMapClear(map, irrMapKeyOnly, null);
+
+    internal static void ogt(irr.core.ou* map) => IrrMapClear(map, irrMapKeyOnly, null);
+
+    internal static void oij(irr.core.pe* map) => IrrMapClear(map, irrMapKeyOnly, null);
+
+    internal static void oim(irr.core.pg* map) => IrrMapClear(map, irrMapKeyOnly, null);
+
+    internal static void qgc(irr.core.wk* map) => IrrMapClear(map, new[] { 12, 28 }, null);
+
+    internal static void ppo(irr.core.tl* map)
+    {
+        // int key at 12, TieDescription at 16 with narrow strings at 4 and 20 and wide strings at 36 and 52 (see ppv).
+        IrrMapClear(map, null, new[] { 20, 36, 52, 68 });
+    }
+
+    private static byte* IrrMapFind(void* map, irr.core.et* key)
+    {
+        byte* node = (byte*)(nint)(*(uint*)map);
+        while (node != null)
+        {
+            if (IrrStringEquals(key, node + 12)) return node;
+            node = IrrStringLess(key, node + 12) ? IrrMapLeft(node) : IrrMapRight(node);
+        }
+        return null;
+    }
+
+    private static byte* IrrMapNewNode(uint size, irr.core.et* key)
+    {
+        byte* node = (byte*)@new(size);
+        for (uint i = 0; i < size; i++) node[i] = 0;
+        nil((irr.core.et*)(node + 12), key);
+        return node;
+    }
+
+    private static byte* IrrMapLeft(byte* node) => (byte*)(nint)(*(uint*)node);
+    private static byte* IrrMapRight(byte* node) => (byte*)(nint)(*(uint*)(node + 4));
+    private static byte* IrrMapParent(byte* node) => (byte*)(nint)(*(uint*)(node + 8));
+    private static void IrrMapSetLeft(byte* node, byte* child) => *(uint*)node = (uint)(nint)child;
+    private static void IrrMapSetRight(byte* node, byte* child) => *(uint*)(node + 4) = (uint)(nint)child;
+    private static void IrrMapSetParent(byte* node, byte* parent) => *(uint*)(node + 8) = (uint)(nint)parent;
+
+    /// <summary>Links the node in by its stringc key and rebalances. A key already present is refused and the node freed.</summary>
+    private static bool IrrMapInsertNode(void* map, byte* node, int red)
+    {
+        byte* parent = null;
+        byte* current = (byte*)(nint)(*(uint*)map);
+        while (current != null)
+        {
+            if (IrrStringEquals(node + 12, current + 12))
+            {
+                IrrStringFree(node + 12);
+                delete(node);
+                return false;
+            }
+            parent = current;
+            current = IrrStringLess(node + 12, current + 12) ? IrrMapLeft(current) : IrrMapRight(current);
+        }
+        IrrMapSetParent(node, parent);
+        if (parent == null) *(uint*)map = (uint)(nint)node;
+        else if (IrrStringLess(node + 12, parent + 12)) IrrMapSetLeft(parent, node);
+        else IrrMapSetRight(parent, node);
+        *(uint*)((byte*)map + 4) += 1;
+
+        node[red] = 1;
+        while (IrrMapParent(node) != null && IrrMapParent(node)[red] != 0)
+        {
+            byte* p = IrrMapParent(node);
+            byte* g = IrrMapParent(p);
+            if (p == IrrMapLeft(g))
+            {
+                byte* uncle = IrrMapRight(g);
+                if (uncle != null && uncle[red] != 0)
+                {
+                    p[red] = 0; uncle[red] = 0; g[red] = 1;
+                    node = g;
+                    continue;
+                }
+                if (node == IrrMapRight(p))
+                {
+                    node = p;
+                    IrrMapRotateLeft(map, node);
+                    p = IrrMapParent(node);
+                }
+                p[red] = 0; g[red] = 1;
+                IrrMapRotateRight(map, g);
+            }
+            else
+            {
+                byte* uncle = IrrMapLeft(g);
+                if (uncle != null && uncle[red] != 0)
+                {
+                    p[red] = 0; uncle[red] = 0; g[red] = 1;
+                    node = g;
+                    continue;
+                }
+                if (node == IrrMapLeft(p))
+                {
+                    node = p;
+                    IrrMapRotateRight(map, node);
+                    p = IrrMapParent(node);
+                }
+                p[red] = 0; g[red] = 1;
+                IrrMapRotateLeft(map, g);
+            }
+        }
+        ((byte*)(nint)(*(uint*)map))[red] = 0;
+        return true;
+    }
+
+    private static void IrrMapRotateLeft(void* map, byte* x)
+    {
+        byte* y = IrrMapRight(x);
+        IrrMapSetRight(x, IrrMapLeft(y));
+        if (IrrMapLeft(y) != null) IrrMapSetParent(IrrMapLeft(y), x);
+        IrrMapReplaceChild(map, x, y);
+        IrrMapSetLeft(y, x);
+        IrrMapSetParent(x, y);
+    }
+
+    private static void IrrMapRotateRight(void* map, byte* x)
+    {
+        byte* y = IrrMapLeft(x);
+        IrrMapSetLeft(x, IrrMapRight(y));
+        if (IrrMapRight(y) != null) IrrMapSetParent(IrrMapRight(y), x);
+        IrrMapReplaceChild(map, x, y);
+        IrrMapSetRight(y, x);
+        IrrMapSetParent(x, y);
+    }
+
+    private static void IrrMapReplaceChild(void* map, byte* x, byte* y)
+    {
+        byte* parent = IrrMapParent(x);
+        IrrMapSetParent(y, parent);
+        if (parent == null) *(uint*)map = (uint)(nint)y;
+        else if (x == IrrMapLeft(parent)) IrrMapSetLeft(parent, y);
+        else IrrMapSetRight(parent, y);
+    }
+
+    private static void IrrMapClear(void* map, int[] narrowStrings, int[] wideStrings)
+    {
+        IrrMapFreeNodes((byte*)(nint)(*(uint*)map), narrowStrings, wideStrings);
+        *(uint*)map = 0;
+        *(uint*)((byte*)map + 4) = 0;
+    }
+
+    private static void IrrMapFreeNodes(byte* node, int[] narrowStrings, int[] wideStrings)
+    {
+        if (node == null) return;
+        IrrMapFreeNodes(IrrMapLeft(node), narrowStrings, wideStrings);
+        IrrMapFreeNodes(IrrMapRight(node), narrowStrings, wideStrings);
+        if (narrowStrings != null) foreach (int offset in narrowStrings) IrrStringFree(node + offset);
+        if (wideStrings != null) foreach (int offset in wideStrings) IrrStringFree(node + offset);
+        delete(node);
+    }
+}

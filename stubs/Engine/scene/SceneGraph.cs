@@ -1,0 +1,262 @@
+// Stand-in for the engine's scene manager and scene graph (a renderer and its scene manager are not
+// rebuilt). Nodes live in engine memory from Module1.@new, below 4 GB, laid out as Module1's node
+// accessors read them: name +8, position, rotation and scale +152/+164/+176, parent +188, children
+// list +192 (list nodes: next +0, previous +4, node +8), scene manager +224, id +232, visible +244.
+// The level file is the engine's .irr scene XML; attributes that Module1 does not read, and each
+// node's materials and animators, are kept as the file holds them so that saving writes them back.
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Xml.Linq;
+
+namespace irr.scene
+{
+    internal unsafe class SceneGraph
+    {
+        internal const uint NodeSize = 256;
+
+        internal class NodeData
+        {
+            internal string Type;
+            internal List<XElement> Attributes = new List<XElement>();
+            internal List<XElement> Materials = new List<XElement>();
+            internal List<XElement> Animators = new List<XElement>();
+        }
+
+        private static Dictionary<uint, SceneGraph> graphs = new Dictionary<uint, SceneGraph>();
+
+        internal uint Manager;
+        internal ISceneNode* Root;
+        internal Dictionary<uint, NodeData> Nodes = new Dictionary<uint, NodeData>();
+        private XElement sceneAttributes;
+
+        internal static SceneGraph Create()
+        {
+            var graph = new SceneGraph();
+            graph.Manager = (uint)Module1.@new(4);
+            graphs[graph.Manager] = graph;
+            graph.Root = graph.AddNode("empty", null);
+            Module1.pjt(graph.Root, Name("root"));
+            return graph;
+        }
+
+        internal static SceneGraph Of(uint manager)
+        {
+            SceneGraph graph;
+            return graphs.TryGetValue(manager, out graph) ? graph : null;
+        }
+
+        internal static sbyte* Name(string text)
+        {
+            return (sbyte*)Marshal.StringToHGlobalAnsi(text);
+        }
+
+        internal static string Name(ISceneNode* node)
+        {
+            sbyte* name = Module1.pjs(node);
+            return name == null ? "" : new string(name);
+        }
+
+        internal static ISceneNode* Parent(ISceneNode* node)
+        {
+            return (ISceneNode*)*(uint*)((byte*)node + 188);
+        }
+
+        internal static List<uint> Children(ISceneNode* node)
+        {
+            var children = new List<uint>();
+            for (byte* link = (byte*)*(uint*)((byte*)node + 192); link != null; link = (byte*)*(uint*)link)
+                children.Add(*(uint*)(link + 8));
+            return children;
+        }
+
+        /// <summary>
+        /// A new node of the type under the parent (none for the root): id -1, scale 1, visible.
+        /// </summary>
+        internal ISceneNode* AddNode(string type, ISceneNode* parent)
+        {
+            var node = (ISceneNode*)Module1.@new(NodeSize);
+            *(uint*)((byte*)node + 224) = Manager;
+            Module1.pke(node, -1);
+            Module1.pjy(node, true);
+            float* scale = stackalloc float[] { 1, 1, 1 };
+            Module1.plx(node, (irr.core.bo*)scale);
+            Nodes[(uint)node] = new NodeData { Type = type };
+            if (parent != null)
+                Attach(node, parent, -1);
+            return node;
+        }
+
+        /// <summary>
+        /// Links the node as the parent's child at the index, or last when the index is -1 or past
+        /// the end.
+        /// </summary>
+        internal void Attach(ISceneNode* node, ISceneNode* parent, int index)
+        {
+            *(uint*)((byte*)node + 188) = (uint)parent;
+            uint* slot = (uint*)((byte*)parent + 192);
+            byte* previous = null;
+            for (int i = 0; *slot != 0 && i != index; i++)
+            {
+                previous = (byte*)*slot;
+                slot = (uint*)previous;
+            }
+            byte* link = (byte*)Module1.@new(12);
+            *(uint*)link = *slot;
+            *(uint*)(link + 4) = (uint)previous;
+            *(uint*)(link + 8) = (uint)node;
+            if (*slot != 0)
+                *(uint*)((byte*)*slot + 4) = (uint)link;
+            *slot = (uint)link;
+        }
+
+        /// <summary>
+        /// Unlinks the node from its parent and returns the index it had there, or -1.
+        /// </summary>
+        internal int Detach(ISceneNode* node)
+        {
+            ISceneNode* parent = Parent(node);
+            if (parent == null)
+                return -1;
+            uint* slot = (uint*)((byte*)parent + 192);
+            for (int i = 0; *slot != 0; i++)
+            {
+                byte* link = (byte*)*slot;
+                if (*(uint*)(link + 8) == (uint)node)
+                {
+                    *slot = *(uint*)link;
+                    if (*slot != 0)
+                        *(uint*)((byte*)*slot + 4) = *(uint*)(link + 4);
+                    Module1.delete(link);
+                    *(uint*)((byte*)node + 188) = 0;
+                    return i;
+                }
+                slot = (uint*)link;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Reads a level file: its nodes go under the root, nested as in the file. Each node's type
+        /// name goes through ObjectFactory's rna.
+        /// </summary>
+        internal void Load(string path)
+        {
+            XElement scene = XDocument.Load(path).Root;
+            sceneAttributes = scene.Element("attributes");
+            foreach (XElement element in scene.Elements("node"))
+                LoadNode(element, Root);
+        }
+
+        private void LoadNode(XElement element, ISceneNode* parent)
+        {
+            string type = (string)element.Attribute("type") ?? "empty";
+            sbyte* typeName = Name(type);
+            Module1.rna(null, typeName);
+            Marshal.FreeHGlobal((System.IntPtr)typeName);
+            ISceneNode* node = AddNode(type, parent);
+            NodeData data = Nodes[(uint)node];
+            XElement attributes = element.Element("attributes");
+            if (attributes != null)
+            {
+                foreach (XElement attribute in attributes.Elements())
+                {
+                    if (!SetStandardAttribute(node, (string)attribute.Attribute("name"), (string)attribute.Attribute("value")))
+                        data.Attributes.Add(new XElement(attribute));
+                }
+            }
+            if (element.Element("materials") != null)
+                data.Materials.AddRange(element.Element("materials").Elements("attributes").Select(e => new XElement(e)));
+            if (element.Element("animators") != null)
+                data.Animators.AddRange(element.Element("animators").Elements("attributes").Select(e => new XElement(e)));
+            foreach (XElement child in element.Elements("node"))
+                LoadNode(child, node);
+        }
+
+        /// <summary>
+        /// Writes a standard attribute (Name, Id, Position, Rotation, Scale, Visible) to the node
+        /// through Module1's accessors; false for any other name.
+        /// </summary>
+        internal static bool SetStandardAttribute(ISceneNode* node, string name, string value)
+        {
+            switch (name)
+            {
+                case "Name":
+                    sbyte* text = Name(value);
+                    Module1.pjt(node, text);
+                    Marshal.FreeHGlobal((System.IntPtr)text);
+                    return true;
+                case "Id":
+                    Module1.pke(node, int.Parse(value, CultureInfo.InvariantCulture));
+                    return true;
+                case "Visible":
+                    Module1.pjy(node, value.Trim().ToLowerInvariant() == "true");
+                    return true;
+                case "Position":
+                case "Rotation":
+                case "Scale":
+                    float* vector = stackalloc float[3];
+                    string[] parts = value.Split(',');
+                    for (int i = 0; i < 3; i++)
+                        vector[i] = float.Parse(parts[i], CultureInfo.InvariantCulture);
+                    if (name == "Position")
+                        Module1.plv(node, (irr.core.bo*)vector);
+                    else if (name == "Rotation")
+                        Module1.plw(node, (irr.core.bo*)vector);
+                    else
+                        Module1.plx(node, (irr.core.bo*)vector);
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The standard attributes as the file writes them: element kind, name and value.
+        /// </summary>
+        internal static List<string[]> StandardAttributes(ISceneNode* node)
+        {
+            return new List<string[]>
+            {
+                new[] { "string", "Name", Name(node) },
+                new[] { "int", "Id", Module1.pkd(node).ToString(CultureInfo.InvariantCulture) },
+                new[] { "vector3d", "Position", Vector((float*)Module1.plq(node)) },
+                new[] { "vector3d", "Rotation", Vector((float*)Module1.plr(node)) },
+                new[] { "vector3d", "Scale", Vector((float*)Module1.pls(node)) },
+                new[] { "bool", "Visible", Module1.pjw(node) ? "true" : "false" },
+            };
+        }
+
+        internal static string Vector(float* vector)
+        {
+            return string.Join(", ", new[] { vector[0], vector[1], vector[2] }.Select(v => v.ToString("0.000000", CultureInfo.InvariantCulture)));
+        }
+
+        internal void Save(string path)
+        {
+            var scene = new XElement("irr_scene");
+            if (sceneAttributes != null)
+                scene.Add(sceneAttributes);
+            foreach (uint child in Children(Root))
+                scene.Add(SaveNode((ISceneNode*)child));
+            new XDocument(new XDeclaration("1.0", null, null), scene).Save(path);
+        }
+
+        private XElement SaveNode(ISceneNode* node)
+        {
+            NodeData data = Nodes[(uint)node];
+            var attributes = new XElement("attributes");
+            foreach (string[] attribute in StandardAttributes(node))
+                attributes.Add(new XElement(attribute[0], new XAttribute("name", attribute[1]), new XAttribute("value", attribute[2])));
+            attributes.Add(data.Attributes);
+            var element = new XElement("node", new XAttribute("type", data.Type), attributes);
+            if (data.Materials.Count > 0)
+                element.Add(new XElement("materials", data.Materials));
+            if (data.Animators.Count > 0)
+                element.Add(new XElement("animators", data.Animators));
+            foreach (uint child in Children(node))
+                element.Add(SaveNode((ISceneNode*)child));
+            return element;
+        }
+    }
+}
