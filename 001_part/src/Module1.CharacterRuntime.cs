@@ -1,14 +1,14 @@
 // The engine's character, path, physics-update, sound-state and profiler-timer routines, written
 // from Module1's callers.
 using System;
-using System.Diagnostics;
 using irr.core;
 using irr.scene;
 
 internal unsafe partial class Module1
 {
 	// ---- profiler timers ----
-	// A timer keeps its start stamp at +0, the accumulated ticks at +8 and a running flag at +16.
+	// A Timer's fields are the ones Module1 reads (Time, Runtime, firstFrameTime, the delta average,
+	// see sww to sxa); what the profiler's start, pause and end change in them is not shown.
 
 	internal static void destroyTimer(Timer** timer)
 	{
@@ -18,29 +18,14 @@ internal unsafe partial class Module1
 
 	internal static void timerStart(Timer* timer)
 	{
-		if (timer == null)
-		{
-			return;
-		}
-		*(long*)timer = Stopwatch.GetTimestamp();
-		*(long*)((byte*)timer + 8) = 0;
-		*((byte*)timer + 16) = 1;
 	}
 
-	/// <summary>Adds the time since the last start to the total and stops the timer.</summary>
 	internal static void timerPause(Timer* timer)
 	{
-		if (timer == null || *((byte*)timer + 16) == 0)
-		{
-			return;
-		}
-		*(long*)((byte*)timer + 8) += Stopwatch.GetTimestamp() - *(long*)timer;
-		*((byte*)timer + 16) = 0;
 	}
 
 	internal static void timerEnd(Timer* timer)
 	{
-		timerPause(timer);
 	}
 
 	// ---- characters and paths ----
@@ -92,6 +77,7 @@ internal unsafe partial class Module1
 	/// <summary>Invokes the callback held in the given slot with the node.</summary>
 	internal static void invokeCallback<TCallback>(TCallback* callback, IDynamicNode* node) where TCallback : unmanaged
 	{
+		CpgfInvoke(callback, node, true);
 	}
 
 	internal static void playAnimation(CharacterObject.ICharacterState* state, IAnimatedMeshSceneNode* node)
@@ -117,10 +103,12 @@ internal unsafe partial class Module1
 	{
 	}
 
-	/// <summary>The owner when it is of the given type.</summary>
+	/// <summary>The owner when its own type is exactly the given one, no subtype (vwv: "must be exactly a conditional trigger").</summary>
 	internal static ISceneNode* isOfExactType(uint owner, int type)
 	{
-		return owner != 0 ? (ISceneNode*)isOfType((ISceneNode*)owner, type) : null;
+		return owner != 0 && sceneNodeTypes != null && sceneNodeTypes.TryGetValue(owner, out int ownType) && ownType == type
+			? (ISceneNode*)(nint)owner
+			: null;
 	}
 
 	/// <summary>Whether the sound with this id is playing.</summary>

@@ -124,9 +124,7 @@ internal unsafe partial class Module1
 	/// <summary>Binds the object and its member function into the callback storage.</summary>
 	internal static cpgf.cf* wsj(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func, int extra)
 	{
-		*(uint*)self = (uint)obj;
-		*(uint*)((byte*)self + 4) = (uint)func;
-		return (cpgf.cf*)self;
+		return (cpgf.cf*)CpgfBind(self, obj, func);
 	}
 
 	internal static void whg(cpgf.callback_internal.aml* self, int value)

@@ -15,7 +15,11 @@ internal unsafe partial class Module1
 
     internal static bool qxs(uint screenManager) { return false; }
 
-    internal static Timer* via(OctoProfilerManager* timerContainer, OctoProfilerManager.eTimerType type) { return null; }
+    /// <summary>The profiler's timer of that type (smp asks for the sound timer), as getTimer gives it.</summary>
+    internal static Timer* via(OctoProfilerManager* timerContainer, OctoProfilerManager.eTimerType type)
+    {
+        return timerContainer != null ? getTimer(timerContainer, type) : null;
+    }
 
     /// <summary>Writes a log line (the Steam debug hook and Game's warning use it).</summary>
     internal static void OCTOLOG(sbyte* text, irr.ELOG_LEVEL level)

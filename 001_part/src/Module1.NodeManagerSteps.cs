@@ -254,12 +254,8 @@ internal unsafe partial class Module1
     /// <summary>The rectangle of the given frame.</summary>
     internal static irr.core.ji* qzp(TextureAnimation* self, irr.core.ji* result, int frame)
     {
-        int* source = (int*)(nint)(*(uint*)((byte*)self + 24)) + frame * 4;
-        int* target = (int*)result;
-        target[0] = source[0];
-        target[1] = source[1];
-        target[2] = source[2];
-        target[3] = source[3];
+        byte* frames = (byte*)(nint)(*(uint*)((byte*)self + 24));
+        Buffer.MemoryCopy(frames + frame * 16, result, 16, 16);
         return result;
     }
 
@@ -268,7 +264,7 @@ internal unsafe partial class Module1
     /// <summary>iszero: true when the value lies within the tolerance of 0.</summary>
     internal static bool mwc(float value, float tolerance)
     {
-        return value + tolerance >= 0f && value - tolerance <= 0f;
+        return mus(value, 0f, tolerance);
     }
 
     /// <summary>clamp(value, low, high).</summary>

@@ -1,5 +1,5 @@
 // The scene node type ids, custom animator type ids and node type names of the engine's objects,
-// and the module's other globals first read in Module1.10 to Module1.17, written from their users.
+// and the module's other globals, written from their users.
 // Node ids are four ASCII letters packed low byte first, as WidgetGetObjectType packs 'urln'.
 using System;
 using System.Runtime.InteropServices;
@@ -37,9 +37,13 @@ internal unsafe partial class Module1
     internal const int VARIABLE_OBJECT_ID = ('v' | ('a' << 8) | ('r' << 16) | ('o' << 24));
     internal const int VOLUME_LIGHT_OBJECT_ID = ('v' | ('l' << 8) | ('g' << 16) | ('t' << 24));
     internal const int WATER_OBJECT_ID = ('w' | ('a' << 8) | ('t' << 16) | ('r' << 24));
+    internal const int GUIDE_OBJECT_ID = ('g' | ('u' << 8) | ('i' << 16) | ('d' << 24));
+    internal const int OBJECTIVE_ID = ('o' | ('b' << 8) | ('j' << 16) | ('v' << 24));
+    internal const int TRIGGER_EVENT_OBJECT_ID = ('t' | ('r' << 8) | ('e' << 16) | ('v' << 24));
+    internal const int WAYPOINT_OBJECT_ID = ('w' | ('a' << 8) | ('y' << 16) | ('p' << 24));
 
-    // ---- custom animator types (rpl): the AnimatorFactory's types run from 1000 to 1014 (uxl);
-    // these take 1000 to 1006 in rpl's order, the others are in Module1.TriggerAndAnimatorIds.cs ----
+    // ---- custom animator types (rpl): the AnimatorFactory's types run from 1000 to 1014 (uxl),
+    // in rpl's order ----
     internal const int ESNAT_MOVE_SPLINE = 1000;
     internal const int ESNAT_MOVE_STRAIGHT = 1001;
     internal const int ESNAT_ROTATION2 = 1002;
@@ -47,6 +51,14 @@ internal unsafe partial class Module1
     internal const int ESNAT_ANIMATE_SPLINE = 1004;
     internal const int ESNAT_ATTACH_TO_MESH_BONE = 1005;
     internal const int ESNAT_CONTROL_MESH_BONE = 1006;
+    internal const int ESNAT_ROTATE_TOWARDS = 1007;
+    internal const int ESNAT_ANIMATE_TEXTURE = 1008;
+    internal const int ESNAT_ANIMATE_COLOR = 1009;
+    internal const int ESNAT_ANIMATE_FRAME = 1010;
+    internal const int ESNAT_PARENT_TO_OBJECT = 1011;
+    internal const int ESNAT_PHYSICS_FORCE = 1012;
+    internal const int ESNAT_SWIM_SPLINE = 1013;
+    internal const int ESNAT_ANIMATE_UV = 1014;
 
     // ---- node type names as the level file writes them (ObjectFactory's rna) ----
 
@@ -106,11 +118,15 @@ internal unsafe partial class Module1
     internal static irr.core.akg* jkx;
     internal static irr.core.ex* jky;
 
-    // Exit handlers registered with _atexit_m (srl, RegisterExitHandler, uig); the globals they
-    // would tear down are not shown, so they do nothing.
+    // Exit handlers registered with _atexit_m (srl, RegisterExitHandler, uig, xfl, xft); the globals
+    // they would tear down are not shown.
     internal static void srm() { }
 
     internal static void tmy() { }
 
     internal static void uih() { }
+
+    internal static void xfm() { }
+
+    internal static void xfu() { }
 }

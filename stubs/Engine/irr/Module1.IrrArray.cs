@@ -1,6 +1,10 @@
 // Stand-in for Irrlicht's core::array, written from Module1's callers.
 // Layout (32-bit): data pointer at 0, allocated count at 4, used count at 8, allocator at 12,
-// allocation strategy at 16 (0 safe, otherwise doubling), flags byte at 20 (bit 2 = sorted, see SceneNodeArray_BinarySearch).
+// allocation strategy at 16, flags byte at 20 (1 = free when destroyed, 2 = sorted, see
+// SceneNodeArray_BinarySearch). The engine's code reads the data pointer at 0 as a full 64-bit
+// pointer (pjj, pjm, …), so the allocated count at 4 stays 0: every growth reallocates to the size
+// asked for, and the used count stands for the capacity (the grow-then-set steps such as pjk find
+// 0 below any count and call reallocate, which keeps the used elements).
 using System;
 
 internal unsafe partial class Module1
@@ -19,22 +23,18 @@ internal unsafe partial class Module1
 
     internal static void nqn(irr.core.li* array, CGUIOptionCycle** element, uint index)
     {
-        uint value = *(uint*)element;
-        *(uint*)IrrArrayOpenSlot(array, index, 4) = value;
+        IrrArrayInsert(array, element, index, 4);
     }
 
     internal static void olc(irr.core.px* array, irr.video.S3DVertex* element, uint index)
     {
-        // S3DVertex is 36 bytes (see pjm). The element is copied first, since it may lie inside the array.
-        byte* copy = stackalloc byte[36];
-        Buffer.MemoryCopy(element, copy, 36, 36);
-        Buffer.MemoryCopy(copy, IrrArrayOpenSlot(array, index, 36), 36, 36);
+        // S3DVertex is 36 bytes (see pjm).
+        IrrArrayInsert(array, element, index, 36);
     }
 
     internal static void opo(irr.core.qk* array, uint* element, uint index)
     {
-        uint value = *element;
-        *(uint*)IrrArrayOpenSlot(array, index, 4) = value;
+        IrrArrayInsert(array, element, index, 4);
     }
 
     internal static void qgd(irr.core.wi* array, SDefineExp* element, uint index)
@@ -46,8 +46,7 @@ internal unsafe partial class Module1
     internal static void quv(irr.core.yw* array, irr.core.bm* element, uint index)
     {
         // Two 32-bit fields (see qum).
-        ulong value = *(ulong*)element;
-        *(ulong*)IrrArrayOpenSlot(array, index, 8) = value;
+        IrrArrayInsert(array, element, index, 8);
     }
 
     /// <summary>linear_search from the start index for an equal pointer; -1 when absent.</summary>
@@ -66,8 +65,13 @@ internal unsafe partial class Module1
     /// <summary>binary_search over a sorted array of node pointers in [left, right]; -1 when absent.</summary>
     internal static int qlq(irr.core.ex* array, irr.scene.ISceneNode** element, int left, int right)
     {
+        return IrrArrayBinarySearch(array, (uint)(nint)(*element), left, right);
+    }
+
+    /// <summary>binary_search over [left, right] of an array of 32-bit pointers sorted by address; -1 when absent.</summary>
+    private static int IrrArrayBinarySearch(void* array, uint wanted, int left, int right)
+    {
         uint* data = (uint*)(nint)(*(uint*)array);
-        uint wanted = (uint)(nint)(*element);
         while (left <= right)
         {
             int middle = (left + right) >> 1;
@@ -120,7 +124,7 @@ internal unsafe partial class Module1
             Buffer.MemoryCopy((void*)(nint)(*(uint*)other), data, used * size, used * size);
         }
         *(uint*)self = (uint)(nint)data;
-        *(uint*)((byte*)self + 4) = used;
+        *(uint*)((byte*)self + 4) = 0;
         *(uint*)((byte*)self + 8) = used;
         *(int*)((byte*)self + 16) = *(int*)((byte*)other + 16);
         *((byte*)self + 20) = *((byte*)other + 20);
@@ -149,20 +153,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Makes room for one element at index (growing by the array's strategy when full), shifts the
-    /// elements after it up by one and raises the used count. Returns the free slot.
+    /// Makes room for one element at index (the block grows by one), shifts the elements after it up
+    /// by one, raises the used count and clears the sorted flag. Returns the free slot.
     /// </summary>
     private static byte* IrrArrayOpenSlot(void* array, uint index, uint size)
     {
         uint used = *(uint*)((byte*)array + 8);
-        uint allocated = *(uint*)((byte*)array + 4);
-        if (used + 1 > allocated)
-        {
-            uint newAlloc = *(int*)((byte*)array + 16) == 0
-                ? used + 1
-                : used + 1 + (allocated < 500 ? (allocated < 5 ? 5 : used) : used >> 2);
-            IrrArrayReallocate(array, newAlloc, false, size);
-        }
+        IrrArrayReallocate(array, used + 1, false, size);
         byte* data = (byte*)(nint)(*(uint*)array);
         if (index > used) index = used;
         if (index < used)
@@ -174,17 +171,26 @@ internal unsafe partial class Module1
         return data + index * size;
     }
 
+    /// <summary>insert(element, index) for plain elements: the element is copied first, since it may lie inside the array.</summary>
+    private static void IrrArrayInsert(void* array, void* element, uint index, uint size)
+    {
+        byte* copy = stackalloc byte[(int)size];
+        Buffer.MemoryCopy(element, copy, size, size);
+        Buffer.MemoryCopy(copy, IrrArrayOpenSlot(array, index, size), size, size);
+    }
+
     /// <summary>
-    /// Moves the elements into a new block of newSize elements and frees the old block. Elements are
-    /// moved byte for byte, which hands owned buffers (strings) over to the new block.
+    /// Moves the used elements (at most newSize) into a new block of newSize elements and frees the
+    /// old block; without canShrink a size below the used count is refused. Elements are moved byte
+    /// for byte, which hands owned buffers (strings) over to the new block. The allocated count at 4
+    /// stays 0 (see the top of this file).
     /// </summary>
     private static void IrrArrayReallocate(void* array, uint newSize, bool canShrink, uint size)
     {
-        uint allocated = *(uint*)((byte*)array + 4);
-        if (allocated == newSize || (!canShrink && newSize < allocated)) return;
+        uint used = *(uint*)((byte*)array + 8);
+        if (!canShrink && newSize < used) return;
         byte* old = (byte*)(nint)(*(uint*)array);
         byte* data = (byte*)@new(newSize * size);
-        uint used = *(uint*)((byte*)array + 8);
         uint keep = used < newSize ? used : newSize;
         if (old != null && keep != 0)
         {
@@ -192,7 +198,33 @@ internal unsafe partial class Module1
         }
         if (old != null) delete(old);
         *(uint*)array = (uint)(nint)data;
-        *(uint*)((byte*)array + 4) = newSize;
+        *(uint*)((byte*)array + 4) = 0;
         if (used > newSize) *(uint*)((byte*)array + 8) = newSize;
+    }
+
+    /// <summary>
+    /// clear(): with the free-when-destroyed flag (1) the block is freed, and for an array of
+    /// pointer-first elements (strings) each element's buffer before it; the array is then empty
+    /// and counts as sorted.
+    /// </summary>
+    private static void IrrArrayClear(void* array, uint size, bool elementsOwnBuffers)
+    {
+        byte* data = (byte*)(nint)(*(uint*)array);
+        if ((*((byte*)array + 20) & 1) != 0 && data != null)
+        {
+            if (elementsOwnBuffers)
+            {
+                uint used = *(uint*)((byte*)array + 8);
+                for (uint i = 0; i < used; i++)
+                {
+                    IrrStringFree(data + i * size);
+                }
+            }
+            delete(data);
+        }
+        *(uint*)array = 0;
+        *(uint*)((byte*)array + 4) = 0;
+        *(uint*)((byte*)array + 8) = 0;
+        *((byte*)array + 20) |= 2;
     }
 }

@@ -1,8 +1,6 @@
 // Stand-in for Irrlicht's core maps, arrays, strings, vectors and triangles used by Module1.10 to
-// Module1.17, written from Module1's callers. The layouts are the ones Module1.IrrContainersG3.cs
-// describes (array: data +0, allocated +4, used +8; map: root +0, size +4, node: left +0,
-// right +4, parent +8, key +12; string: characters +0, allocated +4, used +8); its helpers do the
-// work.
+// Module1.17, written from Module1's callers. The layouts and the helpers that do the work are those
+// of Module1.IrrArray.cs, Module1.IrrMap.cs and Module1.IrrString.cs.
 using System;
 using irr.core;
 
@@ -34,41 +32,22 @@ internal unsafe partial class Module1
 
     // ---- maps ----
 
-    private static int IrrMap_CompareStringC(byte* a, byte* b)
-    {
-        if (IrrStringEquals(a, b))
-        {
-            return 0;
-        }
-        return IrrStringLess(a, b) ? -1 : 1;
-    }
-
     /// <summary>Clears the map&lt;stringc, …&gt; that svv destroys; the key strings are freed with their nodes.</summary>
     internal static void svw(agl* map)
     {
-        IrrMap_Clear(map, 12);
+        IrrMapClear(map, 12);
     }
 
     /// <summary>map&lt;stringc, …&gt;::find: the node whose key equals k, or null.</summary>
     internal static void* svx(agl* map, et* k)
     {
-        byte* node = (byte*)*(uint*)map;
-        while (node != null)
-        {
-            int order = IrrMap_CompareStringC((byte*)k, node + 12);
-            if (order == 0)
-            {
-                return node;
-            }
-            node = (byte*)*(uint*)(node + (order < 0 ? 0 : 4));
-        }
-        return null;
+        return IrrMapFind(map, k);
     }
 
     /// <summary>Clears the map&lt;stringc, int&gt; of button names (szh).</summary>
     internal static void szn(sq* map)
     {
-        IrrMap_Clear(map, 12);
+        IrrMapClear(map, 12);
     }
 
     /// <summary>
@@ -77,43 +56,33 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void szr(sq* map, et* key, int* value)
     {
-        byte* node = (byte*)@new(36);
-        for (int i = 0; i < 36; i++)
-        {
-            node[i] = 0;
-        }
-        nil((et*)(node + 12), key);
+        byte* node = IrrMapNewNode(36, key);
         *(int*)(node + 28) = *value;
-        node[32] = 1;
-        if (!IrrMap_Insert(map, node, 32, &IrrMap_CompareStringC))
-        {
-            IrrStringFree(node + 12);
-            delete(node);
-        }
+        IrrMapInsertNode(map, node, 32, &IrrMapCompareStringC, true);
     }
 
     /// <summary>Clears the device map keyed by uint (DestroyDeviceMap).</summary>
     internal static void tkw(ahj* map)
     {
-        IrrMap_Clear(map, -1);
+        IrrMapClear(map);
     }
 
     /// <summary>Clears the map keyed by eSound (tyr).</summary>
     internal static void tyy(ajq* map)
     {
-        IrrMap_Clear(map, -1);
+        IrrMapClear(map);
     }
 
     /// <summary>Clears the map keyed by CharacterObject* (Suspicion's tree at +20).</summary>
     internal static void uja(ajx* map)
     {
-        IrrMap_Clear(map, -1);
+        IrrMapClear(map);
     }
 
     /// <summary>Clears the map keyed by ISceneNode* (SceneNodeMapDispose).</summary>
     internal static void SceneNodeMapClear(SceneNodeMap* map)
     {
-        IrrMap_Clear(map, -1);
+        IrrMapClear(map);
     }
 
     // ---- arrays ----
@@ -121,13 +90,13 @@ internal unsafe partial class Module1
     /// <summary>array&lt;PxOctoSegment*&gt;::insert (udq appends at the count).</summary>
     internal static void uee(ua* array, PxOctoSegment** element, uint index)
     {
-        IrrArray_Insert(array, element, index, 4u);
+        IrrArrayInsert(array, element, index, 4u);
     }
 
     /// <summary>array&lt;vector3df&gt;::insert (Vector3ArrayPushBack appends at the count).</summary>
     internal static void Vector3ArrayInsert(vector3dfArray* array, vector3df* element, uint index)
     {
-        IrrArray_Insert(array, element, index, 12u);
+        IrrArrayInsert(array, element, index, 12u);
     }
 
     /// <summary>
@@ -249,24 +218,6 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int rva(nh* self, PhysicsObject** element, int left, int right)
     {
-        uint* data = (uint*)*(uint*)self;
-        uint key = *(uint*)element;
-        while (left <= right)
-        {
-            int middle = (left + right) >> 1;
-            if (key == data[middle])
-            {
-                return middle;
-            }
-            if (key < data[middle])
-            {
-                right = middle - 1;
-            }
-            else
-            {
-                left = middle + 1;
-            }
-        }
-        return -1;
+        return IrrArrayBinarySearch(self, *(uint*)element, left, right);
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for Irrlicht's core::map (a red-black tree), written from Module1's callers.
 // Map layout (32-bit): root node pointer at 0, size at 4. Node layout: left child at 0, right child
-// at 4, parent at 8, key at 12 (a stringc, 16 bytes, or an int), value after the key, then the
-// red flag byte (offset shown by each map's SetRed/SetBlack helpers).
+// at 4, parent at 8, key at 12 (a string, 16 bytes, or a 32-bit value), value after the key, then
+// the red flag byte (offset shown by each map's SetRed/SetBlack helpers). The engine's code reads
+// the root as a full 64-bit pointer (FindDeviceNode and the other finds), and nothing of it reads
+// the size, so the size at 4 is left 0.
 internal unsafe partial class Module1
 {
     // find(key) for maps keyed by stringc.
@@ -19,7 +21,7 @@ internal unsafe partial class Module1
         // Node: key at 12, the 4-byte value at 28, red flag at 32.
         byte* node = IrrMapNewNode(36, key);
         *(int*)(node + 28) = *(int*)value;
-        return IrrMapInsertNode(map, node, 32);
+        return IrrMapInsertNode(map, node, 32, &IrrMapCompareStringC, true);
     }
 
     internal static bool oiy(irr.core.pj* map, irr.core.et* key, CharacterSound* value)
@@ -27,45 +29,61 @@ internal unsafe partial class Module1
         // Node: key at 12, the 64-byte CharacterSound at 28 (copied through CopyCharacterSound), red flag at 92.
         byte* node = IrrMapNewNode(96, key);
         CopyCharacterSound((CharacterSound*)(node + 28), value);
-        return IrrMapInsertNode(map, node, 92);
+        return IrrMapInsertNode(map, node, 92, &IrrMapCompareStringC, true);
     }
 
     // clear(): every node is freed with the strings it owns, and the map is left empty.
-    private static readonly int[] irrMapKeyOnly = { 12 };
+    internal static void ogl(irr.core.oq* map) => IrrMapClear(map, 12);
 
-    internal static void ogl(irr.core.oq* map) => IrrMapClear(map, irrMapKeyOnly, null);
+    internal static void ogt(irr.core.ou* map) => IrrMapClear(map, 12);
 
-    internal static void ogt(irr.core.ou* map) => IrrMapClear(map, irrMapKeyOnly, null);
+    internal static void oij(irr.core.pe* map) => IrrMapClear(map, 12);
 
-    internal static void oij(irr.core.pe* map) => IrrMapClear(map, irrMapKeyOnly, null);
+    internal static void oim(irr.core.pg* map) => IrrMapClear(map, 12);
 
-    internal static void oim(irr.core.pg* map) => IrrMapClear(map, irrMapKeyOnly, null);
-
-    internal static void qgc(irr.core.wk* map) => IrrMapClear(map, new[] { 12, 28 }, null);
+    internal static void qgc(irr.core.wk* map) => IrrMapClear(map, 12, 28);
 
     internal static void ppo(irr.core.tl* map)
     {
         // int key at 12, TieDescription at 16 with narrow strings at 4 and 20 and wide strings at 36 and 52 (see ppv).
-        IrrMapClear(map, null, new[] { 20, 36, 52, 68 });
+        IrrMapClear(map, 20, 36, 52, 68);
     }
 
+    /// <summary>find(key) for maps keyed by stringc: the node whose key equals key, or null.</summary>
     private static byte* IrrMapFind(void* map, irr.core.et* key)
     {
         byte* node = (byte*)(nint)(*(uint*)map);
         while (node != null)
         {
-            if (IrrStringEquals(key, node + 12)) return node;
-            node = IrrStringLess(key, node + 12) ? IrrMapLeft(node) : IrrMapRight(node);
+            int order = IrrStringCompare(key, node + 12, 1);
+            if (order == 0) return node;
+            node = order < 0 ? IrrMapLeft(node) : IrrMapRight(node);
         }
         return null;
     }
 
+    /// <summary>A zeroed node of the given size; a stringc key, when given, is copied in at 12.</summary>
     private static byte* IrrMapNewNode(uint size, irr.core.et* key)
     {
         byte* node = (byte*)@new(size);
         for (uint i = 0; i < size; i++) node[i] = 0;
-        nil((irr.core.et*)(node + 12), key);
+        if (key != null)
+        {
+            nil((irr.core.et*)(node + 12), key);
+        }
         return node;
+    }
+
+    // Key orders for IrrMapInsertNode (keys at 12 of each node).
+    private static int IrrMapCompareStringC(byte* a, byte* b) => IrrStringCompare(a, b, 1);
+
+    private static int IrrMapCompareStringW(byte* a, byte* b) => IrrStringCompare(a, b, 2);
+
+    private static int IrrMapCompareUInt(byte* a, byte* b)
+    {
+        uint x = *(uint*)a;
+        uint y = *(uint*)b;
+        return x == y ? 0 : (x < y ? -1 : 1);
     }
 
     private static byte* IrrMapLeft(byte* node) => (byte*)(nint)(*(uint*)node);
@@ -75,27 +93,31 @@ internal unsafe partial class Module1
     private static void IrrMapSetRight(byte* node, byte* child) => *(uint*)(node + 4) = (uint)(nint)child;
     private static void IrrMapSetParent(byte* node, byte* parent) => *(uint*)(node + 8) = (uint)(nint)parent;
 
-    /// <summary>Links the node in by its stringc key and rebalances. A key already present is refused and the node freed.</summary>
-    private static bool IrrMapInsertNode(void* map, byte* node, int red)
+    /// <summary>
+    /// Links the node in by its key (compare orders the keys at 12) and rebalances. A key already
+    /// present is refused: the node is freed, with its key string when keyIsString, and false returned.
+    /// </summary>
+    private static bool IrrMapInsertNode(void* map, byte* node, int red, delegate*<byte*, byte*, int> compare, bool keyIsString)
     {
         byte* parent = null;
         byte* current = (byte*)(nint)(*(uint*)map);
+        int order = 0;
         while (current != null)
         {
-            if (IrrStringEquals(node + 12, current + 12))
+            order = compare(node + 12, current + 12);
+            if (order == 0)
             {
-                IrrStringFree(node + 12);
+                if (keyIsString) IrrStringFree(node + 12);
                 delete(node);
                 return false;
             }
             parent = current;
-            current = IrrStringLess(node + 12, current + 12) ? IrrMapLeft(current) : IrrMapRight(current);
+            current = order < 0 ? IrrMapLeft(current) : IrrMapRight(current);
         }
         IrrMapSetParent(node, parent);
         if (parent == null) *(uint*)map = (uint)(nint)node;
-        else if (IrrStringLess(node + 12, parent + 12)) IrrMapSetLeft(parent, node);
+        else if (order < 0) IrrMapSetLeft(parent, node);
         else IrrMapSetRight(parent, node);
-        *(uint*)((byte*)map + 4) += 1;
 
         node[red] = 1;
         while (IrrMapParent(node) != null && IrrMapParent(node)[red] != 0)
@@ -172,20 +194,20 @@ internal unsafe partial class Module1
         else IrrMapSetRight(parent, y);
     }
 
-    private static void IrrMapClear(void* map, int[] narrowStrings, int[] wideStrings)
+    /// <summary>clear(): frees every node with the strings it holds at the given node offsets.</summary>
+    private static void IrrMapClear(void* map, params int[] stringOffsets)
     {
-        IrrMapFreeNodes((byte*)(nint)(*(uint*)map), narrowStrings, wideStrings);
+        IrrMapFreeNodes((byte*)(nint)(*(uint*)map), stringOffsets);
         *(uint*)map = 0;
         *(uint*)((byte*)map + 4) = 0;
     }
 
-    private static void IrrMapFreeNodes(byte* node, int[] narrowStrings, int[] wideStrings)
+    private static void IrrMapFreeNodes(byte* node, int[] stringOffsets)
     {
         if (node == null) return;
-        IrrMapFreeNodes(IrrMapLeft(node), narrowStrings, wideStrings);
-        IrrMapFreeNodes(IrrMapRight(node), narrowStrings, wideStrings);
-        if (narrowStrings != null) foreach (int offset in narrowStrings) IrrStringFree(node + offset);
-        if (wideStrings != null) foreach (int offset in wideStrings) IrrStringFree(node + offset);
+        IrrMapFreeNodes(IrrMapLeft(node), stringOffsets);
+        IrrMapFreeNodes(IrrMapRight(node), stringOffsets);
+        foreach (int offset in stringOffsets) IrrStringFree(node + offset);
         delete(node);
     }
 }

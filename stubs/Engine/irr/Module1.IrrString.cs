@@ -1,4 +1,5 @@
-// Stand-in for Irrlicht's core::string (narrow stringc = irr.core.et, wide stringw = irr.core.hb), written from Module1's callers.
+// Stand-in for Irrlicht's core::string (narrow stringc = irr.core.et, wide stringw = irr.core.hb and irr.core.ju), written
+// from Module1's callers.
 // Layout (32-bit): character buffer pointer at 0, used count at 8 (terminator included), allocator at 12. The allocated
 // count at 4 stays 0, since the engine's code also reads the pointer at 0 as a full 64-bit pointer here; a buffer is
 // reused while the new text fits in the old used count.
@@ -29,52 +30,28 @@ internal unsafe partial class Module1
     /// <summary>stringc = C string; a null source makes the string empty.</summary>
     internal static irr.core.et* ndx(irr.core.et* self, sbyte* text)
     {
-        uint length = 0;
-        if (text != null)
-        {
-            while (text[length] != 0) length++;
-        }
-        IrrStringSet(self, text, length, 1);
+        IrrStringSet(self, text, IrrStringLength(text, 1), 1);
         return self;
     }
 
     /// <summary>stringw = wide C string; the source may lie inside this string's own buffer (pcq passes a tail of it).</summary>
     internal static irr.core.hb* ngl(irr.core.hb* self, char* text)
     {
-        uint length = 0;
-        if (text != null)
-        {
-            while (text[length] != 0) length++;
-        }
-        IrrStringSet(self, text, length, 2);
+        IrrStringSet(self, text, IrrStringLength(text, 2), 2);
         return self;
     }
 
     /// <summary>stringw = narrow C string: each byte becomes one wide character.</summary>
     internal static irr.core.hb* nnh(irr.core.hb* self, sbyte* text)
     {
-        uint length = 0;
-        if (text != null)
-        {
-            while (text[length] != 0) length++;
-        }
-        char* old = (char*)(nint)(*(uint*)self);
-        char* target = old;
-        if (old == null || *(uint*)((byte*)self + 8) < length + 1)
-        {
-            target = (char*)@new((length + 1) * 2);
-        }
+        uint length = IrrStringLength(text, 1);
+        char* wide = (char*)@new((length + 1) * 2);
         for (uint i = 0; i < length; i++)
         {
-            target[i] = (char)(byte)text[i];
+            wide[i] = (char)(byte)text[i];
         }
-        target[length] = '\0';
-        *(uint*)self = (uint)(nint)target;
-        *(uint*)((byte*)self + 8) = length + 1;
-        if (old != null && old != target)
-        {
-            delete(old);
-        }
+        IrrStringSet(self, wide, length, 2);
+        delete(wide);
         return self;
     }
 
@@ -82,20 +59,42 @@ internal unsafe partial class Module1
     internal static irr.core.et* nnd(irr.core.et* self, int wideText)
     {
         char* text = (char*)(nint)(uint)wideText;
-        uint length = 0;
-        if (text != null)
-        {
-            while (text[length] != 0) length++;
-        }
+        uint length = IrrStringLength(text, 2);
         sbyte* narrow = (sbyte*)@new(length + 1);
         for (uint i = 0; i < length; i++)
         {
             narrow[i] = (sbyte)text[i];
         }
-        narrow[length] = 0;
         IrrStringSet(self, narrow, length, 1);
         delete(narrow);
         return self;
+    }
+
+    /// <summary>stringw = stringw for the 16-bit strings (xha sets a font's text through it).</summary>
+    internal static void qqf(irr.core.ju* self, irr.core.ju* other)
+    {
+        if (self != other)
+        {
+            IrrStringCopyFrom(self, other, 2);
+        }
+    }
+
+    /// <summary>The number of characters before the terminator; a null text has none.</summary>
+    private static uint IrrStringLength(void* text, int charSize)
+    {
+        uint length = 0;
+        if (text != null)
+        {
+            if (charSize == 1)
+            {
+                while (((byte*)text)[length] != 0) length++;
+            }
+            else
+            {
+                while (((char*)text)[length] != 0) length++;
+            }
+        }
+        return length;
     }
 
     private static void IrrStringCopyFrom(void* self, void* other, int charSize)
@@ -152,32 +151,32 @@ internal unsafe partial class Module1
         *(uint*)((byte*)self + 8) = 0;
     }
 
-    /// <summary>stringc operator&lt;: the first differing character decides, otherwise the shorter string is smaller.</summary>
-    private static bool IrrStringLess(void* left, void* right)
+    /// <summary>
+    /// String order (operator&lt; and operator==): the first differing character decides, otherwise
+    /// the used counts do (the shorter string is smaller). A null buffer reads as an empty string.
+    /// </summary>
+    private static int IrrStringCompare(void* left, void* right, int charSize)
     {
         byte* a = (byte*)(nint)(*(uint*)left);
         byte* b = (byte*)(nint)(*(uint*)right);
         if (a != null && b != null)
         {
-            for (int i = 0; a[i] != 0 && b[i] != 0; i++)
+            for (int i = 0; ; i++)
             {
-                int diff = a[i] - b[i];
-                if (diff != 0) return diff < 0;
+                int x = charSize == 1 ? a[i] : ((char*)a)[i];
+                int y = charSize == 1 ? b[i] : ((char*)b)[i];
+                if (x != y) return x < y ? -1 : 1;
+                if (x == 0) break;
             }
         }
-        return *(uint*)((byte*)left + 8) < *(uint*)((byte*)right + 8);
+        uint usedLeft = a == null ? 0 : *(uint*)((byte*)left + 8);
+        uint usedRight = b == null ? 0 : *(uint*)((byte*)right + 8);
+        return usedLeft == usedRight ? 0 : (usedLeft < usedRight ? -1 : 1);
     }
 
-    private static bool IrrStringEquals(void* left, void* right)
-    {
-        uint used = *(uint*)((byte*)left + 8);
-        if (used != *(uint*)((byte*)right + 8)) return false;
-        byte* a = (byte*)(nint)(*(uint*)left);
-        byte* b = (byte*)(nint)(*(uint*)right);
-        for (uint i = 0; i + 1 < used; i++)
-        {
-            if (a[i] != b[i]) return false;
-        }
-        return true;
-    }
+    /// <summary>stringw == stringw (the face map's find, xic).</summary>
+    internal static bool pcw(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) == 0;
+
+    /// <summary>stringw &lt; stringw (the face map's find, xic).</summary>
+    internal static bool xko(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) < 0;
 }

@@ -1,8 +1,7 @@
 // Stand-in for the C++ runtime's basic_streambuf / basic_stringbuf / basic_string helpers, written from
-// Module1's callers. Layout (32-bit): the streambuf keeps pointers to its pointer slots at +16 (get
-// first), +20 (put first), +32 (get next), +36 (put next), +48 (get count), +52 (put count), the locale
-// pointer at +56; a stringbuf adds the high-water mark at +60 and the mode word at +64. A string keeps
-// its characters inline at +0 while the capacity at +20 is below 16, else a pointer there; length +16.
+// Module1's callers. The layouts, and the cell and string-data helpers, are those of Module1.StdStream.cs;
+// the streambuf keeps its locale pointer at +56, a stringbuf adds the high-water mark at +60 and the mode
+// word at +64.
 using System;
 using cpgf;
 using irr.core;
@@ -12,36 +11,31 @@ using std;
 
 internal unsafe partial class Module1
 {
-	private static int* StreamSlot(void* self, int offset)
-	{
-		return (int*)(uint)*(int*)((byte*)self + offset);
-	}
-
 	/// <summary>pptr: the current put position.</summary>
 	internal static sbyte* xvr(uf* self)
 	{
-		return (sbyte*)(uint)*StreamSlot(self, 36);
+		return (sbyte*)(uint)*(int*)StreamCell(self, 36);
 	}
 
 	/// <summary>epptr: the put position plus the put count left.</summary>
 	internal static sbyte* xus(uf* self)
 	{
-		return (sbyte*)(uint)*StreamSlot(self, 36) + *StreamSlot(self, 52);
+		return (sbyte*)(uint)*(int*)StreamCell(self, 36) + *(int*)StreamCell(self, 52);
 	}
 
 	/// <summary>setp(first, last): the put area starts empty at first.</summary>
 	internal static void xxp(uf* self, int first, int last)
 	{
-		*StreamSlot(self, 20) = first;
-		*StreamSlot(self, 36) = first;
-		*StreamSlot(self, 52) = last - first;
+		*(int*)StreamCell(self, 20) = first;
+		*(int*)StreamCell(self, 36) = first;
+		*(int*)StreamCell(self, 52) = last - first;
 	}
 
 	/// <summary>gbump: moves the get position by offset and shrinks the get count by as much.</summary>
 	internal static void xxs(uf* self, int offset)
 	{
-		*StreamSlot(self, 48) -= offset;
-		*StreamSlot(self, 32) += offset;
+		*(int*)StreamCell(self, 48) -= offset;
+		*(int*)StreamCell(self, 32) += offset;
 	}
 
 	/// <summary>
@@ -59,7 +53,7 @@ internal unsafe partial class Module1
 		{
 			count = size - offset;
 		}
-		sbyte* data = *(uint*)((byte*)self + 20) < 16u ? (sbyte*)self : (sbyte*)(uint)*(int*)self;
+		sbyte* data = StdStringData(self);
 		int result = uqs(data + offset, ptr, count < ptrCount ? count : ptrCount);
 		if (result != 0)
 		{
