@@ -3,10 +3,14 @@ using System;
 internal partial class Module1
 {
     /// <summary>
-    /// File › New. The window's first level is made here too.
+    /// File › New: the window's first level is made here; after that, the active tab's level is
+    /// replaced by a new empty one once the unsaved check lets it go.
     /// </summary>
     internal static void OnLevelNew(object sender, EventArgs e)
     {
-        OEditor.CreateContext(OctoEditor.eContext.Level);
+        if (OEditor.GetActiveContext() == null)
+            OEditor.CreateContext(OctoEditor.eContext.Level);
+        else if (!OEditor.CheckLevelSave())
+            OEditor.ResetContext();
     }
 }

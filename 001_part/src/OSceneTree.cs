@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Aga.Controls.Tree;
 using irr.scene;
 
@@ -7,6 +8,11 @@ using irr.scene;
 /// </summary>
 internal static unsafe class OSceneTree
 {
+    /// <summary>
+    /// True while the tree is rebuilt, so its selection events are not the user's.
+    /// </summary>
+    internal static bool Refreshing;
+
     internal static TreeViewAdv GetSceneTree()
     {
         return OEditor.Editor.SceneTreeAdv.GetTreeView();
@@ -21,16 +27,44 @@ internal static unsafe class OSceneTree
     }
 
     /// <summary>
-    /// Rebuilds the shown tree from the active context's scene.
+    /// Rebuilds the shown tree from the active context's scene; the nodes that were expanded stay
+    /// expanded, and the root always is.
     /// </summary>
     internal static void Refresh()
     {
-        TreeModel model = GetSceneTree().Model;
-        model.Nodes.Clear();
-        SceneGraph scene = OEditor.GetScene();
-        if (scene != null)
-            model.Nodes.Add(MakeNode(scene.Root));
-        GetSceneTree().FindNode(model.GetPath(model.Nodes[0])).Expand();
+        TreeViewAdv tree = GetSceneTree();
+        var expanded = new HashSet<object>();
+        foreach (Node node in AllNodes(tree.Model.Nodes))
+        {
+            TreeNodeAdv row = tree.FindNodeByTag(node);
+            if (row != null && row.IsExpanded)
+                expanded.Add(node.Tag);
+        }
+        Refreshing = true;
+        try
+        {
+            tree.BeginUpdate();
+            tree.Model.Nodes.Clear();
+            tree.Model.Nodes.Add(MakeNode(OEditor.GetScene().Root));
+            foreach (Node node in AllNodes(tree.Model.Nodes))
+                if (node == GetRootTreeViewNode() || expanded.Contains(node.Tag))
+                    tree.FindNodeByTag(node).Expand();
+        }
+        finally
+        {
+            tree.EndUpdate();
+            Refreshing = false;
+        }
+    }
+
+    private static IEnumerable<Node> AllNodes(IList<Node> nodes)
+    {
+        foreach (Node node in nodes)
+        {
+            yield return node;
+            foreach (Node child in AllNodes(node.Nodes))
+                yield return child;
+        }
     }
 
     private static Node MakeNode(ISceneNode* sceneNode)
@@ -40,5 +74,23 @@ internal static unsafe class OSceneTree
         foreach (uint child in SceneGraph.Children(sceneNode))
             node.Nodes.Add(MakeNode((ISceneNode*)child));
         return node;
+    }
+
+    /// <summary>
+    /// Selects, and shows, the tree's node of the scene node.
+    /// </summary>
+    internal static void Select(uint sceneNode)
+    {
+        TreeViewAdv tree = GetSceneTree();
+        foreach (Node node in AllNodes(tree.Model.Nodes))
+        {
+            if ((uint)node.Tag == sceneNode)
+            {
+                TreeNodeAdv row = tree.FindNodeByTag(node);
+                tree.EnsureVisible(row);
+                tree.SelectedNode = row;
+                return;
+            }
+        }
     }
 }

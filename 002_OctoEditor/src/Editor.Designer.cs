@@ -22,10 +22,14 @@ namespace OctoEditor
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new MenuStripEx();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
+            this.newToolStripMenuItem = new ToolStripMenuItem();
             this.openToolStripMenuItem = new ToolStripMenuItem();
             this.openFileToolStripMenuItem = new ToolStripMenuItem();
             this.openTabMenuItem = new ToolStripMenuItem();
             this.openFileTabMenuItem = new ToolStripMenuItem();
+            this.saveToolStripMenuItem = new ToolStripMenuItem();
+            this.saveAsToolStripMenuItem = new ToolStripMenuItem();
+            this.refreshSceneTreeToolStripMenuItem = new ToolStripMenuItem();
             this.editToolStripMenuItem = new ToolStripMenuItem();
             this.makeInstanceToolStripMenuItem = new ToolStripMenuItem();
             this.moveNodeChildrenCenterToolStripMenuItem = new ToolStripMenuItem();
@@ -77,10 +81,21 @@ namespace OctoEditor
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.newToolStripMenuItem,
             this.openToolStripMenuItem,
-            this.openTabMenuItem});
+            this.openTabMenuItem,
+            this.saveToolStripMenuItem,
+            this.saveAsToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "File";
+            this.newToolStripMenuItem.Name = "newToolStripMenuItem";
+            this.newToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.N;
+            this.newToolStripMenuItem.Text = "New";
+            this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
+            this.saveToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.S;
+            this.saveToolStripMenuItem.Text = "Save";
+            this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
+            this.saveAsToolStripMenuItem.Text = "Save As...";
             // 
             // openToolStripMenuItem: its first two items are fixed, the recent files follow
             // 
@@ -105,11 +120,15 @@ namespace OctoEditor
             // editToolStripMenuItem
             // 
             this.editToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.refreshSceneTreeToolStripMenuItem,
             this.makeInstanceToolStripMenuItem,
             this.moveNodeChildrenCenterToolStripMenuItem,
             this.moveNodeSceneOriginStripMenuItem});
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.editToolStripMenuItem.Text = "Edit";
+            this.refreshSceneTreeToolStripMenuItem.Name = "refreshSceneTreeToolStripMenuItem";
+            this.refreshSceneTreeToolStripMenuItem.ShortcutKeys = Keys.F5;
+            this.refreshSceneTreeToolStripMenuItem.Text = "Refresh Scene Tree";
             this.makeInstanceToolStripMenuItem.Name = "makeInstanceToolStripMenuItem";
             this.makeInstanceToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+D";
             this.makeInstanceToolStripMenuItem.Text = "Make Instance";
@@ -268,6 +287,10 @@ namespace OctoEditor
         private SplitContainer centerSplit;
         private TabControl bottomTabs;
         private TabControl propertyTabs;
+        public ToolStripMenuItem newToolStripMenuItem;
+        public ToolStripMenuItem saveToolStripMenuItem;
+        public ToolStripMenuItem saveAsToolStripMenuItem;
+        public ToolStripMenuItem refreshSceneTreeToolStripMenuItem;
         public ToolStripMenuItem openToolStripMenuItem;
         public ToolStripMenuItem openFileToolStripMenuItem;
         public ToolStripMenuItem openTabMenuItem;

@@ -62,6 +62,12 @@ namespace OctoEditor
         private bool unsaved;
 
         /// <summary>
+        /// Called after each whole step is done, undone or redone, so the editor can show the
+        /// scene as it now is.
+        /// </summary>
+        public static Action StepDone;
+
+        /// <summary>
         /// True while the level has changes that are not saved. Setting it marks the active
         /// level's tab and the title with a trailing '*'.
         /// </summary>
@@ -102,6 +108,8 @@ namespace OctoEditor
             redoStack.Clear();
             Unsaved = true;
             UndoSystem.ActiveInstance.UpdateUndoRedoButtons();
+            if (StepDone != null)
+                StepDone();
         }
 
         public void StartMultipleAction()
@@ -130,6 +138,8 @@ namespace OctoEditor
             redoStack.Add(action);
             Unsaved = true;
             UndoSystem.ActiveInstance.UpdateUndoRedoButtons();
+            if (StepDone != null)
+                StepDone();
         }
 
         public void Redo()
@@ -142,6 +152,8 @@ namespace OctoEditor
             undoStack.Add(action);
             Unsaved = true;
             UndoSystem.ActiveInstance.UpdateUndoRedoButtons();
+            if (StepDone != null)
+                StepDone();
         }
     }
 

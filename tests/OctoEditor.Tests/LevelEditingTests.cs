@@ -1,0 +1,245 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Aga.Controls.Tree;
+using irr.scene;
+using OctoEditor;
+using Xunit;
+
+public unsafe class LevelEditingTests
+{
+    private const string Level = "levels/Example.irr";
+
+    private static Editor Open()
+    {
+        var editor = EditorFixture.Start();
+        OEditor.LoadContextPath(Level, false);
+        return editor;
+    }
+
+    [Fact]
+    public void NewGivesAnEmptyUnsavedLevel()
+    {
+        var editor = Open();
+
+        Module1.OnLevelNew(editor.newToolStripMenuItem, EventArgs.Empty);
+
+        Assert.Equal("UnsavedLevel2", editor.ActiveContext.ContextName);
+        Assert.Equal("UnsavedLevel2", editor.SceneViewer.currentLevels.SelectedTab.Text);
+        Assert.Empty(SceneGraph.Children(OEditor.GetRootSceneNode()));
+    }
+
+    [Fact]
+    public void OpeningALevelShowsItsNodesAndRecordsItAsRecent()
+    {
+        var editor = Open();
+
+        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        Assert.Equal(Level, editor.SceneViewer.currentLevels.SelectedTab.Text);
+        Assert.EndsWith(" - " + Level, editor.Text);
+        Assert.Equal(Level, editor.openToolStripMenuItem.DropDownItems[2].Text);
+        Assert.Equal(Level, editor.openTabMenuItem.DropDownItems[2].Text);
+        string settings = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "OctodadEditorSettings.config");
+        Assert.Contains(Level, File.ReadAllText(settings));
+    }
+
+    [Fact]
+    public void RecentItemsOpenInANewTabOrSwitchToTheOpenOne()
+    {
+        var editor = Open();
+        Module1.OnLevelNew(editor, EventArgs.Empty);
+
+        editor.openTabMenuItem.DropDownItems[2].PerformClick();
+        Assert.Equal(2, editor.SceneContexts.Count);
+        Assert.Equal(Level, editor.ActiveContext.ContextName);
+
+        editor.SwitchContext(editor.SceneContexts[0].ContextName);
+        editor.openToolStripMenuItem.DropDownItems[2].PerformClick();
+        Assert.Equal(2, editor.SceneContexts.Count);
+        Assert.Equal(Level, editor.ActiveContext.ContextName);
+    }
+
+    [Fact]
+    public void EditingAttributesChangesTheNodeAndUndoesStepByStep()
+    {
+        var editor = Open();
+        var crate = EditorFixture.Find("Crate");
+        OSceneTree.Select((uint)crate);
+        Assert.Equal("Crate", editor.ActiveContext.propAttribute["Name"].Value);
+
+        EditorFixture.Edit("Name", "Box");
+        EditorFixture.Edit("Position", "1, 2, 3");
+        EditorFixture.Edit("Grabbable", false);
+
+        Assert.Equal("Sun,Box(Handle)", EditorFixture.TreeText());
+        Assert.Equal(2f, ((float*)Module1.plq(crate))[1]);
+        Assert.Equal(false, editor.ActiveContext.propAttribute["Grabbable"].Value);
+        Assert.Equal(Level + "*", editor.SceneViewer.currentLevels.SelectedTab.Text);
+
+        editor.tool_Undo.PerformClick();
+        editor.tool_Undo.PerformClick();
+        Assert.Equal(10f, ((float*)Module1.plq(crate))[0]);
+        Assert.Equal("Box", SceneGraph.Name(crate));
+        editor.tool_Redo.PerformClick();
+        Assert.Equal(1f, ((float*)Module1.plq(crate))[0]);
+    }
+
+    [Fact]
+    public void SavedLevelsReopenToTheSameTreeAndValues()
+    {
+        var editor = Open();
+        OSceneTree.Select((uint)EditorFixture.Find("Handle"));
+        EditorFixture.Edit("Visible", true);
+        EditorFixture.Edit("Id", 7);
+
+        Module1.OnLevelSave(editor.saveToolStripMenuItem, EventArgs.Empty);
+        Assert.DoesNotContain("*", editor.SceneViewer.currentLevels.SelectedTab.Text);
+        Module1.OnLevelNew(editor, EventArgs.Empty);
+        OEditor.LoadContextPath(Level, false);
+
+        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        var handle = EditorFixture.Find("Handle");
+        Assert.True(Module1.pjw(handle));
+        Assert.Equal(7, Module1.pkd(handle));
+        Assert.Equal(2f, ((float*)Module1.plq(handle))[1]);
+    }
+
+    [Fact]
+    public void CheckLevelSaveAsksOnlyForUnsavedLevelsAndTellsCancel()
+    {
+        var editor = Open();
+        string asked = null;
+        OEditor.AskSave = name => { asked = name; return DialogResult.Cancel; };
+        Assert.False(OEditor.CheckLevelSave());
+        Assert.Null(asked);
+
+        OSceneTree.Select((uint)EditorFixture.Find("Sun"));
+        EditorFixture.Edit("Name", "Moon");
+        Assert.True(OEditor.CheckLevelSave());
+        Assert.Equal(Level, asked);
+
+        OEditor.AskSave = name => DialogResult.No;
+        Assert.False(OEditor.CheckLevelSave());
+        Assert.Contains("Sun", File.ReadAllText(editor.ActiveContext.CurrentFilePath));
+
+        OEditor.AskSave = name => DialogResult.Yes;
+        Assert.False(OEditor.CheckLevelSave());
+        Assert.Contains("Moon", File.ReadAllText(editor.ActiveContext.CurrentFilePath));
+    }
+
+    [Fact]
+    public void ClosingATabAsksForAnUnsavedLevelAndTheLastLeavesANewLevel()
+    {
+        var editor = Open();
+        Module1.OnLevelNew(editor, EventArgs.Empty);
+        editor.openTabMenuItem.DropDownItems[2].PerformClick();
+        OSceneTree.Select((uint)EditorFixture.Find("Sun"));
+        EditorFixture.Edit("Name", "Moon");
+
+        OEditor.AskSave = name => DialogResult.Cancel;
+        Module1.OnCloseContext(editor, EventArgs.Empty);
+        Assert.Equal(2, editor.SceneViewer.currentLevels.TabPages.Count);
+
+        OEditor.AskSave = name => DialogResult.No;
+        Module1.OnCloseContext(editor, EventArgs.Empty);
+        Assert.Single(editor.SceneContexts);
+        Assert.Single(editor.SceneViewer.currentLevels.TabPages.Cast<TabPage>());
+
+        Module1.OnCloseContext(editor, EventArgs.Empty);
+        Assert.Single(editor.SceneContexts);
+        Assert.StartsWith("UnsavedLevel", editor.ActiveContext.ContextName);
+    }
+
+    [Fact]
+    public void EachTabKeepsItsOwnSceneNotesAndHistory()
+    {
+        var editor = Open();
+        editor.SceneNotes.richTextBox1.Text = "level notes";
+        OSceneTree.Select((uint)EditorFixture.Find("Sun"));
+        EditorFixture.Edit("Name", "Moon");
+        var level = editor.ActiveContext;
+
+        var other = OEditor.CreateContext(eContext.Level);
+        Assert.Equal("", editor.SceneNotes.richTextBox1.Text);
+        Assert.Equal("", EditorFixture.TreeText());
+        Assert.False(editor.tool_Undo.Enabled);
+
+        editor.SwitchContext(level.ContextName);
+        Assert.Equal("level notes", editor.SceneNotes.richTextBox1.Text);
+        Assert.Equal("Moon,Crate(Handle)", EditorFixture.TreeText());
+        Assert.True(editor.tool_Undo.Enabled);
+        Assert.EndsWith(Level + "*", editor.Text);
+    }
+
+    [Fact]
+    public void DeletingTheSelectionIsOneUndoStep()
+    {
+        var editor = Open();
+        var tree = OSceneTree.GetSceneTree();
+        OSceneTree.Select((uint)EditorFixture.Find("Sun"));
+        tree.FindNodeByTag(OSceneTree.GetRootTreeViewNode().Nodes[1]).IsSelected = true;
+
+        editor.SceneViewer.deleteToolStripMenuItem.PerformClick();
+        Assert.Equal("", EditorFixture.TreeText());
+
+        editor.tool_Undo.PerformClick();
+        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        Assert.False(editor.tool_Undo.Enabled);
+    }
+
+    [Fact]
+    public void DroppingANodeOnAnotherReparentsIt()
+    {
+        var editor = Open();
+        var sun = EditorFixture.Find("Sun");
+        var crate = EditorFixture.Find("Crate");
+
+        OEditor.OnNodeParentChanged(editor.SceneTreeAdv, new ParentChangeEventArgs((uint)crate, (uint)sun, 0, 0));
+        Assert.Equal("Crate(Sun,Handle)", EditorFixture.TreeText());
+
+        editor.tool_Undo.PerformClick();
+        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+    }
+
+    [Fact]
+    public void HistoryGoToIdAndCollapse()
+    {
+        var editor = Open();
+        var sun = EditorFixture.Find("Sun");
+        Assert.False(editor.tool_NavBack.Enabled);
+
+        editor.SceneTreeAdv.textBox1.Text = "3";
+        editor.SceneTreeAdv.gotoIDButton.PerformClick();
+        Assert.Equal((uint)EditorFixture.Find("Handle"), editor.ActiveContext.SelectedNode);
+        OSceneTree.Select((uint)sun);
+
+        editor.tool_NavBack.PerformClick();
+        Assert.Equal((uint)EditorFixture.Find("Handle"), editor.ActiveContext.SelectedNode);
+        Assert.False(editor.tool_NavBack.Enabled);
+        editor.tool_NavForward.PerformClick();
+        Assert.Equal((uint)sun, editor.ActiveContext.SelectedNode);
+        Assert.False(editor.tool_NavForward.Enabled);
+
+        editor.SceneTreeAdv.collapseButton.PerformClick();
+        var tree = OSceneTree.GetSceneTree();
+        Assert.True(tree.FindNodeByTag(OSceneTree.GetRootTreeViewNode()).IsExpanded);
+        Assert.False(tree.FindNodeByTag(OSceneTree.GetRootTreeViewNode().Nodes[1]).IsExpanded);
+    }
+
+    [Fact]
+    public void SettingsAndRecentFilesSurviveARestart()
+    {
+        var editor = Open();
+        editor.triggersDebugModeToolStripMenuItem.PerformClick();
+        bool debugMode = editor.triggersDebugModeToolStripMenuItem.Checked;
+        editor.useUnrealControlsToolStripMenuItem.PerformClick();
+
+        var restarted = OEditor.Start();
+
+        Assert.Equal(debugMode, restarted.triggersDebugModeToolStripMenuItem.Checked);
+        Assert.True(restarted.useUnrealControlsToolStripMenuItem.Checked);
+        Assert.False(restarted.defaultToolStripMenuItem.Checked);
+        Assert.Equal(Level, restarted.openToolStripMenuItem.DropDownItems[2].Text);
+    }
+}
