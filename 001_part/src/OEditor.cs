@@ -13,11 +13,6 @@ internal static unsafe partial class OEditor
 {
     internal static Editor Editor;
 
-    /// <summary>
-    /// Set to switch between editing and playing; the editor's frame reads it.
-    /// </summary>
-    internal static bool GotoEditModeChange;
-
     private static int contextCount;
 
     /// <summary>
@@ -33,6 +28,9 @@ internal static unsafe partial class OEditor
         contextCount = 0;
         Editor = new Editor();
         RegisterLevelHandlers();
+        RegisterPanelHandlers();
+        RegisterViewportHandlers();
+        RegisterPlayHandlers();
         ActionManager.StepDone = OnSceneChanged;
         Editor.UserSettings.Load();
         Module1.OnLevelNew(Editor, EventArgs.Empty);
@@ -69,6 +67,24 @@ internal static unsafe partial class OEditor
         Editor.defaultToolStripMenuItem.Click += (sender, e) => CheckControls(false);
         Editor.useUnrealControlsToolStripMenuItem.Click += (sender, e) => CheckControls(true);
     }
+
+    /// <summary>The Materials and Animators panels, the grids' keys and the asset drop (OEditor.Panels.cs).</summary>
+    static partial void RegisterPanelHandlers();
+
+    /// <summary>The viewports, the frame, the transform tools and the scene menus' commands (OEditor.Viewports.cs).</summary>
+    static partial void RegisterViewportHandlers();
+
+    /// <summary>Play mode, Workshop submission, GUI files and sub-levels (OEditor.Play.cs).</summary>
+    static partial void RegisterPlayHandlers();
+
+    /// <summary>The play step of each frame: the frame calls it every tick (OEditor.Play.cs).</summary>
+    static partial void PlayFrame();
+
+    /// <summary>Fills the Materials and Animators panels for the selected node (OEditor.Panels.cs).</summary>
+    static partial void FillPanels();
+
+    /// <summary>Shows the scene menus that fit the selected node (OEditor.Play.cs).</summary>
+    static partial void ChangeContextMenu();
 
     private static void CheckControls(bool unreal)
     {
@@ -331,6 +347,8 @@ internal static unsafe partial class OEditor
         // The grid reads the rows again only when it is given its object anew.
         Editor.SceneAttributes.sceneNodePropertyGrid.SelectedObject = null;
         Editor.SceneAttributes.sceneNodePropertyGrid.SelectedObject = grid;
+        FillPanels();
+        ChangeContextMenu();
     }
 
     /// <summary>
@@ -389,35 +407,5 @@ internal static unsafe partial class OEditor
         else
             SceneGraph.SetStandardAttribute(node, name, value);
         Editor.ActiveContext.SelectedNode = (uint)node;
-    }
-
-    internal static void SetMaterialGrid(ISceneNode* node, uint index)
-    {
-    }
-
-    internal static void SetAnimatorListBox(ISceneNode* node)
-    {
-    }
-
-    internal static void SetAnimatorPropertyGridIndex(int index)
-    {
-    }
-
-    internal static void RemoveAnimator(uint node, int index)
-    {
-    }
-
-    internal static void QueueGoToEditMode()
-    {
-        GotoEditModeChange = true;
-    }
-
-    /// <summary>
-    /// The mouse position in the viewport's own coordinates.
-    /// </summary>
-    internal static void ConvertViewportMouse(SceneViewport viewport, int* x, int* y)
-    {
-        *x = viewport.MouseX;
-        *y = viewport.MouseY;
     }
 }
