@@ -1,5 +1,5 @@
 // The editor's transform widget (drag to move, rotate or scale the selected node) and File › Save,
-// written from WidgetUpdate, WidgetUpdatePostPhysics, OnLevelSaveAs and OnSubmitToWorkshop.
+// written from WidgetUpdate, WidgetUpdatePostPhysics and OnLevelSaveAs.
 using System;
 using irr.scene;
 using OctoEditor;
@@ -14,10 +14,14 @@ internal unsafe partial class Module1
     private static int widgetLastMouseY;
     private static int widgetDragX;
     private static int widgetDragY;
+    // The node the drag works on and its position, rotation and scale when the drag began.
+    private static ISceneNode* widgetNode;
+    private static float[] widgetOrigin;
 
     /// <summary>
     /// Reads the mouse position that WidgetUpdate stored at +836/+840 and adds its movement since
-    /// the last frame to the drag; the first frame of a drag only records the position.
+    /// the last frame to the drag; the first frame of a drag only records the position and takes
+    /// the selected node, as it then stands.
     /// </summary>
     internal static void WidgetUpdateSelection(OEditorWidget* widget)
     {
@@ -28,70 +32,109 @@ internal unsafe partial class Module1
             widgetDragX += x - widgetLastMouseX;
             widgetDragY += y - widgetLastMouseY;
         }
+        else
+        {
+            widgetNode = OEditor.GetSelectedNode();
+            widgetOrigin = widgetNode == null ? null : WidgetTransform(widgetNode);
+        }
         widgetLastMouseX = x;
         widgetLastMouseY = y;
         widgetDragging = true;
         widgetHeldThisFrame = true;
     }
 
-    /// <summary>Ends the drag when no viewport had the left button down this frame.</summary>
+    /// <summary>
+    /// Ends the drag when no viewport had the left button down this frame: a node that it moved
+    /// keeps its new place as one undo step, whose undo takes it back to where the drag began.
+    /// </summary>
     internal static void WidgetUpdateOrigin(OEditorWidget* widget)
     {
-        if (!widgetHeldThisFrame)
+        if (!widgetHeldThisFrame && widgetDragging)
         {
             widgetDragging = false;
             widgetDragX = 0;
             widgetDragY = 0;
+            ISceneNode* node = widgetNode;
+            float[] origin = widgetOrigin;
+            widgetNode = null;
+            if (node != null && !System.Linq.Enumerable.SequenceEqual(origin, WidgetTransform(node)))
+            {
+                float[] destination = WidgetTransform(node);
+                OEditor.Editor.ActiveContext.UndoSystem.ActionManager.RecordAction(new DelegateAction(
+                    () => WidgetSetTransform(node, destination),
+                    () => WidgetSetTransform(node, origin)));
+            }
         }
         widgetHeldThisFrame = false;
     }
 
     /// <summary>
-    /// Applies the drag to the selected node with the chosen tool: horizontal movement along the
-    /// face's right vector (+824), vertical movement along its up (+812) and forward (+800)
-    /// vectors, one unit (Translate), one degree (Rotate) or 0.01 (Scale) per pixel. The node's
-    /// relative translation, rotation and scale sit at +152, +164 and +176, just before the parent
-    /// pointer at +188.
+    /// Applies the frame's drag to the node with the chosen tool: horizontal movement along the
+    /// face's right vector (+824), vertical movement along its up vector (+812), upwards positive;
+    /// the forward vector (+800) is the face's depth and does not move it. One unit (Translate),
+    /// one degree (Rotate) or 0.01 (Scale) per pixel.
     /// </summary>
     internal static void WidgetUpdateDestination(OEditorWidget* widget)
     {
-        var context = OEditor.GetActiveContext();
-        if (context == null || context.SelectedNode == 0 || (widgetDragX == 0 && widgetDragY == 0))
+        if (widgetNode == null || (widgetDragX == 0 && widgetDragY == 0))
         {
             return;
         }
-        int offset;
         float step;
+        int index;
         if (OEditor.Editor.toolStripTranslate.Checked)
         {
-            offset = 152;
+            index = 0;
             step = 1f;
         }
         else if (OEditor.Editor.toolStripRotate.Checked)
         {
-            offset = 164;
+            index = 3;
             step = 1f;
         }
         else if (OEditor.Editor.toolStripScale.Checked)
         {
-            offset = 176;
+            index = 6;
             step = 0.01f;
         }
         else
         {
             return;
         }
-        var target = (float*)((byte*)(nint)context.SelectedNode + offset);
-        var forward = (float*)((byte*)widget + 800);
+        float[] transform = WidgetTransform(widgetNode);
         var up = (float*)((byte*)widget + 812);
         var right = (float*)((byte*)widget + 824);
         for (int i = 0; i < 3; i++)
         {
             // Screen y grows downwards, so dragging up moves along +up.
-            target[i] += step * (right[i] * widgetDragX - (up[i] + forward[i]) * widgetDragY);
+            transform[index + i] += step * (right[i] * widgetDragX - up[i] * widgetDragY);
         }
+        WidgetSetTransform(widgetNode, transform);
         widgetDragX = 0;
         widgetDragY = 0;
+    }
+
+    /// <summary>The node's position, rotation and scale, nine floats.</summary>
+    private static float[] WidgetTransform(ISceneNode* node)
+    {
+        var transform = new float[9];
+        for (int i = 0; i < 3; i++)
+        {
+            transform[i] = ((float*)plq(node))[i];
+            transform[3 + i] = ((float*)plr(node))[i];
+            transform[6 + i] = ((float*)pls(node))[i];
+        }
+        return transform;
+    }
+
+    private static void WidgetSetTransform(ISceneNode* node, float[] transform)
+    {
+        fixed (float* values = transform)
+        {
+            plv(node, (irr.core.bo*)values);
+            plw(node, (irr.core.bo*)(values + 3));
+            plx(node, (irr.core.bo*)(values + 6));
+        }
     }
 
     /// <summary>
@@ -109,14 +152,5 @@ internal unsafe partial class Module1
         }
         OEditor.SaveContextPath(context.CurrentFilePath);
         context.UndoSystem.ActionManager.Unsaved = false;
-    }
-
-    /// <summary>
-    /// The Workshop dialog's submit button (OnSubmitToWorkshop hooks it up). The upload itself is
-    /// not shown by the callers; the modal dialog is closed.
-    /// </summary>
-    internal static void OnSubmitToWorkshopSubmitButton(object sender, EventArgs e)
-    {
-        ((System.Windows.Forms.Control)sender).FindForm()?.Close();
     }
 }

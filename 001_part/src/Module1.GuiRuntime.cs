@@ -1,6 +1,7 @@
 // The engine's GUI element, font and camera helpers that Module1's screens call, written from
-// those callers. Attribute serialization goes through IAttributes and element drawing through the
-// element's own draw, neither of which is modelled here, so those entries only keep their shape.
+// those callers. The element base's attributes go to and from IAttributes through the GUI stand-in
+// (stubs/Engine/gui); element drawing goes through the element's own draw, which is not modelled
+// here, so those entries only keep their shape.
 using System;
 using irr.core;
 using irr.gui;
@@ -11,10 +12,12 @@ internal unsafe partial class Module1
 
 	internal static void weh(IGUIElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
 	{
+		GuiWorkspace.SerializeElement(self, @out);
 	}
 
 	internal static void weg(IGUIElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
 	{
+		GuiWorkspace.DeserializeElement(self, @in);
 	}
 
 	internal static void odt(IGUIElement* self)

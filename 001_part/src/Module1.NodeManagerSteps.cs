@@ -60,8 +60,13 @@ internal unsafe partial class Module1
         pjq((ISceneNode*)self);
     }
 
+    /// <summary>
+    /// PhysicsObject's OnAnimate: its physics step is not modelled; the base animation runs after
+    /// it, as in the other objects' OnAnimate.
+    /// </summary>
     internal static void roy(PhysicsObject* self, uint timeMs)
     {
+        pjr((ISceneNode*)self, timeMs);
     }
 
     internal static void rqi(PhysicsObject* self, bool isKinematic)

@@ -64,8 +64,14 @@ internal unsafe partial class Module1
 
     // ---- ISceneNode / SceneObject base steps ----
 
-    /// <summary>The base scene node animation that the objects' OnAnimate run after their own update.</summary>
-    internal static void pjr(ISceneNode* self, uint timeMs) { }
+    /// <summary>
+    /// The base scene node animation that the objects' OnAnimate run after their own update: the
+    /// node's animators, kept by its scene manager (+224). The children are animated by the caller.
+    /// </summary>
+    internal static void pjr(ISceneNode* self, uint timeMs)
+    {
+        SceneGraph.Of(*(uint*)((byte*)self + 224)).Animate(self, timeMs);
+    }
 
     internal static void pmc(ISceneNode* self) { }
 

@@ -133,6 +133,8 @@ internal static unsafe partial class OEditor
         context.Tool = new TabPage(context.ContextName);
         context.SceneManager = SceneGraph.Create().Manager;
         context.propAttribute.ValueChanged += OnAttributeChanged;
+        context.propMaterial.ValueChanged += OnAttributeChanged;
+        context.propAnimator.ValueChanged += OnAttributeChanged;
         Editor.SceneContexts.Add(context);
         Editor.SceneViewer.currentLevels.TabPages.Add(context.Tool);
         context.SwitchContext();
@@ -149,6 +151,8 @@ internal static unsafe partial class OEditor
     {
         SceneContext context = Editor.ActiveContext;
         context.Number = ++contextCount;
+        if (!context.IsLevel())
+            context.Context = eContext.Level;
         ShowScene(context, SceneGraph.Create(), "UnsavedLevel" + context.Number);
     }
 
@@ -194,7 +198,7 @@ internal static unsafe partial class OEditor
     {
         var dialog = new OpenFileDialog();
         dialog.InitialDirectory = Editor.AssetLibrary.WorkingDirectory;
-        dialog.Filter = "Level Files|*.irr";
+        dialog.Filter = "Level Files|*.irr|GUI Files|*.xml";
         if ((inNewTab || !CheckLevelSave()) && dialog.ShowDialog() == DialogResult.OK)
         {
             string path = Editor.UserSettings.StripFullPath(dialog.FileName);
@@ -205,22 +209,34 @@ internal static unsafe partial class OEditor
 
     /// <summary>
     /// Opens a level file (a path as StripFullPath gives it) in the active context or a new tab,
-    /// and puts it at the top of the recent files.
+    /// and puts it at the top of the recent files. A .xml file is a GUI file, opened in a context
+    /// of the GUI kind.
     /// </summary>
     internal static void LoadContextPath(string path, bool inNewTab)
     {
         SceneContext context = inNewTab || Editor.ActiveContext == null ? CreateContext(eContext.Level) : Editor.ActiveContext;
+        eContext kind = path.EndsWith(".xml") ? eContext.GUI : eContext.Level;
+        if (context.Context != kind)
+            context.Context = kind;
         var scene = SceneGraph.Create();
-        scene.Load(Editor.AssetLibrary.WorkingDirectory + "/" + path);
+        if (context.IsLevel())
+            scene.Load(Editor.AssetLibrary.WorkingDirectory + "/" + path);
+        else
+            LoadGui(context, Editor.AssetLibrary.WorkingDirectory + "/" + path);
         ShowScene(context, scene, path);
         Editor.UserSettings.AddRecentFile(path);
     }
 
     /// <summary>
-    /// Writes the active level to the file.
+    /// Writes the active level, or GUI file, to the file.
     /// </summary>
     internal static void SaveContextPath(string path)
     {
+        if (!Editor.ActiveContext.IsLevel())
+        {
+            GetGui().Save(path, GuiWriter);
+            return;
+        }
         GetScene().Save(path);
     }
 
@@ -334,6 +350,11 @@ internal static unsafe partial class OEditor
     /// </summary>
     internal static void FillAttributeGrid()
     {
+        if (!Editor.ActiveContext.IsLevel())
+        {
+            FillGuiGrid();
+            return;
+        }
         CustomClass grid = Editor.ActiveContext.propAttribute;
         grid.Clear();
         ISceneNode* node = GetSelectedNode();
@@ -352,7 +373,7 @@ internal static unsafe partial class OEditor
     }
 
     /// <summary>
-    /// A grid row for an attribute of the file's kind (int, float, bool, else text).
+    /// A grid row for an attribute of the file's kind (int, float, bool, enum, else text).
     /// </summary>
     private static CustomProperty NewProperty(string kind, string name, string value, XElement element)
     {
@@ -373,6 +394,15 @@ internal static unsafe partial class OEditor
             typed = value == "true";
             type = typeof(bool);
         }
+        else if (kind == "enum")
+        {
+            // The literals that the scene knows for the name, or only the value for one it does not.
+            string[] literals;
+            if (!SceneGraph.EnumLiterals.TryGetValue(name, out literals))
+                literals = new[] { value };
+            typed = new EnumLiteral(literals, value);
+            type = typeof(EnumLiteral);
+        }
         var property = new CustomProperty(name, typed, type, element == null ? "Scene Node" : "Attributes");
         property.Tag = element;
         return property;
@@ -390,6 +420,11 @@ internal static unsafe partial class OEditor
     /// </summary>
     private static void OnAttributeChanged(CustomProperty property, object oldValue)
     {
+        if (!Editor.ActiveContext.IsLevel())
+        {
+            OnGuiAttributeChanged(property, oldValue);
+            return;
+        }
         var node = GetSelectedNode();
         var element = property.Tag as XElement;
         string name = property.Name;

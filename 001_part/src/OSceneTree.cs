@@ -27,8 +27,8 @@ internal static unsafe class OSceneTree
     }
 
     /// <summary>
-    /// Rebuilds the shown tree from the active context's scene; the nodes that were expanded stay
-    /// expanded, and the root always is.
+    /// Rebuilds the shown tree from the active context's scene, or its GUI elements; the nodes
+    /// that were expanded stay expanded, and the root always is.
     /// </summary>
     internal static void Refresh()
     {
@@ -45,7 +45,10 @@ internal static unsafe class OSceneTree
         {
             tree.BeginUpdate();
             tree.Model.Nodes.Clear();
-            tree.Model.Nodes.Add(MakeNode(OEditor.GetScene().Root));
+            if (OEditor.GetActiveContext().IsLevel())
+                tree.Model.Nodes.Add(MakeNode(OEditor.GetScene().Root));
+            else
+                tree.Model.Nodes.Add(OEditor.MakeGuiNode(irr.gui.GuiWorkspace.Of(OEditor.GetActiveContext().GUIWorkspace).Root));
             foreach (Node node in AllNodes(tree.Model.Nodes))
                 if (node == GetRootTreeViewNode() || expanded.Contains(node.Tag))
                     tree.FindNodeByTag(node).Expand();

@@ -4,7 +4,8 @@ namespace OctoEditor
 {
     /// <summary>
     /// An undo step about one animator of a scene node. Doing it calls Do with the action as
-    /// sender, undoing it calls Undo; the engine's handlers read SceneNode, Index and IsUndoAction.
+    /// sender, undoing it calls Undo; the engine's handlers read SceneNode, Index and
+    /// IsUndoAction, which marks a step of the undo system's own about the animator alone.
     /// </summary>
     public abstract class AnimatorAction : UndoAction
     {
@@ -22,13 +23,11 @@ namespace OctoEditor
 
         public override void Execute()
         {
-            IsUndoAction = false;
             Do(this, EventArgs.Empty);
         }
 
         public override void UnExecute()
         {
-            IsUndoAction = true;
             Undo(this, EventArgs.Empty);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
@@ -7,7 +8,7 @@ namespace OctoEditor
 {
     /// <summary>
     /// Wraps an existing PropertyGrid instead of deriving from it. It maps a drop point to a row by
-    /// reading internal fields of the PropertyGridView through reflection.
+    /// reading internal fields of Mono's PropertyGridView through reflection.
     /// </summary>
     public class DragDropPropertyGrid
     {
@@ -35,19 +36,19 @@ namespace OctoEditor
         {
             // Get the point to determine which grid entry the mouse is at
             object propertyGridView = GetPropertyGridView(ownedGrid);
-            GridItemCollection gridItems = GetAllGridEntries(propertyGridView);
+            List<GridItem> gridItems = GetAllGridEntries(propertyGridView);
 
             int top = GetTop(propertyGridView);
             int rowHeight = GetCachedRowHeight(propertyGridView);
             VScrollBar vbar = GetVScrollBar(propertyGridView);
 
             // The drop coordinates are in screen space. They are converted to grid client space,
-            // the same space as the view's Top.
+            // the same space as the view's top that GetTop gives.
             GridItem item = GetItemAtPoint(gridItems, top, rowHeight, vbar.Value,
                                             ownedGrid.PointToClient(new Point(e.X, e.Y)));
 
             // Only property rows are written. Category rows and points off the list are ignored.
-            if(item != null && item.GetType().Name == "PropertyDescriptorGridEntry")
+            if(item != null && item.GridItemType == GridItemType.Property)
             {
                 TreeNode node = (TreeNode)e.Data.GetData(typeof(TreeNode));
                 if (node != null)
@@ -103,29 +104,44 @@ namespace OctoEditor
                     return control;
                 }
             }
-            // Returns null when the grid has no PropertyGridView child. The callers in the drop
-            // handler use the result without a check.
-            return null;
+            // Mono's view is not a child of the grid: it is the only child of the grid's first
+            // control.
+            return propertyGrid.Controls[0].Controls[0];
         }
 
-        private GridItemCollection GetAllGridEntries(object propertyGridView)
+        // Mono's view keeps no list of its rows: they are its root's items in display order, each
+        // expanded item followed by its own.
+        private List<GridItem> GetAllGridEntries(object propertyGridView)
         {
             Type type = propertyGridView.GetType();
-            FieldInfo fieldinfo = type.GetField("allGridEntries", BindingFlags.Instance | BindingFlags.NonPublic);
+            PropertyInfo propertyinfo = type.GetProperty("RootGridItem", BindingFlags.Instance | BindingFlags.NonPublic);
 
-            return (GridItemCollection)fieldinfo.GetValue(propertyGridView);
+            List<GridItem> items = new List<GridItem>();
+            AddVisibleItems(((GridItem)propertyinfo.GetValue(propertyGridView, null)).GridItems, items);
+            return items;
+        }
+
+        private void AddVisibleItems(GridItemCollection gridItems, List<GridItem> items)
+        {
+            foreach (GridItem item in gridItems)
+            {
+                items.Add(item);
+                if (item.Expanded)
+                    AddVisibleItems(item.GridItems, items);
+            }
         }
 
         private int GetTop(object propertyGridView)
         {
+            // The view's top in the grid's client space (Mono's view sits inside another control).
             Control control = (Control)propertyGridView;
-            return control.Top;
+            return ownedGrid.PointToClient(control.PointToScreen(Point.Empty)).Y;
         }
 
         private int GetCachedRowHeight(object propertyGridView)
         {
             Type type = propertyGridView.GetType();
-            FieldInfo fieldinfo = type.GetField("cachedRowHeight", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo fieldinfo = type.GetField("row_height", BindingFlags.Instance | BindingFlags.NonPublic);
 
             return (int)fieldinfo.GetValue(propertyGridView);
         }
@@ -133,18 +149,18 @@ namespace OctoEditor
         private VScrollBar GetVScrollBar(object propertyGridView)
         {
             Type type = propertyGridView.GetType();
-            FieldInfo fieldinfo = type.GetField("scrollBar", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo fieldinfo = type.GetField("vbar", BindingFlags.Instance | BindingFlags.NonPublic);
 
             return (VScrollBar)fieldinfo.GetValue(propertyGridView);
         }
 
-        private GridItem GetItemAtPoint(GridItemCollection items, int top, int itemHeight, int scrollItems, Point pt)
+        private GridItem GetItemAtPoint(List<GridItem> items, int top, int itemHeight, int scrollItems, Point pt)
         {
-            // Each row takes cachedRowHeight plus one pixel. For example, with top 30, row height
-            // 16 and mouse y 100, the row is 70 / 17 = 4; with 3 rows scrolled the index is 7.
+            // Each row takes row_height. For example, with top 30, row height 17 and mouse y 100,
+            // the row is 70 / 17 = 4; with 3 rows scrolled the index is 7.
             // Integer division truncates toward zero, so a point up to 16 pixels above top also
             // gives row 0.
-            int itemIndex = (pt.Y - top) / (itemHeight + 1);
+            int itemIndex = (pt.Y - top) / itemHeight;
             // The scroll bar's Value counts the rows scrolled out of view.
             itemIndex += scrollItems;
             if (itemIndex < 0 || itemIndex >= items.Count)

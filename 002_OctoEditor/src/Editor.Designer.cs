@@ -29,6 +29,7 @@ namespace OctoEditor
             this.openFileTabMenuItem = new ToolStripMenuItem();
             this.saveToolStripMenuItem = new ToolStripMenuItem();
             this.saveAsToolStripMenuItem = new ToolStripMenuItem();
+            this.submitToWorkshopToolStripMenuItem = new ToolStripMenuItem();
             this.refreshSceneTreeToolStripMenuItem = new ToolStripMenuItem();
             this.editToolStripMenuItem = new ToolStripMenuItem();
             this.makeInstanceToolStripMenuItem = new ToolStripMenuItem();
@@ -54,6 +55,7 @@ namespace OctoEditor
             this.toolStripTranslate = new ToolStripButton();
             this.toolStripRotate = new ToolStripButton();
             this.toolStripScale = new ToolStripButton();
+            this.tool_Play = new ToolStripButton();
             this.mainSplit = new SplitContainer();
             this.rightSplit = new SplitContainer();
             this.centerSplit = new SplitContainer();
@@ -85,7 +87,8 @@ namespace OctoEditor
             this.openToolStripMenuItem,
             this.openTabMenuItem,
             this.saveToolStripMenuItem,
-            this.saveAsToolStripMenuItem});
+            this.saveAsToolStripMenuItem,
+            this.submitToWorkshopToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "File";
             this.newToolStripMenuItem.Name = "newToolStripMenuItem";
@@ -96,6 +99,8 @@ namespace OctoEditor
             this.saveToolStripMenuItem.Text = "Save";
             this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
             this.saveAsToolStripMenuItem.Text = "Save As...";
+            this.submitToWorkshopToolStripMenuItem.Name = "submitToWorkshopToolStripMenuItem";
+            this.submitToWorkshopToolStripMenuItem.Text = "Submit to Workshop...";
             // 
             // openToolStripMenuItem: its first two items are fixed, the recent files follow
             // 
@@ -188,7 +193,9 @@ namespace OctoEditor
             this.toolStripSelect,
             this.toolStripTranslate,
             this.toolStripRotate,
-            this.toolStripScale});
+            this.toolStripScale,
+            new ToolStripSeparator(),
+            this.tool_Play});
             this.toolStrip1.Name = "toolStrip1";
             this.tool_Undo.Enabled = false;
             this.tool_Undo.Name = "tool_Undo";
@@ -217,6 +224,8 @@ namespace OctoEditor
             this.toolStripRotate.Text = "Rotate";
             this.toolStripScale.Name = "toolStripScale";
             this.toolStripScale.Text = "Scale";
+            this.tool_Play.Name = "tool_Play";
+            this.tool_Play.Text = "Play";
             // 
             // mainSplit: the scene tree on the left, the rest on the right
             // 
@@ -315,5 +324,7 @@ namespace OctoEditor
         public ToolStripButton toolStripTranslate;
         public ToolStripButton toolStripRotate;
         public ToolStripButton toolStripScale;
+        public ToolStripButton tool_Play;
+        public ToolStripMenuItem submitToWorkshopToolStripMenuItem;
     }
 }

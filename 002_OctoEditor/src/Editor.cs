@@ -56,6 +56,7 @@ namespace OctoEditor
             PlaceTab(SceneAttributes, propertyTabs);
             PlaceTab(SceneMaterials, propertyTabs);
             PlaceTab(SceneAnimators, propertyTabs);
+            CreateViewports();
         }
 
         /// <summary>

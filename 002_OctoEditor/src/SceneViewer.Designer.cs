@@ -219,11 +219,11 @@ namespace OctoEditor
             // 
             // cutToolStripMenuItem
             // 
-            this.cutToolStripMenuItem.Enabled = false;
+            this.cutToolStripMenuItem.Enabled = true;
             this.cutToolStripMenuItem.Name = "cutToolStripMenuItem";
             this.cutToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.cutToolStripMenuItem.Text = "Cut";
-            this.cutToolStripMenuItem.Visible = false;
+            this.cutToolStripMenuItem.Visible = true;
             // 
             // copyToolStripMenuItem
             // 
@@ -312,11 +312,11 @@ namespace OctoEditor
             // 
             // toolStripMenuItem4
             // 
-            this.toolStripMenuItem4.Enabled = false;
+            this.toolStripMenuItem4.Enabled = true;
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Size = new System.Drawing.Size(166, 22);
             this.toolStripMenuItem4.Text = "Cut";
-            this.toolStripMenuItem4.Visible = false;
+            this.toolStripMenuItem4.Visible = true;
             // 
             // copyToolStripMenuItem2
             // 

@@ -185,37 +185,38 @@ namespace OctoEditor
         private void OnKeyDown(object sender, KeyEventArgs e)
         {
 
-            // KeyValue is the key code, so letters match the uppercase character whether or not
-            // Shift is held. These tool keys ignore modifiers, so Ctrl+E also picks rotate.
-            if (e.KeyValue == 'Q')
+            // KeyCode is the key without its modifiers (under Mono, KeyValue holds them too), so
+            // letters match the uppercase character whether or not Shift or Ctrl is held. These
+            // tool keys ignore modifiers, so Ctrl+E also picks rotate.
+            if ((int)e.KeyCode == 'Q')
                 Editor.Instance.toolStripSelect.PerformClick();
-            if (e.KeyValue == 'W')
+            if ((int)e.KeyCode == 'W')
                 Editor.Instance.toolStripTranslate.PerformClick();
-            if (e.KeyValue == 'E')
+            if ((int)e.KeyCode == 'E')
                 Editor.Instance.toolStripRotate.PerformClick();
-            if (e.KeyValue == 'R')
+            if ((int)e.KeyCode == 'R')
                 Editor.Instance.toolStripScale.PerformClick();
 
             // The checks are independent ifs, so one key press can trigger more than one action.
-            if (e.KeyValue == 'Z' && e.Control)
+            if ((int)e.KeyCode == 'Z' && e.Control)
                 Editor.Instance.tool_Undo.PerformClick();
-            if (e.KeyValue == 'Y' && e.Control)
+            if ((int)e.KeyCode == 'Y' && e.Control)
                 Editor.Instance.tool_Redo.PerformClick();
 
-            if (e.KeyValue == 'C' && e.Control)
+            if ((int)e.KeyCode == 'C' && e.Control)
                 Editor.Instance.tool_Copy.PerformClick();
-            if (e.KeyValue == 'V' && e.Control)
+            if ((int)e.KeyCode == 'V' && e.Control)
                 Editor.Instance.tool_Paste.PerformClick();
-            if (e.KeyValue == 'B' && e.Control)
+            if ((int)e.KeyCode == 'B' && e.Control)
                 Editor.Instance.tool_Clone.PerformClick();
 
-            if (e.KeyValue == 'D' && e.Control)
+            if ((int)e.KeyCode == 'D' && e.Control)
                 Editor.Instance.makeInstanceToolStripMenuItem.PerformClick();
 
-            if (e.KeyValue == 'G' && e.Control)
+            if ((int)e.KeyCode == 'G' && e.Control)
                 Editor.Instance.moveNodeChildrenCenterToolStripMenuItem.PerformClick();
 
-            if (e.KeyValue == 'H' && e.Control)
+            if ((int)e.KeyCode == 'H' && e.Control)
                 Editor.Instance.moveNodeSceneOriginStripMenuItem.PerformClick();
 
         }

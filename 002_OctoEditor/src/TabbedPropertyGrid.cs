@@ -104,7 +104,8 @@ namespace OctoEditor
 
         /// <summary>
         /// Hooks the grid into the owner form's key handling. KeyPreview lets the form see keys
-        /// before the focused child control, which is what allows Tab to be taken here. Each call
+        /// before the focused child control, which is what allows Left and Right to be taken here
+        /// (Mono's view takes Tab before that, so ProcessCmdKey takes Tab). Each call
         /// adds another handler, so calling this twice for one form runs the key handling twice per
         /// key.
         /// </summary>
@@ -145,6 +146,21 @@ namespace OctoEditor
             {
                 HandleTab(e);
             }
+        }
+
+        /// <summary>
+        /// Mono's grid view takes Tab in its ProcessDialogKey (to focus the value box), which runs
+        /// before the owner form sees the key, so Tab and Shift+Tab are taken here, before it.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            KeyEventArgs e = new KeyEventArgs(keyData);
+            if (e.KeyCode == Keys.Tab)
+            {
+                HandleTab(e);
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         void HandleBoolCycle(KeyEventArgs e)

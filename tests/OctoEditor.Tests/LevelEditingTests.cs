@@ -35,7 +35,7 @@ public unsafe class LevelEditingTests
     {
         var editor = Open();
 
-        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
         Assert.Equal(Level, editor.SceneViewer.currentLevels.SelectedTab.Text);
         Assert.EndsWith(" - " + Level, editor.Text);
         Assert.Equal(Level, editor.openToolStripMenuItem.DropDownItems[2].Text);
@@ -72,7 +72,7 @@ public unsafe class LevelEditingTests
         EditorFixture.Edit("Position", "1, 2, 3");
         EditorFixture.Edit("Grabbable", false);
 
-        Assert.Equal("Sun,Box(Handle)", EditorFixture.TreeText());
+        Assert.Equal("Sun,Box(Handle),Annex", EditorFixture.TreeText());
         Assert.Equal(2f, ((float*)Module1.plq(crate))[1]);
         Assert.Equal(false, editor.ActiveContext.propAttribute["Grabbable"].Value);
         Assert.Equal(Level + "*", editor.SceneViewer.currentLevels.SelectedTab.Text);
@@ -98,7 +98,7 @@ public unsafe class LevelEditingTests
         Module1.OnLevelNew(editor, EventArgs.Empty);
         OEditor.LoadContextPath(Level, false);
 
-        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
         var handle = EditorFixture.Find("Handle");
         Assert.True(Module1.pjw(handle));
         Assert.Equal(7, Module1.pkd(handle));
@@ -156,18 +156,21 @@ public unsafe class LevelEditingTests
     {
         var editor = Open();
         editor.SceneNotes.richTextBox1.Text = "level notes";
+        editor.SceneToDo.dataGridView1.Rows.Add(true, "light the crate");
         OSceneTree.Select((uint)EditorFixture.Find("Sun"));
         EditorFixture.Edit("Name", "Moon");
         var level = editor.ActiveContext;
 
         var other = OEditor.CreateContext(eContext.Level);
         Assert.Equal("", editor.SceneNotes.richTextBox1.Text);
+        Assert.Equal("", editor.SceneToDo.DataGridToString());
         Assert.Equal("", EditorFixture.TreeText());
         Assert.False(editor.tool_Undo.Enabled);
 
         editor.SwitchContext(level.ContextName);
         Assert.Equal("level notes", editor.SceneNotes.richTextBox1.Text);
-        Assert.Equal("Moon,Crate(Handle)", EditorFixture.TreeText());
+        Assert.Equal("1\tlight the crate", editor.SceneToDo.DataGridToString());
+        Assert.Equal("Moon,Crate(Handle),Annex", EditorFixture.TreeText());
         Assert.True(editor.tool_Undo.Enabled);
         Assert.EndsWith(Level + "*", editor.Text);
     }
@@ -181,10 +184,10 @@ public unsafe class LevelEditingTests
         tree.FindNodeByTag(OSceneTree.GetRootTreeViewNode().Nodes[1]).IsSelected = true;
 
         editor.SceneViewer.deleteToolStripMenuItem.PerformClick();
-        Assert.Equal("", EditorFixture.TreeText());
+        Assert.Equal("Annex", EditorFixture.TreeText());
 
         editor.tool_Undo.PerformClick();
-        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
         Assert.False(editor.tool_Undo.Enabled);
     }
 
@@ -196,10 +199,10 @@ public unsafe class LevelEditingTests
         var crate = EditorFixture.Find("Crate");
 
         OEditor.OnNodeParentChanged(editor.SceneTreeAdv, new ParentChangeEventArgs((uint)crate, (uint)sun, 0, 0));
-        Assert.Equal("Crate(Sun,Handle)", EditorFixture.TreeText());
+        Assert.Equal("Crate(Sun,Handle),Annex", EditorFixture.TreeText());
 
         editor.tool_Undo.PerformClick();
-        Assert.Equal("Sun,Crate(Handle)", EditorFixture.TreeText());
+        Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
     }
 
     [Fact]

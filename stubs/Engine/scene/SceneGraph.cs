@@ -3,7 +3,10 @@
 // accessors read them: name +8, position, rotation and scale +152/+164/+176, parent +188, children
 // list +192 (list nodes: next +0, previous +4, node +8), scene manager +224, id +232, visible +244.
 // The level file is the engine's .irr scene XML; attributes that Module1 does not read, and each
-// node's materials and animators, are kept as the file holds them so that saving writes them back.
+// node's materials and animators, are kept as the file holds them so that saving writes them back;
+// the animators also run (Animate) when the level is played.
+// An enumeration attribute (<enum name= value=>) names only its value: the engine knows its
+// literals from the code that writes it, which EnumLiterals stands in for, by attribute name.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -23,6 +26,16 @@ namespace irr.scene
             internal List<XElement> Materials = new List<XElement>();
             internal List<XElement> Animators = new List<XElement>();
         }
+
+        /// <summary>
+        /// The literals of the engine's enumeration attributes, by attribute name: a material's
+        /// Type and a node's AutomaticCulling.
+        /// </summary>
+        internal static readonly Dictionary<string, string[]> EnumLiterals = new Dictionary<string, string[]>
+        {
+            { "Type", new[] { "solid", "solid_2layer", "lightmap", "lightmap_add", "lightmap_m2", "lightmap_m4", "lightmap_light", "lightmap_light_m2", "lightmap_light_m4", "detail_map", "sphere_map", "reflection_2layer", "trans_add", "trans_alphach", "trans_alphach_ref", "trans_vertex_alpha", "trans_reflection_2layer", "normalmap_solid", "normalmap_trans_add", "normalmap_trans_vertexalpha", "parallaxmap_solid", "parallaxmap_trans_add", "parallaxmap_trans_vertexalpha", "onetexture_blend" } },
+            { "AutomaticCulling", new[] { "false", "box", "frustum_box", "frustum_sphere", "occ_query" } },
+        };
 
         private static Dictionary<uint, SceneGraph> graphs = new Dictionary<uint, SceneGraph>();
 
@@ -230,6 +243,81 @@ namespace irr.scene
         internal static string Vector(float* vector)
         {
             return string.Join(", ", new[] { vector[0], vector[1], vector[2] }.Select(v => v.ToString("0.000000", CultureInfo.InvariantCulture)));
+        }
+
+        private Dictionary<XElement, uint> animatorStarts = new Dictionary<XElement, uint>();
+
+        /// <summary>
+        /// Runs the node's animators at the time, as the engine's do: "rotation" turns the node by
+        /// its Rotation per 10 ms since its last run; "flyStraight" moves it from Start to End in
+        /// TimeForWay ms, then stays at End, or starts again with Loop. An animator's clock starts
+        /// at its first run; RestartAnimators starts them all again.
+        /// </summary>
+        internal void Animate(ISceneNode* node, uint timeMs)
+        {
+            foreach (XElement animator in Nodes[(uint)node].Animators)
+            {
+                uint start;
+                if (!animatorStarts.TryGetValue(animator, out start))
+                    animatorStarts[animator] = start = timeMs;
+                float* vector = stackalloc float[3];
+                string type = AnimatorValue(animator, "Type");
+                if (type == "rotation")
+                {
+                    float[] speed = AnimatorVector(animator, "Rotation");
+                    for (int i = 0; i < 3; i++)
+                        vector[i] = ((float*)Module1.plr(node))[i] + speed[i] * (timeMs - start) * 0.1f;
+                    Module1.plw(node, (irr.core.bo*)vector);
+                    animatorStarts[animator] = timeMs;
+                }
+                else if (type == "flyStraight")
+                {
+                    float[] from = AnimatorVector(animator, "Start");
+                    float[] to = AnimatorVector(animator, "End");
+                    uint way = uint.Parse(AnimatorValue(animator, "TimeForWay"), CultureInfo.InvariantCulture);
+                    uint time = timeMs - start;
+                    float phase = AnimatorValue(animator, "Loop") != "true" && time >= way ? 1f : (float)(time % way) / way;
+                    for (int i = 0; i < 3; i++)
+                        vector[i] = from[i] + (to[i] - from[i]) * phase;
+                    Module1.plv(node, (irr.core.bo*)vector);
+                }
+            }
+        }
+
+        internal void RestartAnimators()
+        {
+            animatorStarts.Clear();
+        }
+
+        private static string AnimatorValue(XElement animator, string name)
+        {
+            XElement attribute = animator.Elements().FirstOrDefault(e => (string)e.Attribute("name") == name);
+            return attribute == null ? null : (string)attribute.Attribute("value");
+        }
+
+        private static float[] AnimatorVector(XElement animator, string name)
+        {
+            return AnimatorValue(animator, name).Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+        }
+
+        /// <summary>
+        /// The node with its children, attributes, materials and animators, as the level file
+        /// holds them, apart from the scene.
+        /// </summary>
+        internal XElement Copy(ISceneNode* node)
+        {
+            return new XElement(SaveNode(node));
+        }
+
+        /// <summary>
+        /// Adds a copy's nodes under the parent, last, as the level file would load them; returns
+        /// the copy's top node.
+        /// </summary>
+        internal ISceneNode* Paste(XElement copy, ISceneNode* parent)
+        {
+            LoadNode(copy, parent);
+            List<uint> children = Children(parent);
+            return (ISceneNode*)children[children.Count - 1];
         }
 
         internal void Save(string path)
