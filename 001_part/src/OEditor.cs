@@ -61,7 +61,7 @@ internal static unsafe partial class OEditor
         Editor.tool_Redo.Click += (sender, e) => Editor.ActiveContext.UndoSystem.ActionManager.Redo();
         Editor.tool_NavBack.Click += (sender, e) => SelectFromHistory(Editor.ActiveContext.GetBackwardNode());
         Editor.tool_NavForward.Click += (sender, e) => SelectFromHistory(Editor.ActiveContext.GetForwardNode());
-        foreach (ToolStripMenuItem item in new[] { Editor.triggersDebugModeToolStripMenuItem, Editor.logTriggerEventsToolStripMenuItem, Editor.keepObjectPositionToolStripMenuItem, Editor.highlightHoveredObjectsToolStripMenuItem })
+        foreach (ToolStripMenuItem item in new[] { Editor.triggersDebugModeToolStripMenuItem, Editor.logTriggerEventsToolStripMenuItem, Editor.keepObjectPositionToolStripMenuItem, Editor.highlightHoveredObjectsToolStripMenuItem, Editor.defaultToolStripMenuItem, Editor.useUnrealControlsToolStripMenuItem })
             item.CheckedChanged += Editor.UserSettings.SaveEvent;
         // The two camera-control items are a pair: the one clicked is checked.
         Editor.defaultToolStripMenuItem.Click += (sender, e) => CheckControls(false);
@@ -90,7 +90,6 @@ internal static unsafe partial class OEditor
     {
         Editor.useUnrealControlsToolStripMenuItem.Checked = unreal;
         Editor.defaultToolStripMenuItem.Checked = !unreal;
-        Editor.UserSettings.Save();
     }
 
     internal static SceneContext GetActiveContext()
@@ -273,7 +272,8 @@ internal static unsafe partial class OEditor
             () =>
             {
                 oldIndex = scene.Detach(node);
-                scene.Attach(node, newParent, e.NewPosition);
+                // The position was counted with the node still in place.
+                scene.Attach(node, newParent, oldParent == newParent && oldIndex < e.NewPosition ? e.NewPosition - 1 : e.NewPosition);
             },
             () =>
             {
@@ -288,13 +288,15 @@ internal static unsafe partial class OEditor
     }
 
     /// <summary>
-    /// After each undo step: the tree is rebuilt from the scene, keeping the selection, and the
-    /// grid shows the selected node's values.
+    /// After each undo step: the tree is rebuilt from the scene, keeping the selection while its
+    /// node is still in the scene, and the grid shows the selected node's values.
     /// </summary>
     internal static void OnSceneChanged()
     {
         OSceneTree.Refresh();
         SelectFromHistory(Editor.ActiveContext.SelectedNode);
+        if (OSceneTree.GetSceneTree().SelectedNode == null)
+            Editor.ActiveContext.SelectedNode = 0;
         FillAttributeGrid();
     }
 

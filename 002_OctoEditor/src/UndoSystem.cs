@@ -68,8 +68,8 @@ namespace OctoEditor
         public static Action StepDone;
 
         /// <summary>
-        /// True while the level has changes that are not saved. Setting it marks the active
-        /// level's tab and the title with a trailing '*'.
+        /// True while the level has changes that are not saved. Setting it writes the active
+        /// level's name, with a trailing '*' while unsaved, on its tab and after the title's " - ".
         /// </summary>
         public bool Unsaved
         {
@@ -80,7 +80,10 @@ namespace OctoEditor
                 SceneContext context = Editor.Instance.ActiveContext;
                 if (context != null && context.Tool != null)
                     context.Tool.Text = context.ContextName + (value ? "*" : "");
-                Editor.Instance.Text = Editor.Instance.Text.TrimEnd('*') + (value ? "*" : "");
+                string title = Editor.Instance.Text;
+                if (context != null && title.Contains(" - "))
+                    title = title.Substring(0, title.IndexOf(" - ") + 3) + context.ContextName;
+                Editor.Instance.Text = title.TrimEnd('*') + (value ? "*" : "");
             }
         }
 

@@ -206,7 +206,6 @@ namespace Aga.Controls.Tree
             if (row.Selected) { row.Selected = false; _selection.Remove(row); selectionChanged = true; }
             if (_current == row) _current = null;
             if (_mouseDownNode == row) _mouseDownNode = null;
-            if (_dropPosition.Node == row) _dropPosition = new DropPosition();
             foreach (TreeNodeAdv child in row.ChildList) Forget(child, ref selectionChanged);
         }
 

@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Aga.Controls.Tree;
 using irr.scene;
@@ -93,10 +95,13 @@ public unsafe class LevelEditingTests
         EditorFixture.Edit("Visible", true);
         EditorFixture.Edit("Id", 7);
 
+        // Save As with the dialog's answer: the new name, then Save.
+        editor.ActiveContext.ContextName = "levels/ExampleCopy.irr";
         Module1.OnLevelSave(editor.saveToolStripMenuItem, EventArgs.Empty);
-        Assert.DoesNotContain("*", editor.SceneViewer.currentLevels.SelectedTab.Text);
+        Assert.Equal("levels/ExampleCopy.irr", editor.SceneViewer.currentLevels.SelectedTab.Text);
+        Assert.EndsWith(" - levels/ExampleCopy.irr", editor.Text);
         Module1.OnLevelNew(editor, EventArgs.Empty);
-        OEditor.LoadContextPath(Level, false);
+        OEditor.LoadContextPath("levels/ExampleCopy.irr", false);
 
         Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
         var handle = EditorFixture.Find("Handle");
@@ -185,22 +190,38 @@ public unsafe class LevelEditingTests
 
         editor.SceneViewer.deleteToolStripMenuItem.PerformClick();
         Assert.Equal("Annex", EditorFixture.TreeText());
+        Assert.Equal(0u, editor.ActiveContext.SelectedNode);
+        Assert.Empty(editor.ActiveContext.propAttribute);
 
         editor.tool_Undo.PerformClick();
         Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
         Assert.False(editor.tool_Undo.Enabled);
     }
 
+    /// <summary>Drags the tree's row to the given row, at a fraction of its height, as the user drops it.</summary>
+    private static void Drop(TreeViewAdv tree, int from, int to, double at)
+    {
+        int height = (int)typeof(TreeViewAdv).GetProperty("RowHeight", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+        Point point = tree.PointToScreen(new Point(40, to * height + (int)(at * height)));
+        var e = new DragEventArgs(new DataObject(new[] { tree.Root.Children[0].Children[from - 1] }), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.None);
+        foreach (string name in new[] { "OnDragOver", "OnDragDrop" })
+            typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
+    }
+
     [Fact]
-    public void DroppingANodeOnAnotherReparentsIt()
+    public void DroppingANodeOnOrBetweenNodesMovesItThere()
     {
         var editor = Open();
-        var sun = EditorFixture.Find("Sun");
-        var crate = EditorFixture.Find("Crate");
+        var tree = OSceneTree.GetSceneTree();
 
-        OEditor.OnNodeParentChanged(editor.SceneTreeAdv, new ParentChangeEventArgs((uint)crate, (uint)sun, 0, 0));
-        Assert.Equal("Crate(Sun,Handle),Annex", EditorFixture.TreeText());
+        // The rows: the root, Sun, Crate, Annex.
+        Drop(tree, 2, 1, 0.5);
+        Assert.Equal("Sun(Crate(Handle)),Annex", EditorFixture.TreeText());
+        editor.tool_Undo.PerformClick();
+        Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
 
+        Drop(tree, 1, 3, 0.1);
+        Assert.Equal("Crate(Handle),Sun,Annex", EditorFixture.TreeText());
         editor.tool_Undo.PerformClick();
         Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
     }
@@ -231,18 +252,19 @@ public unsafe class LevelEditingTests
     }
 
     [Fact]
-    public void SettingsAndRecentFilesSurviveARestart()
+    public void SettingsAndRecentFilesSurviveRestarts()
     {
+        File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "OctodadEditorSettings.config"));
         var editor = Open();
-        editor.triggersDebugModeToolStripMenuItem.PerformClick();
-        bool debugMode = editor.triggersDebugModeToolStripMenuItem.Checked;
         editor.useUnrealControlsToolStripMenuItem.PerformClick();
 
+        OEditor.Start();
         var restarted = OEditor.Start();
-
-        Assert.Equal(debugMode, restarted.triggersDebugModeToolStripMenuItem.Checked);
         Assert.True(restarted.useUnrealControlsToolStripMenuItem.Checked);
         Assert.False(restarted.defaultToolStripMenuItem.Checked);
         Assert.Equal(Level, restarted.openToolStripMenuItem.DropDownItems[2].Text);
+
+        restarted.triggersDebugModeToolStripMenuItem.PerformClick();
+        Assert.True(OEditor.Start().triggersDebugModeToolStripMenuItem.Checked);
     }
 }
