@@ -192,12 +192,22 @@ internal static unsafe partial class OEditor
     }
 
     /// <summary>
-    /// Clone: copy and paste in one step.
+    /// Clone: a copy of each selected node beside it, under the same parent, as one undo step;
+    /// what Copy or Cut took stays.
     /// </summary>
     private static void CloneSelection()
     {
-        CopySelection();
-        PasteCopies();
+        if (!Editor.ActiveContext.IsLevel())
+            return;
+        SceneGraph scene = GetScene();
+        Actions().StartMultipleAction();
+        foreach (uint node in SelectedNodes())
+        {
+            ISceneNode* parent = SceneGraph.Parent((ISceneNode*)node);
+            XElement copy = scene.Copy((ISceneNode*)node);
+            AddNodeStep(scene, parent, () => (uint)scene.Paste(copy, parent));
+        }
+        Actions().EndMultipleAction();
     }
 
     /// <summary>
@@ -340,7 +350,7 @@ internal static unsafe partial class OEditor
     private static void MoveNodeToChildrenCenter()
     {
         ISceneNode* node = GetSelectedNode();
-        if (!Editor.ActiveContext.IsLevel() || node == null || SceneGraph.Children(node).Count == 0)
+        if (!Editor.ActiveContext.IsLevel() || node == null || node == GetRootSceneNode() || SceneGraph.Children(node).Count == 0)
             return;
         List<uint> children = SceneGraph.Children(node);
         var center = new float[3];

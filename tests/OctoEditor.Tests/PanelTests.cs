@@ -140,4 +140,17 @@ public unsafe class PanelTests
 
         Assert.Equal("textures/crate.png", editor.ActiveContext.propAttribute["Mesh"].Value);
     }
+
+    [Fact]
+    public void SavedAssetSoundsAreFoundWhateverTheCase()
+    {
+        var settings = new AssetSettings();
+        settings.AssetInfos.Add(new AssetInfo { AssetPath = "meshes/crate.obj", GrabSound = "sounds/grab.wav" });
+        settings.Save();
+        var loaded = new AssetSettings();
+        loaded.Load();
+
+        Assert.Equal("sounds/grab.wav", loaded.GetGrabSound("Meshes/Crate.obj"));
+        Assert.Null(loaded.GetCollisionSound("meshes/crate.obj"));
+    }
 }

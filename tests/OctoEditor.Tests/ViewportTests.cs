@@ -113,12 +113,16 @@ public unsafe class ViewportTests
         Assert.Equal(2, OEditor.GetScene().Nodes[(uint)copy].Materials.Count);
         Assert.Equal(new[] { 5, 6 }, new[] { Module1.pkd(copy), Module1.pkd((ISceneNode*)SceneGraph.Children(copy)[0]) });
 
+        ISceneNode* sun = EditorFixture.Find("Sun");
+        OSceneTree.Select((uint)sun);
         Key(top, Keys.Control | Keys.B);
-        Assert.Equal(new[] { "Handle", "Crate", "Crate" }, Names(crate));
+        Assert.Equal(new[] { "Sun", "Crate", "Annex", "Sun" }, Names(OEditor.GetRootSceneNode()));
+        Assert.Equal(Position(sun), Position((ISceneNode*)SceneGraph.Children(OEditor.GetRootSceneNode())[3]));
         editor.tool_Undo.PerformClick();
-        Assert.Equal(new[] { "Handle", "Crate" }, Names(crate));
+        Assert.Equal(new[] { "Sun", "Crate", "Annex" }, Names(OEditor.GetRootSceneNode()));
+        Key(top, Keys.Control | Keys.V);
+        Assert.Equal(new[] { "Crate" }, Names(sun));
 
-        OSceneTree.Select((uint)EditorFixture.Find("Sun"));
         editor.SceneViewer.cutToolStripMenuItem.PerformClick();
         Assert.Equal(new[] { "Crate", "Annex" }, Names(OEditor.GetRootSceneNode()));
         editor.SceneViewer.pasteToolStripMenuItem2.PerformClick();
@@ -164,6 +168,10 @@ public unsafe class ViewportTests
         Assert.Equal(-3.5355f, origin[0], 3);
         Assert.Equal(-2f, origin[1], 3);
         Assert.Equal(-10.6066f, origin[2], 3);
+
+        OSceneTree.Select((uint)OEditor.GetRootSceneNode());
+        Key(top, Keys.Control | Keys.G);
+        Assert.Equal(new[] { 0f, 0f, 0f }, Position(OEditor.GetRootSceneNode()));
 
         OSceneTree.Select((uint)crate);
         Key(top, Keys.Control | Keys.D);
