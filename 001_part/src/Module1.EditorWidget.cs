@@ -69,10 +69,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Applies the frame's drag to the node with the chosen tool: horizontal movement along the
-    /// face's right vector (+824), vertical movement along its up vector (+812), upwards positive;
-    /// the forward vector (+800) is the face's depth and does not move it. One unit (Translate),
-    /// one degree (Rotate) or 0.01 (Scale) per pixel.
+    /// Applies the frame's drag to the node with the chosen tool, across the face's view direction:
+    /// WidgetUpdate puts that direction in two of the vectors at +800, +812 and +824 and zero in
+    /// the third. Horizontal movement goes along the first of the two other axes, vertical along
+    /// the second, upwards positive: X and Y for Top and Bottom, X and Z for Front and Back, Y and
+    /// Z for Left and Right, rightwards negative for Bottom, Back and Left, which look from the
+    /// other side. One unit (Translate), one degree (Rotate) or 0.01 (Scale) per pixel.
     /// </summary>
     internal static void WidgetUpdateDestination(OEditorWidget* widget)
     {
@@ -102,12 +104,20 @@ internal unsafe partial class Module1
             return;
         }
         float[] transform = WidgetTransform(widgetNode);
+        var forward = (float*)((byte*)widget + 800);
         var up = (float*)((byte*)widget + 812);
         var right = (float*)((byte*)widget + 824);
+        var view = new float[3];
         for (int i = 0; i < 3; i++)
         {
-            // Screen y grows downwards, so dragging up moves along +up.
-            transform[index + i] += step * (right[i] * widgetDragX - up[i] * widgetDragY);
+            view[i] = (forward[i] + up[i] + right[i]) / 2;
+        }
+        float[] screenRight = { -view[1] - view[2], view[0], 0f };
+        float[] screenUp = { 0f, Math.Abs(view[2]), 1f - Math.Abs(view[2]) };
+        for (int i = 0; i < 3; i++)
+        {
+            // Screen y grows downwards, so dragging up moves along +screenUp.
+            transform[index + i] += step * (screenRight[i] * widgetDragX - screenUp[i] * widgetDragY);
         }
         WidgetSetTransform(widgetNode, transform);
         widgetDragX = 0;
