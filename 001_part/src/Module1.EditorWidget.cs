@@ -73,8 +73,9 @@ internal unsafe partial class Module1
     /// WidgetUpdate puts that direction in two of the vectors at +800, +812 and +824 and zero in
     /// the third. Horizontal movement goes along the first of the two other axes, vertical along
     /// the second, upwards positive: X and Y for Top and Bottom, X and Z for Front and Back, Y and
-    /// Z for Left and Right, rightwards negative for Bottom, Back and Left, which look from the
-    /// other side. One unit (Translate), one degree (Rotate) or 0.01 (Scale) per pixel.
+    /// Z for Left and Right; rightwards is the view direction crossed with upwards, so negative
+    /// for Bottom, Front and Right. One unit (Translate), one degree (Rotate) or 0.01 (Scale) per
+    /// pixel.
     /// </summary>
     internal static void WidgetUpdateDestination(OEditorWidget* widget)
     {
@@ -112,7 +113,7 @@ internal unsafe partial class Module1
         {
             view[i] = (forward[i] + up[i] + right[i]) / 2;
         }
-        float[] screenRight = { -view[1] - view[2], view[0], 0f };
+        float[] screenRight = { view[1] - view[2], -view[0], 0f };
         float[] screenUp = { 0f, Math.Abs(view[2]), 1f - Math.Abs(view[2]) };
         for (int i = 0; i < 3; i++)
         {

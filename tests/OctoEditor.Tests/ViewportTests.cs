@@ -90,8 +90,8 @@ public unsafe class ViewportTests
         Assert.Equal(new[] { false, true, false, false }, new[] { editor.toolStripSelect, editor.toolStripTranslate, editor.toolStripRotate, editor.toolStripScale }.Select(tool => tool.Checked));
 
         Drag(left, 4, -3);
-        Assert.Equal(new[] { 10f, -4f, 8f }, Position(EditorFixture.Find("Crate")));
-        Assert.Equal("10.000000, -4.000000, 8.000000", editor.ActiveContext.propAttribute["Position"].Value);
+        Assert.Equal(new[] { 10f, 4f, 8f }, Position(EditorFixture.Find("Crate")));
+        Assert.Equal("10.000000, 4.000000, 8.000000", editor.ActiveContext.propAttribute["Position"].Value);
 
         Key(left, Keys.Control | Keys.Z);
         Assert.Equal(new[] { 10f, 0f, 5f }, Position(EditorFixture.Find("Crate")));
@@ -225,7 +225,7 @@ public unsafe class ViewportTests
         ISceneNode* sun = EditorFixture.Find("Sun");
         OSceneTree.Select((uint)sun);
         editor.toolStripTranslate.PerformClick();
-        var moves = new[] { "10,20,0", "-10,20,0", "10,0,20", "-10,0,20", "0,-10,20", "0,10,20" };
+        var moves = new[] { "10,20,0", "-10,20,0", "-10,0,20", "10,0,20", "0,10,20", "0,-10,20" };
         foreach (CubeFace face in Enum.GetValues(typeof(CubeFace)))
         {
             viewport.Face = face;
