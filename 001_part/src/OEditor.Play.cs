@@ -116,6 +116,9 @@ internal static unsafe partial class OEditor
     private static void SetEditing(bool enabled)
     {
         Editor.MainMenuStrip.Enabled = enabled;
+        // Under Mono a disabled menu strip's items still take their shortcut keys; a disabled drop-down's do not.
+        foreach (ToolStripMenuItem menu in Editor.MainMenuStrip.Items)
+            menu.DropDown.Enabled = enabled;
         Editor.SceneViewer.currentLevels.Enabled = enabled;
         Editor.SceneTreeAdv.Enabled = enabled;
         Editor.SceneAttributes.Enabled = enabled;

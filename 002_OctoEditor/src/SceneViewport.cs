@@ -184,6 +184,10 @@ namespace OctoEditor
 
         private void OnKeyDown(object sender, KeyEventArgs e)
         {
+            // Under Mono PerformClick runs a disabled item's Click too: while play has the main
+            // menu and these tool buttons off, their keys do nothing.
+            if (!Editor.Instance.MainMenuStrip.Enabled)
+                return;
 
             // KeyCode is the key without its modifiers (under Mono, KeyValue holds them too), so
             // letters match the uppercase character whether or not Shift or Ctrl is held. These

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using OctoEditor;
@@ -17,14 +18,25 @@ public unsafe class PlayTests
         OEditor.OnFrame(null, EventArgs.Empty);
     }
 
+    /// <summary>A key pressed in a viewport: the form's command keys (the menus' shortcuts) first, then its KeyDown.</summary>
+    private static void Press(SceneViewport viewport, Keys keys)
+    {
+        object[] args = { Message.Create(viewport.Handle, 0x100, (IntPtr)(keys & Keys.KeyCode), IntPtr.Zero), keys };
+        if (!(bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewport, args))
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(viewport, new object[] { new KeyEventArgs(keys) });
+    }
+
     [Fact]
     public void PlayAnimatesTheLevelAndEditModeBringsItBackUnchanged()
     {
         var editor = EditorFixture.Start();
         OEditor.LoadContextPath(Level, false);
         var crate = EditorFixture.Find("Crate");
+        var viewport = editor.SceneViewport[0];
+        OSceneTree.Select((uint)crate);
+        Press(viewport, Keys.Control | Keys.B);
         string file = Path.Combine(editor.AssetLibrary.WorkingDirectory, Level);
-        editor.saveToolStripMenuItem.PerformClick();
+        Press(viewport, Keys.Control | Keys.S);
         string before = File.ReadAllText(file);
 
         editor.tool_Play.PerformClick();
@@ -37,6 +49,9 @@ public unsafe class PlayTests
         Assert.NotEqual(0f, ((float*)Module1.plq(crate))[1]);
         var pause = editor.GetPanel().Controls["pauseScreen"];
         Assert.True(pause.Visible);
+        foreach (Keys key in new[] { Keys.S, Keys.N, Keys.Z, Keys.B })
+            Press(viewport, Keys.Control | key);
+        Assert.Equal(before, File.ReadAllText(file));
 
         ((Button)pause.Controls["editModeButton"]).PerformClick();
         Frame();
