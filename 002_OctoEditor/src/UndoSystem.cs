@@ -81,8 +81,9 @@ namespace OctoEditor
                 if (context != null && context.Tool != null)
                     context.Tool.Text = context.ContextName + (value ? "*" : "");
                 string title = Editor.Instance.Text;
-                if (context != null && title.Contains(" - "))
-                    title = title.Substring(0, title.IndexOf(" - ") + 3) + context.ContextName;
+                int name = title.IndexOf(" - ");
+                if (context != null && name >= 0)
+                    title = title.Substring(0, name + 3) + context.ContextName;
                 Editor.Instance.Text = title.TrimEnd('*') + (value ? "*" : "");
             }
         }
