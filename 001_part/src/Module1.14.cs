@@ -564,15 +564,18 @@ internal partial class Module1
 			{
 				axisIndex = tep(self, button);
 				short currentRaw = *(short*)((byte*)data + 4 + axisIndex * 2);
-				currentValue = tfe(self, currentRaw, button);
+				currentValue = currentRaw;
 				short previousRaw = *(short*)((byte*)data + 24 + axisIndex * 2);
-				previousValue = tfe(self, previousRaw, button);
+				previousValue = previousRaw;
 				if (*((byte*)data + axisIndex + 40) != 0)
 				{
 					short center = *(short*)((byte*)data + 46 + axisIndex * 2);
 					currentValue = (currentRaw - center) / 2;
 					previousValue = (previousRaw - center) / 2;
 				}
+				// As in teq, each button keeps only its own half of the axis after centring.
+				currentValue = tfe(self, currentValue, button);
+				previousValue = tfe(self, previousValue, button);
 				currentValue = tex(self, currentValue);
 				previousValue = tex(self, previousValue);
 				// The axis reports a press when it leaves the dead zone this frame after being

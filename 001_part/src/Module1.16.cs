@@ -29,6 +29,7 @@ internal partial class Module1
         form.submitButton.Click += OnSubmitToWorkshopSubmitButton;
 
         form.ShowDialog();
+        form.Dispose();
     }
 
     // ---- irr::core::aabbox3d<f32> ----

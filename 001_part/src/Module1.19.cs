@@ -77,10 +77,10 @@ internal partial class Module1
     internal static unsafe bool hasFinished(SplineAnimator* a)
     {
         // A spline that loops or ping-pongs never reports finished; otherwise it counts as
-        // finished once startFrame is at least 1.
+        // finished once the current frame is at least 1.
         return !a->loop &&
                !a->pingpong &&
-               a->startFrame >= 1f;
+               a->frame >= 1f;
     }
 
     internal static unsafe void reset(SplineAnimator* a)
@@ -611,8 +611,7 @@ internal partial class Module1
 
     internal static unsafe bool isEnd(WaypointObject* a)
     {
-        // This returns the negation of mIsEnd, so callers get true when that flag is false.
-        return !a->mIsEnd;
+        return a->mIsEnd;
     }
 
     internal static unsafe TriggerEventInfo* addToTrigger(AddForceInfo* a, TriggerObject* newTrigger)

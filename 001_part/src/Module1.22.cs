@@ -386,7 +386,10 @@ internal partial class Module1
         {
             *((float*)screen + 69 + 5uL) = 1f;
         }
-        *((float*)screen + 69 + 5uL) = 0f;
+        else
+        {
+            *((float*)screen + 69 + 5uL) = 0f;
+        }
         *((uint*)screen + 69 + 10uL) = 2u;
         *((float*)screen + 69 + 9uL) = 0f;
         *(uint*)((byte*)screen + 364) = 0u;
@@ -405,7 +408,10 @@ internal partial class Module1
         {
             *((float*)screen + 80 + 5uL) = 1f;
         }
-        *((float*)screen + 80 + 5uL) = 0f;
+        else
+        {
+            *((float*)screen + 80 + 5uL) = 0f;
+        }
         *((uint*)screen + 80 + 10uL) = 2u;
         *((float*)screen + 80 + 9uL) = 0f;
         *(uint*)((byte*)screen + 364) = 2u;

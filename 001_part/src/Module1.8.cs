@@ -357,7 +357,7 @@ internal partial class Module1
 		if (xuq((std.uf*)buffer) == (sbyte*)((byte*)buffer + 72))
 		{
 			sbyte* savedEnd = *(sbyte**)((byte*)buffer + 64);
-			xuz((std.uf*)buffer, *(sbyte**)((byte*)buffer + 60), savedEnd, savedEnd);
+			xuz((std.uf*)buffer, *(sbyte**)((byte*)buffer + 60), *(sbyte**)((byte*)buffer + 60), savedEnd);
 		}
 	}
 

@@ -603,10 +603,11 @@ internal partial class Module1 {
         float* duration = (float*)((nint)self + 32);
         float* elapsed = (float*)((nint)self + 36);
         // A negative duration disables the tween, and once elapsed reaches duration the tween is
-        // finished and further updates do nothing.
-        if (!(*duration < 0f) && !(*elapsed >= *duration)) {
+        // finished and further updates do nothing; a zero-duration tween still takes its first
+        // update, which completes it.
+        if (!(*duration < 0f) && (!(*elapsed >= *duration) || *elapsed == 0f)) {
             float oldElapsed = *elapsed;
-            if (*elapsed < *duration) {
+            if (*elapsed <= *duration) {
                 *elapsed = (float)((double)deltaTime + (double)*elapsed);
             }
             // A zero duration counts as already complete, so the division below is skipped and the
@@ -764,7 +765,7 @@ internal partial class Module1 {
     unsafe internal static irr.core.bo* rgu(IgnoreTransformNode* self, irr.core.bo* result) {
         bool x = *(byte*)((nint)self + 276) != 0;
         if (x) {
-            float* data = ((float*)((nint)self + 72));
+            float* data = ((float*)((nint)self + 136));
             ((float*)result)[0] = data[0];
             ((float*)result)[1] = data[1];
             ((float*)result)[2] = data[2];

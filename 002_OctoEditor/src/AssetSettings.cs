@@ -84,14 +84,19 @@ namespace OctoEditor
                     // contains a DOCTYPE fails to load.
                     readerSettings.DtdProcessing = DtdProcessing.Prohibit;
                     readerSettings.XmlResolver = null;
-                    using (XmlReader reader = XmlReader.Create(fileStream, readerSettings))
+                    try
                     {
-                        // The root must be the AssetSettings element that Save writes.
-                        settings = (AssetSettings)SerializerObj.Deserialize(reader);
+                        using (XmlReader reader = XmlReader.Create(fileStream, readerSettings))
+                        {
+                            // The root must be the AssetSettings element that Save writes.
+                            settings = (AssetSettings)SerializerObj.Deserialize(reader);
+                        }
                     }
-
-                    // close the file
-                    fileStream.Close();
+                    finally
+                    {
+                        // close the file
+                        fileStream.Close();
+                    }
 
                     // if the settings object was deserialized properly, then
                     // copy the settings over to this instance

@@ -18,7 +18,7 @@ namespace OctoEditor
         public override void PaintValue(PaintValueEventArgs e)
         {
             // Fills the whole preview rectangle before the checkbox is drawn over it.
-            e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
+            e.Graphics.FillRectangle(Brushes.LightGray, e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
 
             ControlPaint.DrawCheckBox(e.Graphics, e.Bounds, (bool)e.Value ? ButtonState.Checked : ButtonState.Normal);
         }

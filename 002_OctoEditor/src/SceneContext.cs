@@ -73,17 +73,12 @@ namespace OctoEditor
                 if (Tool != null)
                 {
                     Tool.Text = value;
-                    // This writes to the selected tab, so it assumes this context's tab is the one
-                    // selected. A null name becomes "UnsavedLevel" plus Number.
-                    if (Editor.Instance.ActiveContext.Tool.Text == null)
+                    // This writes to this context's own tab. A null name becomes "UnsavedLevel"
+                    // plus Number.
+                    if (value == null)
                     {
                         contextName = "UnsavedLevel" + Number.ToString();
-                        Editor.Instance.SceneViewer.currentLevels.SelectedTab.Text = "" + contextName;
                         Tool.Text = "" + contextName;
-                    }
-                    else
-                    {
-                        Editor.Instance.SceneViewer.currentLevels.SelectedTab.Text = Editor.Instance.ActiveContext.Tool.Text;
                     }
                 }
                 RemoveDuplicates();
@@ -213,11 +208,11 @@ namespace OctoEditor
                 NodeList.Add(node);
                 NodeListIndex++;
             }
-            else if (NodeListIndex + 1 < NodeList.Count && NodeList[NodeListIndex + 1] == node)
+            else if (NodeListIndex < NodeList.Count && NodeList[NodeListIndex] == node)
             {
                 NodeListIndex++;
             }
-            else if (NodeList[NodeList.Count - 1] != node)
+            else if (NodeList[NodeListIndex - 1] != node)
             {
                 // Drops the forward entries after the current node before appending, so a new jump
                 // discards the old forward path.

@@ -336,9 +336,9 @@ namespace OctoEditor
             _tree.BeginUpdate();
 
             TreeNodeAdv[] dragRows = (TreeNodeAdv[])e.Data.GetData(typeof(TreeNodeAdv[]));
-            // After the loop this holds the position of the last row in dragRows within its own
-            // parent. That single value is sent for every row.
-            int old_pos = -1;
+            // After the loop this holds the position of each row in dragRows within its own
+            // parent, taken before any row moves, and each row is sent with its own.
+            int[] old_pos = new int[dragRows.Length];
             foreach (TreeNodeAdv row in dragRows)
             {
                 Node node = row.Tag as Node;
@@ -346,7 +346,7 @@ namespace OctoEditor
                 for (int i = 0; i < node.Parent.Nodes.Count; ++i)
                 {
                     if (node.Parent.Nodes[i] == node)
-                        old_pos = i;
+                        old_pos[Array.IndexOf(dragRows, row)] = i;
                 }
             }
 
@@ -358,7 +358,7 @@ namespace OctoEditor
                 foreach (TreeNodeAdv row in dragRows)
                 {
                     // An index of -1 means no position is specified, only the new parent.
-                    NodeParentChanged(this, new ParentChangeEventArgs((uint)new_parent.Tag, (uint)(row.Tag as Node).Tag, -1, old_pos));
+                    NodeParentChanged(this, new ParentChangeEventArgs((uint)new_parent.Tag, (uint)(row.Tag as Node).Tag, -1, old_pos[Array.IndexOf(dragRows, row)]));
                 }
                 _tree.DropPosition.Node.IsExpanded = true;
             }
@@ -385,11 +385,11 @@ namespace OctoEditor
                     Node theNode = row.Tag as Node;
 
                     if(index == -1)
-                        NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, -1, old_pos));
+                        NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, -1, old_pos[i]));
                     else
                     {
                         int new_pos = index;
-                        NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, new_pos, old_pos));
+                        NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, new_pos, old_pos[i]));
                     }
                 }
             }

@@ -385,6 +385,9 @@ namespace OctoEditor
                     // restores the last accepted count.
                     int oldLines = this.DescriptionAreaLineCount;
 
+                    // the following size changes are not made by the user
+                    this.sizeChangeIsFromUser = false;
+
                     this.linesProperty.SetValue(this.docComment, value, null);
 
                     // This is positive when the area grew. For example, growing from 2 to 4 lines
@@ -396,9 +399,6 @@ namespace OctoEditor
                     // description area
                     if ((this.docComment.Top - heightAdjust) > this.propertyGridView.Top)
                     {
-                        // the following size changes are not made by the user
-                        this.sizeChangeIsFromUser = false;
-
                         // make the property grid view smaller
                         this.propertyGridView.Height -= heightAdjust;
 
@@ -407,9 +407,6 @@ namespace OctoEditor
 
                         // save off the value
                         this.descriptionAreaLineCount = value;
-
-                        // enable the doc comment size changed event
-                        this.sizeChangeIsFromUser = true;
                     }
                     else
                     {
@@ -423,6 +420,8 @@ namespace OctoEditor
                     // the property grid was too small to accomodate the
                     // change that was trying to be made
                 }
+                // enable the doc comment size changed event
+                this.sizeChangeIsFromUser = true;
                 // The grid is refreshed even when the change was rejected or threw.
                 this.Refresh();
             }

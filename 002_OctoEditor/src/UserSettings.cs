@@ -65,18 +65,20 @@ namespace OctoEditor
 
                     FileStream fs = new FileStream(configFile, FileMode.Open, FileAccess.Read, FileShare.Read);
 
-                    settings = (UserSettings)SerializerObj.Deserialize(fs);
-
-                    fs.Close();
+                    try
+                    {
+                        settings = (UserSettings)SerializerObj.Deserialize(fs);
+                    }
+                    finally
+                    {
+                        fs.Close();
+                    }
 
                     if (settings != null)
                     {
                         // Loaded flags go onto the menu items, not onto these properties. Save
                         // reads them back from the menus, so the menus hold the live state.
                         this.recentFiles = settings.RecentFiles;
-                        // PopulateRecentFiles ends with Save. Because it runs before the menu
-                        // checks below are set, that save records the menus' earlier states.
-                        this.PopulateRecentFiles();
 
                         Editor.Instance.useUnrealControlsToolStripMenuItem.Checked = settings.UseUnrealContols;
                         Editor.Instance.defaultToolStripMenuItem.Checked = !settings.UseUnrealContols;
@@ -84,6 +86,10 @@ namespace OctoEditor
                         Editor.Instance.logTriggerEventsToolStripMenuItem.Checked = settings.TriggersLogEvents;
                         Editor.Instance.keepObjectPositionToolStripMenuItem.Checked = settings.MaintainObjectPosition;
                         Editor.Instance.highlightHoveredObjectsToolStripMenuItem.Checked = settings.HighlightHoveredObjects;
+
+                        // PopulateRecentFiles ends with Save, so it runs once the menu checks above
+                        // hold the loaded states.
+                        this.PopulateRecentFiles();
                     }
                 }
                 else //create the config file

@@ -198,12 +198,12 @@ public unsafe class LevelEditingTests
         Assert.False(editor.tool_Undo.Enabled);
     }
 
-    /// <summary>Drags the tree's row to the given row, at a fraction of its height, as the user drops it.</summary>
-    private static void Drop(TreeViewAdv tree, int from, int to, double at)
+    /// <summary>Drags the tree's rows to the given row, at a fraction of its height, as the user drops them.</summary>
+    private static void Drop(TreeViewAdv tree, int to, double at, params int[] from)
     {
         int height = (int)typeof(TreeViewAdv).GetProperty("RowHeight", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
         Point point = tree.PointToScreen(new Point(40, to * height + (int)(at * height)));
-        var e = new DragEventArgs(new DataObject(new[] { tree.Root.Children[0].Children[from - 1] }), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.None);
+        var e = new DragEventArgs(new DataObject(from.Select(row => tree.Root.Children[0].Children[row - 1]).ToArray()), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.None);
         foreach (string name in new[] { "OnDragOver", "OnDragDrop" })
             typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
     }
@@ -215,15 +215,22 @@ public unsafe class LevelEditingTests
         var tree = OSceneTree.GetSceneTree();
 
         // The rows: the root, Sun, Crate, Annex.
-        Drop(tree, 2, 1, 0.5);
+        Drop(tree, 1, 0.5, 2);
         Assert.Equal("Sun(Crate(Handle)),Annex", EditorFixture.TreeText());
         editor.tool_Undo.PerformClick();
         Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
 
-        Drop(tree, 1, 3, 0.1);
+        Drop(tree, 3, 0.1, 1);
         Assert.Equal("Crate(Handle),Sun,Annex", EditorFixture.TreeText());
         editor.tool_Undo.PerformClick();
         Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
+
+        // Sun and Annex together onto Crate: each is reported with its own old position.
+        var oldPositions = new System.Collections.Generic.List<int>();
+        editor.SceneTreeAdv.NodeParentChanged += (sender, e) => oldPositions.Add(e.OldPosition);
+        Drop(tree, 2, 0.5, 1, 3);
+        Assert.Equal("Crate(Handle,Sun,Annex)", EditorFixture.TreeText());
+        Assert.Equal(new[] { 0, 2 }, oldPositions);
     }
 
     [Fact]
