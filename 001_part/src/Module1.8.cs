@@ -356,8 +356,9 @@ internal partial class Module1
 	{
 		if (xuq((std.uf*)buffer) == (sbyte*)((byte*)buffer + 72))
 		{
+			sbyte* savedStart = *(sbyte**)((byte*)buffer + 60);
 			sbyte* savedEnd = *(sbyte**)((byte*)buffer + 64);
-			xuz((std.uf*)buffer, *(sbyte**)((byte*)buffer + 60), *(sbyte**)((byte*)buffer + 60), savedEnd);
+			xuz((std.uf*)buffer, savedStart, savedStart, savedEnd);
 		}
 	}
 
