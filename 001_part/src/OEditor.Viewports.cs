@@ -49,7 +49,7 @@ internal static unsafe partial class OEditor
         Editor.tool_Copy.Click += (sender, e) => CopySelection();
         Editor.tool_Paste.Click += (sender, e) => PasteCopies();
         Editor.tool_Clone.Click += (sender, e) => CloneSelection();
-        foreach (ToolStripMenuItem item in new[] { viewer.cutToolStripMenuItem, viewer.toolStripMenuItem4 })
+        foreach (ToolStripMenuItem item in new[] { viewer.cutToolStripMenuItem, viewer.cutToolStripMenuItem2 })
             item.Click += (sender, e) => CutSelection();
         foreach (ToolStripMenuItem item in new[] { viewer.copyToolStripMenuItem, viewer.copyToolStripMenuItem2 })
             item.Click += (sender, e) => CopySelection();

@@ -42,7 +42,7 @@ namespace OctoEditor
         public System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem addAsChildToolStripMenuItem2;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        public System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        public System.Windows.Forms.ToolStripMenuItem cutToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem2;
@@ -75,8 +75,7 @@ namespace OctoEditor
 
         public Point ActualLocation()
         {
-            Point p = FindLocation(this);
-            return p;
+            return FindLocation(this);
         }
 
         private Point FindLocation(Control ctrl)
@@ -109,12 +108,12 @@ namespace OctoEditor
             if (type == eContextMenuType.Sublevel)
             {
                 panel1.ContextMenuStrip = subLevelcontextMenuStrip;
-                ((System.Windows.Forms.Control)Editor.Instance.SceneTreeAdv.GetTreeView()).ContextMenuStrip = subLevelcontextMenuStrip;
+                Editor.Instance.SceneTreeAdv.GetTreeView().ContextMenuStrip = subLevelcontextMenuStrip;
             }
             if (type == eContextMenuType.Default)
             {
                 panel1.ContextMenuStrip = rightClickContextMenuStrip1;
-                ((System.Windows.Forms.Control)Editor.Instance.SceneTreeAdv.GetTreeView()).ContextMenuStrip = rightClickContextMenuStrip1;
+                Editor.Instance.SceneTreeAdv.GetTreeView().ContextMenuStrip = rightClickContextMenuStrip1;
             }
         }
         #region Windows Form Designer generated code
@@ -158,7 +157,7 @@ namespace OctoEditor
             this.addToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.addAsChildToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.cutToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.copyToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -273,13 +272,13 @@ namespace OctoEditor
             this.addToolStripMenuItem2,
             this.addAsChildToolStripMenuItem2,
             this.toolStripSeparator5,
-            this.toolStripMenuItem4,
+            this.cutToolStripMenuItem2,
             this.copyToolStripMenuItem2,
             this.pasteToolStripMenuItem2,
             this.deleteToolStripMenuItem2,
             this.cloneToolStripMenuItem2,
             this.toolStripSeparator6});
-            this.subLevelcontextMenuStrip.Name = "rightClickContextMenuStrip1";
+            this.subLevelcontextMenuStrip.Name = "subLevelcontextMenuStrip";
             this.subLevelcontextMenuStrip.Size = new System.Drawing.Size(167, 198);
             // 
             // openNewTabMenuItem
@@ -310,13 +309,13 @@ namespace OctoEditor
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new System.Drawing.Size(163, 6);
             // 
-            // toolStripMenuItem4
+            // cutToolStripMenuItem2
             // 
-            this.toolStripMenuItem4.Enabled = true;
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(166, 22);
-            this.toolStripMenuItem4.Text = "Cut";
-            this.toolStripMenuItem4.Visible = true;
+            this.cutToolStripMenuItem2.Enabled = true;
+            this.cutToolStripMenuItem2.Name = "cutToolStripMenuItem2";
+            this.cutToolStripMenuItem2.Size = new System.Drawing.Size(166, 22);
+            this.cutToolStripMenuItem2.Text = "Cut";
+            this.cutToolStripMenuItem2.Visible = true;
             // 
             // copyToolStripMenuItem2
             // 
@@ -351,7 +350,7 @@ namespace OctoEditor
             // 
             this.tabMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.closeTabToolStripMenuItem});
-            this.tabMenuStrip1.Name = "contextMenuStrip1";
+            this.tabMenuStrip1.Name = "tabMenuStrip1";
             this.tabMenuStrip1.Size = new System.Drawing.Size(104, 26);
             // 
             // closeTabToolStripMenuItem
