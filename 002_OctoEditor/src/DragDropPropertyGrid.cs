@@ -18,12 +18,12 @@ namespace OctoEditor
         {
             ownedGrid = propertyGrid;
 
-            ownedGrid.DragDrop += new DragEventHandler(propertyGrid1_DragDrop);
-            ownedGrid.DragEnter += new DragEventHandler(propertyGrid1_DragEnter);
+            ownedGrid.DragDrop += new DragEventHandler(ownedGrid_DragDrop);
+            ownedGrid.DragEnter += new DragEventHandler(ownedGrid_DragEnter);
         }
 
         // Accept the drag event when it enters the PropertyGrid
-        private void propertyGrid1_DragEnter(object sender, DragEventArgs e)
+        private void ownedGrid_DragEnter(object sender, DragEventArgs e)
         {
             // Any effect the source allows is accepted, whatever the data. The data is checked
             // only on drop.
@@ -32,7 +32,7 @@ namespace OctoEditor
 
         // Accept the drop of a tree node and write its path into the
         // property under the mouse
-        private void propertyGrid1_DragDrop(object sender, DragEventArgs e)
+        private void ownedGrid_DragDrop(object sender, DragEventArgs e)
         {
             // Get the point to determine which grid entry the mouse is at
             object propertyGridView = GetPropertyGridView(ownedGrid);
@@ -65,19 +65,17 @@ namespace OctoEditor
                     }
 
                     // Write Properties that are OSPath
-                    System.IO.FileSystemInfo info2 = node.Tag as System.IO.FileSystemInfo;
-                    if (info2 != null && item.PropertyDescriptor.PropertyType == typeof(OSPath))
+                    if (info != null && item.PropertyDescriptor.PropertyType == typeof(OSPath))
                     {
-                        string str = info2.FullName;
+                        string str = info.FullName;
                         str = Editor.Instance.UserSettings.StripFullPath(str);
                         item.PropertyDescriptor.SetValue("Name", new OSPath(str));
                     }
 
                     // Write Properties that are OSExpression
-                    System.IO.FileSystemInfo info3 = node.Tag as System.IO.FileSystemInfo;
-                    if (info3 != null && item.PropertyDescriptor.PropertyType == typeof(OSExpression))
+                    if (info != null && item.PropertyDescriptor.PropertyType == typeof(OSExpression))
                     {
-                        string str = info3.FullName;
+                        string str = info.FullName;
                         str = Editor.Instance.UserSettings.StripFullPath(str);
                         item.PropertyDescriptor.SetValue("Name", new OSExpression(str));
                     }
@@ -167,8 +165,7 @@ namespace OctoEditor
             {
                 return null;
             }
-            GridItem item = items[itemIndex];
-            return item;
+            return items[itemIndex];
         }
 
         private void textBox1_MouseMove(object sender, MouseEventArgs e)

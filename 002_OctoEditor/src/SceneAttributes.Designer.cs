@@ -20,8 +20,6 @@ namespace OctoEditor
         //function to detect when a row is selected
         public void OnPropertyGridItemChanged(object sender, SelectedGridItemChangedEventArgs e)
         {
-            PropertyGrid grid = (PropertyGrid)sender;
-
             CustomClass cc = Editor.Instance.ActiveContext.propAttribute;
             if (sender == Editor.Instance.SceneAttributes.sceneNodePropertyGrid)
                 cc = Editor.Instance.ActiveContext.propAttribute;

@@ -78,7 +78,7 @@ namespace OctoEditor
                     if (value == null)
                     {
                         contextName = "UnsavedLevel" + Number.ToString();
-                        Tool.Text = "" + contextName;
+                        Tool.Text = contextName;
                     }
                 }
                 RemoveDuplicates();

@@ -372,25 +372,20 @@ namespace OctoEditor
                 if (_tree.DropPosition.Position == NodePosition.After)
                     next_node = new_parent.NextNode;
 
-                int index = -1;
-                index = parent.Nodes.IndexOf(next_node);
+                int index = parent.Nodes.IndexOf(next_node);
 
                 // Rows are visited in reverse with the same index. If the receiver inserts each
-                // one at new_pos, the result keeps the selection order: with A and B at 2, B goes
+                // one at index, the result keeps the selection order: with A and B at 2, B goes
                 // in first and then A, giving A, B.
                 for (int i = dragRows.Length - 1; i >= 0; --i)
                 {
                     TreeNodeAdv row = dragRows[i];
-                    Node oldParent = (row.Tag as Node).Parent as Node;
                     Node theNode = row.Tag as Node;
 
                     if(index == -1)
                         NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, -1, old_pos[i]));
                     else
-                    {
-                        int new_pos = index;
-                        NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, new_pos, old_pos[i]));
-                    }
+                        NodeParentChanged(this, new ParentChangeEventArgs((uint)parent.Tag, (uint)theNode.Tag, index, old_pos[i]));
                 }
             }
 
