@@ -143,9 +143,9 @@ namespace OctoEditor
         /// this event handler will cause the settings to be flushed out to
         /// the settings file
         /// </summary>
-        /// <param name="x">event sender</param>
-        /// <param name="y">event arguments</param>
-        public void SaveEvent(object x, EventArgs y)
+        /// <param name="sender">event sender</param>
+        /// <param name="e">event arguments</param>
+        public void SaveEvent(object sender, EventArgs e)
         {
             // The EventHandler signature lets Save be subscribed directly to an event.
             this.Save();

@@ -115,12 +115,12 @@ namespace OctoEditor
         private CustomProperty property;
 
         public CustomPropertyDescriptor(CustomProperty property)
-            : base(property.Name, Attributes(property))
+            : base(property.Name, AttributesOf(property))
         {
             this.property = property;
         }
 
-        private static Attribute[] Attributes(CustomProperty property)
+        private static Attribute[] AttributesOf(CustomProperty property)
         {
             if (property.Type == typeof(bool))
                 return new Attribute[] { new CategoryAttribute(property.Category ?? "Misc"), new DescriptionAttribute(property.Description ?? ""), new EditorAttribute(typeof(BoolTypeEditor), typeof(UITypeEditor)) };

@@ -81,9 +81,9 @@ namespace OctoEditor
                 if (context != null && context.Tool != null)
                     context.Tool.Text = context.ContextName + (value ? "*" : "");
                 string title = Editor.Instance.Text;
-                int name = title.IndexOf(" - ");
-                if (context != null && name >= 0)
-                    title = title.Substring(0, name + 3) + context.ContextName;
+                int separator = title.IndexOf(" - ");
+                if (context != null && separator >= 0)
+                    title = title.Substring(0, separator + 3) + context.ContextName;
                 Editor.Instance.Text = title.TrimEnd('*') + (value ? "*" : "");
             }
         }

@@ -181,7 +181,7 @@ namespace OctoEditor
         /// <summary>
         /// Matches the EventHandler signature so Save can be attached to UI events.
         /// </summary>
-        public void SaveEvent(Object x, EventArgs y)
+        public void SaveEvent(Object sender, EventArgs e)
         {
             Save();
         }
@@ -210,11 +210,11 @@ namespace OctoEditor
             PopulateRecentFiles();
         }
 
-        internal void LoadRecentFile(Object x, EventArgs e)
+        internal void LoadRecentFile(Object sender, EventArgs e)
         {
             // A handler must be attached before any recent item is clicked. The sender is the
             // clicked item.
-            LoadLevelClick(x, e);
+            LoadLevelClick(sender, e);
         }
 
         internal void RemoveRecentFile(string filePath)
@@ -270,7 +270,6 @@ namespace OctoEditor
             //Fixes the forward/backwards slash problem hopefully
             stripped = stripped.Replace("\\", "/");
             stripped = stripped.Replace("//", "/");
-            stripped = stripped.Replace("\\", "/");
 
             return stripped;
         }
