@@ -196,7 +196,7 @@ internal partial class Module1
                 do
                 {
                     vertex = (byte*)(*(int*)((byte*)self + 0xe8) + offset);
-                    orn((irr.core.gs*)box, *(float*)vertex, *(float*)(vertex + 0x4), *(float*)(vertex + 0x8));
+                    AabboxAddInternalPoint((irr.core.gs*)box, *(float*)vertex, *(float*)(vertex + 0x4), *(float*)(vertex + 0x8));
                     j = j + 0x1u;
                     offset = offset + 0x2c;
                 }

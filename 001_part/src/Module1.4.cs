@@ -17,7 +17,7 @@ internal unsafe partial class Module1
 
     // --- functions ---
 
-    internal static void oqu(SMaterial* material, E_MATERIAL_FLAG flag, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static void MaterialSetFlag(SMaterial* material, E_MATERIAL_FLAG flag, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         // Writes a single flag straight into the SMaterial bytes at fixed offsets. Flag values
         // that match no case leave the material unchanged.
@@ -123,17 +123,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void* ord(qm* allocator, uint cnt)
+    internal static void* Allocate(qm* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void orf(qm* allocator, void* ptr)
+    internal static void Deallocate(qm* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static gs* orj(SMesh* mesh)
+    internal static gs* MeshGetBoundingBox(SMesh* mesh)
     {
         return (gs*)((byte*)mesh + 32);
     }
@@ -141,7 +141,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies all six floats and returns the target so calls can be chained.
     /// </summary>
-    internal static gs* orm(gs* box, gs* other)
+    internal static gs* AabboxAssign(gs* box, gs* other)
     {
         float* target = (float*)box;
         float* source = (float*)other;
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
     /// Floats 0 to 2 are the minimum corner and floats 3 to 5 the maximum. The checks are
     /// independent, so one point can move both corners when the box is inverted.
     /// </summary>
-    internal static void orn(gs* box, float x, float y, float z)
+    internal static void AabboxAddInternalPoint(gs* box, float x, float y, float z)
     {
         float* edges = (float*)box;
         if (x > edges[3])
@@ -191,11 +191,11 @@ internal unsafe partial class Module1
     /// Merges another box by adding its maximum corner and then its minimum corner. For example,
     /// min (0,0,0) max (1,1,1) merged with min (-1,0,0) max (2,1,1) gives min (-1,0,0) max (2,1,1).
     /// </summary>
-    internal static void oro(gs* box, gs* other)
+    internal static void AabboxAddInternalBox(gs* box, gs* other)
     {
         float* edges = (float*)other;
-        orn(box, edges[3], edges[4], edges[5]);
-        orn(box, edges[0], edges[1], edges[2]);
+        AabboxAddInternalPoint(box, edges[3], edges[4], edges[5]);
+        AabboxAddInternalPoint(box, edges[0], edges[1], edges[2]);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Rotates the point in place within the XZ plane about the centre. Y is left unchanged.
     /// </summary>
-    internal static void osc(bo* point, double degrees, bo* center)
+    internal static void Vector3RotateXZBy(bo* point, double degrees, bo* center)
     {
         // The angle is scaled by cbt before use, because Math.Cos and Math.Sin expect radians.
         degrees = (cbt * degrees);
@@ -232,9 +232,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as osc, but in the XY plane. Z is left unchanged.
+    /// Same as Vector3RotateXZBy, but in the XY plane. Z is left unchanged.
     /// </summary>
-    internal static void osd(bo* point, double degrees, bo* center)
+    internal static void Vector3RotateXYBy(bo* point, double degrees, bo* center)
     {
         degrees = (cbt * degrees);
         float* p = (float*)point;
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
     /// Same scheme in the YZ plane. Z is computed first from the translated z and y, and both use
     /// the old values. X is left unchanged.
     /// </summary>
-    internal static void ose(bo* point, double degrees, bo* center)
+    internal static void Vector3RotateYZBy(bo* point, double degrees, bo* center)
     {
         degrees = (cbt * degrees);
         float* p = (float*)point;
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
     /// depth 0 and zFar to 1. With near 1 and far 101, m[10] = 1.01 and m[14] = -1.01, so z = 101
     /// gives (102.01 - 1.01) / 101 = 1.
     /// </summary>
-    internal static cn* osf(cn* matrix, float fieldOfViewRadians, float aspectRatio, float zNear, float zFar)
+    internal static cn* MatrixBuildProjectionPerspectiveFovLH(cn* matrix, float fieldOfViewRadians, float aspectRatio, float zNear, float zFar)
     {
         double depth, far;
         // A 90-degree field of view gives height 1. An aspect ratio of 2 then gives width 0.5.
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
         return *slot;
     }
 
-    internal static void osn(IShaderConstantSetCallBack* callback, SMaterial* material)
+    internal static void ShaderCallbackOnSetMaterial(IShaderConstantSetCallBack* callback, SMaterial* material)
     {
     }
 
@@ -328,7 +328,7 @@ internal unsafe partial class Module1
     /// Each unsigned value is reinterpreted as an int, so anything above int.MaxValue turns
     /// negative.
     /// </summary>
-    internal static bm* ojz(bm* dimension, uint* width, uint* height)
+    internal static bm* Construct(bm* dimension, uint* width, uint* height)
     {
         int* size = (int*)dimension;
         size[0] = (int)*width;
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
     /// Only the translation slots 12 to 14 are written. The rest of the matrix keeps whatever it
     /// already holds, so the caller must set it up first.
     /// </summary>
-    internal static cn* oso(cn* matrix, bo* translation)
+    internal static cn* MatrixSetTranslation(cn* matrix, bo* translation)
     {
         float* m = (float*)matrix;
         float* t = (float*)translation;
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
         return matrix;
     }
 
-    internal static void ost(rb* callback)
+    internal static void DestroyCallback(rb* callback)
     {
         otl((bs*)callback);
     }
@@ -374,22 +374,22 @@ internal unsafe partial class Module1
         return (hb*)((156 * index) + files + 16);
     }
 
-    internal static uint otb(LanguageManager* manager)
+    internal static uint LanguageManagerGetLanguageCount(LanguageManager* manager)
     {
         return (uint)*(int*)((byte*)manager + 28);
     }
 
-    internal static void otk(rc* list)
+    internal static void InvokeCallback(rc* list)
     {
         ott(list);
     }
 
-    internal static void* otp(hl* allocator, uint cnt)
+    internal static void* Allocate(hl* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void otq(hl* allocator, void* ptr)
+    internal static void Deallocate(hl* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -398,7 +398,7 @@ internal unsafe partial class Module1
     /// A binary tree search on the int key at offset 12: the left child is at offset 0 and the
     /// right at offset 4. It returns null when the key is absent.
     /// </summary>
-    internal static rd.re* otr(rd* map, eLanguageString* keyToFind)
+    internal static rd.re* LanguageStringMapFind(rd* map, eLanguageString* keyToFind)
     {
         rd.re* node = *(rd.re**)map;
         int key = *(int*)keyToFind;
@@ -425,7 +425,7 @@ internal unsafe partial class Module1
     /// Copies one 156-byte description: two hb members, six et members from 32 to 112, then seven
     /// ints from 128 to 152 (128 + 7 * 4 = 156).
     /// </summary>
-    internal static LanguageManager.LanguageDescription* otz(LanguageManager.LanguageDescription* target, LanguageManager.LanguageDescription* source)
+    internal static LanguageManager.LanguageDescription* Assign(LanguageManager.LanguageDescription* target, LanguageManager.LanguageDescription* source)
     {
         byte* to = (byte*)target;
         byte* from = (byte*)source;
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
     /// Walks the list through the next pointer at offset 8 and zeroes the int at offset 12 of every
     /// node.
     /// </summary>
-    internal static void ouc(cj* list)
+    internal static void DetachCallbackNodes(cj* list)
     {
         ck* node = *(ck**)list;
         while (node != null)
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
     /// Builds the element in place with osw. If osw throws, the finally block calls delete on the
     /// slot and the exception carries on. A null ptr skips construction but still counts as done.
     /// </summary>
-    internal static void oue(hl* allocator, LanguageManager.LanguageDescription* ptr, LanguageManager.LanguageDescription* element)
+    internal static void ConstructElement(hl* allocator, LanguageManager.LanguageDescription* ptr, LanguageManager.LanguageDescription* element)
     {
         LanguageManager.LanguageDescription* allocated = ptr;
         bool constructed = false;
@@ -486,17 +486,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void oui(rd.re* node)
+    internal static void LanguageStringMapNodeSetRed(rd.re* node)
     {
         *((byte*)node + 32) = 1;
     }
 
-    internal static void ouj(rd.re* node)
+    internal static void LanguageStringMapNodeSetBlack(rd.re* node)
     {
         *((byte*)node + 32) = 0;
     }
 
-    internal static rd.re* ouk(rd.re* node)
+    internal static rd.re* LanguageStringMapNodeGetParent(rd.re* node)
     {
         return *(rd.re**)((byte*)node + 8);
     }
@@ -510,17 +510,17 @@ internal unsafe partial class Module1
         *(int*)((byte*)manager + 12) = 0;
     }
 
-    internal static void* ovc(ro* allocator, uint cnt)
+    internal static void* Allocate(ro* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void ovd(ro* allocator, void* ptr)
+    internal static void Deallocate(ro* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static void ovg(rp* array, IAnimatedMeshSceneNode** element)
+    internal static void AnimatedMeshNodeArrayPushFront(rp* array, IAnimatedMeshSceneNode** element)
     {
         ovo(array, element, 0u);
     }
@@ -528,37 +528,37 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns the address of the slot, not the element. The index is not checked against any size.
     /// </summary>
-    internal static IAnimatedMeshSceneNode** ovh(rp* array, uint index)
+    internal static IAnimatedMeshSceneNode** AnimatedMeshNodeArrayAt(rp* array, uint index)
     {
         return *(IAnimatedMeshSceneNode***)array + index;
     }
 
-    internal static void* ovj(rq* allocator, uint cnt)
+    internal static void* Allocate(rq* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void ovk(rq* allocator, void* ptr)
+    internal static void Deallocate(rq* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static void* ovs(gr* allocator, uint cnt)
+    internal static void* Allocate(gr* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void ovu(gr* allocator, void* ptr)
+    internal static void Deallocate(gr* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static IGUIElement* ovx(IGUIElement* element)
+    internal static IGUIElement* GuiElementGetParent(IGUIElement* element)
     {
         return *(IGUIElement**)((byte*)element + 24);
     }
 
-    internal static PhysicsManager* ovy(Game* game)
+    internal static PhysicsManager* GetPhysicsManager(Game* game)
     {
         return *(PhysicsManager**)((byte*)game + 4);
     }
@@ -582,42 +582,42 @@ internal unsafe partial class Module1
         return *((byte*)levelEvent + 5) != 0;
     }
 
-    internal static int owj(LoadLevelEvent* levelEvent)
+    internal static int LoadLevelEventGetType(LoadLevelEvent* levelEvent)
     {
         return 0;
     }
 
-    internal static int owp(UnloadLevelEvent* levelEvent)
+    internal static int UnloadLevelEventGetType(UnloadLevelEvent* levelEvent)
     {
         return 1;
     }
 
-    internal static int owu(RestartLevelEvent* levelEvent)
+    internal static int RestartLevelEventGetType(RestartLevelEvent* levelEvent)
     {
         return 2;
     }
 
-    internal static int owz(RestartFromCheckpointEvent* levelEvent)
+    internal static int RestartFromCheckpointEventGetType(RestartFromCheckpointEvent* levelEvent)
     {
         return 3;
     }
 
-    internal static int oxf(SaveCheckpointEvent* levelEvent)
+    internal static int SaveCheckpointEventGetType(SaveCheckpointEvent* levelEvent)
     {
         return 4;
     }
 
-    internal static int oxk(ClearCheckpointEvent* levelEvent)
+    internal static int ClearCheckpointEventGetType(ClearCheckpointEvent* levelEvent)
     {
         return 5;
     }
 
-    internal static int oxp(ClearMenusEvent* levelEvent)
+    internal static int ClearMenusEventGetType(ClearMenusEvent* levelEvent)
     {
         return 6;
     }
 
-    internal static int oxv(TransitionEvent* levelEvent)
+    internal static int TransitionEventGetType(TransitionEvent* levelEvent)
     {
         return 7;
     }
@@ -629,7 +629,7 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static int oya(ReturnToMainMenuEvent* levelEvent)
+    internal static int ReturnToMainMenuEventGetType(ReturnToMainMenuEvent* levelEvent)
     {
         return 9;
     }
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
         _atexit_m(&oyh);
     }
 
-    internal static void oyj(ry* callback)
+    internal static void DestroyCallback(ry* callback)
     {
         pam((sa*)callback);
     }
@@ -672,7 +672,7 @@ internal unsafe partial class Module1
     /// Position and rotation are three floats each, at 256 and 268. Byte 284 is set only after both
     /// have been copied.
     /// </summary>
-    internal static void oyv(LevelManager* manager, bo* pos, bo* rot)
+    internal static void LevelManagerSetPositionAndRotation(LevelManager* manager, bo* pos, bo* rot)
     {
         float* position = (float*)((byte*)manager + 256);
         float* rotation = (float*)((byte*)manager + 268);
@@ -685,32 +685,32 @@ internal unsafe partial class Module1
         *((byte*)manager + 284) = 1;
     }
 
-    internal static LevelInfo* ozs(LevelManager* manager)
+    internal static LevelInfo* LevelManagerGetLevelInfo(LevelManager* manager)
     {
         return *(LevelInfo**)((byte*)manager + 212);
     }
 
-    internal static void ozt(LevelManager* manager, LevelInfo* info)
+    internal static void LevelManagerSetLevelInfo(LevelManager* manager, LevelInfo* info)
     {
         *(LevelInfo**)((byte*)manager + 212) = info;
     }
 
-    internal static OctoAnalytics* ozv(LevelManager* manager, int playerIndex)
+    internal static OctoAnalytics* LevelManagerGetAnalytics(LevelManager* manager, int playerIndex)
     {
         return tsg(*(AnalyticsManager**)((byte*)manager + 216), playerIndex);
     }
 
-    internal static void ozw(LevelManager* manager, char* levelPath)
+    internal static void LevelManagerSetLevelPath(LevelManager* manager, char* levelPath)
     {
         ngl((hb*)((byte*)manager + 240), levelPath);
     }
 
-    internal static void ozy(LevelManager* manager, eLevelType type)
+    internal static void LevelManagerSetLevelType(LevelManager* manager, eLevelType type)
     {
         *(int*)((byte*)manager + 280) = (int)type;
     }
 
-    internal static eLevelType ozz(LevelManager* manager)
+    internal static eLevelType LevelManagerGetLevelType(LevelManager* manager)
     {
         return (eLevelType)(*(int*)((byte*)manager + 280));
     }
@@ -726,35 +726,35 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void pal(rz* callback, LevelCallbackEvent* p0)
+    internal static void InvokeCallback(rz* callback, LevelCallbackEvent* p0)
     {
         pbb(callback, p0);
     }
 
-    internal static void* pap(fg* allocator, uint cnt)
+    internal static void* Allocate(fg* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void paq(fg* allocator, void* ptr)
+    internal static void Deallocate(fg* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static void* pat(fh* allocator, uint cnt)
+    internal static void* Allocate(fh* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void pau(fh* allocator, void* ptr)
+    internal static void Deallocate(fh* allocator, void* ptr)
     {
         delete(ptr);
     }
 
     /// <summary>
-    /// The same tree search as otr, for sd nodes.
+    /// The same tree search as LanguageStringMapFind, for sd nodes.
     /// </summary>
-    internal static sd.se* paw(sd* map, int* keyToFind)
+    internal static sd.se* IntMapFind(sd* map, int* keyToFind)
     {
         sd.se* node = *(sd.se**)map;
         int key = *keyToFind;
@@ -780,15 +780,15 @@ internal unsafe partial class Module1
     /// <summary>
     /// Elements are 16 bytes apart; the index is not checked.
     /// </summary>
-    internal static hb* pax(js* array, uint index)
+    internal static hb* WideStringArrayAt(js* array, uint index)
     {
         return (hb*)((16 * index) + *(byte**)array);
     }
 
     /// <summary>
-    /// The same walk as ouc, for sn nodes.
+    /// The same walk as DetachCallbackNodes, for sn nodes.
     /// </summary>
-    internal static void pbl(sj* list)
+    internal static void DetachCallbackNodes(sj* list)
     {
         sn* node = *(sn**)list;
         while (node != null)
@@ -798,22 +798,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void pbo(si* list)
+    internal static void DestroyCallbackList(si* list)
     {
         pbw((sn*)list);
     }
 
-    internal static void pbt(sd.se* node)
+    internal static void IntMapNodeSetRed(sd.se* node)
     {
         *((byte*)node + 20) = 1;
     }
 
-    internal static void pbu(sd.se* node)
+    internal static void IntMapNodeSetBlack(sd.se* node)
     {
         *((byte*)node + 20) = 0;
     }
 
-    internal static sd.se* pbv(sd.se* node)
+    internal static sd.se* IntMapNodeGetParent(sd.se* node)
     {
         return *(sd.se**)((byte*)node + 8);
     }
@@ -821,7 +821,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The pointer is nulled after xty so the caller is not left holding the freed address.
     /// </summary>
-    internal static void pcd(sbyte** text)
+    internal static void FreeAndNullText(sbyte** text)
     {
         xty(*text);
         *text = null;

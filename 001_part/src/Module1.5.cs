@@ -4,7 +4,7 @@ internal partial class Module1
     /// Heapsort in place into ascending order of the pointer values themselves (addresses), not of
     /// any texture property. It allocates nothing, and a size of 0 or 1 leaves the array untouched.
     /// </summary>
-    internal unsafe static void pcg(irr.video.ITexture** array_, int size)
+    internal unsafe static void TextureArrayHeapSort(irr.video.ITexture** array_, int size)
     {
         // Shifting the base back by one gives 1-based heap indexing, so heap[i] is array_[i - 1]
         // and the children of node i are 2i and 2i+1.
@@ -107,7 +107,7 @@ internal partial class Module1
     /// last character for '/' or '\\' and, when one is found past index 0, passes the position just
     /// after it to ngl. It always returns the same object it was given.
     /// </summary>
-    internal unsafe static irr.core.hb* pcq(irr.core.hb* filename)
+    internal unsafe static irr.core.hb* DeletePathFromFilename(irr.core.hb* filename)
     {
         char* cursor;
         char current;
@@ -140,11 +140,11 @@ internal partial class Module1
         }
         return filename;
     }
-    internal unsafe static void* pcr(irr.core.sf* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.sf* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void pcs(irr.core.sf* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.sf* a, void* ptr)
     {
         delete(ptr);
         return;
@@ -152,7 +152,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the flag directly in the byte at offset 246 of the scene node.
     /// </summary>
-    internal unsafe static void pcv(irr.scene.ISceneNode* a, bool debugObject)
+    internal unsafe static void SceneNodeSetIsDebugObject(irr.scene.ISceneNode* a, bool debugObject)
     {
         (*(bool*)((byte*)a + 246)) = debugObject;
         return;
@@ -169,7 +169,7 @@ internal partial class Module1
     /// Returns the analog value for the button map entry's device index (offset 4) and code (offset
     /// 8). Any code not listed below, including every code of 32 or less, yields 0.
     /// </summary>
-    internal unsafe static float pde(MoveManager* a, ButtonMap* buttonMap)
+    internal unsafe static float MoveManagerGetInputValue(MoveManager* a, ButtonMap* buttonMap)
     {
         int code;
         int index = (*(int*)((byte*)buttonMap + 4));
@@ -298,11 +298,11 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same code dispatch as pde, but true only when the current value is non-zero (or has the
+    /// Same code dispatch as MoveManagerGetInputValue, but true only when the current value is non-zero (or has the
     /// right sign for axes) and a companion value at a fixed distance further on is exactly zero.
     /// Unlisted codes give false.
     /// </summary>
-    internal unsafe static bool pdf(MoveManager* a, ButtonMap* buttonMap)
+    internal unsafe static bool MoveManagerIsInputPressed(MoveManager* a, ButtonMap* buttonMap)
     {
         int index = (*(int*)((byte*)buttonMap + 4));
         int code = (*(int*)((byte*)buttonMap + 8));
@@ -457,7 +457,7 @@ internal partial class Module1
     /// Looks up a button name in the map at offset 4. It returns the int at offset 28 of the found
     /// entry, or -1 when the name is absent.
     /// </summary>
-    internal unsafe static int pdh(MoveManager* a, irr.core.et* buttonName)
+    internal unsafe static int MoveManagerGetButtonId(MoveManager* a, irr.core.et* buttonName)
     {
         irr.core.sq* buttons = (irr.core.sq*)((byte*)a + 4);
         if ((pdr(buttons, buttonName)) != null)
@@ -471,7 +471,7 @@ internal partial class Module1
             return -1;
         }
     }
-    internal unsafe static int pdj(MoveManager* a)
+    internal unsafe static int MoveManagerGetButtonCount(MoveManager* a)
     {
         return 82;
     }
@@ -510,7 +510,7 @@ internal partial class Module1
     /// Initialises the caller-supplied accessor in place with the map and key, then returns that
     /// same accessor so the call can be chained.
     /// </summary>
-    internal unsafe static irr.core.sq.AccessClass* pds(irr.core.sq* a, irr.core.sq.AccessClass* b, irr.core.et* k)
+    internal unsafe static irr.core.sq.AccessClass* ButtonNameMapAccess(irr.core.sq* a, irr.core.sq.AccessClass* b, irr.core.et* k)
     {
         *(irr.core.sq**)b = a;
         (*(irr.core.et**)((byte*)b + 4)) = k;
@@ -525,7 +525,7 @@ internal partial class Module1
     /// including the ints at 52, 64 and 68, becomes 0. A layout change must be mirrored here and in
     /// both copy routines.
     /// </summary>
-    internal unsafe static MultitouchManager.TouchInfo* pdu(MultitouchManager.TouchInfo* a)
+    internal unsafe static MultitouchManager.TouchInfo* Construct(MultitouchManager.TouchInfo* a)
     {
         (*(float*)a) = 0f - 1f;
         (*(float*)((byte*)a + 4)) = 0f - 1f;
@@ -547,7 +547,7 @@ internal partial class Module1
         (*(int*)((byte*)a + 68)) = 0;
         return a;
     }
-    internal unsafe static bool pdz(MultitouchManager* a, irr.SEvent* @event)
+    internal unsafe static bool MultitouchManagerOnEvent(MultitouchManager* a, irr.SEvent* @event)
     {
         return false;
     }
@@ -555,7 +555,7 @@ internal partial class Module1
     /// Copies the whole 72-byte touch record field by field into a, returning a. Offsets 32 and 40
     /// cover the same floats that the reset writes as 24 + 8 through 24 + 20.
     /// </summary>
-    internal unsafe static MultitouchManager.TouchInfo* pea(MultitouchManager.TouchInfo* a, MultitouchManager.TouchInfo* b)
+    internal unsafe static MultitouchManager.TouchInfo* Assign(MultitouchManager.TouchInfo* a, MultitouchManager.TouchInfo* b)
     {
         (*(float*)a) = (*(float*)b);
         (*(float*)((byte*)a + 4)) = (*(float*)((byte*)b + 4));
@@ -577,7 +577,7 @@ internal partial class Module1
         (*(int*)((byte*)a + 68)) = (*(int*)((byte*)b + 68));
         return a;
     }
-    internal unsafe static int peh(MultitouchManager* a, irr.core.et* buttonName)
+    internal unsafe static int MultitouchManagerGetButtonId(MultitouchManager* a, irr.core.et* buttonName)
     {
         irr.core.sq* buttons = (irr.core.sq*)((byte*)a + 4);
         if ((pdr(buttons, buttonName)) != null)
@@ -589,7 +589,7 @@ internal partial class Module1
             return -1;
         }
     }
-    internal unsafe static int pej(MultitouchManager* a)
+    internal unsafe static int MultitouchManagerGetButtonCount(MultitouchManager* a)
     {
         return 27;
     }
@@ -601,7 +601,7 @@ internal partial class Module1
     /// Normalises the 2D vector in place and returns it. The squared length is summed in double,
     /// then narrowed to float.
     /// </summary>
-    internal unsafe static irr.core.eb* pen(irr.core.eb* a)
+    internal unsafe static irr.core.eb* Vector2Normalize(irr.core.eb* a)
     {
         float factor;
         double x;
@@ -619,29 +619,29 @@ internal partial class Module1
         (*(float*)((byte*)a + 4)) = factor * (*(float*)((byte*)a + 4));
         return a;
     }
-    internal unsafe static void* per(irr.core.cd* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.cd* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void pes(irr.core.cd* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.cd* a, void* ptr)
     {
         delete(ptr);
         return;
     }
-    internal unsafe static void* pew(irr.core.su* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.su* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void pex(irr.core.su* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.su* a, void* ptr)
     {
         delete(ptr);
         return;
     }
     /// <summary>
-    /// This overload performs exactly the same copy as pea. The two must stay in step with each
+    /// This overload performs exactly the same copy as Assign. The two must stay in step with each
     /// other and with the reset.
     /// </summary>
-    internal static unsafe MultitouchManager.TouchInfo* pdu(MultitouchManager.TouchInfo* a, MultitouchManager.TouchInfo* b)
+    internal static unsafe MultitouchManager.TouchInfo* Construct(MultitouchManager.TouchInfo* a, MultitouchManager.TouchInfo* b)
     {
         (*(float*)a) = (*(float*)b);
         (*(float*)((byte*)a + 4)) = (*(float*)((byte*)b + 4));
@@ -667,7 +667,7 @@ internal partial class Module1
     /// Copies e into the slot at ptr when ptr is non-null. A null ptr copies nothing and deletes
     /// nothing.
     /// </summary>
-    internal static unsafe void pfg(irr.core.su* a, MultitouchManager.TouchInfo* ptr, MultitouchManager.TouchInfo* e)
+    internal static unsafe void ConstructElement(irr.core.su* a, MultitouchManager.TouchInfo* ptr, MultitouchManager.TouchInfo* e)
     {
         MultitouchManager.TouchInfo* place = ptr;
         bool constructed = false;
@@ -675,7 +675,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                pdu(ptr, e);
+                Construct(ptr, e);
             }
             constructed = true;
         }
@@ -693,7 +693,7 @@ internal partial class Module1
     /// Only when the slot at 48 is non-zero does it call wrm once per index below the count at 32,
     /// then wrz on that slot. The count is re-read from offset 32 on every pass.
     /// </summary>
-    internal unsafe static void pfn(ObjectiveManager* a)
+    internal unsafe static void ObjectiveManagerClearObjectives(ObjectiveManager* a)
     {
         if ((*(int*)((byte*)a + 48)) != 0)
         {
@@ -724,19 +724,19 @@ internal partial class Module1
         return;
     }
     /// <summary>
-    /// pfn reads this same slot as an int and acts on it only when it is non-zero. After storing
-    /// null, pfn just clears the counts.
+    /// ObjectiveManagerClearObjectives reads this same slot as an int and acts on it only when it is non-zero. After storing
+    /// null, ObjectiveManagerClearObjectives just clears the counts.
     /// </summary>
-    internal unsafe static void pfo(ObjectiveManager* a, CGUIObjectiveCenter* message)
+    internal unsafe static void ObjectiveManagerSetObjectiveCenter(ObjectiveManager* a, CGUIObjectiveCenter* message)
     {
         (*(CGUIObjectiveCenter**)((byte*)a + 48)) = message;
         return;
     }
-    internal unsafe static void* pfz(irr.core.fc* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.fc* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void pga(irr.core.fc* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.fc* a, void* ptr)
     {
         delete(ptr);
         return;
@@ -745,100 +745,100 @@ internal partial class Module1
     /// This and the other emitter and affector factories below always return null and ignore every
     /// argument, so callers must accept a null result.
     /// </summary>
-    internal unsafe static irr.scene.IParticleAnimatedMeshSceneNodeEmitter* pgi(ParticleSystemSceneNode* a, irr.scene.IAnimatedMeshSceneNode* node, bool useNormalDirection, irr.core.bo* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleAnimatedMeshSceneNodeEmitter* ParticleSystemCreateAnimatedMeshEmitter(ParticleSystemSceneNode* a, irr.scene.IAnimatedMeshSceneNode* node, bool useNormalDirection, irr.core.bo* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleBoxEmitter* pgj(ParticleSystemSceneNode* a, irr.core.gs* box, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleBoxEmitter* ParticleSystemCreateBoxEmitter(ParticleSystemSceneNode* a, irr.core.gs* box, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleCylinderEmitter* pgk(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, irr.core.bo* normal, float length, bool outlineOnly, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPersSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleCylinderEmitter* ParticleSystemCreateCylinderEmitter(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, irr.core.bo* normal, float length, bool outlineOnly, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPersSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleMeshEmitter* pgl(ParticleSystemSceneNode* a, irr.scene.IMesh* mesh, bool useNormalDirection, irr.core.bo* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleMeshEmitter* ParticleSystemCreateMeshEmitter(ParticleSystemSceneNode* a, irr.scene.IMesh* mesh, bool useNormalDirection, irr.core.bo* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleEmitter* pgm(ParticleSystemSceneNode* a, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleEmitter* ParticleSystemCreatePointEmitter(ParticleSystemSceneNode* a, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleRingEmitter* pgn(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, float ringThickness, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleRingEmitter* ParticleSystemCreateRingEmitter(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, float ringThickness, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleSphereEmitter* pgo(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleSphereEmitter* ParticleSystemCreateSphereEmitter(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleAttractionAffector* pgp(ParticleSystemSceneNode* a, irr.core.bo* point, float speed, bool attract, bool affectX, bool affectY, bool affectZ)
+    internal unsafe static irr.scene.IParticleAttractionAffector* ParticleSystemCreateAttractionAffector(ParticleSystemSceneNode* a, irr.core.bo* point, float speed, bool attract, bool affectX, bool affectY, bool affectZ)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleAffector* pgq(ParticleSystemSceneNode* a, irr.core.jg* scaleTo)
+    internal unsafe static irr.scene.IParticleAffector* ParticleSystemCreateScaleAffector(ParticleSystemSceneNode* a, irr.core.jg* scaleTo)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleFadeOutAffector* pgr(ParticleSystemSceneNode* a, irr.video.SColor* targetColor, uint timeNeededToFadeOut)
+    internal unsafe static irr.scene.IParticleFadeOutAffector* ParticleSystemCreateFadeOutAffector(ParticleSystemSceneNode* a, irr.video.SColor* targetColor, uint timeNeededToFadeOut)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleGravityAffector* pgs(ParticleSystemSceneNode* a, irr.core.bo* gravity, uint timeForceLost)
+    internal unsafe static irr.scene.IParticleGravityAffector* ParticleSystemCreateGravityAffector(ParticleSystemSceneNode* a, irr.core.bo* gravity, uint timeForceLost)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleRotationAffector* pgt(ParticleSystemSceneNode* a, irr.core.bo* speed, irr.core.bo* pivotPoint)
+    internal unsafe static irr.scene.IParticleRotationAffector* ParticleSystemCreateRotationAffector(ParticleSystemSceneNode* a, irr.core.bo* speed, irr.core.bo* pivotPoint)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleEmitter* pgy(ParticleSystemSceneNode* a)
+    internal unsafe static irr.scene.IParticleEmitter* ParticleSystemGetEmitter(ParticleSystemSceneNode* a)
     {
         return (*(irr.scene.IParticleEmitter**)((byte*)a + 284));
     }
-    internal unsafe static irr.core.sx* phb(ParticleSystemSceneNode* a)
+    internal unsafe static irr.core.sx* ParticleSystemGetAffectors(ParticleSystemSceneNode* a)
     {
         return (irr.core.sx*)((byte*)a + 268);
     }
     /// <summary>
     /// i is ignored; every index returns the material at offset 24 of the object pointed to from
-    /// offset 328. This matches phe reporting a single material.
+    /// offset 328. This matches ParticleSystemGetMaterialCount reporting a single material.
     /// </summary>
-    internal unsafe static irr.video.SMaterial* phd(ParticleSystemSceneNode* a, uint i)
+    internal unsafe static irr.video.SMaterial* ParticleSystemGetMaterial(ParticleSystemSceneNode* a, uint i)
     {
         return (irr.video.SMaterial*)(*(byte**)((byte*)a + 328) + 24);
     }
-    internal unsafe static uint phe(ParticleSystemSceneNode* a)
+    internal unsafe static uint ParticleSystemGetMaterialCount(ParticleSystemSceneNode* a)
     {
         return 1;
     }
-    internal unsafe static void phk(ParticleSystemSceneNode* a, bool global)
+    internal unsafe static void ParticleSystemSetParticlesAreGlobal(ParticleSystemSceneNode* a, bool global)
     {
         (*(bool*)((byte*)a + 336)) = global;
         return;
     }
-    internal unsafe static void phl(ParticleSystemSceneNode* a)
+    internal unsafe static void ParticleSystemClearParticles(ParticleSystemSceneNode* a)
     {
         (*(int*)((byte*)a + 288 + 8)) = 0;
         return;
     }
 
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE phq(ParticleSystemSceneNode* a)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE ParticleSystemGetType(ParticleSystemSceneNode* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)PARTICLE_SYSTEM_OBJECT_ID;
     }
-    internal unsafe static irr.core.eb* phr(irr.core.eb* a, float nx, float ny)
+    internal unsafe static irr.core.eb* Vector2Set(irr.core.eb* a, float nx, float ny)
     {
         (*(float*)a) = nx;
         (*(float*)((byte*)a + 4)) = ny;
         return a;
     }
-    internal unsafe static void* phv(irr.core.sz* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.sz* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void phw(irr.core.sz* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.sz* a, void* ptr)
     {
         delete(ptr);
         return;
@@ -847,7 +847,7 @@ internal partial class Module1
     /// Grows storage through phy only when the capacity at offset 4 is below usedNow. Shrinking
     /// only lowers the used count at offset 8.
     /// </summary>
-    internal unsafe static void phz(irr.core.ta* a, uint usedNow)
+    internal unsafe static void ParticleArraySetUsed(irr.core.ta* a, uint usedNow)
     {
         if ((*(uint*)((byte*)a + 4)) < usedNow)
         {
@@ -856,70 +856,70 @@ internal partial class Module1
         (*(uint*)((byte*)a + 8)) = usedNow;
         return;
     }
-    internal unsafe static void* pib(irr.core.tb* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.tb* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void pic(irr.core.tb* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.tb* a, void* ptr)
     {
         delete(ptr);
         return;
     }
-    internal unsafe static irr.video.SMaterial* pie(irr.scene.rm* a)
+    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterialConst(irr.scene.rm* a)
     {
         return (irr.video.SMaterial*)((byte*)a + 24);
     }
-    internal unsafe static irr.video.SMaterial* xzt(irr.scene.rm* a)
+    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterial(irr.scene.rm* a)
     {
         return (irr.video.SMaterial*)((byte*)a + 24);
     }
-    internal unsafe static void* pif(irr.scene.rm* a)
+    internal unsafe static void* MeshBufferGetVerticesConst(irr.scene.rm* a)
     {
         return (*(void**)((byte*)a + 232));
     }
-    internal unsafe static void* xzu(irr.scene.rm* a)
+    internal unsafe static void* MeshBufferGetVertices(irr.scene.rm* a)
     {
         return (*(void**)((byte*)a + 232));
     }
-    internal unsafe static uint pig(irr.scene.rm* a)
+    internal unsafe static uint MeshBufferGetVertexCount(irr.scene.rm* a)
     {
         return (uint)(*(int*)((byte*)a + 240));
     }
 
     /// <summary>
-    /// Always reports 16-bit indices, which matches pii and xzv returning a ushort pointer.
+    /// Always reports 16-bit indices, which matches MeshBufferGetIndicesConst and MeshBufferGetIndices returning a ushort pointer.
     /// </summary>
-    internal unsafe static irr.video.E_INDEX_TYPE pih(irr.scene.rm* a)
+    internal unsafe static irr.video.E_INDEX_TYPE MeshBufferGetIndexType(irr.scene.rm* a)
     {
         return irr.video.E_INDEX_TYPE.EIT_16BIT;
     }
-    internal unsafe static ushort* pii(irr.scene.rm* a)
+    internal unsafe static ushort* MeshBufferGetIndicesConst(irr.scene.rm* a)
     {
         return (*(ushort**)((byte*)a + 256));
     }
-    internal unsafe static ushort* xzv(irr.scene.rm* a)
+    internal unsafe static ushort* MeshBufferGetIndices(irr.scene.rm* a)
     {
         return (*(ushort**)((byte*)a + 256));
     }
 
-    internal unsafe static uint pij(irr.scene.rm* a)
+    internal unsafe static uint MeshBufferGetIndexCount(irr.scene.rm* a)
     {
         return (uint)(*(int*)((byte*)a + 264));
     }
-    internal unsafe static irr.core.gs* pik(irr.scene.rm* a)
+    internal unsafe static irr.core.gs* MeshBufferGetBoundingBox(irr.scene.rm* a)
     {
         return (irr.core.gs*)((byte*)a + 280);
     }
-    internal unsafe static void pil(irr.scene.rm* a, irr.core.gs* box)
+    internal unsafe static void MeshBufferSetBoundingBox(irr.scene.rm* a, irr.core.gs* box)
     {
-        orm((irr.core.gs*)((byte*)a + 280), box);
+        AabboxAssign((irr.core.gs*)((byte*)a + 280), box);
         return;
     }
     /// <summary>
     /// Rebuilds the bounding box at offset 280 from the vertex positions. The box holds its minimum
     /// edge at 0 and its maximum edge at 12.
     /// </summary>
-    internal unsafe static void pim(irr.scene.rm* a)
+    internal unsafe static void MeshBufferRecalculateBoundingBox(irr.scene.rm* a)
     {
         irr.scene.rm* box;
         irr.core.bo* firstVertex;
@@ -957,13 +957,13 @@ internal partial class Module1
             index = 1;
             if (1 < (uint)(*(int*)((byte*)a + 240)))
             {
-                // Vertices are 36 bytes apart, so vertex 1 starts at offset 36. orn then widens
+                // Vertices are 36 bytes apart, so vertex 1 starts at offset 36. AabboxAddInternalPoint then widens
                 // the box to include each further position.
                 offset = 36;
                 do
                 {
                     position = (irr.core.bo*)(*(byte**)((byte*)a + 232) + offset);
-                    orn((irr.core.gs*)box,
+                    AabboxAddInternalPoint((irr.core.gs*)box,
                     (*(float*)position),
                     (*(float*)((byte*)position + 4)),
                     (*(float*)((byte*)position + 8)));
@@ -976,53 +976,53 @@ internal partial class Module1
 
     }
     /// <summary>
-    /// The vertex at i starts at i * 36. For i = 2 that is byte 72 of the array at offset 232. xzw
+    /// The vertex at i starts at i * 36. For i = 2 that is byte 72 of the array at offset 232. MeshBufferGetPosition
     /// returns the same.
     /// </summary>
-    internal unsafe static irr.core.bo* pio(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetPositionConst(irr.scene.rm* a, uint i)
     {
         return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36);
     }
-    internal unsafe static irr.core.bo* xzw(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetPosition(irr.scene.rm* a, uint i)
     {
         return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36);
     }
     /// <summary>
-    /// The three floats at offset 12 inside each 36-byte vertex. xzx returns the same.
+    /// The three floats at offset 12 inside each 36-byte vertex. MeshBufferGetNormal returns the same.
     /// </summary>
-    internal unsafe static irr.core.bo* pip(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetNormalConst(irr.scene.rm* a, uint i)
     {
         return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36 + 12);
     }
-    internal unsafe static irr.core.bo* xzx(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetNormal(irr.scene.rm* a, uint i)
     {
         return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36 + 12);
     }
     /// <summary>
-    /// The two floats at offset 28, which are the last 8 bytes of each 36-byte vertex. xzy returns
+    /// The two floats at offset 28, which are the last 8 bytes of each 36-byte vertex. MeshBufferGetTCoords returns
     /// the same.
     /// </summary>
-    internal unsafe static irr.core.eb* piq(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.eb* MeshBufferGetTCoordsConst(irr.scene.rm* a, uint i)
     {
         return (irr.core.eb*)(*(byte**)((byte*)a + 232) + i * 36 + 28);
     }
-    internal unsafe static irr.core.eb* xzy(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.eb* MeshBufferGetTCoords(irr.scene.rm* a, uint i)
     {
         return (irr.core.eb*)(*(byte**)((byte*)a + 232) + i * 36 + 28);
     }
-    internal unsafe static irr.scene.E_HARDWARE_MAPPING pis(irr.scene.rm* a)
+    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetVertexMappingHint(irr.scene.rm* a)
     {
         return *(irr.scene.E_HARDWARE_MAPPING*)((byte*)a + 16);
     }
-    internal unsafe static irr.scene.E_HARDWARE_MAPPING pit(irr.scene.rm* a)
+    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetIndexMappingHint(irr.scene.rm* a)
     {
         return *(irr.scene.E_HARDWARE_MAPPING*)((byte*)a + 20);
     }
     /// <summary>
-    /// The vertex hint lives at offset 16 and the index hint at offset 20; pis and pit read them
+    /// The vertex hint lives at offset 16 and the index hint at offset 20; MeshBufferGetVertexMappingHint and MeshBufferGetIndexMappingHint read them
     /// back.
     /// </summary>
-    internal unsafe static void piu(irr.scene.rm* a, irr.scene.E_HARDWARE_MAPPING NewMappingHint, irr.scene.E_BUFFER_TYPE Buffer)
+    internal unsafe static void MeshBufferSetHardwareMappingHint(irr.scene.rm* a, irr.scene.E_HARDWARE_MAPPING NewMappingHint, irr.scene.E_BUFFER_TYPE Buffer)
     {
         // EBT_VERTEX_AND_INDEX passes both tests and sets both hints. Any other buffer type, such
         // as EBT_NONE, sets neither.

@@ -520,7 +520,7 @@ internal partial class Module1
 		}
 		else
 		{
-			osf(projection, size, 1f, nearValue, farValue);
+			MatrixBuildProjectionPerspectiveFovLH(projection, size, 1f, nearValue, farValue);
 		}
 	}
 

@@ -24,9 +24,9 @@ internal unsafe partial class Module1
 
     internal static LanguageManager.LanguageDescription* osw(LanguageManager.LanguageDescription* self, LanguageManager.LanguageDescription* other)
     {
-        // 156 bytes (see otz).
+        // 156 bytes (see Assign).
         ZeroRecord(self, 156);
-        return otz(self, other);
+        return Assign(self, other);
     }
 
     internal static TieDescription* ppc(TieDescription* self, TieDescription* other)

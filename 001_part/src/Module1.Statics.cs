@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// <summary>Set by RaiseGlobalFlag.</summary>
     internal static bool bix;
 
-    /// <summary>Degrees to radians, in double, as osc scales its angle.</summary>
+    /// <summary>Degrees to radians, in double, as Vector3RotateXZBy scales its angle.</summary>
     internal const double cbt = Math.PI / 180.0;
 
     /// <summary>Degrees to radians, in float, for the light's cone angles.</summary>

@@ -34,7 +34,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    /// <summary>stringw = wide C string; the source may lie inside this string's own buffer (pcq passes a tail of it).</summary>
+    /// <summary>stringw = wide C string; the source may lie inside this string's own buffer (DeletePathFromFilename passes a tail of it).</summary>
     internal static irr.core.hb* ngl(irr.core.hb* self, char* text)
     {
         IrrStringSet(self, text, IrrStringLength(text, 2), 2);
