@@ -12,10 +12,10 @@ internal partial class Module1
 {
     /// <summary>
     /// EBT_VERTEX_AND_INDEX bumps both counters. EBT_VERTEX bumps only the one at offset 8,
-    /// EBT_INDEX only the one at offset 12. Any other type changes neither. piw and pix read them
+    /// EBT_INDEX only the one at offset 12. Any other type changes neither. MeshBufferGetVertexChangedId and MeshBufferGetIndexChangedId read them
     /// back.
     /// </summary>
-    internal unsafe static void piv(irr.scene.rm* meshBuffer, irr.scene.E_BUFFER_TYPE Buffer)
+    internal unsafe static void MeshBufferSetDirty(irr.scene.rm* meshBuffer, irr.scene.E_BUFFER_TYPE Buffer)
     {
         if (Buffer == irr.scene.E_BUFFER_TYPE.EBT_VERTEX_AND_INDEX || Buffer == irr.scene.E_BUFFER_TYPE.EBT_VERTEX)
         {
@@ -27,12 +27,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static uint piw(irr.scene.rm* meshBuffer)
+    internal unsafe static uint MeshBufferGetVertexChangedId(irr.scene.rm* meshBuffer)
     {
         return *(uint*)((byte*)meshBuffer + 8);
     }
 
-    internal unsafe static uint pix(irr.scene.rm* meshBuffer)
+    internal unsafe static uint MeshBufferGetIndexChangedId(irr.scene.rm* meshBuffer)
     {
         return *(uint*)((byte*)meshBuffer + 12);
     }
@@ -41,7 +41,7 @@ internal partial class Module1
     /// Constructs a copy of element in place. A null ptr is treated as done and nothing is written.
     /// If the copy throws, constructed is still false and the finally releases the storage.
     /// </summary>
-    internal unsafe static void pjf(irr.core.tb* allocator, irr.scene.SParticle* ptr, irr.scene.SParticle* element)
+    internal unsafe static void ConstructElement(irr.core.tb* allocator, irr.scene.SParticle* ptr, irr.scene.SParticle* element)
     {
         irr.scene.SParticle* original = ptr;
         bool constructed = false;
@@ -67,7 +67,7 @@ internal partial class Module1
     /// <summary>
     /// 2-byte elements. The index is not checked against the used count at offset 8.
     /// </summary>
-    internal unsafe static ushort* pjj(irr.core.qh* array, uint index)
+    internal unsafe static ushort* IndexArrayAt(irr.core.qh* array, uint index)
     {
         return (ushort*)(*(byte**)array + index * 2);
     }
@@ -76,7 +76,7 @@ internal partial class Module1
     /// Array layout: data pointer at 0, capacity at 4, used count at 8. The array only grows, when
     /// capacity is below usedNow. Shrinking just lowers the used count and keeps the allocation.
     /// </summary>
-    internal unsafe static void pjk(irr.core.qh* array, uint usedNow)
+    internal unsafe static void IndexArraySetUsed(irr.core.qh* array, uint usedNow)
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
@@ -85,7 +85,7 @@ internal partial class Module1
         *(int*)((byte*)array + 8) = (int)usedNow;
     }
 
-    internal unsafe static void pjl(irr.core.px* array, uint usedNow)
+    internal unsafe static void VertexArraySetUsed(irr.core.px* array, uint usedNow)
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
@@ -97,7 +97,7 @@ internal partial class Module1
     /// <summary>
     /// 36-byte S3DVertex elements. The index is not checked against the used count.
     /// </summary>
-    internal unsafe static irr.video.S3DVertex* pjm(irr.core.px* array, uint index)
+    internal unsafe static irr.video.S3DVertex* VertexArrayAt(irr.core.px* array, uint index)
     {
         return (irr.video.S3DVertex*)(*(byte**)array + index * 36);
     }
@@ -107,7 +107,7 @@ internal partial class Module1
     /// translation (m[12..14]) and m[15] = 1. The input is not normalised, so a non-unit quaternion
     /// also scales the result. Example: (0, 0, 0, 1) gives the identity matrix.
     /// </summary>
-    internal unsafe static void pjn(irr.core.quaternion* quaternion, irr.core.cn* dest)
+    internal unsafe static void QuaternionGetMatrix(irr.core.quaternion* quaternion, irr.core.cn* dest)
     {
         float* q = (float*)quaternion;
         float* m = (float*)dest;
@@ -134,7 +134,7 @@ internal partial class Module1
     /// radians. The result is unit length only if axis is. Example: angle = pi, axis (0, 0, 1)
     /// gives about (0, 0, 1, 0).
     /// </summary>
-    internal unsafe static irr.core.quaternion* pjo(irr.core.quaternion* quaternion, float angle, irr.core.bo* axis)
+    internal unsafe static irr.core.quaternion* QuaternionFromAngleAxis(irr.core.quaternion* quaternion, float angle, irr.core.bo* axis)
     {
         float sinHalf;
         float halfAngle = angle * 0.5f;
@@ -147,20 +147,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the pointer stored at the start of the name field at node+8, the field both pjt
+    /// Reads the pointer stored at the start of the name field at node+8, the field both SceneNodeSetName
     /// overloads write.
     /// </summary>
-    internal unsafe static sbyte* pjs(irr.scene.ISceneNode* node)
+    internal unsafe static sbyte* SceneNodeGetName(irr.scene.ISceneNode* node)
     {
         return *(sbyte**)((byte*)node + 8);
     }
 
-    internal unsafe static void pjt(irr.scene.ISceneNode* node, irr.core.et* name)
+    internal unsafe static void SceneNodeSetName(irr.scene.ISceneNode* node, irr.core.et* name)
     {
         nil((irr.core.et*)((byte*)node + 8), name);
     }
 
-    internal unsafe static void pjt(irr.scene.ISceneNode* node, sbyte* name)
+    internal unsafe static void SceneNodeSetName(irr.scene.ISceneNode* node, sbyte* name)
     {
         ndx((irr.core.et*)((byte*)node + 8), name);
     }
@@ -169,12 +169,12 @@ internal partial class Module1
     /// U1 marshals the bool as one byte. A nonzero byte at 244 reads as true.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool pjw(irr.scene.ISceneNode* node)
+    internal unsafe static bool SceneNodeIsVisible(irr.scene.ISceneNode* node)
     {
         return *(byte*)((byte*)node + 244) != 0;
     }
 
-    internal unsafe static void pjy(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isVisible)
+    internal unsafe static void SceneNodeSetVisible(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isVisible)
     {
         *(bool*)((byte*)node + 244) = isVisible;
     }
@@ -191,27 +191,27 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool pkb(irr.scene.ISceneNode* node)
+    internal unsafe static bool SceneNodeIsPickable(irr.scene.ISceneNode* node)
     {
         return *(byte*)((byte*)node + 248) != 0;
     }
 
-    internal unsafe static void pkc(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isPickable)
+    internal unsafe static void SceneNodeSetPickable(irr.scene.ISceneNode* node, [MarshalAs(UnmanagedType.U1)] bool isPickable)
     {
         *(bool*)((byte*)node + 248) = isPickable;
     }
 
-    internal unsafe static int pkd(irr.scene.ISceneNode* node)
+    internal unsafe static int SceneNodeGetId(irr.scene.ISceneNode* node)
     {
         return *(int*)((byte*)node + 232);
     }
 
-    internal unsafe static void pke(irr.scene.ISceneNode* node, int id)
+    internal unsafe static void SceneNodeSetId(irr.scene.ISceneNode* node, int id)
     {
         *(int*)((byte*)node + 232) = id;
     }
 
-    internal unsafe static uint pkl(irr.scene.ISceneNode* node)
+    internal unsafe static uint SceneNodeGetMaterialCount(irr.scene.ISceneNode* node)
     {
         return 0;
     }
@@ -219,7 +219,7 @@ internal partial class Module1
     /// <summary>
     /// Translation of a column-major matrix is m[12..14], at byte offsets 48..56.
     /// </summary>
-    internal unsafe static irr.core.bo* pkm(irr.core.cn* matrix, irr.core.bo* result)
+    internal unsafe static irr.core.bo* MatrixGetTranslation(irr.core.cn* matrix, irr.core.bo* result)
     {
         float z, y;
         float x = *(float*)((byte*)matrix + 48);
@@ -232,9 +232,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same translation read as pkm, from the matrix stored at node+24 (the one plz returns).
+    /// Same translation read as MatrixGetTranslation, from the matrix stored at node+24 (the one SceneNodeGetAbsoluteTransformation returns).
     /// </summary>
-    internal unsafe static irr.core.bo* pkn(irr.scene.ISceneNode* node, irr.core.bo* result)
+    internal unsafe static irr.core.bo* SceneNodeGetAbsolutePosition(irr.scene.ISceneNode* node, irr.core.bo* result)
     {
         float z, y;
         float x = *(float*)((byte*)node + 24 + 48);
@@ -246,37 +246,37 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void pko(irr.scene.ISceneNode* node, int state)
+    internal unsafe static void SceneNodeSetDebugDataVisible(irr.scene.ISceneNode* node, int state)
     {
         *(int*)((byte*)node + 240) = state;
     }
 
-    internal unsafe static irr.scene.ITriangleSelector* pkx(irr.scene.ISceneNode* node)
+    internal unsafe static irr.scene.ITriangleSelector* SceneNodeGetTriangleSelector(irr.scene.ISceneNode* node)
     {
         return *(irr.scene.ITriangleSelector**)((byte*)node + 228);
     }
 
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE pla(irr.scene.ISceneNode* node)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE SceneNodeGetType(irr.scene.ISceneNode* node)
     {
         return irr.scene.ESCENE_NODE_TYPE.ESNT_UNKNOWN;
     }
 
-    internal unsafe static irr.scene.ISceneNode* plb(irr.scene.ISceneNode* node, irr.scene.ISceneNode* newParent, irr.scene.ISceneManager* newManager)
+    internal unsafe static irr.scene.ISceneNode* SceneNodeClone(irr.scene.ISceneNode* node, irr.scene.ISceneNode* newParent, irr.scene.ISceneManager* newManager)
     {
         return null;
     }
 
-    internal unsafe static irr.scene.ISceneManager* plc(irr.scene.ISceneNode* node)
+    internal unsafe static irr.scene.ISceneManager* SceneNodeGetSceneManager(irr.scene.ISceneNode* node)
     {
         return *(irr.scene.ISceneManager**)((byte*)node + 224);
     }
 
-    internal unsafe static void* plg(irr.core.gp* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.gp* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pli(irr.core.gp* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.gp* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -286,26 +286,26 @@ internal partial class Module1
         plm((irr.scene.ISceneNode*)node);
     }
 
-    internal unsafe static irr.core.bo* plq(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.bo* SceneNodeGetPosition(irr.scene.ISceneNode* node)
     {
         return (irr.core.bo*)((byte*)node + 152);
     }
 
-    internal unsafe static irr.core.bo* plr(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.bo* SceneNodeGetRotation(irr.scene.ISceneNode* node)
     {
         return (irr.core.bo*)((byte*)node + 164);
     }
 
-    internal unsafe static irr.core.bo* pls(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.bo* SceneNodeGetScale(irr.scene.ISceneNode* node)
     {
         return (irr.core.bo*)((byte*)node + 176);
     }
 
     /// <summary>
-    /// Every setter here also sets the byte at 247. Writing through the pointers from plq, plr or
-    /// pls leaves that byte unchanged.
+    /// Every setter here also sets the byte at 247. Writing through the pointers from SceneNodeGetPosition, SceneNodeGetRotation or
+    /// SceneNodeGetScale leaves that byte unchanged.
     /// </summary>
-    internal unsafe static void plv(irr.scene.ISceneNode* node, irr.core.bo* newpos)
+    internal unsafe static void SceneNodeSetPosition(irr.scene.ISceneNode* node, irr.core.bo* newpos)
     {
         *(float*)((byte*)node + 152) = *(float*)newpos;
         *(float*)((byte*)node + 152 + 4) = *(float*)((byte*)newpos + 4);
@@ -313,7 +313,7 @@ internal partial class Module1
         *(sbyte*)((byte*)node + 247) = 1;
     }
 
-    internal unsafe static void plw(irr.scene.ISceneNode* node, irr.core.bo* rotation)
+    internal unsafe static void SceneNodeSetRotation(irr.scene.ISceneNode* node, irr.core.bo* rotation)
     {
         *(float*)((byte*)node + 164) = *(float*)rotation;
         *(float*)((byte*)node + 164 + 4) = *(float*)((byte*)rotation + 4);
@@ -321,7 +321,7 @@ internal partial class Module1
         *(sbyte*)((byte*)node + 247) = 1;
     }
 
-    internal unsafe static void plx(irr.scene.ISceneNode* node, irr.core.bo* scale)
+    internal unsafe static void SceneNodeSetScale(irr.scene.ISceneNode* node, irr.core.bo* scale)
     {
         *(float*)((byte*)node + 176) = *(float*)scale;
         *(float*)((byte*)node + 176 + 4) = *(float*)((byte*)scale + 4);
@@ -335,7 +335,7 @@ internal partial class Module1
     /// 0.9999999 on the diagonal counts as non-identity.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ply(irr.scene.ISceneNode* node)
+    internal unsafe static bool SceneNodeHasNonIdentityTransform(irr.scene.ISceneNode* node)
     {
         if (*(float*)((byte*)node + 72) == 0 && *(float*)((byte*)node + 76) == 0 && *(float*)((byte*)node + 80) == 0 && *(float*)((byte*)node + 84) == 1)
         {
@@ -356,7 +356,7 @@ internal partial class Module1
         return true;
     }
 
-    internal unsafe static irr.core.cn* plz(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.cn* SceneNodeGetAbsoluteTransformation(irr.scene.ISceneNode* node)
     {
         return (irr.core.cn*)((byte*)node + 24);
     }
@@ -367,7 +367,7 @@ internal partial class Module1
     /// must not alias other_a or other_b. Sums run in double and are rounded to float once per
     /// entry.
     /// </summary>
-    internal unsafe static irr.core.cn* pma(irr.core.cn* matrix, irr.core.cn* other_a, irr.core.cn* other_b)
+    internal unsafe static irr.core.cn* MatrixSetByProduct(irr.core.cn* matrix, irr.core.cn* other_a, irr.core.cn* other_b)
     {
         float* m = (float*)matrix;
         float* m1 = (float*)other_a;
@@ -395,7 +395,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE pmg(SceneObject* sceneObject)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE SceneObjectGetType(SceneObject* sceneObject)
     {
         return irr.scene.ESCENE_NODE_TYPE.ESNT_EMPTY;
     }
@@ -412,27 +412,27 @@ internal partial class Module1
     /// <summary>
     /// Stores the pointer itself. The material must stay alive while the shader holds it.
     /// </summary>
-    internal unsafe static void pmz(WaterShader* shader, irr.video.SMaterial* material)
+    internal unsafe static void WaterShaderOnSetMaterial(WaterShader* shader, irr.video.SMaterial* material)
     {
         *(irr.video.SMaterial**)((byte*)shader + 8) = material;
     }
 
-    internal unsafe static void* pnh(irr.core.hq* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.hq* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pni(irr.core.hq* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.hq* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pnl(irr.core.hs* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.hs* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pnm(irr.core.hs* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.hs* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -443,7 +443,7 @@ internal partial class Module1
     /// per point. clothParticles must hold at least count entries. Always returns true.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool pnv(physx.PxClothMeshDesc* meshDesc, physx.PxClothParticle* clothParticles, float massPerParticle)
+    internal unsafe static bool ClothMeshDescFillParticles(physx.PxClothMeshDesc* meshDesc, physx.PxClothParticle* clothParticles, float massPerParticle)
     {
         float* particle;
         float* point;
@@ -474,9 +474,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same grow-then-set rule as pjk, for 16-byte cloth particles.
+    /// Same grow-then-set rule as IndexArraySetUsed, for 16-byte cloth particles.
     /// </summary>
-    internal unsafe static void pob(irr.core.ti* array, uint usedNow)
+    internal unsafe static void ClothParticleArraySetUsed(irr.core.ti* array, uint usedNow)
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
@@ -486,24 +486,24 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 16-byte particle stride, matching pnv's 4 floats per particle.
+    /// 16-byte particle stride, matching ClothMeshDescFillParticles's 4 floats per particle.
     /// </summary>
-    internal unsafe static physx.PxClothParticle* poc(irr.core.ti* array, uint index)
+    internal unsafe static physx.PxClothParticle* ClothParticleArrayAt(irr.core.ti* array, uint index)
     {
         return (physx.PxClothParticle*)(*(byte**)array + index * 16);
     }
 
-    internal unsafe static physx.PxClothParticle* pod(irr.core.ti* array)
+    internal unsafe static physx.PxClothParticle* ClothParticleArrayGetPointer(irr.core.ti* array)
     {
         return *(physx.PxClothParticle**)array;
     }
 
-    internal unsafe static void* pof(irr.core.tj* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.tj* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pog(irr.core.tj* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.tj* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -511,15 +511,15 @@ internal partial class Module1
     /// <summary>
     /// 12-byte PxVec3 stride.
     /// </summary>
-    internal unsafe static physx.PxVec3* poh(irr.core.nk* array, uint index)
+    internal unsafe static physx.PxVec3* PxVec3ArrayAt(irr.core.nk* array, uint index)
     {
         return (physx.PxVec3*)(*(byte**)array + index * 12);
     }
 
     /// <summary>
-    /// Same placement pattern as pjf, copying 16 bytes: position plus inverse mass.
+    /// Same placement pattern as ConstructElement, copying 16 bytes: position plus inverse mass.
     /// </summary>
-    internal unsafe static void pom(irr.core.tj* allocator, physx.PxClothParticle* ptr, physx.PxClothParticle* element)
+    internal unsafe static void ConstructElement(irr.core.tj* allocator, physx.PxClothParticle* ptr, physx.PxClothParticle* element)
     {
         physx.PxClothParticle* original = ptr;
         bool constructed = false;
@@ -546,9 +546,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same placement pattern as pjf, copying 12 bytes (x, y, z).
+    /// Same placement pattern as ConstructElement, copying 12 bytes (x, y, z).
     /// </summary>
-    internal unsafe static void pon(irr.core.nl* allocator, physx.PxVec3* ptr, physx.PxVec3* element)
+    internal unsafe static void ConstructElement(irr.core.nl* allocator, physx.PxVec3* ptr, physx.PxVec3* element)
     {
         physx.PxVec3* original = ptr;
         bool constructed = false;
@@ -573,7 +573,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void poo(irr.core.qk* array, uint* element)
+    internal unsafe static void UIntArrayPushBack(irr.core.qk* array, uint* element)
     {
         opo(array, element, *(uint*)((byte*)array + 8));
     }
@@ -582,7 +582,7 @@ internal partial class Module1
     /// Conjugate: xyz negated, w kept. It equals the inverse only for a unit quaternion. All fields
     /// are read into locals before writing, so result may be the same as quat.
     /// </summary>
-    internal unsafe static physx.PxQuat* pop(physx.PxQuat* quat, physx.PxQuat* result)
+    internal unsafe static physx.PxQuat* PxQuatGetConjugate(physx.PxQuat* quat, physx.PxQuat* result)
     {
         float w, z, y;
         float x = -*(float*)quat;
@@ -601,7 +601,7 @@ internal partial class Module1
     /// lz*ry. Each component is written straight into result while later ones still read both
     /// inputs, so result must not alias quat or q.
     /// </summary>
-    internal unsafe static physx.PxQuat* pov(physx.PxQuat* quat, physx.PxQuat* result, physx.PxQuat* q)
+    internal unsafe static physx.PxQuat* PxQuatMultiply(physx.PxQuat* quat, physx.PxQuat* result, physx.PxQuat* q)
     {
         float* lhs = (float*)quat;
         float* rhs = (float*)q;
@@ -616,7 +616,7 @@ internal partial class Module1
     /// <summary>
     /// Identity rotation (0, 0, 0, 1).
     /// </summary>
-    internal unsafe static physx.PxQuat* pow(physx.PxQuat* quat)
+    internal unsafe static physx.PxQuat* Construct(physx.PxQuat* quat)
     {
         *(float*)quat = 0;
         *(float*)((byte*)quat + 4) = 0;
@@ -625,7 +625,7 @@ internal partial class Module1
         return quat;
     }
 
-    internal unsafe static physx.PxSphereGeometry* pox(physx.PxSphereGeometry* geometry, float ir)
+    internal unsafe static physx.PxSphereGeometry* Construct(physx.PxSphereGeometry* geometry, float ir)
     {
         *(int*)geometry = 0;
         *(float*)((byte*)geometry + 4) = ir;
@@ -636,7 +636,7 @@ internal partial class Module1
     /// Copies seven floats: the rotation quaternion (16 bytes) and then the position (12 bytes).
     /// </summary>
     [SpecialName]
-    internal unsafe static physx.PxTransform* poy(physx.PxTransform* transform, physx.PxTransform* other)
+    internal unsafe static physx.PxTransform* Assign(physx.PxTransform* transform, physx.PxTransform* other)
     {
         *(float*)transform = *(float*)other;
         *(float*)((byte*)transform + 4) = *(float*)((byte*)other + 4);
@@ -653,17 +653,17 @@ internal partial class Module1
         return *(uint*)((byte*)manager + 16);
     }
 
-    internal unsafe static void ppn(irr.core.tl* map)
+    internal unsafe static void TieMapDispose(irr.core.tl* map)
     {
         ppo(map);
     }
 
-    internal unsafe static void* ppr(irr.core.ff* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.ff* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pps(irr.core.ff* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.ff* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -671,7 +671,7 @@ internal partial class Module1
     /// <summary>
     /// Copies fields in layout order: int at 0, two et at 4 and 20, two hb at 36 and 52.
     /// </summary>
-    internal unsafe static TieDescription* ppv(TieDescription* description, TieDescription* other)
+    internal unsafe static TieDescription* Assign(TieDescription* description, TieDescription* other)
     {
         *(int*)description = *(int*)other;
         nil((irr.core.et*)((byte*)description + 4), (irr.core.et*)((byte*)other + 4));
@@ -686,7 +686,7 @@ internal partial class Module1
     /// keys to the child at offset 4. Returns null for an empty map or a missing key. With equal
     /// keys the first one on the path wins.
     /// </summary>
-    internal unsafe static irr.core.tl.tn* ppx(irr.core.tl* map, int* keyToFind)
+    internal unsafe static irr.core.tl.tn* TieMapFind(irr.core.tl* map, int* keyToFind)
     {
         irr.core.tl.tn* node = *(irr.core.tl.tn**)map;
         if (node != null)
@@ -714,9 +714,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same placement pattern as pjf, using ppc for the copy.
+    /// Same placement pattern as ConstructElement, using ppc for the copy.
     /// </summary>
-    internal unsafe static void ppz(irr.core.ff* allocator, TieDescription* ptr, TieDescription* element)
+    internal unsafe static void ConstructElement(irr.core.ff* allocator, TieDescription* ptr, TieDescription* element)
     {
         TieDescription* original = ptr;
         bool constructed = false;
@@ -739,37 +739,37 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void pqc(irr.core.tl.tn* node)
+    internal unsafe static void TieMapNodeSetRed(irr.core.tl.tn* node)
     {
         *(sbyte*)((byte*)node + 84) = 1;
     }
 
-    internal unsafe static void pqd(irr.core.tl.tn* node)
+    internal unsafe static void TieMapNodeSetBlack(irr.core.tl.tn* node)
     {
         *(sbyte*)((byte*)node + 84) = 0;
     }
 
-    internal unsafe static irr.core.tl.tn* pqe(irr.core.tl.tn* node)
+    internal unsafe static irr.core.tl.tn* TieMapNodeGetLeftChild(irr.core.tl.tn* node)
     {
         return *(irr.core.tl.tn**)node;
     }
 
-    internal unsafe static irr.core.tl.tn* pqf(irr.core.tl.tn* node)
+    internal unsafe static irr.core.tl.tn* TieMapNodeGetParent(irr.core.tl.tn* node)
     {
         return *(irr.core.tl.tn**)((byte*)node + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool pqg(irr.core.tl.tn* node)
+    internal unsafe static bool TieMapNodeIsRed(irr.core.tl.tn* node)
     {
         return *(byte*)((byte*)node + 84) != 0;
     }
 
     /// <summary>
-    /// The byte at 349 is tested before the one at 348, so if both are set only pqn runs. pqq and
-    /// pqr always set exactly one of them.
+    /// The byte at 349 is tested before the one at 348, so if both are set only pqn runs. TransitionManagerStartFadeIn and
+    /// TransitionManagerStartFadeOut always set exactly one of them.
     /// </summary>
-    internal unsafe static void pqo(TransitionManager* manager, float timeStep)
+    internal unsafe static void TransitionManagerUpdate(TransitionManager* manager, float timeStep)
     {
         if (*(byte*)((byte*)manager + 349) != 0)
         {
@@ -781,7 +781,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void pqp(TransitionManager* manager)
+    internal unsafe static void TransitionManagerDraw(TransitionManager* manager)
     {
         // Nothing happens unless the float at 312 is above zero. A NaN also passes, because only
         // <= 0 is rejected. Selector values outside 0..5 do nothing.
@@ -801,7 +801,7 @@ internal partial class Module1
             case 3:
                 pqv(manager, (uint)*(int*)((byte*)manager + 336), true);
                 break;
-            // The float at 316 is set before pqv so the call sees the new value. pqx writes the
+            // The float at 316 is set before pqv so the call sees the new value. TransitionManagerSetDuration writes the
             // same field.
             case 4:
                 *(float*)((byte*)manager + 316) = 100;
@@ -816,10 +816,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Flag 348 on and 349 off, with both floats at 312 and 320 reset to 0. pqr is the mirror image
+    /// Flag 348 on and 349 off, with both floats at 312 and 320 reset to 0. TransitionManagerStartFadeOut is the mirror image
     /// with 1.
     /// </summary>
-    internal unsafe static void pqq(TransitionManager* manager)
+    internal unsafe static void TransitionManagerStartFadeIn(TransitionManager* manager)
     {
         *(sbyte*)((byte*)manager + 348) = 1;
         *(sbyte*)((byte*)manager + 349) = 0;
@@ -827,7 +827,7 @@ internal partial class Module1
         *(float*)((byte*)manager + 320) = 0;
     }
 
-    internal unsafe static void pqr(TransitionManager* manager)
+    internal unsafe static void TransitionManagerStartFadeOut(TransitionManager* manager)
     {
         *(sbyte*)((byte*)manager + 348) = 0;
         *(sbyte*)((byte*)manager + 349) = 1;
@@ -835,7 +835,7 @@ internal partial class Module1
         *(float*)((byte*)manager + 320) = 1;
     }
 
-    internal unsafe static void pqx(TransitionManager* manager, float time)
+    internal unsafe static void TransitionManagerSetDuration(TransitionManager* manager, float time)
     {
         *(float*)((byte*)manager + 316) = time;
     }

@@ -8,7 +8,7 @@ internal partial class Module1
         return (float)*((float*)a + 80);
     }
 
-    internal unsafe static void pqz(TransitionManager* a, TransitionManager.TransitionType type)
+    internal unsafe static void TransitionManagerSetType(TransitionManager* a, TransitionManager.TransitionType type)
     {
         *((int*)a + 76) = (int)type;
     }
@@ -19,41 +19,41 @@ internal partial class Module1
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool prb(TransitionManager* a)
+    internal unsafe static bool TransitionManagerIsFading(TransitionManager* a)
     {
-        // This is true if either flag byte, 348 or 349, is set. prc and prd read them one at a
+        // This is true if either flag byte, 348 or 349, is set. TransitionManagerIsFadingIn and TransitionManagerIsFadingOut read them one at a
         // time.
         return (*((byte*)a + 349) != 0 || *((byte*)a + 348) != 0) ? true : false;
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool prc(TransitionManager* a)
+    internal unsafe static bool TransitionManagerIsFadingIn(TransitionManager* a)
     {
         return *((byte*)a + 348) != 0;
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool prd(TransitionManager* a)
+    internal unsafe static bool TransitionManagerIsFadingOut(TransitionManager* a)
     {
         return *((byte*)a + 349) != 0;
     }
 
-    internal unsafe static void pre(TransitionManager* a, float time)
+    internal unsafe static void TransitionManagerSetProgress(TransitionManager* a, float time)
     {
         *((float*)a + 78) = time;
     }
 
-    internal unsafe static float prf(TransitionManager* a)
+    internal unsafe static float TransitionManagerGetProgress(TransitionManager* a)
     {
         return (float)*((float*)a + 78);
     }
 
-    internal unsafe static TransitionManager.TransitionLayer prg(TransitionManager* a)
+    internal unsafe static TransitionManager.TransitionLayer TransitionManagerGetLayer(TransitionManager* a)
     {
         return (TransitionManager.TransitionLayer)(*((int*)a + 77));
     }
 
-    internal unsafe static void prh(TransitionManager* a, TransitionManager.TransitionLayer layer)
+    internal unsafe static void TransitionManagerSetLayer(TransitionManager* a, TransitionManager.TransitionLayer layer)
     {
         *((int*)a + 77) = (int)layer;
     }
@@ -67,22 +67,22 @@ internal partial class Module1
         return (((((double)*((float*)a + 78)) + 9.999999974752427E-07 >= 1.0 && ((double)*((float*)a + 78)) - 9.999999974752427E-07 <= 1.0) && *((int*)a + 77) == 2)) ? true : false;
     }
 
-    internal unsafe static ShaderManager* prk(Game* a)
+    internal unsafe static ShaderManager* GetShaderManager(Game* a)
     {
         // The shader manager pointer sits at int offset 8 of the game object.
         return (ShaderManager*)*((int*)a + 8);
     }
 
-    internal unsafe static eSide prl(PxOctoLeg* a)
+    internal unsafe static eSide OctoLegGetSide(PxOctoLeg* a)
     {
         return (eSide)(*((int*)a + 85));
     }
 
-    internal unsafe static void prn(PhysicsEventCallback* a, physx.PxControllerObstacleHit* param0)
+    internal unsafe static void PhysicsEventCallbackOnObstacleHit(PhysicsEventCallback* a, physx.PxControllerObstacleHit* param0)
     {
     }
 
-    internal unsafe static void pro(PhysicsEventCallback* a, physx.PxConstraintInfo* param0, uint count)
+    internal unsafe static void PhysicsEventCallbackOnConstraintBreak(PhysicsEventCallback* a, physx.PxConstraintInfo* param0, uint count)
     {
     }
 
@@ -94,21 +94,21 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static uint prr(PhysicsEventCallback* a, physx.PxController* param0)
+    internal unsafe static uint PhysicsEventCallbackGetBehaviorFlags(PhysicsEventCallback* a, physx.PxController* param0)
     {
         return 4;
     }
 
-    internal unsafe static uint prr(PhysicsEventCallback* a, physx.PxObstacle* param0)
+    internal unsafe static uint PhysicsEventCallbackGetBehaviorFlags(PhysicsEventCallback* a, physx.PxObstacle* param0)
     {
         return 4;
     }
 
-    internal unsafe static void prw(PhysicsEventCallback* a, physx.PxContactModifyPair* pairs, uint count)
+    internal unsafe static void PhysicsEventCallbackOnContactModify(PhysicsEventCallback* a, physx.PxContactModifyPair* pairs, uint count)
     {
     }
 
-    internal unsafe static uint prr(PhysicsEventCallback* a, physx.PxShape* shape)
+    internal unsafe static uint PhysicsEventCallbackGetBehaviorFlags(PhysicsEventCallback* a, physx.PxShape* shape)
     {
         uint num = 4;
         void* ptr;
@@ -145,15 +145,15 @@ internal partial class Module1
         return num;
     }
 
-    internal unsafe static PxUserData** psk(irr.core.tz* a, uint index)
+    internal unsafe static PxUserData** UserDataArrayAt(irr.core.tz* a, uint index)
     {
         // The element address is the base pointer at offset 0 plus index * 4, so a pointer is
         // assumed to be 4 bytes. The index is not range-checked, so callers keep it below the
-        // count that psl returns.
+        // count that UserDataArrayGetSize returns.
         return ((PxUserData**)((uint)((int)((uint)index * (uint)4)) + (uint)*((int*)a + 0)));
     }
 
-    internal unsafe static uint psl(irr.core.tz* a)
+    internal unsafe static uint UserDataArrayGetSize(irr.core.tz* a)
     {
         return (uint)*((int*)a + 2);
     }
@@ -163,13 +163,13 @@ internal partial class Module1
         *((int*)a + 2) = (int)s;
     }
 
-    internal unsafe static uint pso(physx.ug* a)
+    internal unsafe static uint PxFlags16ToUInt(physx.ug* a)
     {
         return (uint)*((ushort*)a + 0);
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool psp(physx.uh* a)
+    internal unsafe static bool ContactPairFlagsIsAnySet(physx.uh* a)
     {
         // This is true when any pair flag bit is set.
         return (*((ushort*)a + 0) > 0) ? true : false;
@@ -178,7 +178,7 @@ internal partial class Module1
     /// <summary>
     /// This writes into b the flags of a ANDed with the given mask, then returns b.
     /// </summary>
-    internal unsafe static physx.uh* pte(physx.uh* a, physx.uh* b, physx.PxContactPairFlag.Enum param2)
+    internal unsafe static physx.uh* ContactPairFlagsAnd(physx.uh* a, physx.uh* b, physx.PxContactPairFlag.Enum param2)
     {
         *((short*)b + 0) = (short)((*((ushort*)a + 0) & (ushort)param2));
         return b;
@@ -190,10 +190,10 @@ internal partial class Module1
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool pti(PhysicsManager* a, void* userData)
+    internal unsafe static bool PhysicsManagerIsUserDataValid(PhysicsManager* a, void* userData)
     {
         int num;
-        // This uses the same null-or-sentinel test as prr on shapes, so both must agree on what
+        // This uses the same null-or-sentinel test as PhysicsEventCallbackGetBehaviorFlags on shapes, so both must agree on what
         // counts as missing user data.
         if (userData != null &&
 
@@ -208,12 +208,12 @@ internal partial class Module1
         return (num > 0) ? true : false;
     }
 
-    internal unsafe static void ptx(PhysicsFactory* a, physx.PxAggregate* aggregate)
+    internal unsafe static void PhysicsFactorySetAggregate(PhysicsFactory* a, physx.PxAggregate* aggregate)
     {
         *((int*)a + 18) = (int)aggregate;
     }
 
-    internal unsafe static irr.core.bo* muq(irr.core.bo* a, irr.core.bo* b, irr.core.bo* other)
+    internal unsafe static irr.core.bo* Vector3Multiply(irr.core.bo* a, irr.core.bo* b, irr.core.bo* other)
     {
         *((float*)b + 0) = (float)(((double)*((float*)other + 0)) * ((double)*((float*)a + 0)));
         *((float*)b + 1) = (float)(((double)*((float*)other + 1)) * ((double)*((float*)a + 1)));
@@ -221,7 +221,7 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static irr.core.bo* ptz(irr.core.gs* a, irr.core.bo* b)
+    internal unsafe static irr.core.bo* BoundingBoxGetExtent(irr.core.gs* a, irr.core.bo* b)
     {
         *((float*)b + 0) = (float)(((double)*((float*)a + 3)) - ((double)*((float*)a + 0)));
         *((float*)b + 1) = (float)(((double)*((float*)a + 4)) - ((double)*((float*)a + 1)));
@@ -229,14 +229,14 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static physx.PxMaterial** pua(irr.core.ur* a, uint index)
+    internal unsafe static physx.PxMaterial** PxMaterialArrayAt(irr.core.ur* a, uint index)
     {
-        // This uses the same 4-byte-element layout as psk.
+        // This uses the same 4-byte-element layout as UserDataArrayAt.
         return ((physx.PxMaterial**)((uint)((int)((uint)index * (uint)4)) + (uint)*((int*)a + 0)));
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool puf(physx.PxCapsuleControllerDesc* a)
+    internal unsafe static bool CapsuleControllerDescIsValid(physx.PxCapsuleControllerDesc* a)
     {
         bool condret_0;
         bool condret_1;
@@ -244,7 +244,7 @@ internal partial class Module1
         bool condret_3;
         // The shared controller checks run first, and the capsule rules are checked only if they
         // pass.
-        condret_0 = pui((physx.PxControllerDesc*)a);
+        condret_0 = ControllerDescIsValid((physx.PxControllerDesc*)a);
         if (condret_0 == false)
         {
             return false;
@@ -288,7 +288,7 @@ internal partial class Module1
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool pui(physx.PxControllerDesc* a)
+    internal unsafe static bool ControllerDescIsValid(physx.PxControllerDesc* a)
     {
         int condret_0;
         // Fields 19, 18, 13, 17 and 16 must not be negative, and zero is allowed. Field 20 must be
@@ -413,7 +413,7 @@ internal partial class Module1
         return (condret_11 > 0) ? true : false;
     }
 
-    internal unsafe static physx.PxTriangleMeshGeometry* pum(physx.PxTriangleMeshGeometry* a, physx.PxTriangleMesh* mesh, physx.PxMeshScale* scaling, physx.uq* flags)
+    internal unsafe static physx.PxTriangleMeshGeometry* Construct(physx.PxTriangleMeshGeometry* a, physx.PxTriangleMesh* mesh, physx.PxMeshScale* scaling, physx.uq* flags)
     {
         *((int*)a + 0) = 5;
         *((float*)a + 1) = *((float*)scaling + 0);
@@ -437,7 +437,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static physx.PxConvexMeshGeometry* puo(physx.PxConvexMeshGeometry* a, physx.PxConvexMesh* mesh, physx.PxMeshScale* scaling)
+    internal unsafe static physx.PxConvexMeshGeometry* Construct(physx.PxConvexMeshGeometry* a, physx.PxConvexMesh* mesh, physx.PxMeshScale* scaling)
     {
         *((int*)a + 0) = 4;
         *((float*)a + 1) = *((float*)scaling + 0);
@@ -451,7 +451,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static physx.PxClothCollisionData* pup(physx.PxClothCollisionData* a)
+    internal unsafe static physx.PxClothCollisionData* Construct(physx.PxClothCollisionData* a)
     {
         *((int*)a + 0) = 0;
         *((int*)a + 1) = 0;
@@ -584,7 +584,7 @@ internal partial class Module1
     /// For player index 1, each single group from 256 to 8192 moves up six bits. For example, 256 *
     /// 64 = 16384.
     /// </summary>
-    internal static PhysicsManager.eCollisionGroup pwm(PhysicsManager.eCollisionGroup group, int playerIndex)
+    internal static PhysicsManager.eCollisionGroup GetPlayerCollisionGroup(PhysicsManager.eCollisionGroup group, int playerIndex)
     {
         if (playerIndex == 1)
         {
@@ -628,27 +628,27 @@ internal partial class Module1
         return group;
     }
 
-    internal unsafe static irr.scene.CVertexBuffer** pwt(irr.core.uz* a, uint index)
+    internal unsafe static irr.scene.CVertexBuffer** VertexBufferArrayAt(irr.core.uz* a, uint index)
     {
-        // This uses the same 4-byte-element layout as psk.
+        // This uses the same 4-byte-element layout as UserDataArrayAt.
         return ((irr.scene.CVertexBuffer**)((uint)((int)((uint)index * (uint)4)) + (uint)*((int*)a + 0)));
     }
 
-    internal unsafe static void* pwx(irr.core.vd* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vd* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pwy(irr.core.vd* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vd* a, void* ptr)
     {
         delete(ptr);
     }
 
     /// <summary>
     /// This copies all eight ints of the descriptor: the actor pointer, force, mode and position.
-    /// pxp does exactly the same.
+    /// Assign does exactly the same.
     /// </summary>
-    internal unsafe static PhysicsManager.ForceDescriptor* pxo(PhysicsManager.ForceDescriptor* a, PhysicsManager.ForceDescriptor* param0)
+    internal unsafe static PhysicsManager.ForceDescriptor* Construct(PhysicsManager.ForceDescriptor* a, PhysicsManager.ForceDescriptor* param0)
     {
         *((int*)a + 0) = *((int*)param0 + 0);
         *((float*)a + 1) = *((float*)param0 + 1);
@@ -661,7 +661,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static PhysicsManager.ForceDescriptor* pxp(PhysicsManager.ForceDescriptor* a, PhysicsManager.ForceDescriptor* param0)
+    internal unsafe static PhysicsManager.ForceDescriptor* Assign(PhysicsManager.ForceDescriptor* a, PhysicsManager.ForceDescriptor* param0)
     {
         *((int*)a + 0) = *((int*)param0 + 0);
         *((float*)a + 1) = *((float*)param0 + 1);
@@ -674,7 +674,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void pxt(irr.core.vj* a, PhysicsManager.ForceDescriptor* ptr, PhysicsManager.ForceDescriptor* param1)
+    internal unsafe static void ConstructElement(irr.core.vj* a, PhysicsManager.ForceDescriptor* ptr, PhysicsManager.ForceDescriptor* param1)
     {
         bool visited_0;
         visited_0 = false;
@@ -684,7 +684,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                pxo(ptr, param1);
+                Construct(ptr, param1);
             }
             visited_0 = true;
         }
@@ -697,85 +697,85 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void pxw(physx.PxDefaultAllocator* a, void* ptr)
+    internal unsafe static void Deallocate(physx.PxDefaultAllocator* a, void* ptr)
     {
         _aligned_free(ptr);
     }
 
     /// <summary>
     /// Allocations are aligned to 16 bytes, and the name, file and line arguments are ignored.
-    /// Memory from here must be freed through pxw with _aligned_free, not with delete.
+    /// Memory from here must be freed through Deallocate with _aligned_free, not with delete.
     /// </summary>
-    internal unsafe static void* pxx(physx.PxDefaultAllocator* a, uint size, sbyte* param1, sbyte* param2, int param3)
+    internal unsafe static void* Allocate(physx.PxDefaultAllocator* a, uint size, sbyte* param1, sbyte* param2, int param3)
     {
         return _aligned_malloc(size, (uint)16);
     }
 
-    internal unsafe static void* pxz(irr.core.vj* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vj* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pya(irr.core.vj* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vj* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pyd(irr.core.vi* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vi* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pye(irr.core.vi* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vi* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pyh(irr.core.vh* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vh* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pyi(irr.core.vh* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vh* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pyl(irr.core.vg* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vg* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pym(irr.core.vg* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vg* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pyp(irr.core.vf* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vf* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pyq(irr.core.vf* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vf* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pyt(irr.core.ve* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.ve* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pyu(irr.core.ve* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.ve* a, void* ptr)
     {
         delete(ptr);
     }
 
     /// <summary>
     /// The layout is the actor at 0, the force at 1 to 3, the mode at 4 and the position at 5 to 7,
-    /// matching the copy in pxo.
+    /// matching the copy in Construct.
     /// </summary>
-    internal unsafe static PhysicsManager.ForceDescriptor* pxo(PhysicsManager.ForceDescriptor* a, physx.PxRigidDynamic* actor, physx.PxVec3* force, physx.PxForceMode.Enum forceMode, physx.PxVec3* pos)
+    internal unsafe static PhysicsManager.ForceDescriptor* Construct(PhysicsManager.ForceDescriptor* a, physx.PxRigidDynamic* actor, physx.PxVec3* force, physx.PxForceMode.Enum forceMode, physx.PxVec3* pos)
     {
         *((int*)a + 0) = (int)actor;
         *((float*)a + 1) = *((float*)force + 0);
@@ -788,7 +788,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static physx.PxSimulationStatistics* pyw(physx.PxSimulationStatistics* a)
+    internal unsafe static physx.PxSimulationStatistics* Construct(physx.PxSimulationStatistics* a)
     {
         *((int*)a + 13) = 0;
         *((int*)a + 15) = 0;
@@ -832,7 +832,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static physx.PxSceneDesc* pyx(physx.PxSceneDesc* a, physx.PxTolerancesScale* scale)
+    internal unsafe static physx.PxSceneDesc* Construct(physx.PxSceneDesc* a, physx.PxTolerancesScale* scale)
     {
         *((float*)a + 0) = (float)0;
         *((float*)a + 1) = (float)0;
@@ -868,22 +868,22 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void* pzg(irr.core.vm* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vm* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pzi(irr.core.vm* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vm* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void* pzm(irr.core.us* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.us* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void pzo(irr.core.us* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.us* a, void* ptr)
     {
         delete(ptr);
     }
@@ -893,7 +893,7 @@ internal partial class Module1
     /// angle. For pi about (0, 0, 1), it gives (0, 0, 1, ~0). The axis must already be unit length,
     /// or the result is not normalized.
     /// </summary>
-    internal unsafe static physx.PxQuat* pzs(physx.PxQuat* a, float angleRadians, physx.PxVec3* unitAxis)
+    internal unsafe static physx.PxQuat* Construct(physx.PxQuat* a, float angleRadians, physx.PxVec3* unitAxis)
     {
         float value;
         float sin;
@@ -906,7 +906,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static physx.PxQuat* pzt(physx.PxQuat* a, physx.PxQuat* b)
+    internal unsafe static physx.PxQuat* PxQuatGetNormalized(physx.PxQuat* a, physx.PxQuat* b)
     {
         float value;
         double var_0;
@@ -927,12 +927,12 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static void qae(ShaderGlow* a, irr.video.SMaterial* material)
+    internal unsafe static void ShaderGlowOnSetMaterial(ShaderGlow* a, irr.video.SMaterial* material)
     {
         *((int*)a + 2) = (int)material;
     }
 
-    internal unsafe static void qal(CircleShader* a, irr.video.SMaterial* material)
+    internal unsafe static void CircleShaderOnSetMaterial(CircleShader* a, irr.video.SMaterial* material)
     {
         *((int*)a + 2) = (int)material;
     }
@@ -953,7 +953,7 @@ internal partial class Module1
         return *((int*)a + 25);
     }
 
-    internal unsafe static irr.video.ITexture* qaw(ShaderManager* a, eObjectColor color)
+    internal unsafe static irr.video.ITexture* ShaderManagerGetColorTexture(ShaderManager* a, eObjectColor color)
     {
         irr.video.ITexture* texture;
         texture = null;
@@ -976,12 +976,12 @@ internal partial class Module1
         return texture;
     }
 
-    internal unsafe static irr.video.E_MATERIAL_TYPE qax(ShaderManager* a, int flags)
+    internal unsafe static irr.video.E_MATERIAL_TYPE ShaderManagerGetMaterialType(ShaderManager* a, int flags)
     {
         int value;
         value = 0;
         // Shader materials are used only when the level at offset 32 is at least 2 and the quality
-        // at offset 38 is not 2. qbe tests the same condition.
+        // at offset 38 is not 2. ShaderManagerUsesShaders tests the same condition.
         if (*((int*)a + 32) >= 2 && *((int*)a + 38) != 2)
         {
             int result;
@@ -1020,7 +1020,7 @@ internal partial class Module1
         return (irr.video.E_MATERIAL_TYPE)value;
     }
 
-    internal unsafe static int qbc(ShaderManager* a, eParticleBlendType blendType)
+    internal unsafe static int ShaderManagerGetParticleMaterial(ShaderManager* a, eParticleBlendType blendType)
     {
         // Blend types 1, 2 and 3 read slots 30, 31 and 29. Type 4 is the fixed value 14, and
         // anything else falls back to slot 28.
@@ -1061,7 +1061,7 @@ internal partial class Module1
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool qbe(ShaderManager* a)
+    internal unsafe static bool ShaderManagerUsesShaders(ShaderManager* a)
     {
         bool condret_0;
         if (*((int*)a + 32) >= 2 && *((int*)a + 38) != 2)
@@ -1077,20 +1077,20 @@ internal partial class Module1
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool qbg(ShaderManager* a)
+    internal unsafe static bool ShaderManagerGetUseArrays(ShaderManager* a)
     {
         return ((*((byte*)a + 156) != 0)) ? true : false;
     }
 
     /// <summary>
-    /// The bool is stored as a single byte, 0 or 1, at offset 156, which is what qbg reads.
+    /// The bool is stored as a single byte, 0 or 1, at offset 156, which is what ShaderManagerGetUseArrays reads.
     /// </summary>
-    internal unsafe static void qbh(ShaderManager* a, [MarshalAsAttribute(UnmanagedType.U1)] bool useArrays)
+    internal unsafe static void ShaderManagerSetUseArrays(ShaderManager* a, [MarshalAsAttribute(UnmanagedType.U1)] bool useArrays)
     {
         *((byte*)a + 156) = (byte)((useArrays) ? 1 : 0);
     }
 
-    internal unsafe static eShaderQuality qbk(ShaderManager* a)
+    internal unsafe static eShaderQuality ShaderManagerGetQuality(ShaderManager* a)
     {
         return (eShaderQuality)(*((int*)a + 38));
     }
@@ -1113,12 +1113,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void* qbv(irr.core.ht* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.ht* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void qbw(irr.core.ht* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.ht* a, void* ptr)
     {
         delete(ptr);
     }
@@ -1128,7 +1128,7 @@ internal partial class Module1
     /// left child at offset 0, and larger keys go to the right child at offset 1. It returns null
     /// when the tree is empty or the key is absent.
     /// </summary>
-    internal unsafe static irr.core.vs.vt* qbx(irr.core.vs* a, int* keyToFind)
+    internal unsafe static irr.core.vs.vt* IntMapFind(irr.core.vs* a, int* keyToFind)
     {
         irr.core.vs.vt* node;
         node = ((irr.core.vs.vt*)*((int*)a + 0));
@@ -1158,45 +1158,45 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The byte at offset 20 of the node is a 0/1 flag, which qcf sets and qcg clears.
+    /// The byte at offset 20 of the node is a 0/1 flag, which IntMapNodeSetRed sets and IntMapNodeSetBlack clears.
     /// </summary>
-    internal unsafe static void qcf(irr.core.vs.vt* a)
+    internal unsafe static void IntMapNodeSetRed(irr.core.vs.vt* a)
     {
         *((sbyte*)a + 20) = (sbyte)1;
     }
 
-    internal unsafe static void qcg(irr.core.vs.vt* a)
+    internal unsafe static void IntMapNodeSetBlack(irr.core.vs.vt* a)
     {
         *((sbyte*)a + 20) = (sbyte)0;
     }
 
-    internal unsafe static irr.core.vs.vt* qch(irr.core.vs.vt* a)
+    internal unsafe static irr.core.vs.vt* IntMapNodeGetParent(irr.core.vs.vt* a)
     {
         return (irr.core.vs.vt*)*((int*)a + 2);
     }
 
-    internal unsafe static irr.core.et* qcm(irr.core.vv* a, uint index)
+    internal unsafe static irr.core.et* StringArrayAt(irr.core.vv* a, uint index)
     {
         // Elements here are 16 bytes wide. Index 3 lands 48 bytes past the base.
         return ((irr.core.et*)((uint)((int)((uint)index * (uint)16)) + (uint)*((int*)a + 0)));
     }
 
-    internal unsafe static uint qcn(irr.core.vv* a)
+    internal unsafe static uint StringArrayGetSize(irr.core.vv* a)
     {
         return (uint)*((int*)a + 2);
     }
 
-    internal unsafe static void* qcs(irr.core.vu* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vu* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void qct(irr.core.vu* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vu* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal unsafe static void qcw(MeterShader* a, irr.video.SMaterial* material)
+    internal unsafe static void MeterShaderOnSetMaterial(MeterShader* a, irr.video.SMaterial* material)
     {
         *((int*)a + 62) = (int)material;
     }

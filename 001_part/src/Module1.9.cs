@@ -781,7 +781,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static bool rgx(IgnoreTransformNode* self) {
-        return ply((irr.scene.ISceneNode*)self);
+        return SceneNodeHasNonIdentityTransform((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static irr.scene.ESCENE_NODE_TYPE rgy(IgnoreTransformNode* self) {

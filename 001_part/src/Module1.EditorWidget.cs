@@ -131,9 +131,9 @@ internal unsafe partial class Module1
         var transform = new float[9];
         for (int i = 0; i < 3; i++)
         {
-            transform[i] = ((float*)plq(node))[i];
-            transform[3 + i] = ((float*)plr(node))[i];
-            transform[6 + i] = ((float*)pls(node))[i];
+            transform[i] = ((float*)SceneNodeGetPosition(node))[i];
+            transform[3 + i] = ((float*)SceneNodeGetRotation(node))[i];
+            transform[6 + i] = ((float*)SceneNodeGetScale(node))[i];
         }
         return transform;
     }
@@ -142,9 +142,9 @@ internal unsafe partial class Module1
     {
         fixed (float* values = transform)
         {
-            plv(node, (irr.core.bo*)values);
-            plw(node, (irr.core.bo*)(values + 3));
-            plx(node, (irr.core.bo*)(values + 6));
+            SceneNodeSetPosition(node, (irr.core.bo*)values);
+            SceneNodeSetRotation(node, (irr.core.bo*)(values + 3));
+            SceneNodeSetScale(node, (irr.core.bo*)(values + 6));
         }
     }
 

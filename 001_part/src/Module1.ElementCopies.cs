@@ -31,9 +31,9 @@ internal unsafe partial class Module1
 
     internal static TieDescription* ppc(TieDescription* self, TieDescription* other)
     {
-        // Strings at 4, 20, 36 and 52 (see ppv); the node layout of TieManager's map gives 68 bytes.
+        // Strings at 4, 20, 36 and 52 (see Assign); the node layout of TieManager's map gives 68 bytes.
         ZeroRecord(self, 68);
-        return ppv(self, other);
+        return Assign(self, other);
     }
 
     internal static InputInfo* nqo(InputInfo* self, InputInfo* other)

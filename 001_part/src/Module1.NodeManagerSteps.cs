@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     {
     }
 
-    /// <summary>The node's absolute transformation, the matrix at 24 (as plz).</summary>
+    /// <summary>The node's absolute transformation, the matrix at 24 (as SceneNodeGetAbsoluteTransformation).</summary>
     internal static irr.core.cn* pmb(ISceneNode* node)
     {
         return (irr.core.cn*)((byte*)node + 24);

@@ -38,7 +38,7 @@ internal unsafe partial class Module1
 
     internal static bool qbg(uint shaderManager)
     {
-        return qbg((ShaderManager*)shaderManager);
+        return ShaderManagerGetUseArrays((ShaderManager*)shaderManager);
     }
 
     /// <summary>

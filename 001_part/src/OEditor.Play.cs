@@ -132,7 +132,7 @@ internal static unsafe partial class OEditor
     /// </summary>
     private static void AnimateNode(ISceneNode* node, uint timeMs)
     {
-        if (!Module1.pjw(node))
+        if (!Module1.SceneNodeIsVisible(node))
             return;
         switch (GetScene().Nodes[(uint)node].Type)
         {

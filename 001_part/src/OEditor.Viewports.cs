@@ -234,9 +234,9 @@ internal static unsafe partial class OEditor
     private static void GiveNewIds(SceneGraph scene, ISceneNode* node)
     {
         foreach (uint added in Subtree(node))
-            Module1.pke((ISceneNode*)added, -1);
+            Module1.SceneNodeSetId((ISceneNode*)added, -1);
         foreach (uint added in Subtree(node))
-            Module1.pke((ISceneNode*)added, Subtree(scene.Root).Max(n => Module1.pkd((ISceneNode*)n)) + 1);
+            Module1.SceneNodeSetId((ISceneNode*)added, Subtree(scene.Root).Max(n => Module1.SceneNodeGetId((ISceneNode*)n)) + 1);
     }
 
     private static List<uint> Subtree(ISceneNode* node)
@@ -338,7 +338,7 @@ internal static unsafe partial class OEditor
             ISceneNode* node = scene.AddNode(new string(Module1.InstancedObjectTypeName), parent);
             foreach (string[] attribute in SceneGraph.StandardAttributes(source))
                 SceneGraph.SetStandardAttribute(node, attribute[1], attribute[2]);
-            scene.Nodes[(uint)node].Attributes.Add(new XElement("int", new XAttribute("name", "InstancedId"), new XAttribute("value", Module1.pkd(source).ToString(CultureInfo.InvariantCulture))));
+            scene.Nodes[(uint)node].Attributes.Add(new XElement("int", new XAttribute("name", "InstancedId"), new XAttribute("value", Module1.SceneNodeGetId(source).ToString(CultureInfo.InvariantCulture))));
             return (uint)node;
         });
     }
@@ -356,17 +356,17 @@ internal static unsafe partial class OEditor
         var center = new float[3];
         foreach (uint child in children)
             for (int i = 0; i < 3; i++)
-                center[i] += Vector(Module1.plq((ISceneNode*)child))[i] / children.Count;
+                center[i] += Vector(Module1.SceneNodeGetPosition((ISceneNode*)child))[i] / children.Count;
         // Children's positions are in the node's space: the centre in the parent's is the node's
         // position plus the centre scaled and rotated as the node is.
-        float[] scale = Vector(Module1.pls(node));
-        float[] offset = Rotate(Vector(Module1.plr(node)), new[] { center[0] * scale[0], center[1] * scale[1], center[2] * scale[2] }, false);
+        float[] scale = Vector(Module1.SceneNodeGetScale(node));
+        float[] offset = Rotate(Vector(Module1.SceneNodeGetRotation(node)), new[] { center[0] * scale[0], center[1] * scale[1], center[2] * scale[2] }, false);
         var nodes = new List<uint> { (uint)node };
-        var positions = new List<float[]> { Add(Vector(Module1.plq(node)), offset, 1) };
+        var positions = new List<float[]> { Add(Vector(Module1.SceneNodeGetPosition(node)), offset, 1) };
         foreach (uint child in children)
         {
             nodes.Add(child);
-            positions.Add(Add(Vector(Module1.plq((ISceneNode*)child)), center, -1));
+            positions.Add(Add(Vector(Module1.SceneNodeGetPosition((ISceneNode*)child)), center, -1));
         }
         RecordPositions(nodes, positions);
     }
@@ -387,8 +387,8 @@ internal static unsafe partial class OEditor
         var origin = new float[3];
         foreach (uint parent in parents)
         {
-            float[] scale = Vector(Module1.pls((ISceneNode*)parent));
-            float[] local = Rotate(Vector(Module1.plr((ISceneNode*)parent)), Add(origin, Vector(Module1.plq((ISceneNode*)parent)), -1), true);
+            float[] scale = Vector(Module1.SceneNodeGetScale((ISceneNode*)parent));
+            float[] local = Rotate(Vector(Module1.SceneNodeGetRotation((ISceneNode*)parent)), Add(origin, Vector(Module1.SceneNodeGetPosition((ISceneNode*)parent)), -1), true);
             origin = new[] { local[0] / scale[0], local[1] / scale[1], local[2] / scale[2] };
         }
         RecordPositions(new List<uint> { (uint)node }, new List<float[]> { origin });
@@ -431,7 +431,7 @@ internal static unsafe partial class OEditor
     /// </summary>
     private static void RecordPositions(List<uint> nodes, List<float[]> positions)
     {
-        List<float[]> old = nodes.Select(node => Vector(Module1.plq((ISceneNode*)node))).ToList();
+        List<float[]> old = nodes.Select(node => Vector(Module1.SceneNodeGetPosition((ISceneNode*)node))).ToList();
         Actions().RecordAction(new DelegateAction(() => SetPositions(nodes, positions), () => SetPositions(nodes, old)));
     }
 
@@ -439,6 +439,6 @@ internal static unsafe partial class OEditor
     {
         for (int i = 0; i < nodes.Count; i++)
             fixed (float* position = positions[i])
-                Module1.plv((ISceneNode*)nodes[i], (irr.core.bo*)position);
+                Module1.SceneNodeSetPosition((ISceneNode*)nodes[i], (irr.core.bo*)position);
     }
 }

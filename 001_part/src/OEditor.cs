@@ -302,7 +302,7 @@ internal static unsafe partial class OEditor
 
     private static ISceneNode* FindNode(ISceneNode* node, int id)
     {
-        if (Module1.pkd(node) == id)
+        if (Module1.SceneNodeGetId(node) == id)
             return node;
         foreach (uint child in SceneGraph.Children(node))
         {

@@ -75,16 +75,16 @@ public unsafe class LevelEditingTests
         EditorFixture.Edit("Grabbable", false);
 
         Assert.Equal("Sun,Box(Handle),Annex", EditorFixture.TreeText());
-        Assert.Equal(2f, ((float*)Module1.plq(crate))[1]);
+        Assert.Equal(2f, ((float*)Module1.SceneNodeGetPosition(crate))[1]);
         Assert.Equal(false, editor.ActiveContext.propAttribute["Grabbable"].Value);
         Assert.Equal(Level + "*", editor.SceneViewer.currentLevels.SelectedTab.Text);
 
         editor.tool_Undo.PerformClick();
         editor.tool_Undo.PerformClick();
-        Assert.Equal(10f, ((float*)Module1.plq(crate))[0]);
+        Assert.Equal(10f, ((float*)Module1.SceneNodeGetPosition(crate))[0]);
         Assert.Equal("Box", SceneGraph.Name(crate));
         editor.tool_Redo.PerformClick();
-        Assert.Equal(1f, ((float*)Module1.plq(crate))[0]);
+        Assert.Equal(1f, ((float*)Module1.SceneNodeGetPosition(crate))[0]);
     }
 
     [Fact]
@@ -105,9 +105,9 @@ public unsafe class LevelEditingTests
 
         Assert.Equal("Sun,Crate(Handle),Annex", EditorFixture.TreeText());
         var handle = EditorFixture.Find("Handle");
-        Assert.True(Module1.pjw(handle));
-        Assert.Equal(7, Module1.pkd(handle));
-        Assert.Equal(2f, ((float*)Module1.plq(handle))[1]);
+        Assert.True(Module1.SceneNodeIsVisible(handle));
+        Assert.Equal(7, Module1.SceneNodeGetId(handle));
+        Assert.Equal(2f, ((float*)Module1.SceneNodeGetPosition(handle))[1]);
     }
 
     [Fact]

@@ -46,7 +46,7 @@ public unsafe class PlayTests
         Assert.True(OEditor.Playing);
         Assert.False(editor.tool_Undo.Owner.Items.Cast<ToolStripItem>().Any(item => item.Enabled && item != editor.tool_Play));
         Assert.False(editor.MainMenuStrip.Enabled);
-        Assert.NotEqual(0f, ((float*)Module1.plq(crate))[1]);
+        Assert.NotEqual(0f, ((float*)Module1.SceneNodeGetPosition(crate))[1]);
         var pause = editor.GetPanel().Controls["pauseScreen"];
         Assert.True(pause.Visible);
         foreach (Keys key in new[] { Keys.S, Keys.N, Keys.Z, Keys.B })

@@ -51,7 +51,7 @@ public unsafe class ViewportTests
 
     private static float[] Position(ISceneNode* node)
     {
-        var position = (float*)Module1.plq(node);
+        var position = (float*)Module1.SceneNodeGetPosition(node);
         return new[] { position[0], position[1], position[2] };
     }
 
@@ -111,7 +111,7 @@ public unsafe class ViewportTests
         Assert.Equal("Crate", SceneGraph.Name(copy));
         Assert.Equal(new[] { "Handle" }, Names(copy));
         Assert.Equal(2, OEditor.GetScene().Nodes[(uint)copy].Materials.Count);
-        Assert.Equal(new[] { 5, 6 }, new[] { Module1.pkd(copy), Module1.pkd((ISceneNode*)SceneGraph.Children(copy)[0]) });
+        Assert.Equal(new[] { 5, 6 }, new[] { Module1.SceneNodeGetId(copy), Module1.SceneNodeGetId((ISceneNode*)SceneGraph.Children(copy)[0]) });
 
         ISceneNode* sun = EditorFixture.Find("Sun");
         OSceneTree.Select((uint)sun);
@@ -145,7 +145,7 @@ public unsafe class ViewportTests
         Assert.Equal(new[] { "Handle", "AdvancedPhysicsObject" }, Names(EditorFixture.Find("Crate")));
         Assert.Equal("AdvancedPhysicsObject", Names(OEditor.GetRootSceneNode()).Last());
         Assert.Equal("AdvancedPhysicsObject", OEditor.GetScene().Nodes[SceneGraph.Children(OEditor.GetRootSceneNode()).Last()].Type);
-        Assert.Equal(6, Module1.pkd((ISceneNode*)SceneGraph.Children(OEditor.GetRootSceneNode()).Last()));
+        Assert.Equal(6, Module1.SceneNodeGetId((ISceneNode*)SceneGraph.Children(OEditor.GetRootSceneNode()).Last()));
     }
 
     [Fact]

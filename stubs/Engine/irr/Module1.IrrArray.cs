@@ -2,8 +2,8 @@
 // Layout (32-bit): data pointer at 0, allocated count at 4, used count at 8, allocator at 12,
 // allocation strategy at 16, flags byte at 20 (1 = free when destroyed, 2 = sorted, see
 // SceneNodeArray_BinarySearch). The engine's code reads the data pointer at 0 as a full 64-bit
-// pointer (pjj, pjm, …), so the allocated count at 4 stays 0: every growth reallocates to the size
-// asked for, and the used count stands for the capacity (the grow-then-set steps such as pjk find
+// pointer (IndexArrayAt, VertexArrayAt, …), so the allocated count at 4 stays 0: every growth reallocates to the size
+// asked for, and the used count stands for the capacity (the grow-then-set steps such as IndexArraySetUsed find
 // 0 below any count and call reallocate, which keeps the used elements).
 using System;
 
@@ -28,7 +28,7 @@ internal unsafe partial class Module1
 
     internal static void olc(irr.core.px* array, irr.video.S3DVertex* element, uint index)
     {
-        // S3DVertex is 36 bytes (see pjm).
+        // S3DVertex is 36 bytes (see VertexArrayAt).
         IrrArrayInsert(array, element, index, 36);
     }
 
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
 
     internal static void ooy(irr.core.qh* array, uint newSize, bool canShrink)
     {
-        // 2-byte indices (see pjj).
+        // 2-byte indices (see IndexArrayAt).
         IrrArrayReallocate(array, newSize, canShrink, 2);
     }
 
@@ -101,7 +101,7 @@ internal unsafe partial class Module1
 
     internal static void poj(irr.core.ti* array, uint newSize, bool canShrink)
     {
-        // 16-byte cloth particles (see pob).
+        // 16-byte cloth particles (see ClothParticleArraySetUsed).
         IrrArrayReallocate(array, newSize, canShrink, 16);
     }
 

@@ -45,7 +45,7 @@ internal unsafe partial class Module1
 
     internal static void ppo(irr.core.tl* map)
     {
-        // int key at 12, TieDescription at 16 with narrow strings at 4 and 20 and wide strings at 36 and 52 (see ppv).
+        // int key at 12, TieDescription at 16 with narrow strings at 4 and 20 and wide strings at 36 and 52 (see Assign).
         IrrMapClear(map, 20, 36, 52, 68);
     }
 

@@ -50,7 +50,7 @@ namespace irr.scene
             graph.Manager = (uint)Module1.@new(4);
             graphs[graph.Manager] = graph;
             graph.Root = graph.AddNode("empty", null);
-            Module1.pjt(graph.Root, Name("root"));
+            Module1.SceneNodeSetName(graph.Root, Name("root"));
             return graph;
         }
 
@@ -67,7 +67,7 @@ namespace irr.scene
 
         internal static string Name(ISceneNode* node)
         {
-            sbyte* name = Module1.pjs(node);
+            sbyte* name = Module1.SceneNodeGetName(node);
             return name == null ? "" : new string(name);
         }
 
@@ -91,10 +91,10 @@ namespace irr.scene
         {
             var node = (ISceneNode*)Module1.@new(NodeSize);
             *(uint*)((byte*)node + 224) = Manager;
-            Module1.pke(node, -1);
-            Module1.pjy(node, true);
+            Module1.SceneNodeSetId(node, -1);
+            Module1.SceneNodeSetVisible(node, true);
             float* scale = stackalloc float[] { 1, 1, 1 };
-            Module1.plx(node, (irr.core.bo*)scale);
+            Module1.SceneNodeSetScale(node, (irr.core.bo*)scale);
             Nodes[(uint)node] = new NodeData { Type = type };
             if (parent != null)
                 Attach(node, parent, -1);
@@ -197,14 +197,14 @@ namespace irr.scene
             {
                 case "Name":
                     sbyte* text = Name(value);
-                    Module1.pjt(node, text);
+                    Module1.SceneNodeSetName(node, text);
                     Marshal.FreeHGlobal((System.IntPtr)text);
                     return true;
                 case "Id":
-                    Module1.pke(node, int.Parse(value, CultureInfo.InvariantCulture));
+                    Module1.SceneNodeSetId(node, int.Parse(value, CultureInfo.InvariantCulture));
                     return true;
                 case "Visible":
-                    Module1.pjy(node, value.Trim().ToLowerInvariant() == "true");
+                    Module1.SceneNodeSetVisible(node, value.Trim().ToLowerInvariant() == "true");
                     return true;
                 case "Position":
                 case "Rotation":
@@ -214,11 +214,11 @@ namespace irr.scene
                     for (int i = 0; i < 3; i++)
                         vector[i] = float.Parse(parts[i], CultureInfo.InvariantCulture);
                     if (name == "Position")
-                        Module1.plv(node, (irr.core.bo*)vector);
+                        Module1.SceneNodeSetPosition(node, (irr.core.bo*)vector);
                     else if (name == "Rotation")
-                        Module1.plw(node, (irr.core.bo*)vector);
+                        Module1.SceneNodeSetRotation(node, (irr.core.bo*)vector);
                     else
-                        Module1.plx(node, (irr.core.bo*)vector);
+                        Module1.SceneNodeSetScale(node, (irr.core.bo*)vector);
                     return true;
             }
             return false;
@@ -232,11 +232,11 @@ namespace irr.scene
             return new List<string[]>
             {
                 new[] { "string", "Name", Name(node) },
-                new[] { "int", "Id", Module1.pkd(node).ToString(CultureInfo.InvariantCulture) },
-                new[] { "vector3d", "Position", Vector((float*)Module1.plq(node)) },
-                new[] { "vector3d", "Rotation", Vector((float*)Module1.plr(node)) },
-                new[] { "vector3d", "Scale", Vector((float*)Module1.pls(node)) },
-                new[] { "bool", "Visible", Module1.pjw(node) ? "true" : "false" },
+                new[] { "int", "Id", Module1.SceneNodeGetId(node).ToString(CultureInfo.InvariantCulture) },
+                new[] { "vector3d", "Position", Vector((float*)Module1.SceneNodeGetPosition(node)) },
+                new[] { "vector3d", "Rotation", Vector((float*)Module1.SceneNodeGetRotation(node)) },
+                new[] { "vector3d", "Scale", Vector((float*)Module1.SceneNodeGetScale(node)) },
+                new[] { "bool", "Visible", Module1.SceneNodeIsVisible(node) ? "true" : "false" },
             };
         }
 
@@ -266,8 +266,8 @@ namespace irr.scene
                 {
                     float[] speed = AnimatorVector(animator, "Rotation");
                     for (int i = 0; i < 3; i++)
-                        vector[i] = ((float*)Module1.plr(node))[i] + speed[i] * (timeMs - start) * 0.1f;
-                    Module1.plw(node, (irr.core.bo*)vector);
+                        vector[i] = ((float*)Module1.SceneNodeGetRotation(node))[i] + speed[i] * (timeMs - start) * 0.1f;
+                    Module1.SceneNodeSetRotation(node, (irr.core.bo*)vector);
                     animatorStarts[animator] = timeMs;
                 }
                 else if (type == "flyStraight")
@@ -279,7 +279,7 @@ namespace irr.scene
                     float phase = AnimatorValue(animator, "Loop") != "true" && time >= way ? 1f : (float)(time % way) / way;
                     for (int i = 0; i < 3; i++)
                         vector[i] = from[i] + (to[i] - from[i]) * phase;
-                    Module1.plv(node, (irr.core.bo*)vector);
+                    Module1.SceneNodeSetPosition(node, (irr.core.bo*)vector);
                 }
             }
         }
