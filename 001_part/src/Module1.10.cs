@@ -5,7 +5,7 @@ using physx;
 
 internal partial class Module1
 {
-    internal static unsafe PhysicsObject* rib (InstancedObject* instancedObject)
+    internal static unsafe PhysicsObject* InstancedObjectGetPhysicsObject (InstancedObject* instancedObject)
     {
         // Reads the physics object pointer stored inside the instanced object. The caller gets
         // whatever is stored there, including null.
@@ -26,14 +26,14 @@ internal partial class Module1
 
     /// <summary>
     /// Fills the box from two points, one written at offset 0 and one at offset 12, then sorts
-    /// them. The two points can come in any order, because rif makes the first corner the minimum
+    /// them. The two points can come in any order, because AabboxRepair makes the first corner the minimum
     /// on every axis.
     /// </summary>
-    internal static unsafe void rid (cn* source, gs* box)
+    internal static unsafe void MatrixTransformBox (cn* source, gs* box)
     {
         muk(source, (bo*) box);
         muk(source, (bo*) ((nint) box + ((nint) 12u)));
-        rif(box);
+        AabboxRepair(box);
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ internal partial class Module1
     /// 0/4/8 is never greater than its partner at 12/16/20. For example, x pairs (5, 2) become (2,
     /// 5). Equal values are left alone. NaN compares false, so it is never swapped.
     /// </summary>
-    internal static unsafe void rif (gs* box)
+    internal static unsafe void AabboxRepair (gs* box)
     {
         float num;
         if ((((double) (*(float*) box)) > ((double) (*(float*) ((nint) box + ((nint) 12u))))))
@@ -87,7 +87,7 @@ internal partial class Module1
     /// Adds the two 2D vectors component by component into result. Result may point to the same
     /// memory as left or other, because each component is read before it is written.
     /// </summary>
-    internal static unsafe eb* riq (eb* left, eb* result, eb* other)
+    internal static unsafe eb* Vector2Add (eb* left, eb* result, eb* other)
     {
         float num = (float) ((double) (*(float*) other) + ((double) (*(float*) left)));
         *(float*) result = num;
@@ -96,12 +96,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ESCENE_NODE_TYPE riz (JointObject* joint)
+    internal static unsafe ESCENE_NODE_TYPE JointObjectGetObjectType (JointObject* joint)
     {
         return (ESCENE_NODE_TYPE) JOINT_OBJECT_ID;
     }
 
-    internal static unsafe void rja (JointObject* joint)
+    internal static unsafe void JointObjectOnRegisterSceneNode (JointObject* joint)
     {
         pjq((ISceneNode*) joint);
     }
@@ -110,25 +110,25 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe gs* rjf (JointObject* joint)
+    internal static unsafe gs* JointObjectGetBoundingBox (JointObject* joint)
     {
         return (gs*) ((nint) joint + ((nint) 252u));
     }
 
-    internal static unsafe uint rjg (JointObject* joint)
+    internal static unsafe uint JointObjectGetMaterialCount (JointObject* joint)
     {
         return 0u;
     }
 
     /// <summary>
-    /// Validates a paired joint limit. It returns true only if the shared parameters pass rjn, both
+    /// Validates a paired joint limit. It returns true only if the shared parameters pass PxJointLimitParametersIsValid, both
     /// bounds at offsets 16 and 20 are finite, and the first bound is not below the second. The
     /// float at offset 12 must also be finite and no larger than the gap between the bounds.
     /// </summary>
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool rjl (PxJointLimitPair* limit)
+    internal static unsafe bool PxJointLimitPairIsValid (PxJointLimitPair* limit)
     {
-        if (rjn((PxJointLimitParameters*) limit))
+        if (PxJointLimitParametersIsValid((PxJointLimitParameters*) limit))
         {
             // The mask 519 tests the _fpclass bits for signaling NaN, quiet NaN, negative infinity
             // and positive infinity. A zero result means the value is finite.
@@ -161,9 +161,9 @@ internal partial class Module1
     /// between 0 and pi. Exactly 0 or exactly pi is rejected.
     /// </summary>
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool rjm (PxJointLimitCone* limit)
+    internal static unsafe bool PxJointLimitConeIsValid (PxJointLimitCone* limit)
     {
-        if (rjn((PxJointLimitParameters*) limit))
+        if (PxJointLimitParametersIsValid((PxJointLimitParameters*) limit))
         {
             if ((0u == ((((uint) (_fpclass(*(float*) ((nint) limit + ((nint) 16u)))))) & 519)))
             {
@@ -195,7 +195,7 @@ internal partial class Module1
     /// only needs to be finite, and it may be negative.
     /// </summary>
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool rjn (PxJointLimitParameters* parameters)
+    internal static unsafe bool PxJointLimitParametersIsValid (PxJointLimitParameters* parameters)
     {
         if ((0u == ((((uint) (_fpclass(*(float*) parameters)))) & 519)))
         {
@@ -231,9 +231,9 @@ internal partial class Module1
     /// to be finite. No range is imposed on that value.
     /// </summary>
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool rjo (PxJointLimit* limit)
+    internal static unsafe bool PxJointLimitIsValid (PxJointLimit* limit)
     {
-        if (rjn((PxJointLimitParameters*) limit))
+        if (PxJointLimitParametersIsValid((PxJointLimitParameters*) limit))
         {
             if ((0u == ((((uint) (_fpclass(*(float*) ((nint) limit + ((nint) 16u)))))) & 519)))
             {
@@ -244,7 +244,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void rju (LevelInfo* levelInfo)
+    internal static unsafe void LevelInfoOnRegisterSceneNode (LevelInfo* levelInfo)
     {
         pjq((ISceneNode*) levelInfo);
     }
@@ -253,41 +253,41 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe uint rjz (LevelInfo* levelInfo)
+    internal static unsafe uint LevelInfoGetMaterialCount (LevelInfo* levelInfo)
     {
         return 0u;
     }
 
-    internal static unsafe gs* rkb (LevelInfo* levelInfo)
+    internal static unsafe gs* LevelInfoGetBoundingBox (LevelInfo* levelInfo)
     {
         return (gs*) ((nint) levelInfo + ((nint) 260u));
     }
 
-    internal static unsafe ESCENE_NODE_TYPE rkf (LevelInfo* levelInfo)
+    internal static unsafe ESCENE_NODE_TYPE LevelInfoGetObjectType (LevelInfo* levelInfo)
     {
         return (ESCENE_NODE_TYPE) LEVEL_INFO_ID;
     }
 
     /// <summary>
-    /// Stores the mesh path into the string held inline at offset 468, the same field that rkn
+    /// Stores the mesh path into the string held inline at offset 468, the same field that LevelInfoGetMeshPath
     /// returns.
     /// </summary>
-    internal static unsafe void rki (LevelInfo* levelInfo, sbyte* meshPath)
+    internal static unsafe void LevelInfoSetMeshPath (LevelInfo* levelInfo, sbyte* meshPath)
     {
         ndx((et*) ((nint) levelInfo + ((nint) 468u)), meshPath);
     }
 
-    internal static unsafe IAnimatedMeshSceneNode* rkl (LevelInfo* levelInfo)
+    internal static unsafe IAnimatedMeshSceneNode* LevelInfoGetMeshNode (LevelInfo* levelInfo)
     {
         return *(IAnimatedMeshSceneNode**) ((nint) levelInfo + ((nint) 256u));
     }
 
-    internal static unsafe TriggerObject* rkm (LevelInfo* levelInfo)
+    internal static unsafe TriggerObject* LevelInfoGetTriggerObject (LevelInfo* levelInfo)
     {
         return *(TriggerObject**) ((nint) levelInfo + ((nint) 448u));
     }
 
-    internal static unsafe et* rkn (LevelInfo* levelInfo)
+    internal static unsafe et* LevelInfoGetMeshPath (LevelInfo* levelInfo)
     {
         return (et*) ((nint) levelInfo + ((nint) 468u));
     }
@@ -295,7 +295,7 @@ internal partial class Module1
     /// <summary>
     /// The mode is stored as a raw int, so the value is not range-checked here.
     /// </summary>
-    internal static unsafe void rko (LevelInfo* levelInfo, eMode mode)
+    internal static unsafe void LevelInfoSetMode (LevelInfo* levelInfo, eMode mode)
     {
         *(int*) ((nint) levelInfo + ((nint) 516u)) = ((int) (mode));
     }
@@ -323,21 +323,21 @@ internal partial class Module1
         return (((byte) (*(sbyte*) ((nint) levelInfo + ((nint) 540u)))) != 0);
     }
 
-    internal static unsafe ESCENE_NODE_TYPE rky (LightObject* lightObject)
+    internal static unsafe ESCENE_NODE_TYPE LightObjectGetObjectType (LightObject* lightObject)
     {
         return (ESCENE_NODE_TYPE) 1952999276;
     }
 
     /// <summary>
-    /// Copies the given light data into the light stored inline at offset 252, which rlg and xzz
+    /// Copies the given light data into the light stored inline at offset 252, which LightObjectGetLightData and xzz
     /// both return.
     /// </summary>
-    internal static unsafe void rle (LightObject* lightObject, SLight* light)
+    internal static unsafe void LightObjectSetLightData (LightObject* lightObject, SLight* light)
     {
         rlf((SLight*) ((nint) lightObject + ((nint) 252u)), light);
     }
 
-    internal static unsafe SLight* rlg (LightObject* lightObject)
+    internal static unsafe SLight* LightObjectGetLightData (LightObject* lightObject)
     {
         return (SLight*) ((nint) lightObject + ((nint) 252u));
     }
@@ -347,7 +347,7 @@ internal partial class Module1
         return (SLight*) ((nint) lightObject + ((nint) 252u));
     }
 
-    internal static unsafe gs* rli (LightObject* lightObject)
+    internal static unsafe gs* LightObjectGetBoundingBox (LightObject* lightObject)
     {
         return (gs*) ((nint) lightObject + ((nint) 360u));
     }
@@ -357,7 +357,7 @@ internal partial class Module1
     /// in the radius. For example, radius 50 gives 0.02. A radius of 0 yields infinity, because the
     /// division is done in double without a check. rlp runs last so it sees both new values.
     /// </summary>
-    internal static unsafe void rlj (LightObject* lightObject, float radius)
+    internal static unsafe void LightObjectSetRadius (LightObject* lightObject, float radius)
     {
         *(float*) ((nint) lightObject + ((nint) 348u)) = radius;
         *(float*) ((nint) lightObject + ((nint) 300u)) = 0;
@@ -366,17 +366,17 @@ internal partial class Module1
         rlp(lightObject);
     }
 
-    internal static unsafe float rlk (LightObject* lightObject)
+    internal static unsafe float LightObjectGetRadius (LightObject* lightObject)
     {
         return *(float*) ((nint) lightObject + ((nint) 348u));
     }
 
-    internal static unsafe void rll (LightObject* lightObject, E_LIGHT_TYPE type)
+    internal static unsafe void LightObjectSetLightType (LightObject* lightObject, E_LIGHT_TYPE type)
     {
         *(int*) ((nint) lightObject + ((nint) 352u)) = ((int) (type));
     }
 
-    internal static unsafe E_LIGHT_TYPE rlm (LightObject* lightObject)
+    internal static unsafe E_LIGHT_TYPE LightObjectGetLightType (LightObject* lightObject)
     {
         return ((E_LIGHT_TYPE) ((int) (*(int*) ((nint) lightObject + ((nint) 352u)))));
     }
@@ -385,13 +385,13 @@ internal partial class Module1
     /// Replaces only bit 0 of the flag byte with the shadow value and keeps the other seven bits.
     /// The XOR-and-mask form computes old ^ ((new ^ old) &amp; 1).
     /// </summary>
-    internal static unsafe void rln (LightObject* lightObject, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool shadow)
+    internal static unsafe void LightObjectEnableCastShadow (LightObject* lightObject, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool shadow)
     {
         *(sbyte*) ((nint) lightObject + ((nint) 356u)) = (sbyte) ((((((uint) ((byte) ((shadow) ? 1 : 0)))) ^ ((*(byte*) ((nint) lightObject + ((nint) 356u)))))) & 1 ^ (*(byte*) ((nint) lightObject + ((nint) 356u))));
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool rlo (LightObject* lightObject)
+    internal static unsafe bool LightObjectGetCastShadow (LightObject* lightObject)
     {
         // Only bit 0 is read, so the other bits in this byte do not affect the result.
         return ((((byte) (*(sbyte*) ((nint) lightObject + ((nint) 356u)))) & 1) != 0);
@@ -403,7 +403,7 @@ internal partial class Module1
     /// offset 100 set to 0 and bit 0 of the flag byte set. The other bits of that byte are kept,
     /// not cleared.
     /// </summary>
-    internal static unsafe SLight* rlw (SLight* lightData)
+    internal static unsafe SLight* Construct (SLight* lightData)
     {
         *(float*) ((nint) lightData + ((nint) 0u)) = 0;
         *(float*) ((nint) lightData + ((nint) 4u)) = 0;
@@ -435,17 +435,17 @@ internal partial class Module1
         return lightData;
     }
 
-    internal static unsafe void rlz (ILightSceneNode* node)
+    internal static unsafe void LightSceneNodeOnRegisterSceneNode (ILightSceneNode* node)
     {
         plm((ISceneNode*) node);
     }
 
-    internal static unsafe ESCENE_NODE_TYPE rmh (MarkerObject* marker)
+    internal static unsafe ESCENE_NODE_TYPE MarkerObjectGetObjectType (MarkerObject* marker)
     {
         return (ESCENE_NODE_TYPE) MARKER_OBJECT_ID;
     }
 
-    internal static unsafe void rmi (MarkerObject* marker)
+    internal static unsafe void MarkerObjectOnRegisterSceneNode (MarkerObject* marker)
     {
         pjq((ISceneNode*) marker);
     }
@@ -454,21 +454,21 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe gs* rml (MarkerObject* marker)
+    internal static unsafe gs* MarkerObjectGetBoundingBox (MarkerObject* marker)
     {
         return (gs*) ((nint) marker + ((nint) 252u));
     }
 
-    internal static unsafe uint rmm (MarkerObject* marker)
+    internal static unsafe uint MarkerObjectGetMaterialCount (MarkerObject* marker)
     {
         return 0u;
     }
 
     /// <summary>
-    /// Must match the number of indices rmy handles (0 through 32). If an entry is added or
+    /// Must match the number of indices ObjectFactoryGetCreatableType handles (0 through 32). If an entry is added or
     /// removed, both methods must change together.
     /// </summary>
-    internal static unsafe uint rmx (ObjectFactory* factory)
+    internal static unsafe uint ObjectFactoryGetCreatableTypeCount (ObjectFactory* factory)
     {
         return 33u;
     }
@@ -477,7 +477,7 @@ internal partial class Module1
     /// Maps a creatable-type index to its scene node type. The order of the indices is the order
     /// the factory lists them in.
     /// </summary>
-    internal static unsafe ESCENE_NODE_TYPE rmy (ObjectFactory* factory, uint idx)
+    internal static unsafe ESCENE_NODE_TYPE ObjectFactoryGetCreatableType (ObjectFactory* factory, uint idx)
     {
         if ((idx == 0))
         {

@@ -12,7 +12,7 @@ internal partial class Module1
 	/// Maps a type name to its scene node kind by trying each known name in turn, so the first
 	/// exact match wins. Any unrecognised name yields ESNT_UNKNOWN rather than failing.
 	/// </summary>
-	internal unsafe static ESCENE_NODE_TYPE rna(ObjectFactory* factory, sbyte* name)
+	internal unsafe static ESCENE_NODE_TYPE ObjectFactoryGetTypeFromName(ObjectFactory* factory, sbyte* name)
 	{
 		if (Module1.NameEquals(name, LightObjectTypeName))
 		{
@@ -172,12 +172,12 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static gs* rnl(ParticleObject* self)
+	internal unsafe static gs* ParticleObjectGetBoundingBox(ParticleObject* self)
 	{
 		return (gs*)((byte*)self + 252L);
 	}
 
-	internal unsafe static ESCENE_NODE_TYPE rnq(ParticleObject* self)
+	internal unsafe static ESCENE_NODE_TYPE ParticleObjectGetObjectType(ParticleObject* self)
 	{
 		return (ESCENE_NODE_TYPE)PARTICLE_OBJECT_ID;
 	}
@@ -186,7 +186,7 @@ internal partial class Module1
 	/// The node pointer is stored as a 32-bit integer, so this and the other pointer reads here
 	/// assume a 32-bit process layout.
 	/// </summary>
-	internal unsafe static IParticleSystemSceneNode* rnu(ParticleObject* self)
+	internal unsafe static IParticleSystemSceneNode* ParticleObjectGetParticleSystem(ParticleObject* self)
 	{
 		return (IParticleSystemSceneNode*)(*(int*)((byte*)self + 292L));
 	}
@@ -196,12 +196,12 @@ internal partial class Module1
 	/// inequality.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool roa(bo* vector, bo* other)
+	internal unsafe static bool Vector3NotEquals(bo* vector, bo* other)
 	{
 		return !Module1.ndd(vector, other, 1E-06f);
 	}
 
-	internal unsafe static void roe(eq* callback)
+	internal unsafe static void Destruct(eq* callback)
 	{
 		Module1.rut(((ey*)callback));
 	}
@@ -210,7 +210,7 @@ internal partial class Module1
 	/// Fills a respawn block with its defaults and returns it for chaining. Most fields start at
 	/// zero, but the float at 80 starts at -100 and the floats at 88 and 104 start at 10.
 	/// </summary>
-	internal unsafe static PhysObjRespawn* roi(PhysObjRespawn* respawn)
+	internal unsafe static PhysObjRespawn* Construct(PhysObjRespawn* respawn)
 	{
 		*(float*)respawn = *(float*)((byte*)respawn + 4L) = *(float*)((byte*)respawn + 8L) = 0f;
 		*(float*)((byte*)respawn + 12L) = 0f;
@@ -247,7 +247,7 @@ internal partial class Module1
 	/// <summary>
 	/// Does nothing when the animated node has no physics object above it in the scene tree.
 	/// </summary>
-	internal unsafe static void rok(AnimationCallback* callback, IAnimatedMeshSceneNode* node)
+	internal unsafe static void AnimationCallbackOnAnimationEnd(AnimationCallback* callback, IAnimatedMeshSceneNode* node)
 	{
 		PhysicsObject* ptr = (PhysicsObject*)Module1.FindFirstParentOfType((ISceneNode*)node, PHYSICS_OBJECT_ID);
 		bool flag = ptr != null;
@@ -257,12 +257,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static gs* rpc(PhysicsObject* self)
+	internal unsafe static gs* PhysicsObjectGetBoundingBox(PhysicsObject* self)
 	{
 		return (gs*)(*(int*)((byte*)self + 328L) + 80);
 	}
 
-	internal unsafe static ESCENE_NODE_TYPE rpg(PhysicsObject* self)
+	internal unsafe static ESCENE_NODE_TYPE PhysicsObjectGetObjectType(PhysicsObject* self)
 	{
 		return (ESCENE_NODE_TYPE)PHYSICS_OBJECT_ID;
 	}
@@ -272,7 +272,7 @@ internal partial class Module1
 	/// accepted alongside the named ones.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool rpl(PhysicsObject* self, int animType)
+	internal unsafe static bool PhysicsObjectSupportsAnimator(PhysicsObject* self, int animType)
 	{
 		return animType == ESNAT_MOVE_SPLINE || animType == ESNAT_MOVE_STRAIGHT || animType == 3 || animType == 0 || animType == ESNAT_ROTATION2 || animType == ESNAT_FLY_CIRCLE2 || animType == ESNAT_ANIMATE_SPLINE || animType == ESNAT_ATTACH_TO_MESH_BONE || animType == ESNAT_CONTROL_MESH_BONE;
 	}
@@ -317,7 +317,7 @@ internal partial class Module1
 	/// Copies seven floats, the four rotation components followed by the three position components,
 	/// and returns the destination so calls can be chained.
 	/// </summary>
-	internal unsafe static PxTransform* rrg(PxTransform* destination, PxTransform* source)
+	internal unsafe static PxTransform* PxTransformCopy(PxTransform* destination, PxTransform* source)
 	{
 		*(float*)destination = *(float*)source;
 		*(float*)((byte*)destination + 4L) = *(float*)((byte*)source + 4L);
@@ -334,7 +334,7 @@ internal partial class Module1
 	/// distance term stays consistent with the unit normal. Example: (0, 3, 4, 10) becomes (0, 0.6,
 	/// 0.8, 2). A zero-length normal yields infinite or NaN components.
 	/// </summary>
-	internal unsafe static void rri(PhysicsObject* self, aah* tempPlane2)
+	internal unsafe static void NormalizePlane(PhysicsObject* self, aah* tempPlane2)
 	{
 		float num = (float)(1.0 / (float)Math.Sqrt((double)(float)((double)(*(float*)tempPlane2) * (*(float*)tempPlane2) + (double)(*(float*)((byte*)tempPlane2 + 4L)) * (*(float*)((byte*)tempPlane2 + 4L)) + (double)(*(float*)((byte*)tempPlane2 + 8L)) * (*(float*)((byte*)tempPlane2 + 8L)))));
 		*(float*)tempPlane2 = (float)((double)(*(float*)tempPlane2) * (double)num);
@@ -348,7 +348,7 @@ internal partial class Module1
 	/// 80 and 88 start at -1, the float at 8 and 72 at 3, the float at 56 at 1, and the int at 16
 	/// at 2.
 	/// </summary>
-	internal unsafe static PhysObjectSuspicion* rrs(PhysObjectSuspicion* suspicion)
+	internal unsafe static PhysObjectSuspicion* Construct(PhysObjectSuspicion* suspicion)
 	{
 		*(float*)suspicion = 0f;
 		*(float*)((byte*)suspicion + 4L) = 0f;
@@ -407,23 +407,23 @@ internal partial class Module1
 		return (et*)(*(int*)((byte*)self + 312L) + 124);
 	}
 
-	internal unsafe static void rta(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool ignoreTransform)
+	internal unsafe static void PhysicsObjectSetIgnoreTransform(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool ignoreTransform)
 	{
 		*(sbyte*)((byte*)self + 378L) = (sbyte)((!ignoreTransform) ? 0 : 1);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool rtb(PhysicsObject* self)
+	internal unsafe static bool PhysicsObjectGetIgnoreTransform(PhysicsObject* self)
 	{
 		return *(sbyte*)((byte*)self + 378L) != 0;
 	}
 
-	internal unsafe static void rte(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool onTouch)
+	internal unsafe static void PhysicsObjectSetOnTouch(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool onTouch)
 	{
 		*(sbyte*)((byte*)self + 355L) = (sbyte)((!onTouch) ? 0 : 1);
 	}
 
-	internal unsafe static PxUserData* rtk(PhysicsObject* self)
+	internal unsafe static PxUserData* PhysicsObjectGetUserData(PhysicsObject* self)
 	{
 		return (PxUserData*)(*(int*)((byte*)self + 308L));
 	}
@@ -437,9 +437,9 @@ internal partial class Module1
 	/// <summary>
 	/// Keeps a counter of in-range notifications rather than a flag, so overlapping sources each
 	/// add one and remove one. Calls must stay balanced: an extra "false" drives the count
-	/// negative, and rts then still reports true.
+	/// negative, and PhysicsObjectIsInRange then still reports true.
 	/// </summary>
-	internal unsafe static void rtr(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool inRange)
+	internal unsafe static void PhysicsObjectSetInRange(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool inRange)
 	{
 		bool flag = inRange;
 		if (flag)
@@ -453,15 +453,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// True for any nonzero count, including a negative one left by unbalanced calls to rtr.
+	/// True for any nonzero count, including a negative one left by unbalanced calls to PhysicsObjectSetInRange.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool rts(PhysicsObject* self)
+	internal unsafe static bool PhysicsObjectIsInRange(PhysicsObject* self)
 	{
 		return *(int*)((byte*)self + 348L) != 0;
 	}
 
-	internal unsafe static void ruc(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool rimShading)
+	internal unsafe static void PhysicsObjectSetRimShading(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool rimShading)
 	{
 		*(sbyte*)((byte*)self + 371L) = (sbyte)((!rimShading) ? 0 : 1);
 	}
@@ -470,7 +470,7 @@ internal partial class Module1
 	/// Sets the marker byte at 381 on every call, so the blocking value at 382 counts as explicitly
 	/// chosen even when it is false.
 	/// </summary>
-	internal unsafe static void rud(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool blocks)
+	internal unsafe static void PhysicsObjectSetBlocking(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool blocks)
 	{
 		*(sbyte*)((byte*)self + 381L) = 1;
 		*(sbyte*)((byte*)self + 382L) = (sbyte)((!blocks) ? 0 : 1);
@@ -487,7 +487,7 @@ internal partial class Module1
 	/// 4*0.5 + 16*0.5 = 10. A scaled score of 1e8 or more skips the blend and replaces the stored
 	/// value outright.
 	/// </summary>
-	internal unsafe static void run(PhysicsObject* self, float score)
+	internal unsafe static void PhysicsObjectUpdateScore(PhysicsObject* self, float score)
 	{
 		score = (float)((double)(*(float*)((byte*)self + 340L)) * (double)score);
 		bool flag = score < 100000000f;
@@ -498,13 +498,13 @@ internal partial class Module1
 		*(float*)((byte*)self + 336L) = score;
 	}
 
-	internal unsafe static void ruo(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool outlier)
+	internal unsafe static void PhysicsObjectSetOutlier(PhysicsObject* self, [MarshalAs(UnmanagedType.U1)] bool outlier)
 	{
 		*(sbyte*)((byte*)self + 363L) = (sbyte)((!outlier) ? 0 : 1);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool rup(PhysicsObject* self)
+	internal unsafe static bool PhysicsObjectIsOutlier(PhysicsObject* self)
 	{
 		return *(sbyte*)((byte*)self + 363L) != 0;
 	}
@@ -512,7 +512,7 @@ internal partial class Module1
 	/// <summary>
 	/// Adds only the first two components in place and returns the first vector for chaining.
 	/// </summary>
-	internal unsafe static eb* ruq(eb* vector, eb* other)
+	internal unsafe static eb* Vector2AddAssign(eb* vector, eb* other)
 	{
 		*(float*)vector = (*(float*)other) + (*(float*)vector);
 		*(float*)((byte*)vector + 4L) = (*(float*)((byte*)other + 4L)) + (*(float*)((byte*)vector + 4L));
@@ -522,7 +522,7 @@ internal partial class Module1
 	/// <summary>
 	/// Subtracts only the first two components in place and returns the first vector for chaining.
 	/// </summary>
-	internal unsafe static eb* rur(eb* vector, eb* other)
+	internal unsafe static eb* Vector2SubtractAssign(eb* vector, eb* other)
 	{
 		*(float*)vector -= *(float*)other;
 		*(float*)((byte*)vector + 4L) -= *(float*)((byte*)other + 4L);

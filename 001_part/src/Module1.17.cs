@@ -350,15 +350,15 @@ internal partial class Module1
     {
         uint current;
         current = (uint)(*(int*)((nint)a + 364));
-        // Setting the same target again does nothing, so rtr is not called twice for one object.
+        // Setting the same target again does nothing, so PhysicsObjectSetInRange is not called twice for one object.
         // The old target is released before the new one is marked.
         if ((uint)target != current)
         {
             if (current != 0)
-                rtr((PhysicsObject*)current, false);
+                PhysicsObjectSetInRange((PhysicsObject*)current, false);
             *(int*)((nint)a + 364) = (int)target;
             if (target != null)
-                rtr(target, true);
+                PhysicsObjectSetInRange(target, true);
         }
     }
 

@@ -852,7 +852,7 @@ internal partial class Module1
 	}
 	internal unsafe static void vaq(TextureAnimator* self, int start, int end)
 	{
-		qzs((TextureAnimation*)((IntPtr)self + 36), start, end);
+		TextureAnimationSetFrameRange((TextureAnimation*)((IntPtr)self + 36), start, end);
 	}
 	internal unsafe static void* vau(alf* self, uint cnt)
 	{

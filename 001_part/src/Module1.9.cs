@@ -2,13 +2,13 @@ using System;
 
 internal partial class Module1 {
     // SCREENS
-    unsafe internal static void qpa(CGUIMainScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void MainScreenDeserializeAttributes(CGUIMainScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
         // The pointer is shifted back by 24 bytes to reach the base screen object before the
         // shared attribute reader runs.
         wzv((CGUIScreen*)((nint)self - 24), @in, options);
     }
 
-    unsafe internal static void qpe(CGUIMainScreen* self) {
+    unsafe internal static void MainScreenRefresh(CGUIMainScreen* self) {
         // Layout only runs while the screen is visible and the flag at 392 is set; the second call
         // is given half of the value returned by qpl.
         if (*(byte*)((nint)self + 140) != 0 && *(byte*)((nint)self + 392) != 0) {
@@ -18,11 +18,11 @@ internal partial class Module1 {
         }
     }
 
-    unsafe internal static irr.gui.EGUI_ELEMENT_TYPE qpf(CGUIMainScreen* self) {
+    unsafe internal static irr.gui.EGUI_ELEMENT_TYPE MainScreenGetElementType(CGUIMainScreen* self) {
         return (irr.gui.EGUI_ELEMENT_TYPE)1012;
     }
 
-    unsafe internal static void qpg(CGUIMainScreen* self, bool visible) {
+    unsafe internal static void MainScreenSetVisible(CGUIMainScreen* self, bool visible) {
         *(bool*)((nint)self + 140) = visible;
     }
 
@@ -44,16 +44,16 @@ internal partial class Module1 {
         return *(void**)((nint)self + 4);
     }
 
-    unsafe internal static void qqs(CGUISettingsAudio* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void SettingsAudioSerializeAttributes(CGUISettingsAudio* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
         // Same base-object shift as the other settings screens, here 108 bytes.
         wzu((CGUIScreen*)((nint)self - 108), @out, options);
     }
 
-    unsafe internal static void qqt(CGUISettingsAudio* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void SettingsAudioDeserializeAttributes(CGUISettingsAudio* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
         wzv((CGUIScreen*)((nint)self - 108), @in, options);
     }
 
-    unsafe internal static void qqw(CGUISettingsAudio* self) {
+    unsafe internal static void SettingsAudioRefresh(CGUISettingsAudio* self) {
         if (*(byte*)((nint)self + 140) != 0) {
             wzy((CGUIScreen*)self);
         }
@@ -65,14 +65,14 @@ internal partial class Module1 {
     unsafe internal static void qrb(CGUISettingsAudio* self) {
     }
 
-    unsafe internal static cpgf.kh* qrl(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func) {
+    unsafe internal static cpgf.kh* BindSettingsAudioValueCallback(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func) {
         return qrl(self, obj, func, 0);
     }
 
     unsafe internal static void qrn(void* self) {
     }
 
-    unsafe internal static void* qro(void* self, void* o, bool set) {
+    unsafe internal static void* AccessSettingsAudioCallbackObject(void* self, void* o, bool set) {
         if (set) {
             *(void**)((nint)self + 4) = o;
             return null;
@@ -80,16 +80,16 @@ internal partial class Module1 {
         return *(void**)((nint)self + 4);
     }
 
-    unsafe internal static void qrx(CGUISettingsGame* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void SettingsGameSerializeAttributes(CGUISettingsGame* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
         // Base-object shift for this screen is 112 bytes.
         wzu((CGUIScreen*)((nint)self - 112), @out, options);
     }
 
-    unsafe internal static void qry(CGUISettingsGame* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void SettingsGameDeserializeAttributes(CGUISettingsGame* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
         wzv((CGUIScreen*)((nint)self - 112), @in, options);
     }
 
-    unsafe internal static void qsb(CGUISettingsGame* self) {
+    unsafe internal static void SettingsGameRefresh(CGUISettingsGame* self) {
         if (*(byte*)((nint)self + 140) != 0) {
             wzy((CGUIScreen*)self);
         }
@@ -101,18 +101,18 @@ internal partial class Module1 {
     unsafe internal static void qsg(CGUISettingsGame* self) {
     }
 
-    unsafe internal static cpgf.ic* qst(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func) {
+    unsafe internal static cpgf.ic* BindSettingsGameCallback(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func) {
         return qst(self, obj, func, 0);
     }
 
-    unsafe internal static cpgf.kh* qsu(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func) {
+    unsafe internal static cpgf.kh* BindSettingsGameValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func) {
         return qsu(self, obj, func, 0);
     }
 
     unsafe internal static void qsw(void* self) {
     }
 
-    unsafe internal static void* qsx(void* self, void* o, bool set) {
+    unsafe internal static void* AccessSettingsGameCallbackObject(void* self, void* o, bool set) {
         if (set) {
             *(void**)((nint)self + 4) = o;
             return null;
@@ -123,7 +123,7 @@ internal partial class Module1 {
     unsafe internal static void qtb(void* self) {
     }
 
-    unsafe internal static void* qtc(void* self, void* o, bool set) {
+    unsafe internal static void* AccessSettingsGameCallbackObject2(void* self, void* o, bool set) {
         if (set) {
             *(void**)((nint)self + 4) = o;
             return null;
@@ -131,16 +131,16 @@ internal partial class Module1 {
         return *(void**)((nint)self + 4);
     }
 
-    unsafe internal static void qtm(CGUISettingsGraphics* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void SettingsGraphicsSerializeAttributes(CGUISettingsGraphics* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
         // Base-object shift for this screen is 152 bytes.
         wzu((CGUIScreen*)((nint)self - 152), @out, options);
     }
 
-    unsafe internal static void qtn(CGUISettingsGraphics* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
+    unsafe internal static void SettingsGraphicsDeserializeAttributes(CGUISettingsGraphics* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
         wzv((CGUIScreen*)((nint)self - 152), @in, options);
     }
 
-    unsafe internal static void qtq(CGUISettingsGraphics* self) {
+    unsafe internal static void SettingsGraphicsRefresh(CGUISettingsGraphics* self) {
         if (*(byte*)((nint)self + 140) != 0) {
             wzy((CGUIScreen*)self);
         }
@@ -152,39 +152,39 @@ internal partial class Module1 {
     unsafe internal static void qtv(CGUISettingsGraphics* self) {
     }
 
-    unsafe internal static bool qum(irr.core.bm* self, irr.core.bm* other) {
+    unsafe internal static bool DimensionEquals(irr.core.bm* self, irr.core.bm* other) {
         // The paired >= and <= checks on each 32-bit field make this an exact equality of both
         // fields.
         return *(uint*)self >= *(uint*)other && *(uint*)self <= *(uint*)other && *(uint*)((nint)self + 4) >= *(uint*)((nint)other + 4) && *(uint*)((nint)self + 4) <= *(uint*)((nint)other + 4);
     }
 
-    unsafe internal static void quo(irr.core.yw* self, irr.core.bm* element) {
+    unsafe internal static void DimensionArrayPushBack(irr.core.yw* self, irr.core.bm* element) {
         // Appending inserts at the current count, the position just past the last element.
         quv(self, element, *(uint*)((nint)self + 8));
     }
 
-    unsafe internal static irr.core.bm* qup(irr.core.yw* self, uint index) {
+    unsafe internal static irr.core.bm* DimensionArrayAt(irr.core.yw* self, uint index) {
         // Elements are 8 bytes apiece; the index is not checked against the count at offset 8.
         return (irr.core.bm*)((nint)(*(void**)self) + (nint)(index * 8u));
     }
 
-    unsafe internal static uint quq(irr.core.yw* self) {
+    unsafe internal static uint DimensionArraySize(irr.core.yw* self) {
         return *(uint*)((nint)self + 8);
     }
 
-    unsafe internal static void* qus(irr.core.xx* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.xx* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void qut(irr.core.xx* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.xx* self, void* ptr) {
         delete(ptr);
     }
 
-    unsafe internal static cpgf.kh* quy(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func) {
+    unsafe internal static cpgf.kh* BindSettingsGraphicsValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func) {
         return quy(self, obj, func, 0);
     }
 
-    unsafe internal static irr.core.bm* qva(irr.core.bm* self, irr.core.jh* other) {
+    unsafe internal static irr.core.bm* Assign(irr.core.bm* self, irr.core.jh* other) {
         *(int*)self = *(int*)other;
         *(int*)((nint)self + 4) = *(int*)((nint)other + 4);
         return self;
@@ -193,7 +193,7 @@ internal partial class Module1 {
     unsafe internal static void qvc(void* self) {
     }
 
-    unsafe internal static void* qvd(void* self, void* o, bool set) {
+    unsafe internal static void* AccessSettingsGraphicsCallbackObject(void* self, void* o, bool set) {
         if (set) {
             *(void**)((nint)self + 4) = o;
             return null;
@@ -205,11 +205,11 @@ internal partial class Module1 {
         return *(byte*)((nint)self + 205) != 0;
     }
 
-    unsafe internal static void qwf(ScreenManager* self, bool overscan) {
+    unsafe internal static void ScreenManagerSetOverscan(ScreenManager* self, bool overscan) {
         *(bool*)((nint)self + 209) = overscan;
     }
 
-    unsafe internal static void qwn(ScreenManager* self, int subtitleId) {
+    unsafe internal static void ScreenManagerShowSubtitle(ScreenManager* self, int subtitleId) {
         // The handle at 136 may be zero; each forwarding call checks it first and does nothing
         // when it is absent.
         uint x = *(uint*)((nint)self + 136);
@@ -218,7 +218,7 @@ internal partial class Module1 {
         }
     }
 
-    unsafe internal static void qwo(ScreenManager* self) {
+    unsafe internal static void ScreenManagerClearSubtitle(ScreenManager* self) {
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
             xcx(x);
@@ -228,7 +228,7 @@ internal partial class Module1 {
     /// <summary>
     /// The flag is stored even when there is no handle, so it is kept for when one exists.
     /// </summary>
-    unsafe internal static void qwp(ScreenManager* self, bool value) {
+    unsafe internal static void ScreenManagerSetSubtitlesEnabled(ScreenManager* self, bool value) {
         *(bool*)((nint)self + 210) = value;
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
@@ -243,7 +243,7 @@ internal partial class Module1 {
         }
     }
 
-    unsafe internal static int qwr(ScreenManager* self) {
+    unsafe internal static int ScreenManagerGetSubtitleId(ScreenManager* self) {
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
             return xdb(x);
@@ -252,7 +252,7 @@ internal partial class Module1 {
         return -1;
     }
 
-    unsafe internal static bool qww(ScreenManager* self) {
+    unsafe internal static bool ScreenManagerIsCutsceneActive(ScreenManager* self) {
         // A zero handle at 148 reports false.
         uint x = *(uint*)((nint)self + 148);
         if (x != 0) {
@@ -280,7 +280,7 @@ internal partial class Module1 {
         *(bool*)((nint)self + 206) = enabled;
     }
 
-    unsafe internal static CGUIPauseScreen* qxm(ScreenManager* self) {
+    unsafe internal static CGUIPauseScreen* ScreenManagerGetPauseScreen(ScreenManager* self) {
         return *(CGUIPauseScreen**)((nint)self + 144);
     }
 
@@ -295,41 +295,41 @@ internal partial class Module1 {
     /// <summary>
     /// Changing poll mode also clears the pending flag at 220 and the pointer at 216.
     /// </summary>
-    unsafe internal static void qxw(ScreenManager* self, bool poll) {
+    unsafe internal static void ScreenManagerSetPollMode(ScreenManager* self, bool poll) {
         *(bool*)((nint)self + 212) = poll;
         *(bool*)((nint)self + 220) = false;
         *(void**)((nint)self + 216) = null;
     }
 
-    unsafe internal static void* qye(irr.core.hk* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.hk* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void qyf(irr.core.hk* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.hk* self, void* ptr) {
         delete(ptr);
     }
 
-    unsafe internal static void* qyi(irr.core.hn* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.hn* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void qyj(irr.core.hn* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.hn* self, void* ptr) {
         delete(ptr);
     }
 
-    unsafe internal static void* qyn(irr.core.ho* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.ho* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void qyo(irr.core.ho* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.ho* self, void* ptr) {
         delete(ptr);
     }
 
-    unsafe internal static irr.gui.IGUIElement** qza(irr.core.jf.ConstIterator* self) {
+    unsafe internal static irr.gui.IGUIElement** Dereference(irr.core.jf.ConstIterator* self) {
         return (irr.gui.IGUIElement**)((nint)(*(void**)self) + 8);
     }
 
-    unsafe internal static irr.core.jf.ConstIterator* qzb(irr.core.jf* self, irr.core.jf.ConstIterator* iterator) {
+    unsafe internal static irr.core.jf.ConstIterator* GetBegin(irr.core.jf* self, irr.core.jf.ConstIterator* iterator) {
         *(void**)iterator = *(void**)self;
         return iterator;
     }
@@ -338,7 +338,7 @@ internal partial class Module1 {
     /// Copies animation settings field by field from another animation; fields not listed keep
     /// their current values.
     /// </summary>
-    unsafe internal static void qzd(TextureAnimation* self, TextureAnimation* textureAnim) {
+    unsafe internal static void TextureAnimationCopyFrom(TextureAnimation* self, TextureAnimation* textureAnim) {
         byte* dst = (byte*)self;
         byte* src = (byte*)textureAnim;
         *(int*)(dst + 20) = *(int*)(src + 20);
@@ -362,38 +362,38 @@ internal partial class Module1 {
         *(int*)(dst + 116) = *(int*)(src + 116);
     }
 
-    unsafe internal static void qzg(TextureAnimation* self) {
+    unsafe internal static void TextureAnimationPlay(TextureAnimation* self) {
         *(bool*)((nint)self + 128) = true;
     }
 
-    unsafe internal static void qzh(TextureAnimation* self) {
+    unsafe internal static void TextureAnimationPause(TextureAnimation* self) {
         *(bool*)((nint)self + 128) = false;
     }
 
-    unsafe internal static void qzi(TextureAnimation* self) {
+    unsafe internal static void TextureAnimationRewind(TextureAnimation* self) {
         *(float*)((nint)self + 64) = 0f;
     }
 
-    unsafe internal static void qzl(TextureAnimation* self, bool reversed) {
+    unsafe internal static void TextureAnimationSetReversed(TextureAnimation* self, bool reversed) {
         *(bool*)((nint)self + 129) = reversed;
     }
 
-    unsafe internal static void qzm(TextureAnimation* self, bool loops) {
+    unsafe internal static void TextureAnimationSetLooping(TextureAnimation* self, bool loops) {
         *(bool*)((nint)self + 130) = loops;
     }
 
-    unsafe internal static irr.core.ji* qzp(TextureAnimation* self, irr.core.ji* result) {
+    unsafe internal static irr.core.ji* TextureAnimationGetCurrentFrameRect(TextureAnimation* self, irr.core.ji* result) {
         qzp(self, result, qzn(self));
         return result;
     }
 
-    unsafe internal static void qzr(TextureAnimation* self, int frame) {
+    unsafe internal static void TextureAnimationSetFrame(TextureAnimation* self, int frame) {
         int x = *(int*)((nint)self + 112);
         *(float*)((nint)self + 64) = (float)((double)(float)(frame - x) / (double)(float)(*(int*)((nint)self + 116) - x + 1) * *(float*)((nint)self + 68));
         qzj(self, 0f);
     }
 
-    unsafe internal static void qzs(TextureAnimation* self, int start, int end) {
+    unsafe internal static void TextureAnimationSetFrameRange(TextureAnimation* self, int start, int end) {
         *(int*)((nint)self + 112) = start;
         *(int*)((nint)self + 116) = end;
         // A zero per-frame time is replaced by a tiny positive value so the total duration at
@@ -406,11 +406,11 @@ internal partial class Module1 {
         *(float*)((nint)self + 68) = (float)((double)(float)(end - start + 1) * (double)x);
     }
 
-    unsafe internal static void* qzv(irr.core.zk* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.zk* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void qzw(irr.core.zk* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.zk* self, void* ptr) {
         delete(ptr);
     }
 
@@ -418,7 +418,7 @@ internal partial class Module1 {
     /// If copying into the new element throws, the memory is released so a half-built element is
     /// not left allocated.
     /// </summary>
-    unsafe internal static void rah(irr.core.zk* self, SpriteInfo* ptr, SpriteInfo* e) {
+    unsafe internal static void ConstructElement(irr.core.zk* self, SpriteInfo* ptr, SpriteInfo* e) {
         bool constructed = false;
         try {
             if (ptr != null) {
@@ -432,36 +432,36 @@ internal partial class Module1 {
         }
     }
 
-    unsafe internal static irr.scene.IAnimatedMeshSceneNode* rai(PhysicsObject* self) {
+    unsafe internal static irr.scene.IAnimatedMeshSceneNode* PhysicsObjectGetMeshNode(PhysicsObject* self) {
         return *(irr.scene.IAnimatedMeshSceneNode**)((nint)self + 296);
     }
 
-    unsafe internal static physx.PxRigidActor* raj(PhysicsObject* self) {
+    unsafe internal static physx.PxRigidActor* PhysicsObjectGetActor(PhysicsObject* self) {
         return *(physx.PxRigidActor**)((nint)self + 304);
     }
 
-    unsafe internal static physx.PxRigidActor* rak(PhysicsObject* self, int index) {
+    unsafe internal static physx.PxRigidActor* PhysicsObjectGetActor(PhysicsObject* self, int index) {
         // The index is ignored and the one actor is returned for any index.
         return *(physx.PxRigidActor**)((nint)self + 304);
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE ras(AdvancedPhysicsObject* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE AdvancedPhysicsObjectGetObjectType(AdvancedPhysicsObject* self) {
         return (irr.scene.ESCENE_NODE_TYPE)ADVANCED_PHYSICS_OBJECT_ID;
     }
 
-    unsafe internal static void rat(AdvancedPhysicsObject* self) {
+    unsafe internal static void AdvancedPhysicsObjectOnRegisterSceneNode(AdvancedPhysicsObject* self) {
         rox((PhysicsObject*)self);
     }
 
-    unsafe internal static void rau(AdvancedPhysicsObject* self, uint timeMs) {
+    unsafe internal static void AdvancedPhysicsObjectOnAnimate(AdvancedPhysicsObject* self, uint timeMs) {
         roy((PhysicsObject*)self, timeMs);
     }
 
-    unsafe internal static void rax(AdvancedPhysicsObject* self, bool isKinematic) {
+    unsafe internal static void AdvancedPhysicsObjectSetKinematic(AdvancedPhysicsObject* self, bool isKinematic) {
         rqi((PhysicsObject*)self, isKinematic);
     }
 
-    unsafe internal static float rbb(physx.PxQuat* self) {
+    unsafe internal static float PxQuatNormalize(physx.PxQuat* self) {
         float* q = (float*)self;
         double x = (double)q[0];
         double y = (double)q[1];
@@ -480,23 +480,23 @@ internal partial class Module1 {
         return magnitude;
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE rbc(BillboardObject* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE BillboardObjectGetObjectType(BillboardObject* self) {
         return (irr.scene.ESCENE_NODE_TYPE)BILLBOARD_OBJECT_ID;
     }
 
-    unsafe internal static irr.core.gs* rbj(BillboardObject* self) {
+    unsafe internal static irr.core.gs* BillboardObjectGetBoundingBox(BillboardObject* self) {
         return (irr.core.gs*)((nint)self + 260);
     }
 
-    unsafe internal static irr.video.SMaterial* rbl(BillboardObject* self, uint i) {
+    unsafe internal static irr.video.SMaterial* BillboardObjectGetMaterial(BillboardObject* self, uint i) {
         return (irr.video.SMaterial*)((nint)self + 284);
     }
 
-    unsafe internal static uint rbm(BillboardObject* self) {
+    unsafe internal static uint BillboardObjectGetMaterialCount(BillboardObject* self) {
         return 1;
     }
 
-    unsafe internal static irr.core.jg* rbn(BillboardObject* self) {
+    unsafe internal static irr.core.jg* BillboardObjectGetSize(BillboardObject* self) {
         return (irr.core.jg*)((nint)self + 252);
     }
 
@@ -504,7 +504,7 @@ internal partial class Module1 {
     /// Writes texture coordinates into four vertices 36 bytes (nine floats) apart, mapping
     /// rectangle corners in the order (right, bottom), (right, top), (left, top), (left, bottom).
     /// </summary>
-    unsafe internal static void rbt(BillboardObject* self, irr.core.sy* rectangle) {
+    unsafe internal static void BillboardObjectSetTexCoords(BillboardObject* self, irr.core.sy* rectangle) {
         float* rect = (float*)rectangle;
         float* coords = (float*)((nint)self + 520);
         coords[0] = rect[2];
@@ -521,7 +521,7 @@ internal partial class Module1 {
     /// The first field stores the physics-object type test result for the node, and the six floats
     /// that follow start at zero.
     /// </summary>
-    unsafe internal static TEvent* rbx(TEvent* self, irr.scene.ISceneNode* physObj) {
+    unsafe internal static TEvent* Construct(TEvent* self, irr.scene.ISceneNode* physObj) {
         *(int*)self = (int)isOfType(physObj, PHYSICS_OBJECT_ID);
         float* vectors = (float*)((nint)self + 4);
         for (int i = 0; i < 6; i++) {
@@ -530,22 +530,22 @@ internal partial class Module1 {
         return self;
     }
 
-    unsafe internal static void rcc(CheckpointObject* self) {
+    unsafe internal static void CheckpointObjectOnRegisterSceneNode(CheckpointObject* self) {
         pjq((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static void rce(CheckpointObject* self) {
     }
 
-    unsafe internal static uint rcf(CheckpointObject* self) {
+    unsafe internal static uint CheckpointObjectGetMaterialCount(CheckpointObject* self) {
         return 0;
     }
 
-    unsafe internal static irr.core.gs* rch(CheckpointObject* self) {
+    unsafe internal static irr.core.gs* CheckpointObjectGetBoundingBox(CheckpointObject* self) {
         return (irr.core.gs*)((nint)self + 780);
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE rcl(CheckpointObject* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE CheckpointObjectGetObjectType(CheckpointObject* self) {
         return (irr.scene.ESCENE_NODE_TYPE)CHECKPOINT_OBJECT_ID;
     }
 
@@ -553,7 +553,7 @@ internal partial class Module1 {
         return *(byte*)((nint)self + 814) != 0;
     }
 
-    unsafe internal static void rco(CheckpointObject* self) {
+    unsafe internal static void CheckpointObjectSetTriggered(CheckpointObject* self) {
         *(bool*)((nint)self + 693) = true;
     }
 
@@ -561,26 +561,26 @@ internal partial class Module1 {
         return *(int*)((nint)self + 808);
     }
 
-    unsafe internal static void rcw(cpgf.zo* self) {
+    unsafe internal static void Destruct(cpgf.zo* self) {
         rds((cpgf.callback_internal.zr*)self);
     }
 
-    unsafe internal static void rcx(zp* self) {
+    unsafe internal static void TweenDestruct(zp* self) {
         otl((cpgf.callback_internal.bs*)self);
     }
 
     unsafe internal static void rdb(CutsceneObject* self) {
     }
 
-    unsafe internal static uint rdc(CutsceneObject* self) {
+    unsafe internal static uint CutsceneObjectGetMaterialCount(CutsceneObject* self) {
         return 0;
     }
 
-    unsafe internal static irr.core.gs* rde(CutsceneObject* self) {
+    unsafe internal static irr.core.gs* CutsceneObjectGetBoundingBox(CutsceneObject* self) {
         return (irr.core.gs*)((nint)self + 336);
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE rdi(CutsceneObject* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE CutsceneObjectGetObjectType(CutsceneObject* self) {
         return (irr.scene.ESCENE_NODE_TYPE)CUTSCENE_OBJECT_ID;
     }
 
@@ -588,15 +588,15 @@ internal partial class Module1 {
         rdm(self);
     }
 
-    unsafe internal static void* rdv(irr.core.zt* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.zt* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void rdw(irr.core.zt* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.zt* self, void* ptr) {
         delete(ptr);
     }
 
-    unsafe internal static void rdy(zp* self, float deltaTime) {
+    unsafe internal static void TweenUpdate(zp* self, float deltaTime) {
         float* value = (float*)((nint)self + 20);
         float* start = (float*)((nint)self + 24);
         float* end = (float*)((nint)self + 28);
@@ -646,7 +646,7 @@ internal partial class Module1 {
     /// Done means the value equals the end exactly; this relies on completion assigning the end
     /// value directly rather than computing it.
     /// </summary>
-    unsafe internal static bool rdz(zp* self) {
+    unsafe internal static bool TweenHasFinished(zp* self) {
         return *(float*)((nint)self + 20) == *(float*)((nint)self + 28);
     }
 
@@ -654,7 +654,7 @@ internal partial class Module1 {
     /// Walks the linked list through the next pointer at offset 8 and zeroes the count at 12 on
     /// every node; an empty list is skipped.
     /// </summary>
-    unsafe internal static void ren(cpgf._internal.zz* self) {
+    unsafe internal static void ResetNodeCounts(cpgf._internal.zz* self) {
         cpgf._internal.aac* begin = *(cpgf._internal.aac**)self;
         if (begin != null) {
             do {
@@ -667,7 +667,7 @@ internal partial class Module1 {
         return *(irr.core.zu.zv**)((nint)self + 8);
     }
 
-    unsafe internal static void rep(cpgf._internal.zy* self) {
+    unsafe internal static void Destruct(cpgf._internal.zy* self) {
         rer((cpgf._internal.aac*)self);
     }
 
@@ -682,26 +682,26 @@ internal partial class Module1 {
         return *(void**)((nint)self + 4);
     }
 
-    unsafe internal static void rfl(DataBindingObject* self) {
+    unsafe internal static void DataBindingObjectOnRegisterSceneNode(DataBindingObject* self) {
         pjq((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static void rfn(DataBindingObject* self) {
     }
 
-    unsafe internal static uint rfo(DataBindingObject* self) {
+    unsafe internal static uint DataBindingObjectGetMaterialCount(DataBindingObject* self) {
         return 0;
     }
 
-    unsafe internal static irr.core.gs* rfq(DataBindingObject* self) {
+    unsafe internal static irr.core.gs* DataBindingObjectGetBoundingBox(DataBindingObject* self) {
         return (irr.core.gs*)((nint)self + 252);
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE rfu(DataBindingObject* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE DataBindingObjectGetObjectType(DataBindingObject* self) {
         return (irr.scene.ESCENE_NODE_TYPE)DATA_BINDING_OBJECT_ID;
     }
 
-    unsafe internal static irr.core.aah* rga(irr.core.aah* self, irr.core.aah* other)
+    unsafe internal static irr.core.aah* Assign(irr.core.aah* self, irr.core.aah* other)
     {
         float* dst = (float*)self;
         float* src = (float*)other;
@@ -712,7 +712,7 @@ internal partial class Module1 {
         return self;
     }
 
-    unsafe internal static irr.core.aai* rgb(irr.core.aai* self, irr.core.aai* other)
+    unsafe internal static irr.core.aai* Assign(irr.core.aai* self, irr.core.aai* other)
     {
         float* dst = (float*)self;
         float* src = (float*)other;
@@ -722,7 +722,7 @@ internal partial class Module1 {
         return self;
     }
 
-    unsafe internal static irr.core.aaj* rgc(irr.core.aaj* self, irr.core.aaj* other) {
+    unsafe internal static irr.core.aaj* Assign(irr.core.aaj* self, irr.core.aaj* other) {
         float* dst = (float*)self;
         float* src = (float*)other;
         dst[0] = src[0];
@@ -732,25 +732,25 @@ internal partial class Module1 {
         return self;
     }
 
-    unsafe internal static void* rgg(irr.core.aal* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.aal* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void rgh(irr.core.aal* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.aal* self, void* ptr) {
         delete(ptr);
     }
 
     unsafe internal static void rgq(IgnoreTransformNode* self) {
     }
 
-    unsafe internal static irr.core.gs* rgr(IgnoreTransformNode* self) {
+    unsafe internal static irr.core.gs* IgnoreTransformNodeGetBoundingBox(IgnoreTransformNode* self) {
         return (irr.core.gs*)((nint)self + 252);
     }
 
     /// <summary>
     /// The flag at 276 selects which of the two stored transforms is returned.
     /// </summary>
-    unsafe internal static irr.core.cn* rgs(IgnoreTransformNode* self) {
+    unsafe internal static irr.core.cn* IgnoreTransformNodeGetAbsoluteTransform(IgnoreTransformNode* self) {
         bool x = *(byte*)((nint)self + 276) != 0;
         if (x) {
             return (irr.core.cn*)((nint)self + 88);
@@ -758,11 +758,11 @@ internal partial class Module1 {
         return (irr.core.cn*)((nint)self + 24);
     }
 
-    unsafe internal static irr.core.cn* rgt(IgnoreTransformNode* self) {
+    unsafe internal static irr.core.cn* IgnoreTransformNodeGetBaseTransform(IgnoreTransformNode* self) {
         return pmb((irr.scene.ISceneNode*)self);
     }
 
-    unsafe internal static irr.core.bo* rgu(IgnoreTransformNode* self, irr.core.bo* result) {
+    unsafe internal static irr.core.bo* IgnoreTransformNodeGetAbsolutePosition(IgnoreTransformNode* self, irr.core.bo* result) {
         bool x = *(byte*)((nint)self + 276) != 0;
         if (x) {
             float* data = ((float*)((nint)self + 136));
@@ -780,34 +780,34 @@ internal partial class Module1 {
         }
     }
 
-    unsafe internal static bool rgx(IgnoreTransformNode* self) {
+    unsafe internal static bool IgnoreTransformNodeIsTransformed(IgnoreTransformNode* self) {
         return SceneNodeHasNonIdentityTransform((irr.scene.ISceneNode*)self);
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE rgy(IgnoreTransformNode* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE IgnoreTransformNodeGetObjectType(IgnoreTransformNode* self) {
         return irr.scene.ESCENE_NODE_TYPE.ESNT_UNKNOWN;
     }
 
-    unsafe internal static bool rha(IgnoreTransformNode* self) {
+    unsafe internal static bool IgnoreTransformNodeIsIgnoring(IgnoreTransformNode* self) {
         return *(byte*)((nint)self + 276) != 0;
     }
 
-    unsafe internal static void rhi(InstancedObject* self) {
+    unsafe internal static void InstancedObjectOnRegisterSceneNode(InstancedObject* self) {
         pjq((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static void rhk(InstancedObject* self) {
     }
 
-    unsafe internal static uint rhl(InstancedObject* self) {
+    unsafe internal static uint InstancedObjectGetMaterialCount(InstancedObject* self) {
         return 0;
     }
 
-    unsafe internal static irr.core.gs* rhn(InstancedObject* self) {
+    unsafe internal static irr.core.gs* InstancedObjectGetBoundingBox(InstancedObject* self) {
         return (irr.core.gs*)((nint)self + 252);
     }
 
-    unsafe internal static irr.scene.ESCENE_NODE_TYPE rhr(InstancedObject* self) {
+    unsafe internal static irr.scene.ESCENE_NODE_TYPE InstancedObjectGetObjectType(InstancedObject* self) {
         return (irr.scene.ESCENE_NODE_TYPE)INSTANCED_OBJECT_ID;
     }
 
@@ -815,7 +815,7 @@ internal partial class Module1 {
     /// The change flag is set only when the id actually differs and is never cleared here, so
     /// assigning the same id twice keeps any earlier pending change.
     /// </summary>
-    unsafe internal static void rhy(InstancedObject* self, int id) {
+    unsafe internal static void InstancedObjectSetInstancedId(InstancedObject* self, int id) {
         int oldId = *(int*)((nint)self + 296);
         *(int*)((nint)self + 296) = id;
         if (oldId != id) {

@@ -80,22 +80,22 @@ internal unsafe partial class Module1
 	{
 		var animation = (TextureAnimation*)gifInfo;
 		*(float*)((byte*)animation + 72) = fps != 0f ? 1f / fps : 0f;
-		qzs(animation, *(int*)((byte*)animation + 112), *(int*)((byte*)animation + 116));
+		TextureAnimationSetFrameRange(animation, *(int*)((byte*)animation + 112), *(int*)((byte*)animation + 116));
 	}
 
 	internal static void qzm(uint gifInfo, bool loops)
 	{
-		qzm((TextureAnimation*)gifInfo, loops);
+		TextureAnimationSetLooping((TextureAnimation*)gifInfo, loops);
 	}
 
 	internal static void qzh(uint gifInfo)
 	{
-		qzh((TextureAnimation*)gifInfo);
+		TextureAnimationPause((TextureAnimation*)gifInfo);
 	}
 
 	internal static void qzr(uint gifInfo, int frame)
 	{
-		qzr((TextureAnimation*)gifInfo, frame);
+		TextureAnimationSetFrame((TextureAnimation*)gifInfo, frame);
 	}
 
 	internal static void wtd(CGUIOptionCycle* self)

@@ -221,7 +221,7 @@ internal unsafe partial class Module1
     // ---- TextureAnimation: frame rectangles at 24, time at 64, duration at 68, first and last frame at
     // 112 and 116, playing at 128, reversed at 129, looping at 130 ----
 
-    /// <summary>The frame the current time falls on (see qzr for the inverse).</summary>
+    /// <summary>The frame the current time falls on (see TextureAnimationSetFrame for the inverse).</summary>
     internal static int qzn(TextureAnimation* self)
     {
         int first = *(int*)((byte*)self + 112);

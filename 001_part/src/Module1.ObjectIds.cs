@@ -42,8 +42,8 @@ internal unsafe partial class Module1
     internal const int TRIGGER_EVENT_OBJECT_ID = ('t' | ('r' << 8) | ('e' << 16) | ('v' << 24));
     internal const int WAYPOINT_OBJECT_ID = ('w' | ('a' << 8) | ('y' << 16) | ('p' << 24));
 
-    // ---- custom animator types (rpl): the AnimatorFactory's types run from 1000 to 1014 (uxl),
-    // in rpl's order ----
+    // ---- custom animator types (PhysicsObjectSupportsAnimator): the AnimatorFactory's types run from 1000 to 1014 (uxl),
+    // in PhysicsObjectSupportsAnimator's order ----
     internal const int ESNAT_MOVE_SPLINE = 1000;
     internal const int ESNAT_MOVE_STRAIGHT = 1001;
     internal const int ESNAT_ROTATION2 = 1002;
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
     internal const int ESNAT_SWIM_SPLINE = 1013;
     internal const int ESNAT_ANIMATE_UV = 1014;
 
-    // ---- node type names as the level file writes them (ObjectFactory's rna) ----
+    // ---- node type names as the level file writes them (ObjectFactory's ObjectFactoryGetTypeFromName) ----
 
     private static sbyte* TypeNameOf(string name)
     {

@@ -17,7 +17,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Refits the bounding box at 360 (rli) to the radius at 348 (rlk), as a cube of that
+    /// Refits the bounding box at 360 (LightObjectGetBoundingBox) to the radius at 348 (LightObjectGetRadius), as a cube of that
     /// half-size around the light.
     /// </summary>
     internal static void rlp(LightObject* lightObject)
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 
     internal static void rql(PhysicsObject* self, bool isVisible) { }
 
-    /// <summary>The animation callback's base teardown (roe); the base holds nothing.</summary>
+    /// <summary>The animation callback's base teardown (Destruct); the base holds nothing.</summary>
     internal static void rut(ey* callback) { }
 
     // ---- SoundObject, TextObject, TieObject, VolumeLightObject ----

@@ -140,7 +140,7 @@ internal static unsafe partial class OEditor
                 Module1.roy((PhysicsObject*)node, timeMs);
                 break;
             case "AdvancedPhysicsObject":
-                Module1.rau((AdvancedPhysicsObject*)node, timeMs);
+                Module1.AdvancedPhysicsObjectOnAnimate((AdvancedPhysicsObject*)node, timeMs);
                 break;
             case "TextObject":
                 Module1.seo((TextObject*)node, timeMs);
@@ -192,11 +192,11 @@ internal static unsafe partial class OEditor
         switch (type)
         {
             case "MainScreen": return (e, a, o) => Module1.MainScreen_SerializeAttributes((CGUIMainScreen*)((byte*)e + 24), a, o);
-            case "SettingsAudio": return (e, a, o) => Module1.qqs((CGUISettingsAudio*)((byte*)e + 108), a, o);
+            case "SettingsAudio": return (e, a, o) => Module1.SettingsAudioSerializeAttributes((CGUISettingsAudio*)((byte*)e + 108), a, o);
             case "SettingsControls": return (e, a, o) => Module1.SerializeSettingsControls((CGUISettingsControls*)((byte*)e + 108), a, o);
-            case "SettingsGame": return (e, a, o) => Module1.qrx((CGUISettingsGame*)((byte*)e + 112), a, o);
+            case "SettingsGame": return (e, a, o) => Module1.SettingsGameSerializeAttributes((CGUISettingsGame*)((byte*)e + 112), a, o);
             case "SettingsInputRemap": return (e, a, o) => Module1.SerializeSettingsInputRemap((CGUISettingsInputRemap*)((byte*)e + 120), a, o);
-            case "SettingsGraphics": return (e, a, o) => Module1.qtm((CGUISettingsGraphics*)((byte*)e + 152), a, o);
+            case "SettingsGraphics": return (e, a, o) => Module1.SettingsGraphicsSerializeAttributes((CGUISettingsGraphics*)((byte*)e + 152), a, o);
             case "ExtrasScreen": return (e, a, o) => Module1.SerializeAttributes((CGUIExtrasScreen*)((byte*)e + 116), a, o);
             case "CalibrationScreen": return (e, a, o) => Module1.CalibrationScreen_SerializeAttributes((CGUICalibrationScreen*)((byte*)e + 116), a, o);
             case "TiesScreen": return (e, a, o) => Module1.SerializeTiesScreen((CGUITiesScreen*)((byte*)e + 132), a, o);
@@ -216,12 +216,12 @@ internal static unsafe partial class OEditor
     {
         switch (type)
         {
-            case "MainScreen": return (e, a, o) => Module1.qpa((CGUIMainScreen*)((byte*)e + 24), a, o);
-            case "SettingsAudio": return (e, a, o) => Module1.qqt((CGUISettingsAudio*)((byte*)e + 108), a, o);
+            case "MainScreen": return (e, a, o) => Module1.MainScreenDeserializeAttributes((CGUIMainScreen*)((byte*)e + 24), a, o);
+            case "SettingsAudio": return (e, a, o) => Module1.SettingsAudioDeserializeAttributes((CGUISettingsAudio*)((byte*)e + 108), a, o);
             case "SettingsControls": return (e, a, o) => Module1.DeserializeSettingsControls((CGUISettingsControls*)((byte*)e + 108), a, o);
-            case "SettingsGame": return (e, a, o) => Module1.qry((CGUISettingsGame*)((byte*)e + 112), a, o);
+            case "SettingsGame": return (e, a, o) => Module1.SettingsGameDeserializeAttributes((CGUISettingsGame*)((byte*)e + 112), a, o);
             case "SettingsInputRemap": return (e, a, o) => Module1.DeserializeSettingsInputRemap((CGUISettingsInputRemap*)((byte*)e + 120), a, o);
-            case "SettingsGraphics": return (e, a, o) => Module1.qtn((CGUISettingsGraphics*)((byte*)e + 152), a, o);
+            case "SettingsGraphics": return (e, a, o) => Module1.SettingsGraphicsDeserializeAttributes((CGUISettingsGraphics*)((byte*)e + 152), a, o);
             case "ExtrasScreen": return (e, a, o) => Module1.DeserializeAttributes((CGUIExtrasScreen*)((byte*)e + 116), a, o);
             case "CalibrationScreen": return (e, a, o) => Module1.CalibrationScreen_DeserializeAttributes((CGUICalibrationScreen*)((byte*)e + 116), a, o);
             case "TiesScreen": return (e, a, o) => Module1.DeserializeTiesScreen((CGUITiesScreen*)((byte*)e + 132), a, o);

@@ -269,7 +269,7 @@ internal static unsafe partial class OEditor
     }
 
     /// <summary>
-    /// The node type names (Module1's …TypeName) that ObjectFactory's rna knows, sorted.
+    /// The node type names (Module1's …TypeName) that ObjectFactory's ObjectFactoryGetTypeFromName knows, sorted.
     /// </summary>
     internal static string[] NodeTypeNames()
     {
@@ -293,7 +293,7 @@ internal static unsafe partial class OEditor
         };
         var names = new List<string>();
         foreach (sbyte* name in typeNames)
-            if (Module1.rna(null, name) != ESCENE_NODE_TYPE.ESNT_UNKNOWN)
+            if (Module1.ObjectFactoryGetTypeFromName(null, name) != ESCENE_NODE_TYPE.ESNT_UNKNOWN)
                 names.Add(new string(name));
         names.Sort(StringComparer.Ordinal);
         return names.ToArray();
@@ -324,7 +324,7 @@ internal static unsafe partial class OEditor
     /// <summary>
     /// Make Instance: an InstancedObject beside the selected node, with its name and place, that
     /// holds the selected node's id as the object it instances (InstancedId; the engine's
-    /// InstancedObject keeps that id, rhy, and finds the object by it, rib), as one undo step.
+    /// InstancedObject keeps that id, InstancedObjectSetInstancedId, and finds the object by it, InstancedObjectGetPhysicsObject), as one undo step.
     /// </summary>
     private static void MakeInstance()
     {

@@ -26,8 +26,8 @@ public unsafe class EngineTests
         byte* tween = Zeroed(44);
         *(float*)(tween + 28) = 5f;
         *(int*)(tween + 40) = 1;
-        Module1.rdy((zp*)tween, 0.1f);
-        Assert.True(Module1.rdz((zp*)tween));
+        Module1.TweenUpdate((zp*)tween, 0.1f);
+        Assert.True(Module1.TweenHasFinished((zp*)tween));
 
         byte* screen = Zeroed(400);
         Module1.xaj((CGUIScreen*)screen, 0f);
@@ -65,7 +65,7 @@ public unsafe class EngineTests
         *(float*)(node + 136) = 1f;
         node[276] = 1;
         var position = new irr.core.bo();
-        Module1.rgu((IgnoreTransformNode*)node, &position);
+        Module1.IgnoreTransformNodeGetAbsolutePosition((IgnoreTransformNode*)node, &position);
         Assert.Equal(1f, position.x);
     }
 

@@ -41,7 +41,7 @@ internal struct SpriteInfo { }
 
 internal struct SubtitleInfo { }
 
-// Laid out by rbx: an int at 0, then two vectors of three floats at 4 and 16.
+// Laid out by Construct: an int at 0, then two vectors of three floats at 4 and 16.
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 internal struct TEvent
 {

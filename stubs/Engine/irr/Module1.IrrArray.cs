@@ -45,7 +45,7 @@ internal unsafe partial class Module1
 
     internal static void quv(irr.core.yw* array, irr.core.bm* element, uint index)
     {
-        // Two 32-bit fields (see qum).
+        // Two 32-bit fields (see DimensionEquals).
         IrrArrayInsert(array, element, index, 8);
     }
 
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
     internal static irr.core.lg* qzt(irr.core.lg* self, irr.core.lg* other)
     {
         if (self == other) return self;
-        const uint size = 16; // rectangles, see qzp
+        const uint size = 16; // rectangles, see TextureAnimationGetCurrentFrameRect
         void* old = (void*)(nint)(*(uint*)self);
         if (old != null) delete(old);
         uint used = *(uint*)((byte*)other + 8);

@@ -204,7 +204,7 @@ internal unsafe partial class Module1
 
     // ---- overloads of matrix4 and array helpers ----
 
-    /// <summary>matrix4::transformVect in place (rid transforms both box corners this way).</summary>
+    /// <summary>matrix4::transformVect in place (MatrixTransformBox transforms both box corners this way).</summary>
     internal static void muk(cn* self, bo* vect)
     {
         float* copy = stackalloc float[3];

@@ -152,7 +152,7 @@ namespace irr.scene
 
         /// <summary>
         /// Reads a level file: its nodes go under the root, nested as in the file. Each node's type
-        /// name goes through ObjectFactory's rna.
+        /// name goes through ObjectFactory's ObjectFactoryGetTypeFromName.
         /// </summary>
         internal void Load(string path)
         {
@@ -166,7 +166,7 @@ namespace irr.scene
         {
             string type = (string)element.Attribute("type") ?? "empty";
             sbyte* typeName = Name(type);
-            Module1.rna(null, typeName);
+            Module1.ObjectFactoryGetTypeFromName(null, typeName);
             Marshal.FreeHGlobal((System.IntPtr)typeName);
             ISceneNode* node = AddNode(type, parent);
             NodeData data = Nodes[(uint)node];
