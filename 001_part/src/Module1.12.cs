@@ -9,7 +9,7 @@ internal partial class Module1
     /// makes N · X + D zero for every X on the plane. Example: N = (0,1,0) and P = (5,2,7) give D =
     /// -2.
     /// </summary>
-    internal unsafe static irr.core.aah* rga(irr.core.aah* self, irr.core.bo* MPoint, irr.core.bo* Normal)
+    internal unsafe static irr.core.aah* Construct(irr.core.aah* self, irr.core.bo* MPoint, irr.core.bo* Normal)
     {
         float nx = *(float*)Normal;
         *(float*)self = nx;
@@ -21,17 +21,17 @@ internal partial class Module1
         return self;
     }
     
-    internal unsafe static InstancedInfo* ruv(irr.core.ni* self, uint index)
+    internal unsafe static InstancedInfo* InstancedInfoArrayAt(irr.core.ni* self, uint index)
     {
         return (InstancedInfo*)((int)(index * 0x8u) + *(int*)self);
     }
     
-    internal unsafe static void* rux(irr.core.nj* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.nj* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void ruy(irr.core.nj* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.nj* self, void* ptr)
     {
         delete(ptr);
     }
@@ -41,14 +41,14 @@ internal partial class Module1
     /// the array as already sorted, so later calls skip the heapsort. The sort only runs for more
     /// than one element.
     /// </summary>
-    internal unsafe static int rva(irr.core.nh* self, PhysicsObject** element)
+    internal unsafe static int PhysicsObjectArrayBinarySearch(irr.core.nh* self, PhysicsObject** element)
     {
         if ((*(byte*)((byte*)self + 0x14) & 0x2) == 0x0)
         {
             uint used = (uint)*(int*)((byte*)self + 0x8);
             if (used > 0x1u)
             {
-                rxo((PhysicsObject**)*(int*)self, (int)used);
+                PhysicsObjectArrayHeapSort((PhysicsObject**)*(int*)self, (int)used);
             }
         }
         *(byte*)((byte*)self + 0x14) |= 0x2;
@@ -56,27 +56,27 @@ internal partial class Module1
         return rva(self, element, 0x0, *(int*)((byte*)self + 0x8) - 0x1);
     }
     
-    internal unsafe static void* rvc(irr.core.fi* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.fi* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void rvd(irr.core.fi* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.fi* self, void* ptr)
     {
         delete(ptr);
     }
     
-    internal unsafe static void* rvg(irr.core.nl* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.nl* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void rvh(irr.core.nl* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.nl* self, void* ptr)
     {
         delete(ptr);
     }
     
-    internal unsafe static irr.core.aai* rgb(irr.core.aai* self)
+    internal unsafe static irr.core.aai* Construct(irr.core.aai* self)
     {
         *(float*)self = 0f;
         *(float*)((byte*)self + 0x4) = 0f;
@@ -90,27 +90,27 @@ internal partial class Module1
         return self;
     }
     
-    internal unsafe static irr.video.SMaterial* rvk(irr.scene.aaz* self)
+    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterialConst(irr.scene.aaz* self)
     {
         return (irr.video.SMaterial*)((byte*)self + 0x18);
     }
     
-    internal unsafe static irr.video.SMaterial* yaa(irr.scene.aaz* self)
+    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterial(irr.scene.aaz* self)
     {
         return (irr.video.SMaterial*)((byte*)self + 0x18);
     }
     
-    internal unsafe static void* rvl(irr.scene.aaz* self)
+    internal unsafe static void* MeshBufferGetVerticesConst(irr.scene.aaz* self)
     {
         return (void*)*(int*)((byte*)self + 0xe8);
     }
     
-    internal unsafe static void* yab(irr.scene.aaz* self)
+    internal unsafe static void* MeshBufferGetVertices(irr.scene.aaz* self)
     {
         return (void*)*(int*)((byte*)self + 0xe8);
     }
     
-    internal unsafe static uint rvm(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetVertexCount(irr.scene.aaz* self)
     {
         return (uint)*(int*)((byte*)self + 0xf0);
     }
@@ -118,33 +118,33 @@ internal partial class Module1
     /// <summary>
     /// This buffer type always reports 16-bit indices, matching the ushort index pointer at 0x100.
     /// </summary>
-    internal unsafe static irr.video.E_INDEX_TYPE rvn(irr.scene.aaz* self)
+    internal unsafe static irr.video.E_INDEX_TYPE MeshBufferGetIndexType(irr.scene.aaz* self)
     {
         const int EIT_16BIT = 0;
         return (irr.video.E_INDEX_TYPE)EIT_16BIT;
     }
     
-    internal unsafe static ushort* rvo(irr.scene.aaz* self)
+    internal unsafe static ushort* MeshBufferGetIndicesConst(irr.scene.aaz* self)
     {
         return (ushort*)*(int*)((byte*)self + 0x100);
     }
     
-    internal unsafe static ushort* yac(irr.scene.aaz* self)
+    internal unsafe static ushort* MeshBufferGetIndices(irr.scene.aaz* self)
     {
         return (ushort*)*(int*)((byte*)self + 0x100);
     }
     
-    internal unsafe static uint rvp(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetIndexCount(irr.scene.aaz* self)
     {
         return (uint)*(int*)((byte*)self + 0x108);
     }
     
-    internal unsafe static irr.core.gs* rvq(irr.scene.aaz* self)
+    internal unsafe static irr.core.gs* MeshBufferGetBoundingBox(irr.scene.aaz* self)
     {
         return (irr.core.gs*)((byte*)self + 0x118);
     }
     
-    internal unsafe static void rvr(irr.scene.aaz* self, irr.core.gs* box)
+    internal unsafe static void MeshBufferSetBoundingBox(irr.scene.aaz* self, irr.core.gs* box)
     {
         *(float*)((byte*)self + 0x118) = *(float*)box;
         *(float*)((byte*)self + 0x118 + 0x4) = *(float*)((byte*)box + 0x4);
@@ -158,7 +158,7 @@ internal partial class Module1
     /// Recomputes the buffer bounding box at 0x118 from vertex positions. The vertex count is at
     /// 0xf0 and vertices are 0x2c bytes apart. With no vertices the box collapses to the origin.
     /// </summary>
-    internal unsafe static void rvs(irr.scene.aaz* self)
+    internal unsafe static void MeshBufferRecalculateBoundingBox(irr.scene.aaz* self)
     {
         byte* box;
         byte* vertex;
@@ -209,42 +209,42 @@ internal partial class Module1
     /// Vertices are 0x2c bytes each. The position sits at +0, the normal accessor reads +0xc and
     /// the texture coordinate accessor reads +0x1c. Index i is not bounds-checked.
     /// </summary>
-    internal unsafe static irr.core.bo* rvu(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetPositionConst(irr.scene.aaz* self, uint i)
     {
         return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
     }
     
-    internal unsafe static irr.core.bo* yad(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetPosition(irr.scene.aaz* self, uint i)
     {
         return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
     }
     
-    internal unsafe static irr.core.bo* rvv(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetNormalConst(irr.scene.aaz* self, uint i)
     {
         return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
     }
     
-    internal unsafe static irr.core.bo* yae(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.bo* MeshBufferGetNormal(irr.scene.aaz* self, uint i)
     {
         return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
     }
     
-    internal unsafe static irr.core.eb* rvw(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.eb* MeshBufferGetTCoordsConst(irr.scene.aaz* self, uint i)
     {
         return (irr.core.eb*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0x1c);
     }
     
-    internal unsafe static irr.core.eb* yaf(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.eb* MeshBufferGetTCoords(irr.scene.aaz* self, uint i)
     {
         return (irr.core.eb*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0x1c);
     }
     
-    internal unsafe static irr.scene.E_HARDWARE_MAPPING rvy(irr.scene.aaz* self)
+    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetVertexMappingHint(irr.scene.aaz* self)
     {
         return (irr.scene.E_HARDWARE_MAPPING)(*(int*)((byte*)self + 0x10));
     }
     
-    internal unsafe static irr.scene.E_HARDWARE_MAPPING rvz(irr.scene.aaz* self)
+    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetIndexMappingHint(irr.scene.aaz* self)
     {
         return (irr.scene.E_HARDWARE_MAPPING)(*(int*)((byte*)self + 0x14));
     }
@@ -253,7 +253,7 @@ internal partial class Module1
     /// Vertex and index mapping hints are stored separately at 0x10 and 0x14. EBT_VERTEX_AND_INDEX
     /// updates both, and any other buffer value changes nothing.
     /// </summary>
-    internal unsafe static void rwa(irr.scene.aaz* self, irr.scene.E_HARDWARE_MAPPING NewMappingHint, irr.scene.E_BUFFER_TYPE Buffer)
+    internal unsafe static void MeshBufferSetHardwareMappingHint(irr.scene.aaz* self, irr.scene.E_HARDWARE_MAPPING NewMappingHint, irr.scene.E_BUFFER_TYPE Buffer)
     {
         const int EBT_VERTEX = 1;
         const int EBT_INDEX = 2;
@@ -269,10 +269,10 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// Bumps the change counters at 0x8 (vertex) and 0xc (index), which rwc and rwd report. The
+    /// Bumps the change counters at 0x8 (vertex) and 0xc (index), which MeshBufferGetVertexChangedId and MeshBufferGetIndexChangedId report. The
     /// counters wrap on int overflow.
     /// </summary>
-    internal unsafe static void rwb(irr.scene.aaz* self, irr.scene.E_BUFFER_TYPE Buffer)
+    internal unsafe static void MeshBufferSetDirty(irr.scene.aaz* self, irr.scene.E_BUFFER_TYPE Buffer)
     {
         const int EBT_VERTEX = 1;
         const int EBT_INDEX = 2;
@@ -287,12 +287,12 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static uint rwc(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetVertexChangedId(irr.scene.aaz* self)
     {
         return (uint)*(int*)((byte*)self + 0x8);
     }
     
-    internal unsafe static uint rwd(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetIndexChangedId(irr.scene.aaz* self)
     {
         return (uint)*(int*)((byte*)self + 0xc);
     }
@@ -301,7 +301,7 @@ internal partial class Module1
     /// Zeros the field at 0xc on every node of the chain linked through 0x8. An empty chain does
     /// nothing.
     /// </summary>
-    internal unsafe static void rxa(cpgf._internal.fr* self)
+    internal unsafe static void DetachCallbackNodes(cpgf._internal.fr* self)
     {
         cpgf._internal.fs* node;
         node = (cpgf._internal.fs*)*(int*)self;
@@ -316,7 +316,7 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static void rxc(cpgf._internal.fq* self)
+    internal unsafe static void Destruct(cpgf._internal.fq* self)
     {
         rxe((cpgf._internal.fs*)self);
     }
@@ -326,7 +326,7 @@ internal partial class Module1
     /// checked first so a translated matrix is rejected early.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool rxk(irr.core.cn* self)
+    internal unsafe static bool MatrixIsIdentity(irr.core.cn* self)
     {
         const double tolerance = 1e-06f;
         int zeroZ;
@@ -401,7 +401,7 @@ internal partial class Module1
     /// stored in row 0x20/0x24. The third column and fourth row stay identity. Example: angle 0 and
     /// scale (1,1) give a pure translation by translate + rotatecenter.
     /// </summary>
-    internal unsafe static irr.core.cn* rxm(irr.core.cn* self, float rotateRad, irr.core.eb* rotatecenter, irr.core.eb* translate, irr.core.eb* scale)
+    internal unsafe static irr.core.cn* MatrixBuildTextureTransform(irr.core.cn* self, float rotateRad, irr.core.eb* rotatecenter, irr.core.eb* translate, irr.core.eb* scale)
     {
         float cr;
         float sr;
@@ -431,7 +431,7 @@ internal partial class Module1
     /// adjacent. virtualArray is shifted back one slot so children of element k are 2k and 2k+1;
     /// array_[0] is virtualArray[1]. Sizes of 0 or 1 leave the array untouched.
     /// </summary>
-    internal unsafe static void rxo(PhysicsObject** array_, int size)
+    internal unsafe static void PhysicsObjectArrayHeapSort(PhysicsObject** array_, int size)
     {
         PhysicsObject** virtualArray = array_ - 0x1;
         int virtualSize = size + 0x2;
@@ -510,7 +510,7 @@ internal partial class Module1
         return (void*)*(int*)((byte*)self + 0x4);
     }
     
-    internal unsafe static void muk(irr.core.cn* self, irr.core.bo* @out, irr.core.bo* @in)
+    internal unsafe static void MatrixTransformVect(irr.core.cn* self, irr.core.bo* @out, irr.core.bo* @in)
     {
         *(float*)@out = (float)((double)*(float*)((byte*)self + 0x10) * *(float*)((byte*)@in + 0x4) + (double)*(float*)@in * *(float*)self + (double)*(float*)((byte*)self + 0x20) * *(float*)((byte*)@in + 0x8) + *(float*)((byte*)self + 0x30));
         *(float*)((byte*)@out + 0x4) = (float)((double)*(float*)((byte*)self + 0x4) * *(float*)@in + (double)*(float*)((byte*)self + 0x14) * *(float*)((byte*)@in + 0x4) + (double)*(float*)((byte*)self + 0x24) * *(float*)((byte*)@in + 0x8) + *(float*)((byte*)self + 0x34));
@@ -521,7 +521,7 @@ internal partial class Module1
     /// Same plane construction as Assign, except that nothing is returned. The normal is not
     /// normalised here.
     /// </summary>
-    internal unsafe static void rye(irr.core.aah* self, irr.core.bo* point, irr.core.bo* nvector)
+    internal unsafe static void PlaneSetFromPointNormal(irr.core.aah* self, irr.core.bo* point, irr.core.bo* nvector)
     {
         *(float*)self = *(float*)nvector;
         *(float*)((byte*)self + 0x4) = *(float*)((byte*)nvector + 0x4);
@@ -534,7 +534,7 @@ internal partial class Module1
     /// Default convex mesh geometry: unit scale with identity rotation (quaternion 0,0,0,1) and no
     /// mesh pointer at 0x20.
     /// </summary>
-    internal unsafe static physx.PxConvexMeshGeometry* puo(physx.PxConvexMeshGeometry* self)
+    internal unsafe static physx.PxConvexMeshGeometry* Construct(physx.PxConvexMeshGeometry* self)
     {
         const int eCONVEXMESH = 4;
         *(int*)self = eCONVEXMESH;
@@ -550,7 +550,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ryg(physx.PxQuat* self)
+    internal unsafe static bool PxQuatIsFinite(physx.PxQuat* self)
     {
         float x;
         float w;
@@ -597,7 +597,7 @@ internal partial class Module1
     /// Valid and of unit length within 0.01. Example: a length of 1.005 passes and 1.02 fails.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ryh(physx.PxQuat* self)
+    internal unsafe static bool PxQuatIsSane(physx.PxQuat* self)
     {
         float sum;
         double w;
@@ -605,7 +605,7 @@ internal partial class Module1
         double x;
         double y;
         bool isUnit;
-        if (ryg(self))
+        if (PxQuatIsFinite(self))
         {
             y = *(float*)((byte*)self + 0x4);
             x = *(float*)self;
@@ -628,7 +628,7 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static irr.core.cn* ryl(irr.core.cn* self, irr.core.bo* scale)
+    internal unsafe static irr.core.cn* MatrixSetScale(irr.core.cn* self, irr.core.bo* scale)
     {
         *(float*)self = *(float*)scale;
         *(float*)((byte*)self + 0x14) = *(float*)((byte*)scale + 0x4);
@@ -640,7 +640,7 @@ internal partial class Module1
     {
     }
     
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE ryu(RealisticWaterSceneNode* self)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE RealisticWaterNodeGetType(RealisticWaterSceneNode* self)
     {
         return (irr.scene.ESCENE_NODE_TYPE)(WATER_OBJECT_ID);
     }
@@ -680,12 +680,12 @@ internal partial class Module1
         return (void*)*(int*)((byte*)self + 0x4);
     }
     
-    internal unsafe static uint rzs(SoundObject* self)
+    internal unsafe static uint SoundObjectGetMaterialCount(SoundObject* self)
     {
         return 0u;
     }
     
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE rzy(SoundObject* self)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE SoundObjectGetType(SoundObject* self)
     {
         return (irr.scene.ESCENE_NODE_TYPE)(SOUND_OBJECT_ID);
     }
@@ -695,7 +695,7 @@ internal partial class Module1
     /// parent character and player are cached. Past 30, saa runs only when the flag at 0x180 is 1,
     /// and then the counter is parked at -1 so this never repeats.
     /// </summary>
-    internal unsafe static void rzz(SoundObject* self)
+    internal unsafe static void SoundObjectUpdateDelayedInit(SoundObject* self)
     {
         int delay;
         delay = *(int*)((byte*)self + 0x1b4);
@@ -723,17 +723,17 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static SoundObject* sao(SoundObject* self)
+    internal unsafe static SoundObject* SoundObjectGetParent(SoundObject* self)
     {
         return (SoundObject*)*(int*)((byte*)self + 0x16c);
     }
     
-    internal unsafe static void sas(SoundObject* self, SoundObject.eVoiceverAction action)
+    internal unsafe static void SoundObjectSetVoiceoverAction(SoundObject* self, SoundObject.eVoiceverAction action)
     {
         *(int*)((byte*)self + 0x168) = (int)action;
     }
     
-    internal unsafe static void sau(SoundObject* self, sbyte* track)
+    internal unsafe static void SoundObjectSetTrack(SoundObject* self, sbyte* track)
     {
         ndx((irr.core.et*)((byte*)self + 0x158), track);
     }
@@ -744,7 +744,7 @@ internal partial class Module1
     /// loop forever.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool saw(SoundObject* self, SoundObject* root, SoundObject* soundObject)
+    internal unsafe static bool SoundObjectIsInParentChain(SoundObject* self, SoundObject* root, SoundObject* soundObject)
     {
         int parent;
         while (root != soundObject)
@@ -772,7 +772,7 @@ internal partial class Module1
     /// <summary>
     /// A subtitle ID of zero or less also clears the has-subtitle flag.
     /// </summary>
-    internal unsafe static void sbe(SoundObject* self, int subtitleID)
+    internal unsafe static void SoundObjectSetSubtitleId(SoundObject* self, int subtitleID)
     {
         *(int*)((byte*)self + 0x1ac) = subtitleID;
         bool f;
@@ -784,7 +784,7 @@ internal partial class Module1
     /// Starts a fade over duration. A zero duration sets the value at 0x14 straight to 0 instead of
     /// 1. The flag at 0x1c9 marks the fade as pending.
     /// </summary>
-    internal unsafe static void sbf(SoundObject* self, float duration)
+    internal unsafe static void SoundObjectFadeOut(SoundObject* self, float duration)
     {
         *(float*)((byte*)self + 0xfc + 0x18) = 1f;
         *(float*)((byte*)self + 0xfc + 0x18 + 0x4) = 0f;
@@ -802,7 +802,7 @@ internal partial class Module1
         *(sbyte*)((byte*)self + 0x1c9) = 0x1;
     }
     
-    internal unsafe static FMOD_EVENT_INFO* sbl(FMOD_EVENT_INFO* self)
+    internal unsafe static FMOD_EVENT_INFO* Construct(FMOD_EVENT_INFO* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 0x4) = 0;
@@ -820,12 +820,12 @@ internal partial class Module1
         return self;
     }
     
-    internal unsafe static uint sbt(SplineObject* self)
+    internal unsafe static uint SplineObjectGetMaterialCount(SplineObject* self)
     {
         return 0u;
     }
     
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE sbz(SplineObject* self)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE SplineObjectGetType(SplineObject* self)
     {
         return (irr.scene.ESCENE_NODE_TYPE)(SPLINE_OBJECT_ID);
     }
@@ -841,27 +841,27 @@ internal partial class Module1
         return *(float*)((byte*)self + 0x270);
     }
     
-    internal unsafe static SplineObject** scp(irr.core.abh* self, uint index)
+    internal unsafe static SplineObject** SplineObjectArrayAt(irr.core.abh* self, uint index)
     {
         return (SplineObject**)((int)(index * 0x4u) + *(int*)self);
     }
     
-    internal unsafe static void* scr(irr.core.aau* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.aau* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void scs(irr.core.aau* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.aau* self, void* ptr)
     {
         delete(ptr);
     }
     
-    internal unsafe static void* scw(irr.core.aav* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.aav* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void scx(irr.core.aav* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.aav* self, void* ptr)
     {
         delete(ptr);
     }
@@ -869,7 +869,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a vector in place at ptr. A null ptr is skipped without error.
     /// </summary>
-    internal unsafe static void sdf(irr.core.aav* self, irr.core.bo* ptr, irr.core.bo* e)
+    internal unsafe static void ConstructElement(irr.core.aav* self, irr.core.bo* ptr, irr.core.bo* e)
     {
         irr.core.bo* target;
         target = ptr;
@@ -893,18 +893,18 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static irr.core.gs* sdv(SubLevelObject* self)
+    internal unsafe static irr.core.gs* SubLevelObjectGetBoundingBox(SubLevelObject* self)
     {
         return (irr.core.gs*)((byte*)self + 0x130);
     }
     
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE sdz(SubLevelObject* self)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE SubLevelObjectGetType(SubLevelObject* self)
     {
         return (irr.scene.ESCENE_NODE_TYPE)(SUB_LEVEL_OBJECT_ID);
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool see(SubLevelObject* self)
+    internal unsafe static bool SubLevelObjectIsMarked(SubLevelObject* self)
     {
         return 0x0 != *(byte*)((byte*)self + 0x17a);
     }
@@ -912,7 +912,7 @@ internal partial class Module1
     /// <summary>
     /// Marks the enclosing sub-level (if any) through its flag at 0x17a, which see reports.
     /// </summary>
-    internal unsafe static void sef(irr.scene.ISceneNode* node)
+    internal unsafe static void MarkParentSubLevel(irr.scene.ISceneNode* node)
     {
         SubLevelObject* sublevelParent;
         sublevelParent = (SubLevelObject*)hasSublevelParent(node);
@@ -927,7 +927,7 @@ internal partial class Module1
     /// assumes min &lt;= max on each axis.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool seg(irr.core.gs* self, irr.core.bo* p)
+    internal unsafe static bool AabboxIsPointInside(irr.core.gs* self, irr.core.bo* p)
     {
         int inside;
         float px = *(float*)p;
@@ -949,53 +949,53 @@ internal partial class Module1
     /// <summary>
     /// Runs its own update before the base scene node animation.
     /// </summary>
-    internal unsafe static void seo(TextObject* self, uint timeMs)
+    internal unsafe static void TextObjectOnAnimate(TextObject* self, uint timeMs)
     {
         sff(self);
         pjr((irr.scene.ISceneNode*)self, timeMs);
     }
     
-    internal unsafe static irr.core.gs* sev(TextObject* self)
+    internal unsafe static irr.core.gs* TextObjectGetBoundingBox(TextObject* self)
     {
         return (irr.core.gs*)((byte*)self + 0x13c);
     }
     
-    internal unsafe static irr.core.jg* sez(TextObject* self)
+    internal unsafe static irr.core.jg* TextObjectGetDimension(TextObject* self)
     {
         return (irr.core.jg*)((byte*)self + 0x12c);
     }
     
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE sfe(TextObject* self)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE TextObjectGetType(TextObject* self)
     {
         return (irr.scene.ESCENE_NODE_TYPE)(TEXT_OBJECT_ID);
     }
     
-    internal unsafe static void* sfj(irr.core.aam* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.aam* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void sfk(irr.core.aam* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.aam* self, void* ptr)
     {
         delete(ptr);
     }
     
-    internal unsafe static char* sfs(irr.core.hb* self, uint index)
+    internal unsafe static char* String_CharAt(irr.core.hb* self, uint index)
     {
         return (char*)((int)(index * 0x2u) + *(int*)self);
     }
     
-    internal unsafe static irr.scene.ESCENE_NODE_TYPE sgc(TieObject* self)
+    internal unsafe static irr.scene.ESCENE_NODE_TYPE TieObjectGetType(TieObject* self)
     {
         return (irr.scene.ESCENE_NODE_TYPE)(TIE_OBJECT_ID);
     }
     
-    internal unsafe static void sgd(TieObject* self)
+    internal unsafe static void TieObjectOnRegisterSceneNode(TieObject* self)
     {
         rox((PhysicsObject*)self);
     }
     
-    internal unsafe static void sgg(TieObject* self, [MarshalAs(UnmanagedType.U1)] bool isVisible)
+    internal unsafe static void TieObjectSetVisible(TieObject* self, [MarshalAs(UnmanagedType.U1)] bool isVisible)
     {
         rql((PhysicsObject*)self, isVisible);
     }
@@ -1011,12 +1011,12 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static void* sgl(irr.core.nm* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.nm* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void sgm(irr.core.nm* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.nm* self, void* ptr)
     {
         delete(ptr);
     }
@@ -1026,7 +1026,7 @@ internal partial class Module1
     /// copy throws, the node is freed and the count is not touched. The count at 0x4 is incremented
     /// even when allocation returns null.
     /// </summary>
-    internal unsafe static cpgf.zw.GListNode* sgu(cpgf.zw* self, cpgf.zx* value)
+    internal unsafe static cpgf.zw.GListNode* CreateNode(cpgf.zw* self, cpgf.zx* value)
     {
         cpgf.zw.GListNode* node;
         cpgf.zw.GListNode* result;

@@ -10,7 +10,7 @@ partial class Module1
     /// is freed before the exception propagates, so a failed build never leaks. If the allocation
     /// returns null, the result is null, and that null is still passed to wat.
     /// </summary>
-    internal static unsafe TriggerEventInfo* shk(UnlockAchievementInfo* a, TriggerObject* newTrigger)
+    internal static unsafe TriggerEventInfo* UnlockAchievementInfoAddToTrigger(UnlockAchievementInfo* a, TriggerObject* newTrigger)
     {
         UnlockAchievementInfo* created;
         var memory = (UnlockAchievementInfo*)@new(36);
@@ -33,17 +33,17 @@ partial class Module1
         return (TriggerEventInfo*)created;
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE shs(VariableObject* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE VariableObjectGetType(VariableObject* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)VARIABLE_OBJECT_ID;
     }
 
-    internal static unsafe void sht(VariableObject* a)
+    internal static unsafe void VariableObjectOnRegisterSceneNode(VariableObject* a)
     {
         pjq((irr.scene.ISceneNode*)a);
     }
 
-    internal static unsafe void shu(VariableObject* a, uint timeMs)
+    internal static unsafe void VariableObjectOnAnimate(VariableObject* a, uint timeMs)
     {
         pjr((irr.scene.ISceneNode*)a, timeMs);
     }
@@ -52,42 +52,42 @@ partial class Module1
     {
     }
 
-    internal static unsafe irr.core.gs* shw(VariableObject* a)
+    internal static unsafe irr.core.gs* VariableObjectGetBoundingBox(VariableObject* a)
     {
         return &((irr.scene.ISceneNode*)a)->BoundingBox;
     }
 
-    internal static unsafe uint shx(VariableObject* a)
+    internal static unsafe uint VariableObjectGetMaterialCount(VariableObject* a)
     {
         return 0;
     }
 
-    internal static unsafe float shz(VariableObject* a)
+    internal static unsafe float VariableObjectGetValue(VariableObject* a)
     {
         return a->mVariable;
     }
 
-    internal static unsafe void sia(VariableObject* a, float value)
+    internal static unsafe void VariableObjectSetValue(VariableObject* a, float value)
     {
         a->mVariable = value;
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE sid(VolumeLightObject* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE VolumeLightObjectGetType(VolumeLightObject* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)VOLUME_LIGHT_OBJECT_ID;
     }
 
-    internal static unsafe uint sie(VolumeLightObject* a)
+    internal static unsafe uint VolumeLightObjectGetSubdivideU(VolumeLightObject* a)
     {
         return (uint)((irr.scene.IVolumeLightSceneNode*)a)->SubdivU;
     }
 
-    internal static unsafe uint sif(VolumeLightObject* a)
+    internal static unsafe uint VolumeLightObjectGetSubdivideV(VolumeLightObject* a)
     {
         return (uint)((irr.scene.IVolumeLightSceneNode*)a)->SubdivV;
     }
 
-    internal static unsafe uint sir(VolumeLightObject* a)
+    internal static unsafe uint VolumeLightObjectGetMaterialCount(VolumeLightObject* a)
     {
         return 1;
     }
@@ -96,7 +96,7 @@ partial class Module1
     /// The volume light is rebuilt through sim only when the subdivision actually changes, so
     /// repeated sets with the same value do nothing. The unsigned value is stored as int.
     /// </summary>
-    internal static unsafe void sis(VolumeLightObject* a, uint inU)
+    internal static unsafe void VolumeLightObjectSetSubdivideU(VolumeLightObject* a, uint inU)
     {
         if ((int)inU != ((irr.scene.IVolumeLightSceneNode*)a)->SubdivU)
         {
@@ -105,7 +105,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void sit(VolumeLightObject* a, uint inV)
+    internal static unsafe void VolumeLightObjectSetSubdivideV(VolumeLightObject* a, uint inV)
     {
         if ((int)inV != ((irr.scene.IVolumeLightSceneNode*)a)->SubdivV)
         {
@@ -114,12 +114,12 @@ partial class Module1
         }
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE sjb(irr.scene.IVolumeLightSceneNode* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE VolumeLightNodeGetType(irr.scene.IVolumeLightSceneNode* a)
     {
         return irr.scene.ESCENE_NODE_TYPE.ESNT_VOLUME_LIGHT;
     }
 
-    internal static unsafe void sjc(irr.scene.IVolumeLightSceneNode* a)
+    internal static unsafe void VolumeLightNodeOnRegisterSceneNode(irr.scene.IVolumeLightSceneNode* a)
     {
         plm((irr.scene.ISceneNode*)a);
     }
@@ -129,18 +129,18 @@ partial class Module1
         sjo(a, true);
     }
 
-    internal static unsafe irr.video.E_DRIVER_TYPE sjs(Config* a)
+    internal static unsafe irr.video.E_DRIVER_TYPE ConfigGetDriverType(Config* a)
     {
         return irr.video.E_DRIVER_TYPE.EDT_DIRECT3D9;
     }
 
-    internal static unsafe irr.core.hb* skg(irr.core.hb* a, irr.core.hb* other)
+    internal static unsafe irr.core.hb* WideStringAssign(irr.core.hb* a, irr.core.hb* other)
     {
         nkg(a, other);
         return a;
     }
 
-    internal static unsafe void skm(ConfigOctoMovement* a)
+    internal static unsafe void ConfigOctoMovementOnRegisterSceneNode(ConfigOctoMovement* a)
     {
         pjq((irr.scene.ISceneNode*)a);
     }
@@ -153,7 +153,7 @@ partial class Module1
     {
     }
 
-    internal static unsafe uint skp(ConfigOctoMovement* a)
+    internal static unsafe uint ConfigOctoMovementGetMaterialCount(ConfigOctoMovement* a)
     {
         return 0;
     }
@@ -162,7 +162,7 @@ partial class Module1
     /// The ConfigOctoMovement part sits 212 bytes into its SceneObject. Stepping back by that
     /// offset reaches the owning object, so the offset must match the object layout.
     /// </summary>
-    internal static unsafe void sks(ConfigOctoMovement* a, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void ConfigOctoMovementSerializeAttributes(ConfigOctoMovement* a, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
         // A null attribute target is skipped without error.
         if (@out != null)
@@ -171,7 +171,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void skt(ConfigOctoMovement* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void ConfigOctoMovementDeserializeAttributes(ConfigOctoMovement* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
         if (@in != null)
         {
@@ -181,7 +181,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE skv(ConfigOctoMovement* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE ConfigOctoMovementGetType(ConfigOctoMovement* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)CONFIG_OCTO_MOVEMENT_OBJECT_ID;
     }
@@ -199,7 +199,7 @@ partial class Module1
     /// Resets the collision triple counter in the notifier 104 bytes in, drops the collision map
     /// root and clears mInit before the base teardown runs.
     /// </summary>
-    internal static unsafe void sld(EffectHandler* a)
+    internal static unsafe void EffectHandlerDestruct(EffectHandler* a)
     {
         ((DefaultCollisionNotifier*)((byte*)a + 104))->mCurrentTriples = 0;
         a->mCollisionMap.mRoot = null;
@@ -211,7 +211,7 @@ partial class Module1
     /// Empties the active-light count, releases the light list if one is held, and zeroes the
     /// length of the array at offset 20.
     /// </summary>
-    internal static unsafe void slf(LightManager* a)
+    internal static unsafe void LightManagerClearLights(LightManager* a)
     {
         a->mQueue.mLightsActiveCount = 0;
         if ((uint)a->mLightList != 0)
@@ -224,13 +224,13 @@ partial class Module1
     /// <summary>
     /// The pointer is stored in a 32-bit int, so this layout assumes 32-bit pointers.
     /// </summary>
-    internal static unsafe void slh(LightManager* a, irr.core.ex* lightList)
+    internal static unsafe void LightManagerOnPreRender(LightManager* a, irr.core.ex* lightList)
     {
         a->mQueue.mLightsCount = (int)a->mQueue.mSortLightsCount;
         a->mLightList = (int)lightList;
     }
 
-    internal static unsafe void slj(LightManager* a, irr.scene.E_SCENE_NODE_RENDER_PASS renderPass)
+    internal static unsafe void LightManagerOnRenderPassPreRender(LightManager* a, irr.scene.E_SCENE_NODE_RENDER_PASS renderPass)
     {
         a->mRenderPass = (int)renderPass;
     }
@@ -239,31 +239,31 @@ partial class Module1
     {
     }
 
-    internal static unsafe irr.IrrlichtDevice* slv(Game* a)
+    internal static unsafe irr.IrrlichtDevice* GameGetDevice(Game* a)
     {
         return a->device;
     }
 
-    internal static unsafe float slw(Game* a)
+    internal static unsafe float GameGetTime(Game* a)
     {
-        return swx((Timer*)a->timer);
+        return TimerGetTime((Timer*)a->timer);
     }
 
-    internal static unsafe float slx(Game* a)
+    internal static unsafe float GameGetRuntime(Game* a)
     {
-        return sww((Timer*)a->timer);
+        return TimerGetRuntime((Timer*)a->timer);
     }
 
     /// <summary>
     /// Locks player input and always reports 0.
     /// </summary>
-    internal static unsafe int smg(Game* a)
+    internal static unsafe int GameLockPlayerInput(Game* a)
     {
         a->playerInputLock = 1;
         return 0;
     }
 
-    internal static unsafe void smj(Game* a, bool playMode)
+    internal static unsafe void GameSetPlayMode(Game* a, bool playMode)
     {
         a->isPlayMode = playMode;
     }
@@ -289,17 +289,17 @@ partial class Module1
         return false;
     }
 
-    internal static unsafe int smn(Game* a)
+    internal static unsafe int GameGetScreenWidth(Game* a)
     {
         return OEditor.GetPanel().Width;
     }
 
-    internal static unsafe int smo(Game* a)
+    internal static unsafe int GameGetScreenHeight(Game* a)
     {
         return OEditor.GetPanel().Height;
     }
 
-    internal static unsafe Timer* smp(Game* a)
+    internal static unsafe Timer* GameGetSoundTimer(Game* a)
     {
         return via(a->timerContainer, OctoProfilerManager.eTimerType.TIMER_SOUND_TIMER);
     }
@@ -321,17 +321,17 @@ partial class Module1
         return qbg((uint)a->textureManager);
     }
 
-    internal static unsafe uint smx(Game* a)
+    internal static unsafe uint GameGetPlayer(Game* a)
     {
         return (uint)a->player;
     }
 
-    internal static unsafe void smy(Game* a, int frameCount)
+    internal static unsafe void GameSetProfileFrameNumber(Game* a, int frameCount)
     {
         a->profileFrameNumber = frameCount;
     }
 
-    internal static unsafe void smz(Game* a, int difficulty)
+    internal static unsafe void GameSetDifficulty(Game* a, int difficulty)
     {
         a->difficulty = difficulty;
     }
@@ -345,12 +345,12 @@ partial class Module1
         return false;
     }
 
-    internal static unsafe bool snb(Game* a)
+    internal static unsafe bool GameIsSkipAllowed(Game* a)
     {
         return a->allowSkip != 0;
     }
 
-    internal static unsafe void snc(Game* a, sbyte* text)
+    internal static unsafe void GameLogWarning(Game* a, sbyte* text)
     {
         OCTOLOG(text, irr.ELOG_LEVEL.ELL_WARNING);
     }
@@ -359,17 +359,17 @@ partial class Module1
     /// Axis-aligned box overlap test with inclusive bounds. Boxes that only touch on a face, edge
     /// or corner count as overlapping.
     /// </summary>
-    internal static unsafe bool snd(irr.core.gs* a, irr.core.gs* other)
+    internal static unsafe bool AabboxIntersectsWithBox(irr.core.gs* a, irr.core.gs* other)
     {
         return a->MinEdge.X <= other->MaxEdge.X && a->MinEdge.Y <= other->MaxEdge.Y && a->MinEdge.Z <= other->MaxEdge.Z && a->MaxEdge.X >= other->MinEdge.X && a->MaxEdge.Y >= other->MinEdge.Y && a->MaxEdge.Z >= other->MinEdge.Z;
     }
 
-    internal static unsafe void* sni(irr.core.vr* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.vr* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void snj(irr.core.vr* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.vr* a, void* ptr)
     {
         delete(ptr);
     }
@@ -378,7 +378,7 @@ partial class Module1
     /// Copies an 8-byte distance element: an int followed by a float at offset 4. A null target
     /// copies nothing.
     /// </summary>
-    internal static unsafe void snp(irr.core.vr* a, LightManager.LightDistanceElement* ptr, LightManager.LightDistanceElement* e)
+    internal static unsafe void ConstructElement(irr.core.vr* a, LightManager.LightDistanceElement* ptr, LightManager.LightDistanceElement* e)
     {
         var element = ptr;
         var constructed = false;
@@ -402,7 +402,7 @@ partial class Module1
     /// right part, which limits recursion depth on the right side. A range of 0 or 1 element does
     /// nothing.
     /// </summary>
-    internal static unsafe void snq(irr.core.vq* a, int left, int right)
+    internal static unsafe void QuickSort(irr.core.vq* a, int left, int right)
     {
         if (left < right)
         {
@@ -410,57 +410,57 @@ partial class Module1
             do
             {
                 pivot = sog(a, left, right);
-                snq(a, left, pivot - 1);
+                QuickSort(a, left, pivot - 1);
                 left = pivot + 1;
             }
             while (left < right);
         }
     }
-    internal static unsafe cpgf.cf* snr(cpgf.callback_internal.bs* a, CameraManager* obj, f.acg* func)
+    internal static unsafe cpgf.cf* BindCameraManagerCallback(cpgf.callback_internal.bs* a, CameraManager* obj, f.acg* func)
     {
         return snr(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* sns(cpgf.callback_internal.bs* a, ScreenManager* obj, f.ach* func)
+    internal static unsafe cpgf.cf* BindScreenManagerCallback(cpgf.callback_internal.bs* a, ScreenManager* obj, f.ach* func)
     {
         return sns(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* snt(cpgf.callback_internal.bs* a, PhysicsManager* obj, f.aci* func)
+    internal static unsafe cpgf.cf* BindPhysicsManagerCallback(cpgf.callback_internal.bs* a, PhysicsManager* obj, f.aci* func)
     {
         return snt(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* snu(cpgf.callback_internal.bs* a, EffectHandler* obj, f.acj* func)
+    internal static unsafe cpgf.cf* BindEffectHandlerCallback(cpgf.callback_internal.bs* a, EffectHandler* obj, f.acj* func)
     {
         return snu(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* snv(cpgf.callback_internal.bs* a, LogManager* obj, f.ack* func)
+    internal static unsafe cpgf.cf* BindLogManagerCallback(cpgf.callback_internal.bs* a, LogManager* obj, f.ack* func)
     {
         return snv(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* snw(cpgf.callback_internal.bs* a, LightManager* obj, f.acl* func)
+    internal static unsafe cpgf.cf* BindLightManagerCallback(cpgf.callback_internal.bs* a, LightManager* obj, f.acl* func)
     {
         return snw(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* snx(cpgf.callback_internal.bs* a, SoundManager* obj, f.acm* func)
+    internal static unsafe cpgf.cf* BindSoundManagerCallback(cpgf.callback_internal.bs* a, SoundManager* obj, f.acm* func)
     {
         return snx(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* sny(cpgf.callback_internal.bs* a, InputManager* obj, f.acn* func)
+    internal static unsafe cpgf.cf* BindInputManagerCallback(cpgf.callback_internal.bs* a, InputManager* obj, f.acn* func)
     {
         return sny(a, obj, func, 0);
     }
 
     /// <summary>
     /// Destroys the object, frees it and nulls the caller's pointer so it cannot be reused. A null
-    /// pointer only gets nulled again. soa and sob follow the same pattern.
+    /// pointer only gets nulled again. SafeDelete and SafeDelete follow the same pattern.
     /// </summary>
-    internal static unsafe void snz(OctoProfilerManager** x)
+    internal static unsafe void SafeDelete(OctoProfilerManager** x)
     {
         var loc = *x;
         if (loc != null)
@@ -471,7 +471,7 @@ partial class Module1
         *x = null;
     }
 
-    internal static unsafe void soa(ShaderManager** x)
+    internal static unsafe void SafeDelete(ShaderManager** x)
     {
         var loc = *x;
         if (loc != null)
@@ -482,7 +482,7 @@ partial class Module1
         *x = null;
     }
 
-    internal static unsafe void sob(EffectHandler** x)
+    internal static unsafe void SafeDelete(EffectHandler** x)
     {
         var loc = *x;
         if (loc != null)
@@ -609,12 +609,12 @@ partial class Module1
         return *(void**)((byte*)self + 4);
     }
 
-    internal static unsafe void* spw(irr.core.abx* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.abx* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void spx(irr.core.abx* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.abx* a, void* ptr)
     {
         delete(ptr);
     }
@@ -624,7 +624,7 @@ partial class Module1
         _atexit_m(&srm);
     }
 
-    internal static unsafe void srv(SoundManager* a, bool mute)
+    internal static unsafe void SoundManagerSetMuted(SoundManager* a, bool mute)
     {
         a->mMuted = mute;
     }
@@ -634,7 +634,7 @@ partial class Module1
     /// FMOD. The vector casts require the vectors to have FMOD_VECTOR's layout of three consecutive
     /// floats.
     /// </summary>
-    internal static unsafe bool ssf(SoundManager* a, FMOD.Event* eEvent, irr.core.bo* pos, irr.core.bo* vel, irr.core.bo* forward)
+    internal static unsafe bool SoundManagerSetEvent3DAttributes(SoundManager* a, FMOD.Event* eEvent, irr.core.bo* pos, irr.core.bo* vel, irr.core.bo* forward)
     {
         if (a->instanceType != 0)
         {
@@ -648,7 +648,7 @@ partial class Module1
     /// <summary>
     /// Can only lower the universal volume. A larger percent is ignored.
     /// </summary>
-    internal static unsafe void ssn(SoundManager* a, float percent)
+    internal static unsafe void SoundManagerLimitUniversalVolume(SoundManager* a, float percent)
     {
         if (percent < a->mUniversalVolumePercent)
         {
@@ -660,7 +660,7 @@ partial class Module1
     /// The advancing target always changes. When instant is set, the transition value jumps to the
     /// same percent as well, so no fade is left.
     /// </summary>
-    internal static unsafe void sso(SoundManager* a, float percent, bool instant)
+    internal static unsafe void SoundManagerSetUniversalVolume(SoundManager* a, float percent, bool instant)
     {
         a->mAdvancingUniversalVolumePercent = percent;
         if (instant)
@@ -669,7 +669,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe irr.core.zu* ssr(SoundManager* a)
+    internal static unsafe irr.core.zu* SoundManagerGetMusicSpline(SoundManager* a)
     {
         return &a->mMusicSpline;
     }
@@ -677,7 +677,7 @@ partial class Module1
     /// <summary>
     /// Resets the music spline and sets the target volume back to full (1).
     /// </summary>
-    internal static unsafe void sss(SoundManager* a)
+    internal static unsafe void SoundManagerResetMusicSpline(SoundManager* a)
     {
         stm(&a->mMusicSpline);
         a->mAdvancingUniversalVolumePercent = 1;
@@ -692,7 +692,7 @@ partial class Module1
     {
     }
 
-    internal static unsafe sbyte* sta(SoundManager* a)
+    internal static unsafe sbyte* SoundManagerGetSteamInstallDir(SoundManager* a)
     {
         return (sbyte*)a->steamInstallDir;
     }
@@ -701,14 +701,14 @@ partial class Module1
     /// The array is sorted at most once. Bit 2 of IsSorted records that it has been sorted, and
     /// other bits are kept. The range lookup needs sorted input, so the sort must come before it.
     /// </summary>
-    internal static unsafe int sth(irr.core.aga* a, FMOD.Event** element)
+    internal static unsafe int EventArrayBinarySearch(irr.core.aga* a, FMOD.Event** element)
     {
         if ((a->IsSorted & 2) == 0)
         {
             var loc = (uint)a->mSize;
             if (loc > 1)
             {
-                sty((FMOD.Event**)a->mFixedSizeAllocator, (int)loc);
+                EventArrayHeapSort((FMOD.Event**)a->mFixedSizeAllocator, (int)loc);
             }
         }
         a->IsSorted = (sbyte)((byte)a->IsSorted | 2);
@@ -716,12 +716,12 @@ partial class Module1
         return sth(a, element, 0, (int)a->mSize - 1);
     }
 
-    internal static unsafe void* stj(irr.core.hp* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.hp* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void stk(irr.core.hp* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.hp* a, void* ptr)
     {
         delete(ptr);
     }
@@ -731,12 +731,12 @@ partial class Module1
         stm(a);
     }
 
-    internal static unsafe void stw(irr.core.zu.zv* a)
+    internal static unsafe void SplineItemActivate(irr.core.zu.zv* a)
     {
         a->mActive = 1;
     }
 
-    internal static unsafe void stx(irr.core.zu.zv* a)
+    internal static unsafe void SplineItemDeactivate(irr.core.zu.zv* a)
     {
         a->mActive = 0;
     }
@@ -746,7 +746,7 @@ partial class Module1
     /// indexing (heap = array - 1), so children of node i are 2i and 2i+1. A size of 0 or 1 leaves
     /// the array unchanged.
     /// </summary>
-    internal static unsafe void sty(FMOD.Event** array, int size)
+    internal static unsafe void EventArrayHeapSort(FMOD.Event** array, int size)
     {
         var heap = array - 1;
         var heapEnd = size + 1;
@@ -833,129 +833,129 @@ partial class Module1
         OCTOLOG(pchDebugText, irr.ELOG_LEVEL.ELL_WARNING);
     }
 
-    internal static unsafe bool sut(SteamManager* a)
+    internal static unsafe bool SteamManagerIsInitialized(SteamManager* a)
     {
         return a->mInitialized != 0;
     }
 
-    internal static unsafe int sux(ol* a)
+    internal static unsafe int GetCallbackSizeBytes(ol* a)
     {
         return 24;
     }
 
-    internal static unsafe int sva(ok* a)
+    internal static unsafe int GetCallbackSizeBytes(ok* a)
     {
         return 16;
     }
 
-    internal static unsafe int svd(oj* a)
+    internal static unsafe int GetCallbackSizeBytes(oj* a)
     {
         return 152;
     }
 
-    internal static unsafe int svg(oi* a)
+    internal static unsafe int GetCallbackSizeBytes(oi* a)
     {
         return 1;
     }
 
-    internal static unsafe int svj(oh* a)
+    internal static unsafe int GetCallbackSizeBytes(oh* a)
     {
         return 616;
     }
 
-    internal static unsafe int svn(og* a)
+    internal static unsafe int GetCallbackSizeBytes(og* a)
     {
         return 416;
     }
 
-    internal static unsafe int svq(of* a)
+    internal static unsafe int GetCallbackSizeBytes(of* a)
     {
         return 9760;
     }
 
-    internal static unsafe int svu(oe* a)
+    internal static unsafe int GetCallbackSizeBytes(oe* a)
     {
         return 296;
     }
 
-    internal static unsafe void svv(irr.core.agl* a)
+    internal static unsafe void NamedValueMapDestruct(irr.core.agl* a)
     {
         svw(a);
     }
 
     /// <summary>
-    /// Stores the environment and key as 32-bit ints. svz later uses them to look the value up
+    /// Stores the environment and key as 32-bit ints. NamedValueMapAccessGetValue later uses them to look the value up
     /// again, so both must outlive this access object.
     /// </summary>
-    internal static unsafe irr.core.agl.AccessClass* svy(irr.core.agl* a, irr.core.agl.AccessClass* b, irr.core.et* k)
+    internal static unsafe irr.core.agl.AccessClass* NamedValueMapCreateAccess(irr.core.agl* a, irr.core.agl.AccessClass* b, irr.core.et* k)
     {
         b->env = (int)a;
         b->name = (int)k;
         return b;
     }
 
-    internal static unsafe ulong svz(irr.core.agl.AccessClass* a)
+    internal static unsafe ulong NamedValueMapAccessGetValue(irr.core.agl.AccessClass* a)
     {
         return (ulong)((irr.core.hq*)svx((irr.core.agl*)a->env, (irr.core.et*)a->name))->Int;
     }
 
-    internal static unsafe void swi(irr.core.agl.agm* a)
+    internal static unsafe void SetInFrame(irr.core.agl.agm* a)
     {
         a->mIsInFrame = 1;
     }
 
-    internal static unsafe void swj(irr.core.agl.agm* a)
+    internal static unsafe void ClearInFrame(irr.core.agl.agm* a)
     {
         a->mIsInFrame = 0;
     }
 
-    internal static unsafe irr.core.agl.agm* swk(irr.core.agl.agm* a)
+    internal static unsafe irr.core.agl.agm* GetEnvironment(irr.core.agl.agm* a)
     {
         return (irr.core.agl.agm*)a->mEnvironment;
     }
 
-    internal static unsafe void swt(Timer* a)
+    internal static unsafe void TimerResetAverageDelta(Timer* a)
     {
         a->mAverageDeltaTimeCounter = 0;
         a->mAverageDeltaTime = 0;
     }
 
-    internal static unsafe void swu(Timer* a)
+    internal static unsafe void TimerDisableDeltaClamp(Timer* a)
     {
         a->shouldClampDeltaTime = 0;
     }
 
-    internal static unsafe void swv(Timer* a)
+    internal static unsafe void TimerEnableDeltaClamp(Timer* a)
     {
         a->shouldClampDeltaTime = 1;
     }
 
-    internal static unsafe float sww(Timer* a)
+    internal static unsafe float TimerGetRuntime(Timer* a)
     {
         return a->Runtime;
     }
 
-    internal static unsafe float swx(Timer* a)
+    internal static unsafe float TimerGetTime(Timer* a)
     {
         return a->Time;
     }
 
-    internal static unsafe float swy(Timer* a)
+    internal static unsafe float TimerGetDeltaMs(Timer* a)
     {
         // mLastDelta is in seconds, so it is scaled to milliseconds.
         return a->mLastDelta * 1000;
     }
 
     /// <summary>
-    /// Average frame delta in milliseconds. When the counter is zero, for example right after swt
+    /// Average frame delta in milliseconds. When the counter is zero, for example right after TimerResetAverageDelta
     /// resets it, the division gives NaN or infinity.
     /// </summary>
-    internal static unsafe float swz(Timer* a)
+    internal static unsafe float TimerGetAverageDeltaMs(Timer* a)
     {
         return a->mAverageDeltaTime / (uint)a->mAverageDeltaTimeCounter * 1000;
     }
 
-    internal static unsafe bool sxa(Timer* a)
+    internal static unsafe bool TimerIsPastFirstFrame(Timer* a)
     {
         // True once the clock has reached the time of the first frame.
         return a->Time >= a->firstFrameTime;
@@ -1075,7 +1075,7 @@ partial class Module1
     /// <summary>
     /// Story saves write the user settings. Other saves write the checkpoint settings.
     /// </summary>
-    internal static unsafe irr.io.IAttributes* sxn(SaveManager* a, bool isStory)
+    internal static unsafe irr.io.IAttributes* SaveManagerGetWriteAttributes(SaveManager* a, bool isStory)
     {
         if (isStory)
         {
@@ -1084,7 +1084,7 @@ partial class Module1
         return a->mUserSettingsWriteCheckpoint;
     }
 
-    internal static unsafe irr.io.IAttributes* syb(SaveManager* a)
+    internal static unsafe irr.io.IAttributes* SaveManagerGetSaveGameFile(SaveManager* a)
     {
         return (irr.io.IAttributes*)a->mSaveGameFile;
     }
@@ -1099,7 +1099,7 @@ partial class Module1
         return true;
     }
 
-    internal static unsafe int sys(IInputDevice* a, irr.core.et* buttonName)
+    internal static unsafe int InputDeviceGetButtonId(IInputDevice* a, irr.core.et* buttonName)
     {
         return -1;
     }
@@ -1108,12 +1108,12 @@ partial class Module1
     {
     }
 
-    internal static unsafe IInputDevice* szc(IInputDevice* a)
+    internal static unsafe IInputDevice* InputDeviceGetParent(IInputDevice* a)
     {
         return a->parentDevice;
     }
 
-    internal static unsafe void szd(IInputDevice* a, IInputDevice* device)
+    internal static unsafe void InputDeviceSetParent(IInputDevice* a, IInputDevice* device)
     {
         a->parentDevice = device;
     }
@@ -1132,7 +1132,7 @@ partial class Module1
     /// Default mapping: no buttons bound, a threshold of 1, and the mapping active with debounce
     /// on.
     /// </summary>
-    internal static unsafe ButtonMap* szg(ButtonMap* a)
+    internal static unsafe ButtonMap* Construct(ButtonMap* a)
     {
         a->button = 0;
         a->up = 0;
@@ -1155,7 +1155,7 @@ partial class Module1
     /// and wasActivated.
     /// </summary>
     [SpecialName]
-    internal static unsafe ButtonMap* szg(ButtonMap* a, ButtonMap* map)
+    internal static unsafe ButtonMap* Construct(ButtonMap* a, ButtonMap* map)
     {
         a->button = map->button;
         a->up = map->up;

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
 {
 	// ---- profiler timers ----
 	// A Timer's fields are the ones Module1 reads (Time, Runtime, firstFrameTime, the delta average,
-	// see sww to sxa); what the profiler's start, pause and end change in them is not shown.
+	// see TimerGetRuntime to TimerIsPastFirstFrame); what the profiler's start, pause and end change in them is not shown.
 
 	internal static void destroyTimer(Timer** timer)
 	{

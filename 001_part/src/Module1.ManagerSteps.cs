@@ -15,7 +15,7 @@ internal unsafe partial class Module1
 
     internal static bool qxs(uint screenManager) { return false; }
 
-    /// <summary>The profiler's timer of that type (smp asks for the sound timer), as getTimer gives it.</summary>
+    /// <summary>The profiler's timer of that type (GameGetSoundTimer asks for the sound timer), as getTimer gives it.</summary>
     internal static Timer* via(OctoProfilerManager* timerContainer, OctoProfilerManager.eTimerType type)
     {
         return timerContainer != null ? getTimer(timerContainer, type) : null;
@@ -29,7 +29,7 @@ internal unsafe partial class Module1
 
     // ---- SoundManager ----
 
-    /// <summary>Resets the music spline (sss, stl).</summary>
+    /// <summary>Resets the music spline (SoundManagerResetMusicSpline, stl).</summary>
     internal static void stm(zu* spline) { }
 
     // ---- Config ----
@@ -49,16 +49,16 @@ internal unsafe partial class Module1
         }
     }
 
-    // ---- destructors run before delete (snz, soa, sob) ----
+    // ---- destructors run before delete (SafeDelete, SafeDelete, SafeDelete) ----
 
     internal static void vhw(OctoProfilerManager* self) { }
 
     internal static void qas(ShaderManager* self) { }
 
-    /// <summary>The EffectHandler's destructor is sld.</summary>
+    /// <summary>The EffectHandler's destructor is EffectHandlerDestruct.</summary>
     internal static void qjj(EffectHandler* self)
     {
-        sld(self);
+        EffectHandlerDestruct(self);
     }
 
     internal static void vif(StackWalker* self) { }

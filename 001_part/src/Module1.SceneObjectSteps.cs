@@ -56,7 +56,7 @@ internal unsafe partial class Module1
 
     internal static void sim(VolumeLightObject* self) { }
 
-    /// <summary>The nearest SubLevelObject above the node, or null (sef marks it).</summary>
+    /// <summary>The nearest SubLevelObject above the node, or null (MarkParentSubLevel marks it).</summary>
     internal static ISceneNode* hasSublevelParent(ISceneNode* node)
     {
         return (ISceneNode*)FindFirstParentOfType(node, SUB_LEVEL_OBJECT_ID);

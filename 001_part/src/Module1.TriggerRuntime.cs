@@ -69,7 +69,7 @@ internal unsafe partial class Module1
 	internal static float shz(uint variableId)
 	{
 		var variable = (VariableObject*)FindObjectWithIdAndType((int)variableId, VARIABLE_OBJECT_ID);
-		return variable != null ? shz(variable) : 0f;
+		return variable != null ? VariableObjectGetValue(variable) : 0f;
 	}
 
 	// ---- trigger conditions ----

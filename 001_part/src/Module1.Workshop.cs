@@ -1,5 +1,5 @@
 // The Workshop dialog's submit button, written from OnSubmitToWorkshop, which hooks it up, and the
-// SteamManager steps (sut) that the engine asks before it talks to Steam.
+// SteamManager steps (SteamManagerIsInitialized) that the engine asks before it talks to Steam.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -15,7 +15,7 @@ internal unsafe partial class Module1
     {
         var form = (OctoEditor.WorkshopSubmit)((Control)sender).FindForm();
         string path = OEditor.GetActiveContext().CurrentFilePath;
-        if (!sut(SteamWorkshop.Manager()))
+        if (!SteamManagerIsInitialized(SteamWorkshop.Manager()))
         {
             form.statusLabel.Text = "Steam is not running.";
             return;

@@ -143,10 +143,10 @@ internal static unsafe partial class OEditor
                 Module1.AdvancedPhysicsObjectOnAnimate((AdvancedPhysicsObject*)node, timeMs);
                 break;
             case "TextObject":
-                Module1.seo((TextObject*)node, timeMs);
+                Module1.TextObjectOnAnimate((TextObject*)node, timeMs);
                 break;
             case "VariableObject":
-                Module1.shu((VariableObject*)node, timeMs);
+                Module1.VariableObjectOnAnimate((VariableObject*)node, timeMs);
                 break;
             case "ForceVolumeObject":
                 Module1.unh((ForceVolumeObject*)node, timeMs);

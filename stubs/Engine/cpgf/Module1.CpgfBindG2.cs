@@ -1,4 +1,4 @@
-// Stand-in for cpgf's member-function binding that the Game's manager callbacks use (snr … sny),
+// Stand-in for cpgf's member-function binding that the Game's manager callbacks use (BindCameraManagerCallback … BindInputManagerCallback),
 // written from Module1's callers; CpgfBind (Module1.Cpgf.cs) stores the object and the function.
 internal unsafe partial class Module1
 {

@@ -8,13 +8,13 @@ internal unsafe partial class Module1
         CpgfInvoke(callback, node, true);
     }
 
-    /// <summary>Destroying a connection chain (rxc): every node, linked through 8, is freed.</summary>
+    /// <summary>Destroying a connection chain (Destruct): every node, linked through 8, is freed.</summary>
     internal static void rxe(cpgf._internal.fs* self)
     {
         CpgfFreeChain(self);
     }
 
-    /// <summary>Copies the callback into a list node's value slot (sgu).</summary>
+    /// <summary>Copies the callback into a list node's value slot (CreateNode).</summary>
     internal static void sgs(cpgf.zx* self, cpgf.zx* other)
     {
         CpgfCopy(self, other);
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
         CpgfCopy(self, other);
     }
 
-    /// <summary>The callback base's teardown that EffectHandler's destructor (sld) ends with; the base holds nothing.</summary>
+    /// <summary>The callback base's teardown that EffectHandler's destructor (EffectHandlerDestruct) ends with; the base holds nothing.</summary>
     internal static void otu(cpgf.callback_internal.bs* self)
     {
     }

@@ -24,7 +24,7 @@ internal unsafe partial class Module1
 
     // ---- strings ----
 
-    /// <summary>stringw = stringw (skg returns the target after it).</summary>
+    /// <summary>stringw = stringw (WideStringAssign returns the target after it).</summary>
     internal static void nkg(hb* self, hb* other)
     {
         ndm(self, other);
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
 
     // ---- maps ----
 
-    /// <summary>Clears the map&lt;stringc, …&gt; that svv destroys; the key strings are freed with their nodes.</summary>
+    /// <summary>Clears the map&lt;stringc, …&gt; that NamedValueMapDestruct destroys; the key strings are freed with their nodes.</summary>
     internal static void svw(agl* map)
     {
         IrrMapClear(map, 12);
@@ -102,7 +102,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Quicksort partition over the 8-byte distance elements (an int, then the float distance at
     /// +4) from left to right: the right element is the pivot, nearer elements move before it.
-    /// Returns the pivot's final index (snq recurses around it).
+    /// Returns the pivot's final index (QuickSort recurses around it).
     /// </summary>
     internal static int sog(vq* array, int left, int right)
     {
@@ -209,7 +209,7 @@ internal unsafe partial class Module1
     {
         float* copy = stackalloc float[3];
         Buffer.MemoryCopy(vect, copy, 12, 12);
-        muk(self, vect, (bo*)copy);
+        MatrixTransformVect(self, vect, (bo*)copy);
     }
 
     /// <summary>

@@ -188,7 +188,7 @@ internal unsafe partial class Module1
 	/// <summary>The 12-byte element copy with the addresses given as 32-bit values.</summary>
 	internal static void sdf(aav* self, int ptr, int e)
 	{
-		sdf(self, (bo*)(uint)ptr, (bo*)(uint)e);
+		ConstructElement(self, (bo*)(uint)ptr, (bo*)(uint)e);
 	}
 
 	/// <summary>Copy-constructs a 48-byte glyph in place.</summary>

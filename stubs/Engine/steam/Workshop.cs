@@ -1,5 +1,5 @@
 // Stand-in for Steam and its Workshop (the Steamworks client is not to be had here). Steam is taken
-// as running and signed in, so the SteamManager it gives is initialized (what sut reads); a
+// as running and signed in, so the SteamManager it gives is initialized (what SteamManagerIsInitialized reads); a
 // submission is held as it was given: the level file's path and bytes, the title and the
 // description. No server is asked and no answer is made up.
 using System.Collections.Generic;
