@@ -10,7 +10,7 @@ internal partial class Module1
 	/// <summary>
 	/// Mapping defaults: no modifier, scale 1, zero offsets, and dead zone on (byte 40).
 	/// </summary>
-	internal unsafe static ButtonMap* szg(ButtonMap* self, IInputDevice* inputDevice, int deviceIndex, int buttonIndex)
+	internal unsafe static ButtonMap* Construct(ButtonMap* self, IInputDevice* inputDevice, int deviceIndex, int buttonIndex)
 	{
 		*(int*)self = (int)inputDevice;
 		*(int*)((byte*)self + 4) = deviceIndex;
@@ -28,17 +28,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void szh(sq* self)
+	internal unsafe static void ButtonNameMapDestroy(sq* self)
 	{
 		szn(self);
 	}
 
-	internal unsafe static void* szj(ky* self, uint cnt)
+	internal unsafe static void* Allocate(ky* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void szk(ky* self, void* ptr)
+	internal unsafe static void Deallocate(ky* self, void* ptr)
 	{
 		delete(ptr);
 	}
@@ -47,7 +47,7 @@ internal partial class Module1
 	/// Insert or update: an existing entry has its value overwritten, otherwise a new entry is
 	/// added.
 	/// </summary>
-	internal unsafe static void szl(sq.AccessClass* self, int* value)
+	internal unsafe static void ButtonNameMapSetEntry(sq.AccessClass* self, int* value)
 	{
 		sq.sr* _Ptr2;
 		sq* _Ptr;
@@ -62,22 +62,22 @@ internal partial class Module1
 		szr(_Ptr, _Strtmp, value);
 	}
 
-	internal unsafe static sq.sr* szu(sq.sr* self)
+	internal unsafe static sq.sr* ButtonNameMapNodeGetParent(sq.sr* self)
 	{
 		return (sq.sr*)*(int*)((byte*)self + 8);
 	}
 
-	internal unsafe static void szy(sq.sr* self)
+	internal unsafe static void ButtonNameMapNodeSetRed(sq.sr* self)
 	{
 		*(sbyte*)((byte*)self + 32) = 1;
 	}
 
-	internal unsafe static void szz(sq.sr* self)
+	internal unsafe static void ButtonNameMapNodeSetBlack(sq.sr* self)
 	{
 		*(sbyte*)((byte*)self + 32) = 0;
 	}
 
-	internal unsafe static float taj(GamepadManager* self, ButtonMap* buttonMap)
+	internal unsafe static float GamepadManagerGetInputValue(GamepadManager* self, ButtonMap* buttonMap)
 	{
 		int button;
 		button = *(int*)((byte*)buttonMap + 8);
@@ -90,7 +90,7 @@ internal partial class Module1
 		return tas(self, (eGamepadButton)button, (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4)));
 	}
 
-	internal unsafe static bool tak(GamepadManager* self, ButtonMap* buttonMap)
+	internal unsafe static bool GamepadManagerIsInputPressed(GamepadManager* self, ButtonMap* buttonMap)
 	{
 		int pressed;
 		if (tar(self, (eGamepadButton)(*(int*)((byte*)buttonMap + 8)), (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4))) == 0)
@@ -104,12 +104,12 @@ internal partial class Module1
 		return pressed != 0;
 	}
 
-	internal unsafe static int taq(GamepadManager* self)
+	internal unsafe static int GamepadManagerGetButtonCount(GamepadManager* self)
 	{
 		return 28;
 	}
 
-	internal unsafe static float taz(GamepadManager* self, float value)
+	internal unsafe static float GamepadManagerApplyDeadZone(GamepadManager* self, float value)
 	{
 		float magnitude;
 		if (value < 0f)
@@ -124,7 +124,7 @@ internal partial class Module1
 		return (float)(((double)value - 0.24f) * 1.3157895f);
 	}
 
-	internal unsafe static int tba(GamepadManager* self)
+	internal unsafe static int GamepadManagerGetDeviceCount(GamepadManager* self)
 	{
 		return 4;
 	}
@@ -144,7 +144,7 @@ internal partial class Module1
 		delete((void*)(*(int*)self));
 	}
 
-	internal unsafe static void tbg(agw* self, agv._Node* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(agw* self, agv._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -153,7 +153,7 @@ internal partial class Module1
 	/// True only when at least one of the first two flags and at least one of the last two flags
 	/// are set together.
 	/// </summary>
-	internal unsafe static bool tbj(LimbControl* self)
+	internal unsafe static bool LimbControlHasOneOfEachPair(LimbControl* self)
 	{
 		byte second;
 		byte first = *(byte*)self;
@@ -192,7 +192,7 @@ internal partial class Module1
 	/// <summary>
 	/// Counts how many of the four flags are set, giving a value from 0 to 4.
 	/// </summary>
-	internal unsafe static int tbk(LimbControl* self)
+	internal unsafe static int LimbControlCountActive(LimbControl* self)
 	{
 		int result = 0;
 		if (*(byte*)self != 0)
@@ -214,7 +214,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void tbl(LimbControl* self)
+	internal unsafe static void LimbControlClear(LimbControl* self)
 	{
 		*(sbyte*)((byte*)self + 3) = 0;
 		*(sbyte*)((byte*)self + 2) = 0;
@@ -222,7 +222,7 @@ internal partial class Module1
 		*(sbyte*)self = 0;
 	}
 
-	internal unsafe static void tbq(InputManager* self)
+	internal unsafe static void InputManagerCreatePlayerControl(InputManager* self)
 	{
 		PlayerControl* _Ptr;
 		// The object is built in place in raw storage. If construction throws, the storage is
@@ -259,24 +259,24 @@ internal partial class Module1
 		thp((MouseManager*)*(int*)((byte*)self + 32));
 	}
 
-	internal unsafe static bool tbz(InputManager* self)
+	internal unsafe static bool InputManagerIsF12Pressed(InputManager* self)
 	{
-		return tge((KeyboardManager*)*(int*)((byte*)self + 36), 123);
+		return KeyboardManagerIsKeyPressed((KeyboardManager*)*(int*)((byte*)self + 36), 123);
 	}
 
-	internal unsafe static bool tca(InputManager* self, byte keycode)
+	internal unsafe static bool InputManagerIsKeyPressed(InputManager* self, byte keycode)
 	{
-		return tge((KeyboardManager*)*(int*)((byte*)self + 36), keycode);
+		return KeyboardManagerIsKeyPressed((KeyboardManager*)*(int*)((byte*)self + 36), keycode);
 	}
 
-	internal unsafe static bool tcb(InputManager* self, byte keycode)
+	internal unsafe static bool InputManagerIsKeyDown(InputManager* self, byte keycode)
 	{
-		return tgd((KeyboardManager*)*(int*)((byte*)self + 36), keycode);
+		return KeyboardManagerIsKeyDown((KeyboardManager*)*(int*)((byte*)self + 36), keycode);
 	}
 
-	internal unsafe static bool tcc(InputManager* self, eDebugKeys key)
+	internal unsafe static bool InputManagerIsDebugKeyPressed(InputManager* self, eDebugKeys key)
 	{
-		return tge((KeyboardManager*)*(int*)((byte*)self + 36), (byte)key);
+		return KeyboardManagerIsKeyPressed((KeyboardManager*)*(int*)((byte*)self + 36), (byte)key);
 	}
 
 	internal unsafe static bool tcf(InputManager* self)
@@ -289,12 +289,12 @@ internal partial class Module1
 		return 30u;
 	}
 
-	internal unsafe static void tcw(InputManager* self, bool roulette)
+	internal unsafe static void InputManagerSetRoulette(InputManager* self, bool roulette)
 	{
 		*(bool*)((byte*)self + 112) = roulette;
 	}
 
-	internal unsafe static bool tcx(InputManager* self)
+	internal unsafe static bool InputManagerGetRoulette(InputManager* self)
 	{
 		return *((byte*)self + 112) != 0;
 	}
@@ -304,22 +304,22 @@ internal partial class Module1
 		return *((byte*)self + 113) != 0;
 	}
 
-	internal unsafe static void* tdi(ia* self, uint cnt)
+	internal unsafe static void* Allocate(ia* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void tdj(ia* self, void* ptr)
+	internal unsafe static void Deallocate(ia* self, void* ptr)
 	{
 		delete(ptr);
 	}
 
-	internal unsafe static void* tdn(ahe* self, uint cnt)
+	internal unsafe static void* Allocate(ahe* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void tdo(ahe* self, void* ptr)
+	internal unsafe static void Deallocate(ahe* self, void* ptr)
 	{
 		delete(ptr);
 	}
@@ -328,7 +328,7 @@ internal partial class Module1
 	/// Removes the element at index by shifting every later 4-byte element down one place, then
 	/// drops the count. The index must be below the count.
 	/// </summary>
-	internal unsafe static void tdq(aha* self, uint index)
+	internal unsafe static void LimbControlArrayErase(aha* self, uint index)
 	{
 		uint next;
 		int element;
@@ -340,7 +340,7 @@ internal partial class Module1
 			while (true)
 			{
 				element = (int)next * 4 + *(int*)self;
-				teb((ahf*)allocator, (LimbControl*)(element - 4), (LimbControl*)element);
+				LimbControlAllocatorConstruct((ahf*)allocator, (LimbControl*)(element - 4), (LimbControl*)element);
 				if (++next >= (uint)*(int*)((byte*)self + 8))
 				{
 					break;
@@ -350,17 +350,17 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) + -1;
 	}
 
-	internal unsafe static void* tds(ahf* self, uint cnt)
+	internal unsafe static void* Allocate(ahf* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void tdt(ahf* self, void* ptr)
+	internal unsafe static void Deallocate(ahf* self, void* ptr)
 	{
 		delete(ptr);
 	}
 
-	internal unsafe static void teb(ahf* self, LimbControl* ptr, LimbControl* e)
+	internal unsafe static void LimbControlAllocatorConstruct(ahf* self, LimbControl* ptr, LimbControl* e)
 	{
 		LimbControl* _Ptr;
 		bool constructed = false;
@@ -385,7 +385,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int tep(JoystickManager* self, int action)
+	internal unsafe static int JoystickManagerGetAxisIndex(JoystickManager* self, int action)
 	{
 		// Axis buttons come in pairs (32/33, 34/35 … 42/43), one button per half of an axis. Both
 		// halves map to the same axis index 0..5. Other values pass through offset by 44, so
@@ -417,7 +417,7 @@ internal partial class Module1
 		return action - 44;
 	}
 
-	internal unsafe static float teq(JoystickManager* self, ButtonMap* buttonMap)
+	internal unsafe static float JoystickManagerGetInputValue(JoystickManager* self, ButtonMap* buttonMap)
 	{
 		ushort pov;
 		int button;
@@ -449,7 +449,7 @@ internal partial class Module1
 			}
 			if (button >= 32 && button <= 49)
 			{
-				axisIndex = tep(self, button);
+				axisIndex = JoystickManagerGetAxisIndex(self, button);
 				short raw = *(short*)((byte*)data + 4 + axisIndex * 2);
 				axisValue = raw;
 				if (*((byte*)data + axisIndex + 40) != 0)
@@ -458,12 +458,12 @@ internal partial class Module1
 					// division before the float conversion, so (1001 - 0) / 2 gives 500.
 					axisValue = (raw - *(short*)((byte*)data + 46 + axisIndex * 2)) / 2;
 				}
-				axisValue = tfe(self, axisValue, button);
-				// The dead zone is optional per mapping here. The press test in ter always applies
+				axisValue = JoystickManagerGetAxisHalfValue(self, axisValue, button);
+				// The dead zone is optional per mapping here. The press test in JoystickManagerIsInputPressed always applies
 				// it.
 				if (*((byte*)buttonMap + 40) != 0)
 				{
-					axisValue = tex(self, axisValue);
+					axisValue = JoystickManagerApplyDeadZone(self, axisValue);
 				}
 				return axisValue;
 			}
@@ -525,7 +525,7 @@ internal partial class Module1
 		return 0f;
 	}
 
-	internal unsafe static bool ter(JoystickManager* self, ButtonMap* buttonMap)
+	internal unsafe static bool JoystickManagerIsInputPressed(JoystickManager* self, ButtonMap* buttonMap)
 	{
 		int button;
 		ushort previousPov;
@@ -562,7 +562,7 @@ internal partial class Module1
 			}
 			if (button >= 32 && button <= 49)
 			{
-				axisIndex = tep(self, button);
+				axisIndex = JoystickManagerGetAxisIndex(self, button);
 				short currentRaw = *(short*)((byte*)data + 4 + axisIndex * 2);
 				currentValue = currentRaw;
 				short previousRaw = *(short*)((byte*)data + 24 + axisIndex * 2);
@@ -573,11 +573,11 @@ internal partial class Module1
 					currentValue = (currentRaw - center) / 2;
 					previousValue = (previousRaw - center) / 2;
 				}
-				// As in teq, each button keeps only its own half of the axis after centring.
-				currentValue = tfe(self, currentValue, button);
-				previousValue = tfe(self, previousValue, button);
-				currentValue = tex(self, currentValue);
-				previousValue = tex(self, previousValue);
+				// As in JoystickManagerGetInputValue, each button keeps only its own half of the axis after centring.
+				currentValue = JoystickManagerGetAxisHalfValue(self, currentValue, button);
+				previousValue = JoystickManagerGetAxisHalfValue(self, previousValue, button);
+				currentValue = JoystickManagerApplyDeadZone(self, currentValue);
+				previousValue = JoystickManagerApplyDeadZone(self, previousValue);
 				// The axis reports a press when it leaves the dead zone this frame after being
 				// inside it last frame.
 				return currentValue != 0f && previousValue == 0f;
@@ -697,7 +697,7 @@ internal partial class Module1
 	/// <summary>
 	/// Looks up a button by name and returns -1 when the name is not mapped.
 	/// </summary>
-	internal unsafe static int tev(JoystickManager* self, et* buttonName)
+	internal unsafe static int JoystickManagerGetButtonId(JoystickManager* self, et* buttonName)
 	{
 		JoystickManager* ptr;
 		ptr = (JoystickManager*)((byte*)self + 4);
@@ -708,17 +708,17 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal unsafe static float tex(JoystickManager* self, float value)
+	internal unsafe static float JoystickManagerApplyDeadZone(JoystickManager* self, float value)
 	{
 		float magnitude;
 		// Raw axes are signed 16-bit. 7864.08 is about 0.24 of 32767, so this hard zero matches
-		// the 0.24 dead zone below and avoids the negative output taz gives inside the zone.
+		// the 0.24 dead zone below and avoids the negative output GamepadManagerApplyDeadZone gives inside the zone.
 		if (value < 7864.0796f && value > -7864.0796f)
 		{
 			return 0f;
 		}
 		// Scales to about -1..1 (32767 gives 1.0), then applies the same 0.24 dead zone and 1/0.76
-		// stretch as taz. A raw 20000 gives about 0.61, then 0.49.
+		// stretch as GamepadManagerApplyDeadZone. A raw 20000 gives about 0.61, then 0.49.
 		value = value * 3.0518044e-05f;
 		if (value < 0f)
 		{
@@ -728,12 +728,12 @@ internal partial class Module1
 		return (float)(((double)value - 0.24f) * 1.3157895f);
 	}
 
-	internal unsafe static int tey(JoystickManager* self)
+	internal unsafe static int JoystickManagerGetButtonCount(JoystickManager* self)
 	{
 		return 54;
 	}
 
-	internal unsafe static int tez(JoystickManager* self)
+	internal unsafe static int JoystickManagerGetDeviceCount(JoystickManager* self)
 	{
 		return *(int*)((byte*)self + 52);
 	}
@@ -743,7 +743,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static bool tfc(JoystickManager* self, int index)
+	internal unsafe static bool JoystickManagerHasDevice(JoystickManager* self, int index)
 	{
 		if ((index < *(int*)((byte*)self + 52)) && (index >= 0))
 		{
@@ -757,7 +757,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static float tfe(JoystickManager* self, float value, int button)
+	internal unsafe static float JoystickManagerGetAxisHalfValue(JoystickManager* self, float value, int button)
 	{
 		// Even axis buttons keep only the positive half and odd ones only the negative half,
 		// returned as a magnitude. A raw -500 gives 0 for button 32 and 500 for button 33. Values
@@ -791,22 +791,22 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void* tfh(ow* self, uint cnt)
+	internal unsafe static void* Allocate(ow* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void tfi(ow* self, void* ptr)
+	internal unsafe static void Deallocate(ow* self, void* ptr)
 	{
 		delete(ptr);
 	}
 
-	internal unsafe static void* tfl(ox* self, uint cnt)
+	internal unsafe static void* Allocate(ox* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void tfm(ox* self, void* ptr)
+	internal unsafe static void Deallocate(ox* self, void* ptr)
 	{
 		delete(ptr);
 	}
@@ -816,7 +816,7 @@ internal partial class Module1
 		syl((IInputDevice*)self);
 	}
 
-	internal unsafe static bool tfx(KeyboardManager* self, SEvent* @event)
+	internal unsafe static bool KeyboardManagerOnEvent(KeyboardManager* self, SEvent* @event)
 	{
 		int state;
 		int newState;
@@ -945,7 +945,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void tfy(KeyboardManager* self)
+	internal unsafe static void KeyboardManagerSuspend(KeyboardManager* self)
 	{
 		*(int*)((byte*)self + 1056) = 1;
 	}
@@ -955,7 +955,7 @@ internal partial class Module1
 	/// released (3) are either missed or seen twice. It turns 3 into 0 and 2 into 1, and it also
 	/// lifts the suspend flag.
 	/// </summary>
-	internal unsafe static void tfz(KeyboardManager* self)
+	internal unsafe static void KeyboardManagerUpdateKeyStates(KeyboardManager* self)
 	{
 		uint remaining;
 		int* ptr;
@@ -1036,7 +1036,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static float tgb(KeyboardManager* self, ButtonMap* buttonMap)
+	internal unsafe static float KeyboardManagerGetInputValue(KeyboardManager* self, ButtonMap* buttonMap)
 	{
 		float result;
 		int button;
@@ -1062,7 +1062,7 @@ internal partial class Module1
 		return 0f;
 	}
 
-	internal unsafe static bool tgc(KeyboardManager* self, ButtonMap* buttonMap)
+	internal unsafe static bool KeyboardManagerIsInputPressed(KeyboardManager* self, ButtonMap* buttonMap)
 	{
 		int pressed;
 		int button;
@@ -1087,7 +1087,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static bool tgd(KeyboardManager* self, byte keycode)
+	internal unsafe static bool KeyboardManagerIsKeyDown(KeyboardManager* self, byte keycode)
 	{
 		int state;
 		state = *(int*)((byte*)self + 16 + keycode * 4);
@@ -1102,12 +1102,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static bool tge(KeyboardManager* self, byte keycode)
+	internal unsafe static bool KeyboardManagerIsKeyPressed(KeyboardManager* self, byte keycode)
 	{
 		return *(int*)((byte*)self + 16 + keycode * 4) == 2;
 	}
 
-	internal unsafe static int tgh(KeyboardManager* self, et* buttonName)
+	internal unsafe static int KeyboardManagerGetButtonId(KeyboardManager* self, et* buttonName)
 	{
 		KeyboardManager* ptr;
 		ptr = (KeyboardManager*)((byte*)self + 4);
@@ -1118,12 +1118,12 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal unsafe static int tgj(KeyboardManager* self)
+	internal unsafe static int KeyboardManagerGetButtonCount(KeyboardManager* self)
 	{
 		return 255;
 	}
 
-	internal unsafe static int tgk(KeyboardManager* self)
+	internal unsafe static int KeyboardManagerGetDeviceCount(KeyboardManager* self)
 	{
 		return 1;
 	}
@@ -1138,7 +1138,7 @@ internal partial class Module1
 		syl((IInputDevice*)self);
 	}
 
-	internal unsafe static bool tgr(MouseManager* self, SEvent* @event)
+	internal unsafe static bool MouseManagerOnEvent(MouseManager* self, SEvent* @event)
 	{
 		int newState;
 		int state;

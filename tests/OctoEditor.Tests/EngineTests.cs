@@ -48,9 +48,9 @@ public unsafe class EngineTests
         byte* map = Zeroed(44);
 
         *(int*)(map + 8) = 32;
-        Assert.False(Module1.ter((JoystickManager*)joysticks, (ButtonMap*)map));
+        Assert.False(Module1.JoystickManagerIsInputPressed((JoystickManager*)joysticks, (ButtonMap*)map));
         *(int*)(map + 8) = 33;
-        Assert.True(Module1.ter((JoystickManager*)joysticks, (ButtonMap*)map));
+        Assert.True(Module1.JoystickManagerIsInputPressed((JoystickManager*)joysticks, (ButtonMap*)map));
     }
 
     [Fact]

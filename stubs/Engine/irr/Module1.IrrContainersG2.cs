@@ -44,15 +44,15 @@ internal unsafe partial class Module1
         return IrrMapFind(map, k);
     }
 
-    /// <summary>Clears the map&lt;stringc, int&gt; of button names (szh).</summary>
+    /// <summary>Clears the map&lt;stringc, int&gt; of button names (ButtonNameMapDestroy).</summary>
     internal static void szn(sq* map)
     {
         IrrMapClear(map, 12);
     }
 
     /// <summary>
-    /// map&lt;stringc, int&gt;::insert (szl's new entry): a 36-byte node with the key copied at 12,
-    /// the value at 28 and the red flag at 32 (szy/szz).
+    /// map&lt;stringc, int&gt;::insert (ButtonNameMapSetEntry's new entry): a 36-byte node with the key copied at 12,
+    /// the value at 28 and the red flag at 32 (ButtonNameMapNodeSetRed/ButtonNameMapNodeSetBlack).
     /// </summary>
     internal static void szr(sq* map, et* key, int* value)
     {
