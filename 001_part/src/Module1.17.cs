@@ -5,7 +5,7 @@ internal partial class Module1
     /// Example: a.x = 10, b.x = 2, d = 0.25 gives 2 + 8 * 0.25 = 4. Math runs in double and is
     /// rounded to float on store.
     /// </summary>
-    internal static unsafe irr.core.bo* tyd(irr.core.bo* c, irr.core.bo* a, irr.core.bo* b, double d)
+    internal static unsafe irr.core.bo* Vector3Interpolate(irr.core.bo* c, irr.core.bo* a, irr.core.bo* b, double d)
     {
         *(float*)c = (float)(((double)(*(float*)a) - (double)(*(float*)b)) * d + (double)(*(float*)b));
         *(float*)((nint)c + 4) = (float)(((double)(*(float*)((nint)a + 4)) - (double)(*(float*)((nint)b + 4))) * d + (double)(*(float*)((nint)b + 4)));
@@ -16,7 +16,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool tye(irr.core.ea* a, irr.core.ea* other)
+    internal static unsafe bool PositionEquals(irr.core.ea* a, irr.core.ea* other)
     {
         int otherX = *(int*)other;
         int thisX = *(int*)a;
@@ -31,32 +31,32 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void* tyj(irr.core.fa* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.fa* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void tyk(irr.core.fa* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.fa* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void* typ(irr.core.fb* a, uint cnt)
+    internal static unsafe void* PairAllocatorAllocate(irr.core.fb* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void tyq(irr.core.fb* a, void* ptr)
+    internal static unsafe void PairAllocatorDeallocate(irr.core.fb* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void tyr(irr.core.ajq* a)
+    internal static unsafe void SoundMapDispose(irr.core.ajq* a)
     {
         tyy(a);
     }
 
-    internal static unsafe irr.core.ajq.ajr* tys(irr.core.ajq* a, eSound* keyToFind)
+    internal static unsafe irr.core.ajq.ajr* SoundMapFind(irr.core.ajq* a, eSound* keyToFind)
     {
         // The first word of the tree holds the root node; a null root means an empty tree and the
         // lookup returns null.
@@ -80,7 +80,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe int tyx(irr.core.ajo* a, std.ajp* element, int left, int right)
+    internal static unsafe int PairArrayBinarySearch(irr.core.ajo* a, std.ajp* element, int left, int right)
     {
         // An empty array returns -1 before any entry is read, so the loop never dereferences data
         // when the count is zero.
@@ -120,7 +120,7 @@ internal partial class Module1
         return -1;
     }
 
-    internal static unsafe void tzc(irr.core.fb* a, std.ajp* ptr, std.ajp* e)
+    internal static unsafe void PairAllocatorConstruct(irr.core.fb* a, std.ajp* ptr, std.ajp* e)
     {
         std.ajp* allocation;
 
@@ -147,28 +147,28 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe irr.core.ajq.ajr* tze(irr.core.ajq.ajr* a)
+    internal static unsafe irr.core.ajq.ajr* SoundMapNodeGetParent(irr.core.ajq.ajr* a)
     {
         return (irr.core.ajq.ajr*)*(int*)((nint)a + 8);
     }
 
-    internal static unsafe void tzh(irr.core.ajq.ajr* a)
+    internal static unsafe void SoundMapNodeSetRed(irr.core.ajq.ajr* a)
     {
         *(sbyte*)((nint)a + 20) = 1;
     }
 
-    internal static unsafe void tzi(irr.core.ajq.ajr* a)
+    internal static unsafe void SoundMapNodeSetBlack(irr.core.ajq.ajr* a)
     {
         *(sbyte*)((nint)a + 20) = 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool tzq(OctoLegsController* a)
+    internal static unsafe bool LegsCanTrip(OctoLegsController* a)
     {
         return *(byte*)((nint)a + 160) == 0;
     }
 
-    internal static unsafe void tzs(OctoLegsController* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool canWalk, eLegSide side)
+    internal static unsafe void LegsCanWalk(OctoLegsController* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool canWalk, eLegSide side)
     {
         if (!canWalk)
         {
@@ -186,7 +186,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void uac(OctoLegsController* a, float timestep)
+    internal static unsafe void LegsUpdateTrip(OctoLegsController* a, float timestep)
     {
         float remaining;
         int state = *(int*)((nint)a + 136);
@@ -216,7 +216,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void uae(OctoLegsController* a, physx.PxRigidDynamic* tripHazard, physx.PxRigidDynamic* colFoot, physx.PxVec3* force)
+    internal static unsafe void LegsStartTrip(OctoLegsController* a, physx.PxRigidDynamic* tripHazard, physx.PxRigidDynamic* colFoot, physx.PxVec3* force)
     {
         float length;
         float invLength;
@@ -254,7 +254,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe eSide uaf(OctoLegsController* a)
+    internal static unsafe eSide LegsGetActiveSide(OctoLegsController* a)
     {
         return (eSide)(*(int*)((nint)a + 28));
     }
@@ -273,7 +273,7 @@ internal partial class Module1
         return (irr.core.bo*)((nint)a + 56);
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE uaj(PxOctoArm* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE PxOctoArmGetObjectType(PxOctoArm* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)PLAYER_ARMS_ID;
     }
@@ -301,7 +301,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool uay(PxOctoArm* a)
+    internal static unsafe bool PxOctoArmHasObjectSelectedForGrab(PxOctoArm* a)
     {
         // True only while grabbing, with a current target set and nothing yet held at offset 368.
         if (*(byte*)((nint)a + 341) != 0 && *(int*)((nint)a + 364) != 0 && *(int*)((nint)a + 368) == 0)
@@ -309,7 +309,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void ubc(PxOctoArm* a)
+    internal static unsafe void PxOctoArmResetGrab(PxOctoArm* a)
     {
         // The grab state is reset only when no shape is attached at offset 484.
         if (*(int*)((nint)a + 484) == 0)
@@ -320,7 +320,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ubr(PxOctoArm* a, physx.PxShape* shape)
+    internal static unsafe void PxOctoArmSetShape(PxOctoArm* a, physx.PxShape* shape)
     {
         *(int*)((nint)a + 484) = (int)shape;
     }
@@ -346,7 +346,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void uch(PxOctoArm* a, PhysicsObject* target)
+    internal static unsafe void PxOctoArmSetTarget(PxOctoArm* a, PhysicsObject* target)
     {
         uint current;
         current = (uint)(*(int*)((nint)a + 364));
@@ -362,7 +362,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe physx.PxSceneQueryHitType.Enum ucn(SingleRayCallback* a, physx.PxFilterData* filterData, physx.PxSceneQueryHit* hit)
+    internal static unsafe physx.PxSceneQueryHitType.Enum SingleRayCallbackPostFilter(SingleRayCallback* a, physx.PxFilterData* filterData, physx.PxSceneQueryHit* hit)
     {
         return physx.PxSceneQueryHitType.Enum.eBLOCK;
     }
@@ -378,23 +378,23 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ucx(PxOctoArm* a)
+    internal static unsafe bool PxOctoArmIsGrabbing(PxOctoArm* a)
     {
         return *(byte*)((nint)a + 341) != 0;
     }
 
-    internal static unsafe void ucy(PxOctoArm* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isGrabbing)
+    internal static unsafe void PxOctoArmSetGrabbing(PxOctoArm* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isGrabbing)
     {
         *(byte*)((nint)a + 341) = isGrabbing ? (byte)1 : (byte)0;
     }
 
-    internal static unsafe void ucz(PxOctoArm* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool shouldGrab)
+    internal static unsafe void PxOctoArmSetShouldGrab(PxOctoArm* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool shouldGrab)
     {
         *(byte*)((nint)a + 590) = shouldGrab ? (byte)1 : (byte)0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool uda(PxOctoArm* a)
+    internal static unsafe bool PxOctoArmShouldGrab(PxOctoArm* a)
     {
         return *(byte*)((nint)a + 590) != 0;
     }
@@ -405,7 +405,7 @@ internal partial class Module1
         return *(byte*)((nint)a + 376) != 0;
     }
 
-    internal static unsafe void udc(PxOctoArm* a, bool* set)
+    internal static unsafe void PxOctoArmCanArmAtPosition(PxOctoArm* a, bool* set)
     {
         *(byte*)((nint)a + 452) = *(byte*)set;
         *(byte*)((nint)a + 589) = *(byte*)set == 0 ? (byte)1 : (byte)0;
@@ -418,12 +418,12 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ude(PxOctoArm* a)
+    internal static unsafe bool PxOctoArmGetCanArmAtPosition(PxOctoArm* a)
     {
         return *(byte*)((nint)a + 452) != 0;
     }
 
-    internal static unsafe void udf(PxOctoArm* a, float* height)
+    internal static unsafe void PxOctoArmReportHeightTweak(PxOctoArm* a, float* height)
     {
         *(float*)((nint)a + 504) = *(float*)height;
     }
@@ -434,65 +434,65 @@ internal partial class Module1
         return *(byte*)((nint)a + 343) != 0;
     }
 
-    internal static unsafe PhysicsObject* udh(PxOctoArm* a)
+    internal static unsafe PhysicsObject* PxOctoArmGetTarget(PxOctoArm* a)
     {
         return (PhysicsObject*)*(int*)((nint)a + 364);
     }
 
-    internal static unsafe void udj(PxOctoArm* a, float timer)
+    internal static unsafe void PxOctoArmSetTimer(PxOctoArm* a, float timer)
     {
         *(float*)((nint)a + 536) = timer;
     }
 
-    internal static unsafe void udk(PxOctoArm* a, float param1)
+    internal static unsafe void PxOctoArmDecreaseTimer(PxOctoArm* a, float param1)
     {
         *(float*)((nint)a + 536) = (float)((double)(*(float*)((nint)a + 536)) - (double)param1);
     }
 
-    internal static unsafe float udl(PxOctoArm* a)
+    internal static unsafe float PxOctoArmGetTimer(PxOctoArm* a)
     {
         return *(float*)((nint)a + 536);
     }
 
-    internal static unsafe PhysicsObject* udm(PxOctoArm* a)
+    internal static unsafe PhysicsObject* PxOctoArmGetGrabbedObject(PxOctoArm* a)
     {
         return (PhysicsObject*)*(int*)((nint)a + 368);
     }
 
-    internal static unsafe void udq(irr.core.ua* a, PxOctoSegment** element)
+    internal static unsafe void SegmentArrayPushBack(irr.core.ua* a, PxOctoSegment** element)
     {
         // Appends by inserting at the current count held at offset 8.
         uee(a, element, (uint)(*(int*)((nint)a + 8)));
     }
 
-    internal static unsafe PxOctoSegment** udr(irr.core.ua* a, uint index)
+    internal static unsafe PxOctoSegment** SegmentArrayAt(irr.core.ua* a, uint index)
     {
         // Elements are 4-byte pointers starting at the address in the first word; the index is not
         // checked against the count.
         return (PxOctoSegment**)((int)(index * 4u) + *(int*)a);
     }
 
-    internal static unsafe void* udu(irr.core.ub* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.ub* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void udv(irr.core.ub* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.ub* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void* uea(irr.core.uc* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.uc* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void ueb(irr.core.uc* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.uc* a, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe irr.core.EIntersectionRelation3D ueq(irr.core.aah* a, irr.core.bo* point)
+    internal static unsafe irr.core.EIntersectionRelation3D PlaneClassifyPointRelation(irr.core.aah* a, irr.core.bo* point)
     {
         float distance;
         // Signed distance of the point to the plane: dot(normal, point) + d, with the normal in
@@ -507,7 +507,7 @@ internal partial class Module1
         return irr.core.EIntersectionRelation3D.ISREL3D_PLANAR;
     }
 
-    internal static unsafe physx.PxRaycastHit* uet(physx.PxRaycastHit* a)
+    internal static unsafe physx.PxRaycastHit* RaycastHitConstruct(physx.PxRaycastHit* a)
     {
         *(int*)((nint)a + 0) = 0;
         *(int*)((nint)a + 4) = -1;
@@ -525,7 +525,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ueu(physx.PxVec3* a)
+    internal static unsafe bool PxVec3IsFinite(physx.PxVec3* a)
     {
         float x = *(float*)((nint)a + 0);
         // Each component must pass the _fpclass test against mask 519 for the vector to be
@@ -543,7 +543,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE uev(PxOctoLeg* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE PxOctoLegGetObjectType(PxOctoLeg* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)PLAYER_LEGS_ID;
     }
@@ -585,12 +585,12 @@ internal partial class Module1
         ugp((PxOctoSegmentContainer*)a);
     }
 
-    internal static unsafe IOctoBodyNode* ugc(PxOctoLeg* a)
+    internal static unsafe IOctoBodyNode* PxOctoLegGetBody(PxOctoLeg* a)
     {
         return (IOctoBodyNode*)*(int*)((nint)a + 344);
     }
 
-    internal static unsafe void ugq(PxOctoSegmentContainer* a, float blend, float transitionTime)
+    internal static unsafe void SegmentContainerSetBlend(PxOctoSegmentContainer* a, float blend, float transitionTime)
     {
         *(float*)((nint)a + 36) = blend;
         // The direction flag is set when the new blend is above the current value at 40; the delta
@@ -603,22 +603,22 @@ internal partial class Module1
         *(float*)((nint)a + 28) = 0f;
     }
 
-    internal static unsafe uint ugv(PxOctoSegmentContainer* a)
+    internal static unsafe uint SegmentContainerGetSegmentCount(PxOctoSegmentContainer* a)
     {
         return (uint)(*(int*)((nint)a + 12));
     }
 
-    internal static unsafe PxOctoSegment* ugu(PxOctoSegmentContainer* a, eSegment b)
+    internal static unsafe PxOctoSegment* SegmentContainerGetSegment(PxOctoSegmentContainer* a, eSegment b)
     {
         return null;
     }
 
-    internal static unsafe void* uha(irr.core.acx* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.acx* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void uhb(irr.core.acx* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.acx* a, void* ptr)
     {
         delete(ptr);
     }
@@ -633,7 +633,7 @@ internal partial class Module1
         ugp((PxOctoSegmentContainer*)a);
     }
 
-    internal static unsafe void uhi(PxOctoStache* a, irr.core.bo* force, physx.PxForceMode.Enum forceMode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addContinuously)
+    internal static unsafe void PxOctoStacheAddForce(PxOctoStache* a, irr.core.bo* force, physx.PxForceMode.Enum forceMode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addContinuously)
     {
         ugr((PxOctoSegmentContainer*)a, force, forceMode, addContinuously);
     }
@@ -667,7 +667,7 @@ internal partial class Module1
         _atexit_m(uih);
     }
 
-    internal static unsafe void uij(Suspicion* a)
+    internal static unsafe void SuspicionDestruct(Suspicion* a)
     {
         uja((irr.core.ajx*)((nint)a + 20));
     }
@@ -680,7 +680,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void uir(Suspicion* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isInSafeZone)
+    internal static unsafe void SuspicionSetInSafeZone(Suspicion* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isInSafeZone)
     {
         if (isInSafeZone)
             *(int*)((nint)a + 36) = *(int*)((nint)a + 36) + 1;
@@ -688,7 +688,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool uis(Suspicion* a)
+    internal static unsafe bool SuspicionIsInSafeZone(Suspicion* a)
     {
         if (*(int*)((nint)a + 36) > 0)
             return true;
@@ -701,7 +701,7 @@ internal partial class Module1
         *(float*)((nint)a + 0) = 100f;
     }
 
-    internal static unsafe void uix(Suspicion* a)
+    internal static unsafe void SuspicionReset(Suspicion* a)
     {
         // Clears the tree first, then zeroes every counter and flag so the object starts fresh.
         uja((irr.core.ajx*)((nint)a + 20));
@@ -722,12 +722,12 @@ internal partial class Module1
         return *(byte*)((nint)a + 40) != 0;
     }
 
-    internal static unsafe void uiz(irr.core.ajx* a)
+    internal static unsafe void CharacterMapDispose(irr.core.ajx* a)
     {
         uja(a);
     }
 
-    internal static unsafe irr.core.ajx.Iterator* ujb(irr.core.ajx* a, irr.core.ajx.Iterator* b)
+    internal static unsafe irr.core.ajx.Iterator* CharacterMapGetIterator(irr.core.ajx* a, irr.core.ajx.Iterator* b)
     {
         irr.core.ajx.ajy* node;
         int root;
@@ -751,7 +751,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe irr.core.ajz.aka* ujd(irr.core.ajz* a, ECharacterType* keyToFind)
+    internal static unsafe irr.core.ajz.aka* CharacterTypeMapFind(irr.core.ajz* a, ECharacterType* keyToFind)
     {
         irr.core.ajz.aka* node = (irr.core.ajz.aka*)*(int*)a;
         if (node != null)
@@ -771,7 +771,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe irr.core.akb.akc* uje(irr.core.akb* a, ESuspicionType* keyToFind)
+    internal static unsafe irr.core.akb.akc* SuspicionTypeMapFind(irr.core.akb* a, ESuspicionType* keyToFind)
     {
         irr.core.akb.akc* node = (irr.core.akb.akc*)*(int*)a;
         if (node != null)
@@ -791,7 +791,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe irr.core.ajx.ajy* ujg(irr.core.ajx* a, CharacterObject** keyToFind)
+    internal static unsafe irr.core.ajx.ajy* CharacterMapFind(irr.core.ajx* a, CharacterObject** keyToFind)
     {
         irr.core.ajx.ajy* node = (irr.core.ajx.ajy*)*(int*)a;
         if (node != null)
@@ -813,62 +813,62 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe irr.core.ajx.ajy* ujm(irr.core.ajx.ajy* a)
+    internal static unsafe irr.core.ajx.ajy* CharacterMapNodeGetParent(irr.core.ajx.ajy* a)
     {
         return (irr.core.ajx.ajy*)*(int*)((nint)a + 8);
     }
 
-    internal static unsafe irr.core.ajz.aka* ujo(irr.core.ajz.aka* a)
+    internal static unsafe irr.core.ajz.aka* CharacterTypeMapNodeGetParent(irr.core.ajz.aka* a)
     {
         return (irr.core.ajz.aka*)*(int*)((nint)a + 8);
     }
 
-    internal static unsafe void ujs(irr.core.ajx.ajy* a)
+    internal static unsafe void CharacterMapNodeSetRed(irr.core.ajx.ajy* a)
     {
         *(sbyte*)((nint)a + 20) = 1;
     }
 
-    internal static unsafe void ujt(irr.core.ajx.ajy* a)
+    internal static unsafe void CharacterMapNodeSetBlack(irr.core.ajx.ajy* a)
     {
         *(sbyte*)((nint)a + 20) = 0;
     }
 
-    internal static unsafe void ujw(irr.core.ajz.aka* a)
+    internal static unsafe void CharacterTypeMapNodeSetRed(irr.core.ajz.aka* a)
     {
         *(sbyte*)((nint)a + 20) = 1;
     }
 
-    internal static unsafe void ujx(irr.core.ajz.aka* a)
+    internal static unsafe void CharacterTypeMapNodeSetBlack(irr.core.ajz.aka* a)
     {
         *(sbyte*)((nint)a + 20) = 0;
     }
 
-    internal static unsafe void ujy(irr.core.akb.akc* a)
+    internal static unsafe void SuspicionTypeMapNodeSetRed(irr.core.akb.akc* a)
     {
         *(sbyte*)((nint)a + 36) = 1;
     }
 
-    internal static unsafe void ujz(irr.core.akb.akc* a)
+    internal static unsafe void SuspicionTypeMapNodeSetBlack(irr.core.akb.akc* a)
     {
         *(sbyte*)((nint)a + 36) = 0;
     }
 
-    internal static unsafe irr.core.akb.akc* uka(irr.core.akb.akc* a)
+    internal static unsafe irr.core.akb.akc* SuspicionTypeMapNodeGetParent(irr.core.akb.akc* a)
     {
         return (irr.core.akb.akc*)*(int*)((nint)a + 8);
     }
 
-    internal static unsafe void ukg(CamVolumeTrigger* a)
+    internal static unsafe void CamVolumeTriggerOnRegisterSceneNode(CamVolumeTrigger* a)
     {
-        ury((TriggerObject*)a);
+        TriggerObjectOnRegisterSceneNode((TriggerObject*)a);
     }
 
-    internal static unsafe void ukh(CamVolumeTrigger* a, uint timeMs)
+    internal static unsafe void CamVolumeTriggerOnAnimate(CamVolumeTrigger* a, uint timeMs)
     {
         urz((TriggerObject*)a, timeMs);
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE uki(CamVolumeTrigger* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE CamVolumeTriggerGetObjectType(CamVolumeTrigger* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)CAMERA_VOLUME_OBJECT_ID;
     }
@@ -879,33 +879,33 @@ internal partial class Module1
         return *(byte*)((nint)a + 852) != 0;
     }
 
-    internal static unsafe void uld(ConditionalTrigger* a)
+    internal static unsafe void ConditionalTriggerOnRegisterSceneNode(ConditionalTrigger* a)
     {
-        ury((TriggerObject*)a);
+        TriggerObjectOnRegisterSceneNode((TriggerObject*)a);
     }
 
     internal static unsafe void ulf(ConditionalTrigger* a)
     {
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE ulh(ConditionalTrigger* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE ConditionalTriggerGetObjectType(ConditionalTrigger* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)CONDITIONAL_TRIGGER_OBJECT_ID;
     }
 
-    internal static unsafe void ulo(ConditionalTrigger* a, float random)
+    internal static unsafe void ConditionalTriggerSetRandom(ConditionalTrigger* a, float random)
     {
         *(float*)((nint)a + 792) = random;
     }
 
-    internal static unsafe void ulp(ConditionalTrigger* a)
+    internal static unsafe void ConditionalTriggerDisableTimer(ConditionalTrigger* a)
     {
         *(float*)((nint)a + 780) = -1f;
     }
 
-    internal static unsafe void ulq(ConditionalTrigger* a, float timer)
+    internal static unsafe void ConditionalTriggerRaiseTimer(ConditionalTrigger* a, float timer)
     {
-        // A negative value at 780 means disabled (see ulp); otherwise the value only ever rises to
+        // A negative value at 780 means disabled (see ConditionalTriggerDisableTimer); otherwise the value only ever rises to
         // the larger timer.
         if (*(float*)((nint)a + 780) >= 0f && (double)(*(float*)((nint)a + 780)) < (double)timer)
             *(float*)((nint)a + 780) = timer;
@@ -931,7 +931,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ul* qhp(std.ul* a, std.ul* _Right)
+    internal static unsafe std.ul* StdStringCopyConstruct(std.ul* a, std.ul* _Right)
     {
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
@@ -945,12 +945,12 @@ internal partial class Module1
         delete((void*)*(int*)a);
     }
 
-    internal static unsafe void umt(std.akl* a, std.akk._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.akl* a, std.akk._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe void umu(std.akf* a, std.ake _Where, std.ake _First, std.ake _Last)
+    internal static unsafe void InsertRange(std.akf* a, std.ake _Where, std.ake _First, std.ake _Last)
     {
         std.forward_iterator_tag forwardTag;
         std.bidirectional_iterator_tag bidirectionalTag;
@@ -960,7 +960,7 @@ internal partial class Module1
         umv(a, _Where, _First, _Last, forwardTag);
     }
 
-    internal static unsafe void umw(TokenPair* a)
+    internal static unsafe void TokenPairDestruct(TokenPair* a)
     {
         int* capacity;
 
@@ -975,27 +975,27 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool umz(std.ake* a, std.ake* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ake* a, std.ake* _Right)
     {
         return (byte)(*(int*)a != *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe void ung(ForceVolumeObject* a)
+    internal static unsafe void ForceVolumeObjectOnRegisterSceneNode(ForceVolumeObject* a)
     {
-        ury((TriggerObject*)a);
+        TriggerObjectOnRegisterSceneNode((TriggerObject*)a);
     }
 
-    internal static unsafe void unh(ForceVolumeObject* a, uint timeMs)
+    internal static unsafe void ForceVolumeObjectOnAnimate(ForceVolumeObject* a, uint timeMs)
     {
         urz((TriggerObject*)a, timeMs);
     }
 
-    internal static unsafe irr.scene.ESCENE_NODE_TYPE uni(ForceVolumeObject* a)
+    internal static unsafe irr.scene.ESCENE_NODE_TYPE ForceVolumeObjectGetObjectType(ForceVolumeObject* a)
     {
         return (irr.scene.ESCENE_NODE_TYPE)FORCE_VOLUME_OBJECT_ID;
     }
 
-    internal static unsafe void unm(ForceVolumeObject* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void ForceVolumeObjectDeserializeAttributes(ForceVolumeObject* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
         ush((TriggerObject*)a, @in, options);
     }

@@ -11,7 +11,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes three ints and two float triples, a 36-byte event record.
 	/// </summary>
-	internal static unsafe CollisionEvent* unq(CollisionEvent* self)
+	internal static unsafe CollisionEvent* CollisionEventConstruct(CollisionEvent* self)
 	{
 		*(int*)self = 0;
 		*(int*)((IntPtr)self + 4) = 0;
@@ -24,45 +24,45 @@ internal partial class Module1
 		*(float*)((IntPtr)self + 24 + 8) = 0f;
 		return self;
 	}
-	internal unsafe static void uny(GuidanceTrigger* self)
+	internal unsafe static void GuidanceTriggerOnRegisterSceneNode(GuidanceTrigger* self)
 	{
-		ury((TriggerObject*)self);
+		TriggerObjectOnRegisterSceneNode((TriggerObject*)self);
 	}
-	internal unsafe static void unz(GuidanceTrigger* self, uint timeMs)
+	internal unsafe static void GuidanceTriggerOnAnimate(GuidanceTrigger* self, uint timeMs)
 	{
 		urz((TriggerObject*)self, timeMs);
 	}
-	internal unsafe static ESCENE_NODE_TYPE uoa(GuidanceTrigger* self)
+	internal unsafe static ESCENE_NODE_TYPE GuidanceTriggerGetObjectType(GuidanceTrigger* self)
 	{
 		return (ESCENE_NODE_TYPE)GUIDE_OBJECT_ID;
 	}
-	internal unsafe static void uoj(Objective* self)
+	internal unsafe static void ObjectiveOnRegisterSceneNode(Objective* self)
 	{
 		pjq((ISceneNode*)self);
 	}
 	internal unsafe static void uol(Objective* self)
 	{
 	}
-	internal unsafe static uint uom(Objective* self)
+	internal unsafe static uint ObjectiveGetMaterialCount(Objective* self)
 	{
 		return 0u;
 	}
-	internal unsafe static gs* uoo(Objective* self)
+	internal unsafe static gs* ObjectiveGetBoundingBox(Objective* self)
 	{
 		return (gs*)((IntPtr)self + 256);
 	}
-	internal unsafe static ESCENE_NODE_TYPE uos(Objective* self)
+	internal unsafe static ESCENE_NODE_TYPE ObjectiveGetObjectType(Objective* self)
 	{
 		return (ESCENE_NODE_TYPE)OBJECTIVE_ID;
 	}
 	/// <summary>
 	/// True when the flag at 317 is set and the flag at 316 is not.
 	/// </summary>
-	internal unsafe static bool uov(Objective* self)
+	internal unsafe static bool ObjectiveIsActive(Objective* self)
 	{
 		return *(sbyte*)((IntPtr)self + 317) != 0 && *(sbyte*)((IntPtr)self + 316) == 0;
 	}
-	internal unsafe static bool uoz(Objective* self)
+	internal unsafe static bool ObjectiveIsComplete(Objective* self)
 	{
 		return *(sbyte*)((IntPtr)self + 316) != 0;
 	}
@@ -78,7 +78,7 @@ internal partial class Module1
 	{
 		return *(int*)((IntPtr)self + 308);
 	}
-	internal unsafe static bool upd(Objective* self)
+	internal unsafe static bool ObjectiveIsVisible(Objective* self)
 	{
 		return *(sbyte*)((IntPtr)self + 317) != 0;
 	}
@@ -95,7 +95,7 @@ internal partial class Module1
 	/// <summary>
 	/// Appends a NUL-terminated string. Its length is measured here and excludes the terminator.
 	/// </summary>
-	internal unsafe static ul* upq(ul* self, sbyte* _Ptr)
+	internal unsafe static ul* StdStringAppend(ul* self, sbyte* _Ptr)
 	{
 		sbyte* right = _Ptr;
 		if (*_Ptr != 0)
@@ -109,11 +109,11 @@ internal partial class Module1
 		int count = (int)((long)right - (long)_Ptr);
 		return qho(self, _Ptr, (uint)count);
 	}
-	internal unsafe static void* upu(ako* self, uint cnt)
+	internal unsafe static void* Allocate(ako* self, uint cnt)
 	{
 		return @new(cnt);
 	}
-	internal unsafe static void upv(ako* self, void* ptr)
+	internal unsafe static void Deallocate(ako* self, void* ptr)
 	{
 		delete(ptr);
 	}
@@ -123,7 +123,7 @@ internal partial class Module1
 	/// to be written and bit 2 of the mode word at +64 is set. Passing -1 only steps the position
 	/// back and reports 0, so -1 never reads as failure.
 	/// </summary>
-	internal unsafe static int uqd(akp* self, int _Meta)
+	internal unsafe static int StringBufPutBackFail(akp* self, int _Meta)
 	{
 		if (xvq((uf*)self) != null && (ulong)(long)xvq((uf*)self) > (ulong)(long)xuq((uf*)self))
 		{
@@ -163,7 +163,7 @@ internal partial class Module1
 	/// Peeks the next character without consuming it and returns -1 when none is available. The
 	/// byte cast keeps characters at or above 0x80 from turning negative and colliding with -1.
 	/// </summary>
-	internal unsafe static int uqe(akp* self)
+	internal unsafe static int StringBufUnderflow(akp* self)
 	{
 		if (xvq((uf*)self) != null)
 		{
@@ -193,7 +193,7 @@ internal partial class Module1
 	/// and put areas and the high-water mark, and drops the ownership bit, so running this twice
 	/// does not free the buffer a second time.
 	/// </summary>
-	internal unsafe static void uqn(akp* self)
+	internal unsafe static void StringBufTidy(akp* self)
 	{
 		if ((*(int*)((IntPtr)self + 64) & 1) != 0)
 		{
@@ -217,7 +217,7 @@ internal partial class Module1
 	/// Equality test against a NUL-terminated string, comparing the whole current length stored at
 	/// +16 with the measured length.
 	/// </summary>
-	internal unsafe static bool uqo(ul* _Left, sbyte* _Right)
+	internal unsafe static bool StdStringEquals(ul* _Left, sbyte* _Right)
 	{
 		sbyte* right = _Right;
 		if (*_Right != 0)
@@ -236,7 +236,7 @@ internal partial class Module1
 	/// equal. Only _First2 is advanced; _First1 is reached through the fixed distance between the
 	/// two pointers.
 	/// </summary>
-	internal unsafe static int uqs(sbyte* _First1, sbyte* _First2, uint _Count)
+	internal unsafe static int CharTraitsCompare(sbyte* _First1, sbyte* _First2, uint _Count)
 	{
 		uint remaining = _Count;
 		sbyte* ptr = _First2;
@@ -270,7 +270,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal unsafe static void ura(TriggerEventObject* self)
+	internal unsafe static void TriggerEventObjectOnRegisterSceneNode(TriggerEventObject* self)
 	{
 		pjq((ISceneNode*)self);
 	}
@@ -281,11 +281,11 @@ internal partial class Module1
 	internal unsafe static void urg(TriggerEventObject* self)
 	{
 	}
-	internal unsafe static uint urh(TriggerEventObject* self)
+	internal unsafe static uint TriggerEventObjectGetMaterialCount(TriggerEventObject* self)
 	{
 		return 0u;
 	}
-	internal unsafe static ESCENE_NODE_TYPE urn(TriggerEventObject* self)
+	internal unsafe static ESCENE_NODE_TYPE TriggerEventObjectGetObjectType(TriggerEventObject* self)
 	{
 		return (ESCENE_NODE_TYPE)TRIGGER_EVENT_OBJECT_ID;
 	}
@@ -293,14 +293,14 @@ internal partial class Module1
 	{
 		pmc((ISceneNode*)self);
 	}
-	internal unsafe static void ury(TriggerObject* self)
+	internal unsafe static void TriggerObjectOnRegisterSceneNode(TriggerObject* self)
 	{
 		pjq((ISceneNode*)self);
 	}
 	internal unsafe static void usa(TriggerObject* self)
 	{
 	}
-	internal unsafe static uint usb(TriggerObject* self)
+	internal unsafe static uint TriggerObjectGetMaterialCount(TriggerObject* self)
 	{
 		return 0u;
 	}
@@ -309,7 +309,7 @@ internal partial class Module1
 	/// 600 go through nil rather than a raw copy, so their contents are copied rather than their
 	/// pointers shared.
 	/// </summary>
-	internal unsafe static void usj(TriggerObject* self, TriggerObject* nb)
+	internal unsafe static void TriggerObjectCopySettingsTo(TriggerObject* self, TriggerObject* nb)
 	{
 		*(float*)((IntPtr)nb + 304) = *(float*)((IntPtr)self + 304);
 		*(float*)((IntPtr)nb + 304 + 4) = *(float*)((IntPtr)self + 304 + 4);
@@ -361,11 +361,11 @@ internal partial class Module1
 		*(sbyte*)((IntPtr)nb + 698) = *(sbyte*)((IntPtr)self + 698);
 		nil((et*)((IntPtr)nb + 600), (et*)((IntPtr)self + 600));
 	}
-	internal unsafe static ESCENE_NODE_TYPE usl(TriggerObject* self)
+	internal unsafe static ESCENE_NODE_TYPE TriggerObjectGetObjectType(TriggerObject* self)
 	{
 		return (ESCENE_NODE_TYPE)TRIGGER_OBJECT_ID;
 	}
-	internal unsafe static void usq(TriggerObject* self, bool hidden)
+	internal unsafe static void TriggerObjectSetHidden(TriggerObject* self, bool hidden)
 	{
 		*(bool*)((IntPtr)self + 699) = hidden;
 	}
@@ -378,7 +378,7 @@ internal partial class Module1
 	/// Physics objects always pass. Player objects pass only when the body flag at 703 is 1. Other
 	/// nodes are offered to usz and then to uta.
 	/// </summary>
-	internal unsafe static bool usy(TriggerObject* self, ISceneNode* node, PxActor* actor)
+	internal unsafe static bool TriggerObjectAcceptsNode(TriggerObject* self, ISceneNode* node, PxActor* actor)
 	{
 		if (isOfType(node, PHYSICS_OBJECT_ID) != null || (*(sbyte*)((IntPtr)self + 703) == 1 && isOfType(node, PLAYER_OBJECT_ID) != null))
 		{
@@ -394,7 +394,7 @@ internal partial class Module1
 	/// Setting body-part filters switches the trigger to mode 2. The leg flags map as: both → 3,
 	/// left only → 1, right only → 0, neither → 2.
 	/// </summary>
-	internal unsafe static void utb(TriggerObject* self, bool body, bool arms, bool leftLeg, bool rightLeg)
+	internal unsafe static void TriggerObjectSetBodyParts(TriggerObject* self, bool body, bool arms, bool leftLeg, bool rightLeg)
 	{
 		*(int*)((IntPtr)self + 528) = 2;
 		*(sbyte*)((IntPtr)self + 703) = (body ? ((sbyte)1) : ((sbyte)0));
@@ -425,7 +425,7 @@ internal partial class Module1
 	/// at 696 set, or while the counter at 664 is below 3. The mode stored at +528 is 1-based, and
 	/// modes 2 and 3 share the same check.
 	/// </summary>
-	internal unsafe static void utf(TriggerObject* self)
+	internal unsafe static void TriggerObjectEvaluateCondition(TriggerObject* self)
 	{
 		if ((*(sbyte*)((IntPtr)self + 693) != 0 && *(sbyte*)((IntPtr)self + 696) != 0) || *(int*)((IntPtr)self + 664) < 3)
 		{
@@ -464,7 +464,7 @@ internal partial class Module1
 			utp(self);
 			break;
 		case 10:
-			utq(self);
+			TriggerObjectCheckVariable(self);
 			break;
 		case 11:
 			utr(self);
@@ -486,7 +486,7 @@ internal partial class Module1
 	/// 1 means less, and 2 means equal within 1e-6. A zero variable id, or any other operator,
 	/// leaves the trigger not fired.
 	/// </summary>
-	internal unsafe static void utq(TriggerObject* self)
+	internal unsafe static void TriggerObjectCheckVariable(TriggerObject* self)
 	{
 		bool triggered = false;
 		uint variable = (uint)(*(int*)((IntPtr)self + 548));
@@ -511,7 +511,7 @@ internal partial class Module1
 	/// Resets runtime state: the fired flags, the timer at 672, the set at 724 and the counter at
 	/// 660. It then calls uud.
 	/// </summary>
-	internal unsafe static void uua(TriggerObject* self)
+	internal unsafe static void TriggerObjectReset(TriggerObject* self)
 	{
 		*(sbyte*)((IntPtr)self + 692) = 0;
 		*(float*)((IntPtr)self + 672) = 0f;
@@ -550,7 +550,7 @@ internal partial class Module1
 	/// Pausing nests: each pause must be matched by an unpause. Unpausing at zero leaves the count
 	/// at zero rather than going negative.
 	/// </summary>
-	internal unsafe static void uuj(TriggerObject* self, bool paused)
+	internal unsafe static void TriggerObjectSetPaused(TriggerObject* self, bool paused)
 	{
 		if (paused)
 		{
@@ -565,15 +565,15 @@ internal partial class Module1
 			}
 		}
 	}
-	internal unsafe static void* uun(pi* self, uint cnt)
+	internal unsafe static void* Allocate(pi* self, uint cnt)
 	{
 		return @new(cnt);
 	}
-	internal unsafe static void uuo(pi* self, void* ptr)
+	internal unsafe static void Deallocate(pi* self, void* ptr)
 	{
 		delete(ptr);
 	}
-	internal unsafe static void uuq(aks* self)
+	internal unsafe static void TriggerNodeMapDispose(aks* self)
 	{
 		uur(self);
 	}
@@ -581,7 +581,7 @@ internal partial class Module1
 	/// Binary-search-tree lookup that compares the 32-bit pointer value of the node key. Smaller
 	/// keys go left through +0 and others go right through +4. Returns null when the key is absent.
 	/// </summary>
-	internal unsafe static aks.akt* uus(aks* self, ISceneNode** keyToFind)
+	internal unsafe static aks.akt* TriggerNodeMapFind(aks* self, ISceneNode** keyToFind)
 	{
 		aks.akt* node = (aks.akt*)(*(int*)self);
 		while (node != null)
@@ -596,23 +596,23 @@ internal partial class Module1
 		}
 		return null;
 	}
-	internal unsafe static void uux(aks.akt* self)
+	internal unsafe static void TriggerNodeMapNodeSetRed(aks.akt* self)
 	{
 		*(sbyte*)((IntPtr)self + 20) = 1;
 	}
-	internal unsafe static void uuy(aks.akt* self)
+	internal unsafe static void TriggerNodeMapNodeSetBlack(aks.akt* self)
 	{
 		*(sbyte*)((IntPtr)self + 20) = 0;
 	}
-	internal unsafe static aks.akt* uuz(aks.akt* self)
+	internal unsafe static aks.akt* TriggerNodeMapNodeGetParent(aks.akt* self)
 	{
 		return (aks.akt*)(*(int*)((IntPtr)self + 8));
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uvc(MeshBoneAnimator* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE MeshBoneAnimatorGetType(MeshBoneAnimator* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_ATTACH_TO_MESH_BONE;
 	}
-	internal unsafe static void uvl(MeshBoneAnimator* self, ISceneNode* node)
+	internal unsafe static void MeshBoneAnimatorSetNode(MeshBoneAnimator* self, ISceneNode* node)
 	{
 		*(int*)((IntPtr)self + 52) = (int)node;
 	}
@@ -625,7 +625,7 @@ internal partial class Module1
 	/// +8. If construction throws, the finally block frees the memory. The count at +4 is
 	/// incremented even when allocation returned null.
 	/// </summary>
-	internal unsafe static fo.GListNode* uvu(fo* self, fp* value)
+	internal unsafe static fo.GListNode* ListCreateNode(fo* self, fp* value)
 	{
 		fo.GListNode* ptr = (fo.GListNode*)@new(24u);
 		bool constructed = false;
@@ -679,7 +679,7 @@ internal partial class Module1
 		}
 		return (void*)(*(int*)((IntPtr)self + 4));
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uwi(ControlMeshBoneAnimator* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE ControlMeshBoneAnimatorGetType(ControlMeshBoneAnimator* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_CONTROL_MESH_BONE;
 	}
@@ -700,7 +700,7 @@ internal partial class Module1
 	/// 16,20,24 / 32,36,40, so a 4x4 layout) into a quaternion stored as x,y,z,w. Branches pick the
 	/// largest of w,x,y,z to divide by, keeping the square root argument well above zero.
 	/// </summary>
-	internal unsafe static quaternion* uxc(quaternion* self, cn* other)
+	internal unsafe static quaternion* QuaternionSetFromMatrix(quaternion* self, cn* other)
 	{
 		// Trace plus one equals 4w². For the identity matrix this is 1+1+1+1 = 4, giving scale 4
 		// and w = 1.
@@ -756,7 +756,7 @@ internal partial class Module1
 		// yields for the computed values.
 		return ndb(self);
 	}
-	internal unsafe static uint uxk(AnimatorFactory* self)
+	internal unsafe static uint AnimatorFactoryGetCreatableTypeCount(AnimatorFactory* self)
 	{
 		return 15u;
 	}
@@ -764,27 +764,27 @@ internal partial class Module1
 	/// Factory types start at 1000, so index 0 maps to 1000 and index 14, the last of 15, maps to
 	/// 1014.
 	/// </summary>
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uxl(AnimatorFactory* self, uint idx)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE AnimatorFactoryGetCreatableType(AnimatorFactory* self, uint idx)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)(idx + 1000);
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uxn(AnimatorFlyCircle* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE AnimatorFlyCircleGetType(AnimatorFlyCircle* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_FLY_CIRCLE2;
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uxy(AnimatorFlyStraight* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE AnimatorFlyStraightGetType(AnimatorFlyStraight* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_MOVE_STRAIGHT;
 	}
-	internal unsafe static bool uxz(AnimatorFlyStraight* self)
+	internal unsafe static bool AnimatorFlyStraightHasFinished(AnimatorFlyStraight* self)
 	{
 		return *(sbyte*)((IntPtr)self + 104) != 0;
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uyk(AnimatorFollowSpline* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE AnimatorFollowSplineGetType(AnimatorFollowSpline* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_MOVE_SPLINE;
 	}
-	internal unsafe static bool uyl(AnimatorFollowSpline* self)
+	internal unsafe static bool AnimatorFollowSplineHasFinished(AnimatorFollowSpline* self)
 	{
 		return *(sbyte*)((IntPtr)self + 108) != 0;
 	}
@@ -792,7 +792,7 @@ internal partial class Module1
 	/// Wraps an index by one period only. With size 5, -1 becomes 4 and 6 becomes 1, but -7 gives
 	/// -2, so the input must lie within [-size, 2*size).
 	/// </summary>
-	internal unsafe static int uyq(AnimatorFollowSpline* self, int idx, int size)
+	internal unsafe static int AnimatorFollowSplineClampIndex(AnimatorFollowSpline* self, int idx, int size)
 	{
 		if (idx < 0)
 		{
@@ -805,7 +805,7 @@ internal partial class Module1
 	/// decrements the count at +8. For index 1 of 4, elements 2 and 3 move into slots 1 and 2 and
 	/// the count becomes 3.
 	/// </summary>
-	internal unsafe static void uyw(abi* self, uint index)
+	internal unsafe static void Vector3ArrayErase(abi* self, uint index)
 	{
 		uint next = (uint)((int)index + 1);
 		if (next < (uint)(*(int*)((IntPtr)self + 8)))
@@ -826,46 +826,46 @@ internal partial class Module1
 	/// <summary>
 	/// Quaternions are 16 bytes each, so index 3 lies at byte 48 past the array base.
 	/// </summary>
-	internal unsafe static quaternion* uyz(alh* self, uint index)
+	internal unsafe static quaternion* QuaternionArrayAt(alh* self, uint index)
 	{
 		return (quaternion*)((int)(index * 16u) + *(int*)self);
 	}
-	internal unsafe static void* uzc(ale* self, uint cnt)
+	internal unsafe static void* Allocate(ale* self, uint cnt)
 	{
 		return @new(cnt);
 	}
-	internal unsafe static void uzd(ale* self, void* ptr)
+	internal unsafe static void Deallocate(ale* self, void* ptr)
 	{
 		delete(ptr);
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uzk(AnimatorRotateTowards* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE AnimatorRotateTowardsGetType(AnimatorRotateTowards* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_ROTATE_TOWARDS;
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE uzu(AnimatorRotation* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE AnimatorRotationGetType(AnimatorRotation* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_ROTATION2;
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE vae(TextureAnimator* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE TextureAnimatorGetType(TextureAnimator* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_ANIMATE_TEXTURE;
 	}
-	internal unsafe static void vaq(TextureAnimator* self, int start, int end)
+	internal unsafe static void TextureAnimatorSetFrameRange(TextureAnimator* self, int start, int end)
 	{
 		TextureAnimationSetFrameRange((TextureAnimation*)((IntPtr)self + 36), start, end);
 	}
-	internal unsafe static void* vau(alf* self, uint cnt)
+	internal unsafe static void* Vector2AllocatorAllocate(alf* self, uint cnt)
 	{
 		return @new(cnt);
 	}
-	internal unsafe static void vav(alf* self, void* ptr)
+	internal unsafe static void Vector2AllocatorDeallocate(alf* self, void* ptr)
 	{
 		delete(ptr);
 	}
 	/// <summary>
 	/// Copies a two-float element into raw storage. A null destination is skipped.
 	/// </summary>
-	internal unsafe static void vba(alf* self, eb* ptr, eb* e)
+	internal unsafe static void Vector2AllocatorConstruct(alf* self, eb* ptr, eb* e)
 	{
 		eb* original = ptr;
 		bool constructed = false;
@@ -886,26 +886,26 @@ internal partial class Module1
 			}
 		}
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE vbd(ColorAnimator* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE ColorAnimatorGetType(ColorAnimator* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_ANIMATE_COLOR;
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE vbq(FrameAnimator* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE FrameAnimatorGetType(FrameAnimator* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_ANIMATE_FRAME;
 	}
-	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE vcb(ParentAnimator* self)
+	internal unsafe static ESCENE_NODE_ANIMATOR_TYPE ParentAnimatorGetType(ParentAnimator* self)
 	{
 		return (ESCENE_NODE_ANIMATOR_TYPE)ESNAT_PARENT_TO_OBJECT;
 	}
-	internal unsafe static void vcm(CParticleFadeInOutAffector* self, float fadeInTime)
+	internal unsafe static void FadeInOutAffectorSetFadeInTime(CParticleFadeInOutAffector* self, float fadeInTime)
 	{
 		*(float*)((IntPtr)self + 20) = fadeInTime;
 	}
 	/// <summary>
 	/// The millisecond count is stored as a float.
 	/// </summary>
-	internal unsafe static void vcn(CParticleFadeInOutAffector* self, uint fadeOutTime)
+	internal unsafe static void FadeInOutAffectorSetFadeOutTime(CParticleFadeInOutAffector* self, uint fadeOutTime)
 	{
 		*(float*)((IntPtr)self + 24) = fadeOutTime;
 	}

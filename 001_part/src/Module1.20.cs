@@ -160,16 +160,16 @@ internal unsafe partial class Module1
                 trigger = (ConditionalTrigger*)isOfExactType(owner, CONDITIONAL_TRIGGER_OBJECT_ID);
                 if (trigger != null)
                 {
-                    // Byte 57 remembers the last state reported, so uuj is called only on a change
+                    // Byte 57 remembers the last state reported, so TriggerObjectSetPaused is called only on a change
                     // of saj's result, not every tick.
                     if (*((byte*)a + 57) == 0 && saj(*((int*)a + 5)))
                     {
-                        uuj((TriggerObject*)trigger, true);
+                        TriggerObjectSetPaused((TriggerObject*)trigger, true);
                         *((byte*)a + 57) = 1;
                     }
                     else if (*((byte*)a + 57) != 0 && !saj(*((int*)a + 5)))
                     {
-                        uuj((TriggerObject*)trigger, false);
+                        TriggerObjectSetPaused((TriggerObject*)trigger, false);
                         *((byte*)a + 57) = 0;
                     }
                 }
@@ -247,7 +247,7 @@ internal unsafe partial class Module1
         if (trigger != null)
         {
             was((TriggerEventInfo*)a, 0);
-            uua(trigger);
+            TriggerObjectReset(trigger);
         }
     }
     internal static void vyq(SetCameraInfo* a)

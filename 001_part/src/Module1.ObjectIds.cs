@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     internal const int TRIGGER_EVENT_OBJECT_ID = ('t' | ('r' << 8) | ('e' << 16) | ('v' << 24));
     internal const int WAYPOINT_OBJECT_ID = ('w' | ('a' << 8) | ('y' << 16) | ('p' << 24));
 
-    // ---- custom animator types (PhysicsObjectSupportsAnimator): the AnimatorFactory's types run from 1000 to 1014 (uxl),
+    // ---- custom animator types (PhysicsObjectSupportsAnimator): the AnimatorFactory's types run from 1000 to 1014 (AnimatorFactoryGetCreatableType),
     // in PhysicsObjectSupportsAnimator's order ----
     internal const int ESNAT_MOVE_SPLINE = 1000;
     internal const int ESNAT_MOVE_STRAIGHT = 1001;

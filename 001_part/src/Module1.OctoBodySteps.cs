@@ -16,28 +16,28 @@ internal unsafe partial class Module1
         return udg((PxOctoArm*)arm);
     }
 
-    /// <summary>Stores the can-arm flag at 452 and its negation at 589 (udc).</summary>
+    /// <summary>Stores the can-arm flag at 452 and its negation at 589 (PxOctoArmCanArmAtPosition).</summary>
     internal static void ArmCanArmAtPosition(void* arm, bool* can)
     {
-        udc((PxOctoArm*)arm, can);
+        PxOctoArmCanArmAtPosition((PxOctoArm*)arm, can);
     }
 
-    /// <summary>Stores the height tweak at 504 (udf).</summary>
+    /// <summary>Stores the height tweak at 504 (PxOctoArmReportHeightTweak).</summary>
     internal static void ArmReportHeightTweak(void* arm, float* height)
     {
-        udf((PxOctoArm*)arm, height);
+        PxOctoArmReportHeightTweak((PxOctoArm*)arm, height);
     }
 
-    /// <summary>The target object at 364 (udh).</summary>
+    /// <summary>The target object at 364 (PxOctoArmGetTarget).</summary>
     internal static PhysicsObject* ArmGetTargetObject(void* arm)
     {
-        return udh((PxOctoArm*)arm);
+        return PxOctoArmGetTarget((PxOctoArm*)arm);
     }
 
-    /// <summary>Clears the grabbing flag at 341 (ucy); what the two flags select is not shown by the callers.</summary>
+    /// <summary>Clears the grabbing flag at 341 (PxOctoArmSetGrabbing); what the two flags select is not shown by the callers.</summary>
     internal static void ArmStopGrabbing(void* arm, bool first, bool second)
     {
-        ucy((PxOctoArm*)arm, false);
+        PxOctoArmSetGrabbing((PxOctoArm*)arm, false);
     }
 
     /// <summary>Stores the grab strength at 532 (uct).</summary>
@@ -46,24 +46,24 @@ internal unsafe partial class Module1
         uct((PxOctoArm*)arm, strength);
     }
 
-    /// <summary>Makes the object the target (uch) and starts grabbing (flag at 341).</summary>
+    /// <summary>Makes the object the target (PxOctoArmSetTarget) and starts grabbing (flag at 341).</summary>
     internal static void ArmGrabObject(void* arm, PhysicsObject* @object)
     {
-        uch((PxOctoArm*)arm, @object);
-        ucy((PxOctoArm*)arm, true);
+        PxOctoArmSetTarget((PxOctoArm*)arm, @object);
+        PxOctoArmSetGrabbing((PxOctoArm*)arm, true);
     }
 
-    /// <summary>Grabbing, with a target set and nothing held yet (uay).</summary>
+    /// <summary>Grabbing, with a target set and nothing held yet (PxOctoArmHasObjectSelectedForGrab).</summary>
     internal static bool ArmHasObjectSelectedForGrab(void* arm)
     {
-        return uay((PxOctoArm*)arm);
+        return PxOctoArmHasObjectSelectedForGrab((PxOctoArm*)arm);
     }
 
     /// <summary>Drops the selected target before it is held: grabbing stops and the target is cleared.</summary>
     internal static void ArmLetGoOfObject(void* arm)
     {
-        ucy((PxOctoArm*)arm, false);
-        uch((PxOctoArm*)arm, null);
+        PxOctoArmSetGrabbing((PxOctoArm*)arm, false);
+        PxOctoArmSetTarget((PxOctoArm*)arm, null);
     }
 
     internal static bool ArmIsAHand(void* arm) { return false; }
@@ -76,23 +76,23 @@ internal unsafe partial class Module1
 
     internal static void ArmSetTargetArmLength(void* arm, float length) { }
 
-    /// <summary>The grabbing flag at 341 (ucx).</summary>
+    /// <summary>The grabbing flag at 341 (PxOctoArmIsGrabbing).</summary>
     internal static bool ArmIsGrabbing(void* arm)
     {
-        return ucx((PxOctoArm*)arm);
+        return PxOctoArmIsGrabbing((PxOctoArm*)arm);
     }
 
     /// <summary>Lets go of the held object at 368 and the target.</summary>
     internal static void ArmReleaseObject(void* arm)
     {
         *(int*)((byte*)arm + 368) = 0;
-        uch((PxOctoArm*)arm, null);
+        PxOctoArmSetTarget((PxOctoArm*)arm, null);
     }
 
-    /// <summary>Resets the grab state when no shape is attached (ubc).</summary>
+    /// <summary>Resets the grab state when no shape is attached (PxOctoArmResetGrab).</summary>
     internal static void ArmResetGrab(void* arm)
     {
-        ubc((PxOctoArm*)arm);
+        PxOctoArmResetGrab((PxOctoArm*)arm);
     }
 
     internal static vector3df* ArmGetWorldTipPosition(void* arm, vector3df* buffer) { return buffer; }

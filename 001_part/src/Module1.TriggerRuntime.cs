@@ -94,7 +94,7 @@ internal unsafe partial class Module1
 	internal static void utu(TriggerObject* self) { }
 	internal static void utv(TriggerObject* self) { }
 
-	/// <summary>After evaluation: a fired trigger is marked as having fired (+692, cleared by uua).</summary>
+	/// <summary>After evaluation: a fired trigger is marked as having fired (+692, cleared by TriggerObjectReset).</summary>
 	internal static void uth(TriggerObject* self)
 	{
 		if (*(sbyte*)((byte*)self + 693) != 0)
@@ -103,7 +103,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	/// <summary>Called at the end of uua's reset; the evaluation counter at +664 starts again.</summary>
+	/// <summary>Called at the end of TriggerObjectReset's reset; the evaluation counter at +664 starts again.</summary>
 	internal static void uud(TriggerObject* self)
 	{
 		*(int*)((byte*)self + 664) = 0;
@@ -112,10 +112,10 @@ internal unsafe partial class Module1
 	/// <summary>Accepts a node that is already in the trigger's node set at +724.</summary>
 	internal static bool usz(TriggerObject* self, ISceneNode* node, PxActor* actor)
 	{
-		return uus((aks*)((byte*)self + 724), &node) != null;
+		return TriggerNodeMapFind((aks*)((byte*)self + 724), &node) != null;
 	}
 
-	/// <summary>Last filter offered by usy: player objects pass when no body filter is set (+703 is 0).</summary>
+	/// <summary>Last filter offered by TriggerObjectAcceptsNode: player objects pass when no body filter is set (+703 is 0).</summary>
 	internal static bool uta(TriggerObject* self, ISceneNode* node, PxActor* actor)
 	{
 		return *(sbyte*)((byte*)self + 703) == 0 && isOfType(node, PLAYER_OBJECT_ID) != null;
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
 
 	internal static void cancel(TriggerObject* self)
 	{
-		uua(self);
+		TriggerObjectReset(self);
 	}
 
 	/// <summary>A cancelled event object forgets its running time (+276, as ure sets it).</summary>
@@ -240,7 +240,7 @@ internal unsafe partial class Module1
 	internal static ChangeUIInfo* construct(ChangeUIInfo* self, TriggerObject* trig) { return vuh(self, trig); }
 
 	// ---- objectives ----
-	// +316 is the completed flag (uoz) and +317 the visible flag (upd); uov is visible and not done.
+	// +316 is the completed flag (ObjectiveIsComplete) and +317 the visible flag (ObjectiveIsVisible); ObjectiveIsActive is visible and not done.
 
 	internal static void setComplete(Objective* self, bool complete)
 	{

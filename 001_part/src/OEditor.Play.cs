@@ -149,7 +149,7 @@ internal static unsafe partial class OEditor
                 Module1.VariableObjectOnAnimate((VariableObject*)node, timeMs);
                 break;
             case "ForceVolumeObject":
-                Module1.unh((ForceVolumeObject*)node, timeMs);
+                Module1.ForceVolumeObjectOnAnimate((ForceVolumeObject*)node, timeMs);
                 break;
             default:
                 Module1.pjr(node, timeMs);

@@ -67,7 +67,7 @@ internal unsafe partial class Module1
         IrrMapClear(map);
     }
 
-    /// <summary>Clears the map keyed by eSound (tyr).</summary>
+    /// <summary>Clears the map keyed by eSound (SoundMapDispose).</summary>
     internal static void tyy(ajq* map)
     {
         IrrMapClear(map);
@@ -87,7 +87,7 @@ internal unsafe partial class Module1
 
     // ---- arrays ----
 
-    /// <summary>array&lt;PxOctoSegment*&gt;::insert (udq appends at the count).</summary>
+    /// <summary>array&lt;PxOctoSegment*&gt;::insert (SegmentArrayPushBack appends at the count).</summary>
     internal static void uee(ua* array, PxOctoSegment** element, uint index)
     {
         IrrArrayInsert(array, element, index, 4u);

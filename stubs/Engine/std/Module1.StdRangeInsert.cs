@@ -1,5 +1,5 @@
 // Stand-in for the C++ library's range insert (insert(where, first, last) with forward iterators) that
-// umu forwards to, written from Module1's callers. The callers show neither the container's element
+// InsertRange forwards to, written from Module1's callers. The callers show neither the container's element
 // type nor its size, so nothing is inserted.
 internal unsafe partial class Module1
 {

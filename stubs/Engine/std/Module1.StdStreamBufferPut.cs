@@ -40,7 +40,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// compare(offset, count, ptr, ptrCount): compares at most count characters from offset with
-	/// ptrCount characters at ptr through uqs; a tie is broken by the shorter length.
+	/// ptrCount characters at ptr through CharTraitsCompare; a tie is broken by the shorter length.
 	/// </summary>
 	internal static int uqr(ul* self, uint offset, uint count, sbyte* ptr, uint ptrCount)
 	{
@@ -54,7 +54,7 @@ internal unsafe partial class Module1
 			count = size - offset;
 		}
 		sbyte* data = StdStringData(self);
-		int result = uqs(data + offset, ptr, count < ptrCount ? count : ptrCount);
+		int result = CharTraitsCompare(data + offset, ptr, count < ptrCount ? count : ptrCount);
 		if (result != 0)
 		{
 			return result;
@@ -62,10 +62,10 @@ internal unsafe partial class Module1
 		return count < ptrCount ? -1 : (count == ptrCount ? 0 : 1);
 	}
 
-	/// <summary>The string buffer's destructor body: it frees an owned buffer through uqn.</summary>
+	/// <summary>The string buffer's destructor body: it frees an owned buffer through StringBufTidy.</summary>
 	internal static void upz(akm* self)
 	{
-		uqn((akp*)self);
+		StringBufTidy((akp*)self);
 	}
 
 	/// <summary>The stream buffer's destructor: it frees the locale object it holds at +56.</summary>
