@@ -1,8 +1,8 @@
 internal unsafe partial class Module1
 {
-    internal static TriggerEventInfo* vve(EndLevelInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* EndLevelInfoAddToTrigger(EndLevelInfo* a, TriggerObject* newTrigger)
     {
-        // 0x54 is 84 bytes, the same size the EndLevel case of waw allocates; the two must stay
+        // 0x54 is 84 bytes, the same size the EndLevel case of CreateTriggerEventInfo allocates; the two must stay
         // equal.
         EndLevelInfo* memory = (EndLevelInfo*)@new(0x54u);
         EndLevelInfo* created = null;
@@ -25,7 +25,7 @@ internal unsafe partial class Module1
         wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
-    internal static void vvi(LevelCheckpointInfo* a, TEvent* @event)
+    internal static void LevelCheckpointInfoOnTrigger(LevelCheckpointInfo* a, TEvent* @event)
     {
         CheckpointObject* checkpoint;
 
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
     /// Zeroes the first nine floats (bytes 0 to 35); the int at offset 36, the float at 40 and the
     /// byte at 44 keep their values.
     /// </summary>
-    internal static MoveObjectInfo.MovingObject* vvu(MoveObjectInfo.MovingObject* a)
+    internal static MoveObjectInfo.MovingObject* Construct(MoveObjectInfo.MovingObject* a)
     {
         *(float*)a = 0f;
         *((float*)a + 1) = 0f;
@@ -57,9 +57,9 @@ internal unsafe partial class Module1
         *((float*)a + 8) = 0f;
         return a;
     }
-    internal static TriggerEventInfo* vvx(MoveObjectInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* MoveObjectInfoAddToTrigger(MoveObjectInfo* a, TriggerObject* newTrigger)
     {
-        // 144 bytes, written as 0x90 in the MoveObject case of waw; keep both sizes in step.
+        // 144 bytes, written as 0x90 in the MoveObject case of CreateTriggerEventInfo; keep both sizes in step.
         MoveObjectInfo* memory = (MoveObjectInfo*)@new(144u);
         MoveObjectInfo* created = null;
         if (memory != null)
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     /// Copies nine floats, an int at word 9, a float at word 10 and one byte at offset 44, so 45
     /// bytes in all; any padding after byte 44 is not copied.
     /// </summary>
-    internal static MoveObjectInfo.MovingObject* vvz(MoveObjectInfo.MovingObject* a, MoveObjectInfo.MovingObject* b)
+    internal static MoveObjectInfo.MovingObject* Assign(MoveObjectInfo.MovingObject* a, MoveObjectInfo.MovingObject* b)
     {
         *(float*)a = *(float*)b;
         *((float*)a + 1) = *((float*)b + 1);
@@ -97,16 +97,16 @@ internal unsafe partial class Module1
         *((byte*)a + 44) = *((byte*)b + 44);
         return a;
     }
-    internal static void* vwd(irr.core.alv* a, uint cnt)
+    internal static void* Allocate(irr.core.alv* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal static void vwe(irr.core.alv* a, void* ptr)
+    internal static void Deallocate(irr.core.alv* a, void* ptr)
     {
         delete(ptr);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static MoveObjectInfo.MovingObject* vvu(MoveObjectInfo.MovingObject* a, MoveObjectInfo.MovingObject* b)
+    internal static MoveObjectInfo.MovingObject* Construct(MoveObjectInfo.MovingObject* a, MoveObjectInfo.MovingObject* b)
     {
         *(float*)a = *(float*)b;
         *((float*)a + 1) = *((float*)b + 1);
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy-constructs into storage that is already allocated; a null slot is skipped.
     /// </summary>
-    internal static void vwj(irr.core.alv* a, MoveObjectInfo.MovingObject* ptr, MoveObjectInfo.MovingObject* e)
+    internal static void ConstructElement(irr.core.alv* a, MoveObjectInfo.MovingObject* ptr, MoveObjectInfo.MovingObject* e)
     {
         if (ptr == null)
         {
@@ -133,7 +133,7 @@ internal unsafe partial class Module1
         }
         try
         {
-            vvu(ptr, e);
+            Construct(ptr, e);
         }
         catch
         {
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
     internal static void vwn(OctoLimpInfo* a, TEvent* @event)
     {
     }
-    internal static void vwv(PlaySoundInfo* a)
+    internal static void PlaySoundInfoPauseTriggerWhilePlaying(PlaySoundInfo* a)
     {
         ConditionalTrigger* trigger;
 
@@ -176,9 +176,9 @@ internal unsafe partial class Module1
             }
         }
     }
-    internal static TriggerEventInfo* vxa(PlaySoundInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* PlaySoundInfoAddToTrigger(PlaySoundInfo* a, TriggerObject* newTrigger)
     {
-        // 0x3C is 60 bytes; the flags at offsets 56 and 57 read by vwv lie inside this block.
+        // 0x3C is 60 bytes; the flags at offsets 56 and 57 read by PlaySoundInfoPauseTriggerWhilePlaying lie inside this block.
         PlaySoundInfo* memory = (PlaySoundInfo*)@new(0x3Cu);
         PlaySoundInfo* created = null;
         if (memory != null)
@@ -199,7 +199,7 @@ internal unsafe partial class Module1
     internal static void vxf(PopupScreenInfo* a)
     {
     }
-    internal static TriggerEventInfo* vxj(PopupScreenInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* PopupScreenInfoAddToTrigger(PopupScreenInfo* a, TriggerObject* newTrigger)
     {
         PopupScreenInfo* memory = (PopupScreenInfo*)@new(0x8Cu);
         PopupScreenInfo* created = null;
@@ -218,7 +218,7 @@ internal unsafe partial class Module1
         wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
-    internal static TriggerEventInfo* vxr(RemovePopupInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* RemovePopupInfoAddToTrigger(RemovePopupInfo* a, TriggerObject* newTrigger)
     {
         RemovePopupInfo* memory = (RemovePopupInfo*)@new(0x34u);
         RemovePopupInfo* created = null;
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
         wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
-    internal static void vxv(ResetTriggerInfo* a, TEvent* @event)
+    internal static void ResetTriggerInfoOnTrigger(ResetTriggerInfo* a, TEvent* @event)
     {
         TriggerObject* trigger;
 
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
     {
         vyw(a);
     }
-    internal static TriggerEventInfo* vyv(SetCameraInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* SetCameraInfoAddToTrigger(SetCameraInfo* a, TriggerObject* newTrigger)
     {
         SetCameraInfo* memory = (SetCameraInfo*)@new(0x24u);
         SetCameraInfo* created = null;
@@ -277,7 +277,7 @@ internal unsafe partial class Module1
     /// Sets the id at offset 20 and clears the word at offset 24 before vyw runs, so vyw sees the
     /// new id with a zeroed companion value.
     /// </summary>
-    internal static void vyx(SetCameraInfo* a, int id)
+    internal static void SetCameraInfoSetCameraId(SetCameraInfo* a, int id)
     {
         *((int*)a + 5) = id;
         *((int*)a + 6) = 0;
@@ -291,7 +291,7 @@ internal unsafe partial class Module1
     internal static void vzd(SetObjectPropertyInfo* a)
     {
     }
-    internal static TriggerEventInfo* vzi(SetObjectPropertyInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* SetObjectPropertyInfoAddToTrigger(SetObjectPropertyInfo* a, TriggerObject* newTrigger)
     {
         SetObjectPropertyInfo* memory = (SetObjectPropertyInfo*)@new(0x78u);
         SetObjectPropertyInfo* created = null;
@@ -314,7 +314,7 @@ internal unsafe partial class Module1
     {
         vzq(a);
     }
-    internal static TriggerEventInfo* vzt(SpawnObjectInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* SpawnObjectInfoAddToTrigger(SpawnObjectInfo* a, TriggerObject* newTrigger)
     {
         SpawnObjectInfo* memory = (SpawnObjectInfo*)@new(0x68u);
         SpawnObjectInfo* created = null;
@@ -333,14 +333,14 @@ internal unsafe partial class Module1
         wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
-    internal static void vzx(void* self)
+    internal static void ReleaseSpawnObjectCallback(void* self)
     {
     }
     /// <summary>
     /// With set true, stores o in the second pointer slot and returns null; with set false, returns
     /// the stored pointer and changes nothing.
     /// </summary>
-    internal static void* vzy(void* self, void* o, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool @set)
+    internal static void* AccessSpawnObjectCallbackObject(void* self, void* o, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool @set)
     {
         if (@set)
         {
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 
         return *((void**)self + 1);
     }
-    internal static TriggerEventInfo* wai(ToggleControlsInfo* a, TriggerObject* newTrigger)
+    internal static TriggerEventInfo* ToggleControlsInfoAddToTrigger(ToggleControlsInfo* a, TriggerObject* newTrigger)
     {
         ToggleControlsInfo* memory = (ToggleControlsInfo*)@new(0x44u);
         ToggleControlsInfo* created = null;
@@ -385,16 +385,16 @@ internal unsafe partial class Module1
     /// The event object lives in the second pointer slot, directly after the first word of the
     /// record.
     /// </summary>
-    internal static void wav(TriggerEventInfo* a, TriggerEventObject* eventObject)
+    internal static void TriggerEventInfoSetEventObject(TriggerEventInfo* a, TriggerEventObject* eventObject)
     {
         *((TriggerEventObject**)a + 1) = eventObject;
     }
     /// <summary>
-    /// Builds a bare record for a trigger end type without attaching it; unlike vve and its
+    /// Builds a bare record for a trigger end type without attaching it; unlike EndLevelInfoAddToTrigger and its
     /// siblings no wat call is made here. Each case's byte size must match the one its
     /// type-specific clone method allocates.
     /// </summary>
-    internal static TriggerEventInfo* waw(eTriggerEnd triggerEnd, TriggerObject* trig)
+    internal static TriggerEventInfo* CreateTriggerEventInfo(eTriggerEnd triggerEnd, TriggerObject* trig)
     {
         TriggerEventInfo* result = null;
         void* memory;
@@ -649,51 +649,51 @@ internal unsafe partial class Module1
         // after the block is freed.
         return result;
     }
-    internal static void wbg(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool use)
+    internal static void GuiButtonSetUseAlphaChannel(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool use)
     {
         *((bool*)a + 301) = use;
     }
-    internal static void wbh(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool scale)
+    internal static void GuiButtonSetScaleImage(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool scale)
     {
         *((bool*)a + 302) = scale;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool wbi(CGUIButton* a)
+    internal static bool GuiButtonIsScalingImage(CGUIButton* a)
     {
         return *((byte*)a + 302) != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool wbj(CGUIButton* a)
+    internal static bool GuiButtonIsAlphaChannelUsed(CGUIButton* a)
     {
         return *((byte*)a + 301) != 0;
     }
-    internal static void wbk(CGUIButton* a, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    internal static void GuiButtonSerializeAttributes(CGUIButton* a, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
         // The button pointer sits 160 bytes into the image object, so it is moved back by 160
         // before the image serializer is called.
         wnj((CGUIImage*)((byte*)a - 160), @out, options);
     }
-    internal static void wbl(CGUIButton* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static void GuiButtonDeserializeAttributes(CGUIButton* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-        // Same 160-byte shift as wbk, for reading attributes back.
+        // Same 160-byte shift as GuiButtonSerializeAttributes, for reading attributes back.
         wnk((CGUIImage*)((byte*)a - 160), @in, options);
     }
     internal static void wbp(CGUIButton* a, sbyte* path)
     {
         nnh((irr.core.hb*)((byte*)a + 360), path);
     }
-    internal static void wbq(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isPushButton)
+    internal static void GuiButtonSetIsPushButton(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isPushButton)
     {
         *((bool*)a + 377) = isPushButton;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool wbr(CGUIButton* a)
     {
-        // Reads byte 378, next to the push-button flag at 377 that wbq writes and wbt reads.
+        // Reads byte 378, next to the push-button flag at 377 that GuiButtonSetIsPushButton writes and GuiButtonIsPushButton reads.
         return *((byte*)a + 378) != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool wbt(CGUIButton* a)
+    internal static bool GuiButtonIsPushButton(CGUIButton* a)
     {
         return *((byte*)a + 377) != 0;
     }
@@ -701,7 +701,7 @@ internal unsafe partial class Module1
     /// Disabling always forces the disabled state; enabling moves to up only from disabled, so a
     /// pressed or hovered state is kept.
     /// </summary>
-    internal static void wbu(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enabled)
+    internal static void GuiButtonSetEnabled(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool enabled)
     {
         if (!enabled)
         {
@@ -713,7 +713,7 @@ internal unsafe partial class Module1
         }
         *((bool*)a + 141) = enabled;
     }
-    internal static void wca(CGUIButton* a)
+    internal static void GuiButtonClick(CGUIButton* a)
     {
         // A button held down is left alone; otherwise the callback at offset 444 runs first and
         // the state becomes up afterwards.
@@ -723,7 +723,7 @@ internal unsafe partial class Module1
             *((int*)a + 84) = (int)CGUIButton.eButtonState.BUTTON_UP;
         }
     }
-    internal static CGUIButton.eButtonState wcd(CGUIButton* a)
+    internal static CGUIButton.eButtonState GuiButtonGetState(CGUIButton* a)
     {
         return (CGUIButton.eButtonState)(*((int*)a + 84));
     }
@@ -731,14 +731,14 @@ internal unsafe partial class Module1
     {
         *((CGUIButton**)a + 89) = button;
     }
-    internal static void wci(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool playSound)
+    internal static void GuiButtonSetPlaySound(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool playSound)
     {
         *(bool*)((byte*)a + 383) = playSound;
     }
     /// <summary>
     /// Packs two 2-int points into a 4-int rectangle: upper-left x,y then lower-right x,y.
     /// </summary>
-    internal static irr.core.ji* nhv(irr.core.ji* a, irr.core.ea* upperLeft, irr.core.ea* lowerRight)
+    internal static irr.core.ji* Construct(irr.core.ji* a, irr.core.ea* upperLeft, irr.core.ea* lowerRight)
     {
         *(int*)a = *(int*)upperLeft;
         *((int*)a + 1) = *((int*)upperLeft + 1);
@@ -746,7 +746,7 @@ internal unsafe partial class Module1
         *((int*)a + 3) = *((int*)lowerRight + 1);
         return a;
     }
-    internal static void wcj(irr.core.alz* a)
+    internal static void DirectionMapDispose(irr.core.alz* a)
     {
         wcn(a);
     }
@@ -754,7 +754,7 @@ internal unsafe partial class Module1
     /// Binary-tree search on the int key at word 3 of each node: smaller keys go to the first child
     /// pointer, larger to the second. Returns null on an empty tree or when the key is absent.
     /// </summary>
-    internal static irr.core.alz.ama* wck(irr.core.alz* a, eDirection* keyToFind)
+    internal static irr.core.alz.ama* DirectionMapFind(irr.core.alz* a, eDirection* keyToFind)
     {
         // The root node pointer is the first word of the map.
         irr.core.alz.ama* node = *(irr.core.alz.ama**)a;
@@ -781,7 +781,7 @@ internal unsafe partial class Module1
         }
         return null;
     }
-    internal static void wcl(irr.core.amb* a)
+    internal static void DirectionBoolMapDispose(irr.core.amb* a)
     {
         wco(a);
     }

@@ -8,7 +8,7 @@ internal partial class Module1 {
     /// matches.
     /// </summary>
     internal static unsafe irr.core.amb.amc*
-    wcm(irr.core.amb* self, eDirection* keyToFind)
+    DirectionBoolMapFind(irr.core.amb* self, eDirection* keyToFind)
     {
        var node = *(irr.core.amb.amc**)self;
        if (node != null)
@@ -36,37 +36,37 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wcv(irr.core.alz.ama* self)
+    DirectionMapNodeSetRed(irr.core.alz.ama* self)
     {
        *(bool*)((byte*)self + 20) = true;
     }
 
     internal static unsafe void
-    wcw(irr.core.alz.ama* self)
+    DirectionMapNodeSetBlack(irr.core.alz.ama* self)
     {
        *(bool*)((byte*)self + 20) = false;
     }
 
     internal static unsafe irr.core.alz.ama*
-    wcx(irr.core.alz.ama* self)
+    DirectionMapNodeGetParent(irr.core.alz.ama* self)
     {
        return *(irr.core.alz.ama**)((byte*)self + 8);
     }
 
     internal static unsafe void
-    wcy(irr.core.amb.amc* self)
+    DirectionBoolMapNodeSetRed(irr.core.amb.amc* self)
     {
        *(bool*)((byte*)self + 17) = true;
     }
 
     internal static unsafe void
-    wcz(irr.core.amb.amc* self)
+    DirectionBoolMapNodeSetBlack(irr.core.amb.amc* self)
     {
        *(bool*)((byte*)self + 17) = false;
     }
 
     internal static unsafe irr.core.amb.amc*
-    wda(irr.core.amb.amc* self)
+    DirectionBoolMapNodeGetParent(irr.core.amb.amc* self)
     {
        return *(irr.core.amb.amc**)((byte*)self + 8);
     }
@@ -78,7 +78,7 @@ internal partial class Module1 {
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wde(irr.core.ji* self, irr.core.ea* pos)
+    RectangleIsPointInside(irr.core.ji* self, irr.core.ea* pos)
     {
        int x = *(int*)pos;
        int y = *((int*)pos + 1);
@@ -87,7 +87,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wdj(CGUICutscene* self, irr.io.IAttributes* @out,
+    GuiCutsceneSerializeAttributes(CGUICutscene* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        // This entry point receives a pointer 172 bytes into the object, so it steps back to the
@@ -97,36 +97,36 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wdk(CGUICutscene* self, irr.io.IAttributes* @in,
+    GuiCutsceneDeserializeAttributes(CGUICutscene* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        weg((irr.gui.IGUIElement*)((byte*)self - 172), @in, options);
     }
 
     internal static unsafe void
-    wdn(CGUICutscene* self)
+    GuiCutsceneDraw(CGUICutscene* self)
     {
-       // The byte at offset 140 is the same flag that wns and wpd write as visibility, so hidden
+       // The byte at offset 140 is the same flag that GuiImageSetVisible and GuiNotificationSetVisible write as visibility, so hidden
        // elements skip the base draw.
        if (*(byte*)((byte*)self + 140) != 0)
           odt((irr.gui.IGUIElement*)self);
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
-    wdo(CGUICutscene* self)
+    GuiCutsceneGetType(CGUICutscene* self)
     {
-       // Element type ids for these custom elements start at 1000. This is consistent with wkj,
+       // Element type ids for these custom elements start at 1000. This is consistent with EditFactoryGetCreatableType,
        // which maps factory index idx to idx + 1000.
        return (irr.gui.EGUI_ELEMENT_TYPE)1014;
     }
 
     /// <summary>
     /// Sets the fade target at 396 to 1 or 0. When showing an element whose current alpha at 392 is
-    /// exactly zero, the alpha is nudged to 0.001 so that wds reports it as active and the fade can
+    /// exactly zero, the alpha is nudged to 0.001 so that GuiCutsceneIsActive reports it as active and the fade can
     /// begin.
     /// </summary>
     internal static unsafe void
-    wdp(CGUICutscene* self, [MarshalAs(UnmanagedType.U1)] bool visible)
+    GuiCutsceneSetVisible(CGUICutscene* self, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
        float alphaEnd;
 
@@ -136,13 +136,13 @@ internal partial class Module1 {
           alphaEnd = 0.0f;
        *(float*)((byte*)self + 396) = alphaEnd;
        // Without the nudge, a fully transparent element that was asked to show would still read as
-       // inactive in wds.
+       // inactive in GuiCutsceneIsActive.
        if (visible && *(float*)((byte*)self + 392) == 0.0f)
           *(float*)((byte*)self + 392) = 0.001f;
     }
 
     internal static unsafe void
-    wdq(CGUICutscene* self)
+    GuiCutsceneShowImmediately(CGUICutscene* self)
     {
        *(float*)((byte*)self + 392) = 1.0f;
        *(float*)((byte*)self + 396) = 1.0f;
@@ -152,7 +152,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wdr(CGUICutscene* self)
+    GuiCutsceneHideImmediately(CGUICutscene* self)
     {
        *(float*)((byte*)self + 392) = 0.0f;
        *(float*)((byte*)self + 396) = 0.0f;
@@ -161,14 +161,14 @@ internal partial class Module1 {
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wds(CGUICutscene* self)
+    GuiCutsceneIsActive(CGUICutscene* self)
     {
-       // Any nonzero alpha counts as active, including the 0.001 set by wdp.
+       // Any nonzero alpha counts as active, including the 0.001 set by GuiCutsceneSetVisible.
        return *(float*)((byte*)self + 392) != 0.0f;
     }
 
     internal static unsafe void
-    wdt(CGUICutscene* self)
+    GuiCutsceneResetFade(CGUICutscene* self)
     {
        *(float*)((byte*)self + 392) = 0.0f;
        *(float*)((byte*)self + 396) = 0.0f;
@@ -176,23 +176,23 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wdv(CGUICutscene* self, float time)
+    GuiCutsceneSetTime(CGUICutscene* self, float time)
     {
        *(float*)((byte*)self + 400) = time;
     }
 
     internal static unsafe void
-    wdz(void* self)
+    ReleaseCutsceneCallback(void* self)
     {
     }
 
     /// <summary>
     /// Combined getter and setter for the pointer at offset 4. With set it stores o and returns
-    /// null; otherwise it returns the stored pointer. wea, whp, woh, wqf, wsn and wub all share
+    /// null; otherwise it returns the stored pointer. AccessCutsceneCallbackObject, AccessDialogBoxCallbackObject, AccessImageCallbackObject, AccessNotificationCallbackObject, AccessObjectiveCenterCallbackObject and AccessOptionCycleCallbackObject all share
     /// this pattern.
     /// </summary>
     internal static unsafe void*
-    wea(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    AccessCutsceneCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
        if (set)
        {
@@ -204,7 +204,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wem(CGUIDebugStats* self, irr.io.IAttributes* @out,
+    GuiDebugStatsSerializeAttributes(CGUIDebugStats* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        // Save is forwarded to the element base 80 bytes before self.
@@ -212,7 +212,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wen(CGUIDebugStats* self, irr.io.IAttributes* @in,
+    GuiDebugStatsDeserializeAttributes(CGUIDebugStats* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        weg((irr.gui.IGUIElement*)((byte*)self - 80), @in, options);
@@ -234,7 +234,7 @@ internal partial class Module1 {
    }
 
    internal static unsafe physx.PxSimulationStatistics*
-   wex(irr.core.vb* self, uint index)
+   SimulationStatsArrayAt(irr.core.vb* self, uint index)
    {
       // Indexes a contiguous array of 852-byte records: index 2 is at base + 1704. No bounds check
       // is made.
@@ -242,38 +242,38 @@ internal partial class Module1 {
    }
 
    internal static unsafe irr.gui.IGUIStaticText**
-   wfa(irr.core.amh* self, uint index)
+   StaticTextArrayAt(irr.core.amh* self, uint index)
    {
       // Elements are 4-byte pointers; there is no bounds check.
       return (irr.gui.IGUIStaticText**)(*(byte**)self + index * 4u);
    }
 
    internal static unsafe void*
-   wfc(irr.core.ze* self, uint cnt)
+   Allocate(irr.core.ze* self, uint cnt)
    {
       return @new(cnt);
    }
 
    internal static unsafe void
-   wfd(irr.core.ze* self, void* ptr)
+   Deallocate(irr.core.ze* self, void* ptr)
    {
        delete(ptr);
     }
 
     internal static unsafe void*
-    wfg(irr.core.zf* self, uint cnt)
+    Allocate(irr.core.zf* self, uint cnt)
     {
        return @new(cnt);
    }
 
     internal static unsafe void
-    wfh(irr.core.zf* self, void* ptr)
+    Deallocate(irr.core.zf* self, void* ptr)
     {
        delete(ptr);
     }
 
     internal static unsafe uint
-    wfs(physx.PxSimulationStatistics* self, physx.PxSimulationStatistics.VolumeType type)
+    SimulationStatsGetBroadPhaseRemoves(physx.PxSimulationStatistics* self, physx.PxSimulationStatistics.VolumeType type)
     {
        // eVOLUME_COUNT is the enum's sentinel and holds no count, so it returns 0 instead of
        // reading past the table. Other types read ints starting at byte offset 60.
@@ -284,13 +284,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wgg(irr.core.jj* self, void* ptr)
+    Deallocate(irr.core.jj* self, void* ptr)
     {
        delete(ptr);
     }
 
     internal static unsafe void*
-    wgh(irr.core.jj* self, uint cnt)
+    Allocate(irr.core.jj* self, uint cnt)
     {
        return @new(cnt);
     }
@@ -302,7 +302,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wgp(CGUIDialogBox* self, irr.io.IAttributes* @out,
+    GuiDialogBoxSerializeAttributes(CGUIDialogBox* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        // The dialog's attribute I/O goes through the screen base 172 bytes earlier, not straight
@@ -311,14 +311,14 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wgq(CGUIDialogBox* self, irr.io.IAttributes* @in,
+    GuiDialogBoxDeserializeAttributes(CGUIDialogBox* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        wzv((CGUIScreen*)((byte*)self - 172), @in, options);
     }
 
     internal static unsafe void
-    wgs(CGUIDialogBox* self, uint timeMs)
+    GuiDialogBoxUpdate(CGUIDialogBox* self, uint timeMs)
     {
        // The options-list update must run before wwg, so that wwg works on state already advanced
        // to timeMs.
@@ -327,7 +327,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wgt(CGUIDialogBox* self)
+    GuiDialogBoxDraw(CGUIDialogBox* self)
     {
        if (*(byte*)((byte*)self + 140) != 0)
           wzy((CGUIScreen*)self);
@@ -361,12 +361,12 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    who(void* self)
+    ReleaseDialogBoxCallback(void* self)
     {
     }
 
     internal static unsafe void*
-    whp(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    AccessDialogBoxCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
        if (set)
        {
@@ -378,37 +378,37 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    whv(irr.gui.CGUIEditWindow* self, [MarshalAs(UnmanagedType.U1)] bool draw)
+    EditWindowSetDrawBackground(irr.gui.CGUIEditWindow* self, [MarshalAs(UnmanagedType.U1)] bool draw)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    whw(irr.gui.CGUIEditWindow* self)
+    EditWindowGetDrawBackground(irr.gui.CGUIEditWindow* self)
     {
        return true;
     }
 
     internal static unsafe void
-    whx(irr.gui.CGUIEditWindow* self, [MarshalAs(UnmanagedType.U1)] bool draw)
+    EditWindowSetDrawTitlebar(irr.gui.CGUIEditWindow* self, [MarshalAs(UnmanagedType.U1)] bool draw)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    why(irr.gui.CGUIEditWindow* self)
+    EditWindowGetDrawTitlebar(irr.gui.CGUIEditWindow* self)
     {
        return true;
     }
 
     internal static unsafe void
-    wie(irr.gui.CGUIEditWindow* self, irr.gui.IGUIElement* sel)
+    EditWindowSetSelectedElement(irr.gui.CGUIEditWindow* self, irr.gui.IGUIElement* sel)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wih(irr.gui.CGUIEditWindow* self)
+    EditWindowIsDraggable(irr.gui.CGUIEditWindow* self)
     {
        return *(byte*)((byte*)self + 233) != 0;
     }
@@ -418,7 +418,7 @@ internal partial class Module1 {
     /// is set, so that flag can only stay set while the window is draggable.
     /// </summary>
     internal static unsafe void
-    wii(irr.gui.CGUIEditWindow* self, [MarshalAs(UnmanagedType.U1)] bool draggable)
+    EditWindowSetDraggable(irr.gui.CGUIEditWindow* self, [MarshalAs(UnmanagedType.U1)] bool draggable)
     {
        *(bool*)((byte*)self + 233) = draggable;
        if (*(byte*)((byte*)self + 232) != 0 && !draggable)
@@ -429,7 +429,7 @@ internal partial class Module1 {
     /// Always writes an all-zero rectangle into the caller's buffer and returns that buffer.
     /// </summary>
     internal static unsafe irr.core.ji*
-    wij(irr.gui.CGUIEditWindow* self, irr.core.ji* result)
+    EditWindowGetClientRect(irr.gui.CGUIEditWindow* self, irr.core.ji* result)
     {
        *(int*)result = 0;
        *((int*)result + 1) = 0;
@@ -439,19 +439,19 @@ internal partial class Module1 {
     }
 
     internal static unsafe irr.gui.IGUIButton*
-    wik(irr.gui.CGUIEditWindow* self)
+    EditWindowGetCloseButton(irr.gui.CGUIEditWindow* self)
     {
        return null;
     }
 
     internal static unsafe irr.gui.IGUIButton*
-    wil(irr.gui.CGUIEditWindow* self)
+    EditWindowGetMinimizeButton(irr.gui.CGUIEditWindow* self)
     {
        return null;
     }
 
     internal static unsafe irr.gui.IGUIButton*
-    wim(irr.gui.CGUIEditWindow* self)
+    EditWindowGetMaximizeButton(irr.gui.CGUIEditWindow* self)
     {
        return null;
     }
@@ -461,7 +461,7 @@ internal partial class Module1 {
     /// 3) gives (3, 4).
     /// </summary>
     internal static unsafe irr.core.ea*
-    win(irr.core.ea* self, irr.core.ea* result, irr.core.ea* other)
+    SubtractPositions(irr.core.ea* self, irr.core.ea* result, irr.core.ea* other)
     {
        *(int*)result = *(int*)self - *(int*)other;
        *((int*)result + 1) = *((int*)self + 1) - *((int*)other + 1);
@@ -475,32 +475,32 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wjd(irr.gui.CGUIEditWorkspace* self, int id)
+    EditWorkspaceSetMenuCommandIdStart(irr.gui.CGUIEditWorkspace* self, int id)
     {
        *(int*)((byte*)self + 280) = id;
     }
 
    internal static unsafe irr.gui.IGUIElement*
-   wjh(irr.gui.CGUIEditWorkspace* self)
+   EditWorkspaceGetSelectedElement(irr.gui.CGUIEditWorkspace* self)
    {
        return *(irr.gui.IGUIElement**)((byte*)self + 292);
     }
 
     internal static unsafe void
-    wjm(irr.gui.CGUIEditWorkspace* self, [MarshalAs(UnmanagedType.U1)] bool drawGrid)
+    EditWorkspaceSetDrawGrid(irr.gui.CGUIEditWorkspace* self, [MarshalAs(UnmanagedType.U1)] bool drawGrid)
     {
        *(bool*)((byte*)self + 284) = drawGrid;
     }
 
     internal static unsafe void
-    wjo(irr.gui.CGUIEditWorkspace* self, [MarshalAs(UnmanagedType.U1)] bool useGrid)
+    EditWorkspaceSetUseGrid(irr.gui.CGUIEditWorkspace* self, [MarshalAs(UnmanagedType.U1)] bool useGrid)
     {
        *(bool*)((byte*)self + 285) = useGrid;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wjw(irr.core.jf.Iterator* self,
+    ElementListIteratorNotEqual(irr.core.jf.Iterator* self,
         irr.core.jf.ConstIterator* other)
     {
        // Two iterators are compared only by their first int, which is the position they refer to.
@@ -513,7 +513,7 @@ internal partial class Module1 {
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wka(irr.gui.IGUIElement* self, irr.gui.IGUIElement* child)
+    GuiElementIsMyChild(irr.gui.IGUIElement* self, irr.gui.IGUIElement* child)
     {
        if (child == null)
           return false;
@@ -533,17 +533,17 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The factory reports 25 creatable types. Together with wkj, these cover type ids 1000 through
+    /// The factory reports 25 creatable types. Together with EditFactoryGetCreatableType, these cover type ids 1000 through
     /// 1024.
     /// </summary>
     internal static unsafe int
-    wkh(CGUIEditFactory* self)
+    EditFactoryGetCreatableTypeCount(CGUIEditFactory* self)
     {
         return 25;
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
-    wkj(CGUIEditFactory* self, int idx)
+    EditFactoryGetCreatableType(CGUIEditFactory* self, int idx)
     {
        return (irr.gui.EGUI_ELEMENT_TYPE)(idx + 1000);
     }
@@ -584,10 +584,10 @@ internal partial class Module1 {
 
     /// <summary>
     /// Builds a texture entry in place: the texture pointer at offset 0, the visible flag at offset
-    /// 4, which makes 8 bytes per entry, as wmd expects.
+    /// 4, which makes 8 bytes per entry, as HudTextureArrayAt expects.
     /// </summary>
     internal static unsafe CGUIHud.HudTextureInfo*
-    wlj(CGUIHud.HudTextureInfo* self, irr.video.ITexture* texture,
+    Construct(CGUIHud.HudTextureInfo* self, irr.video.ITexture* texture,
         [MarshalAs(UnmanagedType.U1)] bool visible)
     {
        *(irr.video.ITexture**)self = texture;
@@ -596,21 +596,21 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wlo(CGUIHud* self, irr.io.IAttributes* @out,
+    GuiHudSerializeAttributes(CGUIHud* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        weh((irr.gui.IGUIElement*)((byte*)self - 728), @out, options);
     }
 
     internal static unsafe void
-    wlp(CGUIHud* self, irr.io.IAttributes* @in,
+    GuiHudDeserializeAttributes(CGUIHud* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        weg((irr.gui.IGUIElement*)((byte*)self - 728), @in, options);
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
-    wlu(CGUIHud* self)
+    GuiHudGetType(CGUIHud* self)
     {
        return (irr.gui.EGUI_ELEMENT_TYPE)1009;
     }
@@ -620,7 +620,7 @@ internal partial class Module1 {
     /// (0, 0, 11, 5) gives (5, 2).
     /// </summary>
     internal static unsafe irr.core.ea*
-    wlx(CGUIHud* self, irr.core.ea* result)
+    GuiHudGetRectCenter(CGUIHud* self, irr.core.ea* result)
     {
        int* dragRect = (int*)((byte*)self + 472);
        *(int*)result = (dragRect[2] + dragRect[0]) / 2;
@@ -629,83 +629,83 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wmc(irr.core.amr* self, CGUIHud.HudTextureInfo* element)
+    HudTextureArrayPushBack(irr.core.amr* self, CGUIHud.HudTextureInfo* element)
     {
        // Appends by inserting at the current count held at offset 8.
        wmo(self, element, (uint)(*(int*)((byte*)self + 8)));
     }
 
     internal static unsafe CGUIHud.HudTextureInfo*
-    wmd(irr.core.amr* self, uint index)
+    HudTextureArrayAt(irr.core.amr* self, uint index)
     {
-       // Entries are 8 bytes apart; see wlj for the layout. There is no bounds check.
+       // Entries are 8 bytes apart; see Construct for the layout. There is no bounds check.
        return (CGUIHud.HudTextureInfo*)(*(byte**)self + index * 8u);
     }
 
     internal static unsafe void*
-    wmf(irr.core.zg* self, uint cnt)
+    Allocate(irr.core.zg* self, uint cnt)
     {
        return @new(cnt);
     }
 
     internal static unsafe void
-    wmg(irr.core.zg* self, void* ptr)
+    Deallocate(irr.core.zg* self, void* ptr)
     {
        delete(ptr);
     }
 
     internal static unsafe void*
-    wmk(irr.core.zh* self, uint cnt)
+    Allocate(irr.core.zh* self, uint cnt)
     {
        return @new(cnt);
     }
 
     internal static unsafe void
-    wml(irr.core.zh* self, void* ptr)
+    Deallocate(irr.core.zh* self, void* ptr)
     {
        delete(ptr);
     }
 
     internal static unsafe void
-    wnf(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool use)
+    GuiImageSetUseAlphaChannel(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool use)
     {
        *(bool*)((byte*)self + 301) = use;
     }
 
 
     internal static unsafe void
-    wng(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool scale)
+    GuiImageSetScaleImage(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool scale)
     {
        *(bool*)((byte*)self + 302) = scale;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wnh(CGUIImage* self)
+    GuiImageIsImageScaled(CGUIImage* self)
     {
        return *(byte*)((byte*)self + 302) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wni(CGUIImage* self)
+    GuiImageIsAlphaChannelUsed(CGUIImage* self)
     {
        return *(byte*)((byte*)self + 301) != 0;
     }
 
 
     internal static unsafe void
-    wnm(CGUIImage* self, float fps)
+    GuiImageSetAnimationFps(CGUIImage* self, float fps)
     {
        // The value at offset 232 is forwarded only when it is nonzero. The same guard is used in
-       // wnn, wnp and wnq.
+       // GuiImageSetAnimationLoop, GuiImageStopAnimation and GuiImageSetAnimationFrame.
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
           qzk(gifInfo, fps);
     }
 
     internal static unsafe void
-    wnn(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool loop)
+    GuiImageSetAnimationLoop(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool loop)
     {
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
@@ -713,7 +713,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wnp(CGUIImage* self)
+    GuiImageStopAnimation(CGUIImage* self)
     {
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
@@ -721,7 +721,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wnq(CGUIImage* self, int frame)
+    GuiImageSetAnimationFrame(CGUIImage* self, int frame)
     {
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
@@ -732,14 +732,14 @@ internal partial class Module1 {
     /// Writes both the shared visibility flag at 140 and a second copy at 303 for this element.
     /// </summary>
     internal static unsafe void
-    wns(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool visible)
+    GuiImageSetVisible(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
        *(bool*)((byte*)self + 140) = visible;
        *(bool*)((byte*)self + 303) = visible;
     }
 
     internal static unsafe void
-    wnt(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool disable)
+    GuiImageSetDisable(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool disable)
     {
        *(bool*)((byte*)self + 236) = disable;
     }
@@ -750,30 +750,30 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wnw(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool wrap)
+    GuiImageSetWrap(CGUIImage* self, [MarshalAs(UnmanagedType.U1)] bool wrap)
     {
        *(bool*)((byte*)self + 237) = wrap;
     }
 
     internal static unsafe void*
-    woa(irr.core.hu* self, uint cnt)
+    Allocate(irr.core.hu* self, uint cnt)
     {
        return @new(cnt);
     }
 
     internal static unsafe void
-    wob(irr.core.hu* self, void* ptr)
+    Deallocate(irr.core.hu* self, void* ptr)
     {
        delete(ptr);
     }
 
     internal static unsafe void
-    wog(void* self)
+    ReleaseImageCallback(void* self)
     {
     }
 
     internal static unsafe void*
-    woh(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    AccessImageCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
        if (set)
        {
@@ -791,14 +791,14 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wox(CGUINotification* self, irr.io.IAttributes* @out,
+    GuiNotificationSerializeAttributes(CGUINotification* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        xcc((CGUISubElement*)((byte*)self - 48), @out, options);
     }
 
     internal static unsafe void
-    woy(CGUINotification* self, irr.io.IAttributes* @in,
+    GuiNotificationDeserializeAttributes(CGUINotification* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        xcd((CGUISubElement*)((byte*)self - 48), @in, options);
@@ -811,7 +811,7 @@ internal partial class Module1 {
     /// the times become 10 and 11. removeInstantly overrides both with 1 and 1.
     /// </summary>
     internal static unsafe void
-    wpb(CGUINotification* self, [MarshalAs(UnmanagedType.U1)] bool removeInstantly)
+    GuiNotificationRemove(CGUINotification* self, [MarshalAs(UnmanagedType.U1)] bool removeInstantly)
     {
        float* currentTime = (float*)((byte*)self + 284);
        float* totalTime = (float*)((byte*)self + 288);
@@ -843,10 +843,10 @@ internal partial class Module1 {
 
     /// <summary>
     /// Hiding resets the timers to current 0 and total -1. The negative total keeps the running
-    /// branch in wpb from firing for a hidden notification.
+    /// branch in GuiNotificationRemove from firing for a hidden notification.
     /// </summary>
     internal static unsafe void
-    wpd(CGUINotification* self, [MarshalAs(UnmanagedType.U1)] bool visible)
+    GuiNotificationSetVisible(CGUINotification* self, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
        if (!visible)
        {
@@ -857,7 +857,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wpe(CGUINotification* self, CGUINotification.eHorizontalAlign startHorz, CGUINotification.eVerticalAlign startVert, CGUINotification.eHorizontalAlign endHorz, CGUINotification.eVerticalAlign endVert)
+    GuiNotificationSetAlignment(CGUINotification* self, CGUINotification.eHorizontalAlign startHorz, CGUINotification.eVerticalAlign startVert, CGUINotification.eHorizontalAlign endHorz, CGUINotification.eVerticalAlign endVert)
     {
        *(int*)((byte*)self + 248) = (int)startHorz;
        *(int*)((byte*)self + 252) = (int)startVert;
@@ -867,31 +867,31 @@ internal partial class Module1 {
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool
-    wpg(CGUINotification* self)
+    GuiNotificationIsRemoving(CGUINotification* self)
     {
        return *(byte*)((byte*)self + 292) != 0;
     }
 
     internal static unsafe void
-    wph(CGUINotification* self, sbyte* name)
+    GuiNotificationSetName(CGUINotification* self, sbyte* name)
     {
        ndx((irr.core.et*)((byte*)self + 264), name);
     }
 
     internal static unsafe irr.core.et*
-    wpi(CGUINotification* self)
+    GuiNotificationGetName(CGUINotification* self)
     {
        return (irr.core.et*)((byte*)self + 264);
     }
 
     internal static unsafe void*
-    wpu(irr.core.rg* self, uint cnt)
+    Allocate(irr.core.rg* self, uint cnt)
     {
        return @new(cnt);
     }
 
     internal static unsafe void
-    wpv(irr.core.rg* self, void* ptr)
+    Deallocate(irr.core.rg* self, void* ptr)
     {
        delete(ptr);
     }
@@ -901,7 +901,7 @@ internal partial class Module1 {
     /// 32, 48 and 104 with ndm, and the remaining ints directly. The order follows the layout.
     /// </summary>
     internal static unsafe CGUINotification.NotifyDetails*
-    wpy(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
+    Assign(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
     {
        byte* dst = (byte*)self;
        byte* src = (byte*)other;
@@ -927,7 +927,7 @@ internal partial class Module1 {
     /// releases the memory, because constructed is still false at that point.
     /// </summary>
     internal static unsafe void
-    wqa(irr.core.rg* self, CGUINotification.NotifyDetails* ptr, CGUINotification.NotifyDetails* e)
+    ConstructElement(irr.core.rg* self, CGUINotification.NotifyDetails* ptr, CGUINotification.NotifyDetails* e)
     {
        var original = ptr;
        bool constructed = false;
@@ -945,12 +945,12 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wqe(void* self)
+    ReleaseNotificationCallback(void* self)
     {
     }
 
     internal static unsafe void*
-    wqf(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    AccessNotificationCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
        if (set)
        {
@@ -962,13 +962,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wqr(CGUIObjective* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    GuiObjectiveSerializeAttributes(CGUIObjective* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
        weh((irr.gui.IGUIElement*)((byte*)self - 124), @out, options);
     }
 
     internal static unsafe void
-    wqs(CGUIObjective* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    GuiObjectiveDeserializeAttributes(CGUIObjective* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
        weg((irr.gui.IGUIElement*)((byte*)self - 124), @in, options);
     }
@@ -980,13 +980,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wro(CGUIObjectiveCenter* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    GuiObjectiveCenterSerializeAttributes(CGUIObjectiveCenter* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
        weh((irr.gui.IGUIElement*)((byte*)self - 252), @out, options);
     }
 
     internal static unsafe void
-    wrp(CGUIObjectiveCenter* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    GuiObjectiveCenterDeserializeAttributes(CGUIObjectiveCenter* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
        weg((irr.gui.IGUIElement*)((byte*)self - 252), @in, options);
     }
@@ -998,31 +998,31 @@ internal partial class Module1 {
     }
 
     internal static unsafe void*
-    wsd(irr.core.mg* self, uint cnt)
+    Allocate(irr.core.mg* self, uint cnt)
     {
        return @new(cnt);
     }
 
     internal static unsafe void
-    wse(irr.core.mg* self, void* ptr)
+    Deallocate(irr.core.mg* self, void* ptr)
     {
        delete(ptr);
     }
 
     internal static unsafe cpgf.cf*
-    wsj(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func)
+    BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func)
     {
        // Forwards to the overload with the extra argument set to 0.
        return wsj(self, obj, func, 0);
     }
 
     internal static unsafe void
-    wsm(void* self)
+    ReleaseObjectiveCenterCallback(void* self)
     {
     }
 
     internal static unsafe void*
-    wsn(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    AccessObjectiveCenterCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
        if (set)
        {
@@ -1035,34 +1035,34 @@ internal partial class Module1 {
 
 
     internal static unsafe void
-    wsx(CGUIOptionCycle* self, irr.io.IAttributes* @out,
+    GuiOptionCycleSerializeAttributes(CGUIOptionCycle* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        wnj((CGUIImage*)((byte*)self - 272), @out, options);
     }
 
     internal static unsafe void
-    wsy(CGUIOptionCycle* self, irr.io.IAttributes* @in,
+    GuiOptionCycleDeserializeAttributes(CGUIOptionCycle* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        wnk((CGUIImage*)((byte*)self - 272), @in, options);
     }
 
     internal static unsafe void
-    wta(CGUIOptionCycle* self, uint timeMs)
+    GuiOptionCycleUpdate(CGUIOptionCycle* self, uint timeMs)
     {
        wnd((CGUIImage*)self, timeMs);
     }
 
     internal static unsafe void
-    wtb(CGUIOptionCycle* self)
+    GuiOptionCycleDraw(CGUIOptionCycle* self)
     {
        if (*(byte*)((byte*)self + 140) != 0)
           wne((CGUIImage*)self);
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
-    wtc(CGUIOptionCycle* self)
+    GuiOptionCycleGetType(CGUIOptionCycle* self)
     {
        return (irr.gui.EGUI_ELEMENT_TYPE)1015;
     }
@@ -1072,7 +1072,7 @@ internal partial class Module1 {
     /// options the index goes 2 to 0. When there are no options, nothing changes.
     /// </summary>
     internal static unsafe void
-    wtf(CGUIOptionCycle* self, irr.gui.IGUIElement* button)
+    GuiOptionCycleSelectNext(CGUIOptionCycle* self, irr.gui.IGUIElement* button)
     {
        uint optionCount = (uint)(*(int*)((byte*)self + 492));
        if (optionCount != 0)
@@ -1093,7 +1093,7 @@ internal partial class Module1 {
     /// Moves back one option, wrapping from 0 to count - 1.
     /// </summary>
     internal static unsafe void
-    wtg(CGUIOptionCycle* self, irr.gui.IGUIElement* button)
+    GuiOptionCycleSelectPrevious(CGUIOptionCycle* self, irr.gui.IGUIElement* button)
     {
        uint optionCount = (uint)(*(int*)((byte*)self + 492));
        if (optionCount != 0)
@@ -1113,7 +1113,7 @@ internal partial class Module1 {
     /// example, with 3 options, -5 gives 2 and 7 gives 0.
     /// </summary>
     internal static unsafe void
-    wth(CGUIOptionCycle* self, int index)
+    GuiOptionCycleSetIndex(CGUIOptionCycle* self, int index)
     {
        uint optionCount = (uint)(*(int*)((byte*)self + 492));
        if (optionCount != 0)
@@ -1129,7 +1129,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wtk(CGUIOptionCycle* self)
+    GuiOptionCycleActivate(CGUIOptionCycle* self)
     {
        // The base routine runs first, and only then is the flag at 336 set to 1.
        wbz((CGUIButton*)self);
@@ -1137,19 +1137,19 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wtl(CGUIOptionCycle* self)
+    GuiOptionCycleDeactivate(CGUIOptionCycle* self)
     {
        *(int*)((byte*)self + 336) = 0;
     }
 
     internal static unsafe void
-    wtq(CGUIOptionCycle* self, int width)
+    GuiOptionCycleSetWidth(CGUIOptionCycle* self, int width)
     {
        *(int*)((byte*)self + 560) = width;
     }
 
     internal static unsafe void
-    wtr(CGUIOptionCycle* self)
+    GuiOptionCycleClearOptions(CGUIOptionCycle* self)
     {
        // Clears both option collections, the one at 484 and the one at 508, so that the count and
        // the entries stay consistent.
@@ -1158,7 +1158,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe int
-    wts(CGUIOptionCycle* self)
+    GuiOptionCycleGetIndex(CGUIOptionCycle* self)
     {
        return *(int*)((byte*)self + 532);
     }
@@ -1182,12 +1182,12 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    wua(void* self)
+    ReleaseOptionCycleCallback(void* self)
     {
     }
 
     internal static unsafe void*
-    wub(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    AccessOptionCycleCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
        if (set)
        {
@@ -1199,27 +1199,27 @@ internal partial class Module1 {
     }
 
     internal static unsafe int
-    wuh(CGUIOptionMeter* self)
+    GuiOptionMeterGetValue(CGUIOptionMeter* self)
     {
        return *(int*)((byte*)self + 484);
     }
 
     internal static unsafe void
-    wum(CGUIOptionMeter* self, irr.io.IAttributes* @out,
+    GuiOptionMeterSerializeAttributes(CGUIOptionMeter* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
        wnj((CGUIImage*)((byte*)self - 228), @out, options);
     }
 
     internal static unsafe void
-    wun(CGUIOptionMeter* self, irr.io.IAttributes* @in,
+    GuiOptionMeterDeserializeAttributes(CGUIOptionMeter* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
        wnk((CGUIImage*)((byte*)self - 228), @in, options);
     }
 
     internal static unsafe void
-    wuq(CGUIOptionMeter* self)
+    GuiOptionMeterDraw(CGUIOptionMeter* self)
     {
        // Draws only while the visibility flag at 140 is set.
        if (*(byte*)((byte*)self + 140) != 0)

@@ -103,7 +103,7 @@ internal unsafe partial class Module1
 	{
 	}
 
-	/// <summary>The owner when its own type is exactly the given one, no subtype (vwv: "must be exactly a conditional trigger").</summary>
+	/// <summary>The owner when its own type is exactly the given one, no subtype (PlaySoundInfoPauseTriggerWhilePlaying: "must be exactly a conditional trigger").</summary>
 	internal static ISceneNode* isOfExactType(uint owner, int type)
 	{
 		return owner != 0 && sceneNodeTypes != null && sceneNodeTypes.TryGetValue(owner, out int ownType) && ownType == type

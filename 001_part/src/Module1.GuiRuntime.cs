@@ -140,14 +140,14 @@ internal unsafe partial class Module1
 
 	// ---- element copies ----
 
-	/// <summary>Copy-constructs notification details: empty strings first, then the assignment wpy.</summary>
+	/// <summary>Copy-constructs notification details: empty strings first, then the assignment Assign.</summary>
 	internal static void wpk(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
 	{
 		for (int i = 0; i < 140; i++)
 		{
 			((byte*)self)[i] = 0;
 		}
-		wpy(self, other);
+		Assign(self, other);
 	}
 
 	internal static void xdl(SubtitleInfo* self, SubtitleInfo* other)

@@ -39,7 +39,7 @@ internal unsafe partial class Module1
     {
     }
 
-    /// <summary>Button activation: the click callback at 444 runs (as in wca).</summary>
+    /// <summary>Button activation: the click callback at 444 runs (as in GuiButtonClick).</summary>
     internal static void wbz(CGUIButton* button)
     {
         nsk((cpgf.callback_internal.lt*)((byte*)button + 444), (IGUIElement*)button);
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
 
     internal static int xdb(uint manager) => xdb((CGUISubtitleManager*)(nint)manager);
 
-    internal static bool wds(uint cutscene) => wds((CGUICutscene*)(nint)cutscene);
+    internal static bool wds(uint cutscene) => GuiCutsceneIsActive((CGUICutscene*)(nint)cutscene);
 
     internal static void wep(uint debugStats, sbyte* text) => wep((CGUIDebugStats*)(nint)debugStats, text);
 

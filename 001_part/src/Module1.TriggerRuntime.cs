@@ -157,7 +157,7 @@ internal unsafe partial class Module1
 	}
 
 	// ---- trigger event records ----
-	// The base record is 20 bytes: +4 the event object (wav), +8 the owning trigger (vwv reads it),
+	// The base record is 20 bytes: +4 the event object (TriggerEventInfoSetEventObject), +8 the owning trigger (PlaySoundInfoPauseTriggerWhilePlaying reads it),
 	// +12 and +16 the record's own settings.
 
 	/// <summary>Builds the 20-byte base record for the owning trigger.</summary>

@@ -206,7 +206,7 @@ internal static unsafe partial class OEditor
             case "StatsScreen": return (e, a, o) => Module1.SerializeStatsScreen((CGUIStatsScreen*)((byte*)e + 156), a, o);
             case "MultiplayerScreen": return (e, a, o) => Module1.SerializeMultiplayerScreen((CGUIMultiplayerScreen*)((byte*)e + 168), a, o);
             case "PauseScreen": return (e, a, o) => Module1.wxx((CGUIPauseScreen*)((byte*)e + 172), a, o);
-            case "DialogBox": return (e, a, o) => Module1.wgp((CGUIDialogBox*)((byte*)e + 172), a, o);
+            case "DialogBox": return (e, a, o) => Module1.GuiDialogBoxSerializeAttributes((CGUIDialogBox*)((byte*)e + 172), a, o);
         }
         return Module1.weh;
     }
@@ -231,7 +231,7 @@ internal static unsafe partial class OEditor
             case "StatsScreen": return (e, a, o) => Module1.DeserializeStatsScreen((CGUIStatsScreen*)((byte*)e + 156), a, o);
             case "MultiplayerScreen": return (e, a, o) => Module1.DeserializeMultiplayerScreen((CGUIMultiplayerScreen*)((byte*)e + 168), a, o);
             case "PauseScreen": return (e, a, o) => Module1.wxy((CGUIPauseScreen*)((byte*)e + 172), a, o);
-            case "DialogBox": return (e, a, o) => Module1.wgq((CGUIDialogBox*)((byte*)e + 172), a, o);
+            case "DialogBox": return (e, a, o) => Module1.GuiDialogBoxDeserializeAttributes((CGUIDialogBox*)((byte*)e + 172), a, o);
         }
         return Module1.weg;
     }
