@@ -103,7 +103,7 @@ internal partial class Module1
 
     internal static unsafe void JointObjectOnRegisterSceneNode (JointObject* joint)
     {
-        pjq((ISceneNode*) joint);
+        SceneNodeOnRegisterSceneNode((ISceneNode*) joint);
     }
 
     internal static unsafe void rje (JointObject* joint)
@@ -246,7 +246,7 @@ internal partial class Module1
 
     internal static unsafe void LevelInfoOnRegisterSceneNode (LevelInfo* levelInfo)
     {
-        pjq((ISceneNode*) levelInfo);
+        SceneNodeOnRegisterSceneNode((ISceneNode*) levelInfo);
     }
 
     internal static unsafe void rjy (LevelInfo* levelInfo)
@@ -334,7 +334,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void LightObjectSetLightData (LightObject* lightObject, SLight* light)
     {
-        rlf((SLight*) ((nint) lightObject + ((nint) 252u)), light);
+        Assign((SLight*) ((nint) lightObject + ((nint) 252u)), light);
     }
 
     internal static unsafe SLight* LightObjectGetLightData (LightObject* lightObject)
@@ -355,7 +355,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the radius and derives the attenuation triple (0, 1/radius, 0) so falloff is linear
     /// in the radius. For example, radius 50 gives 0.02. A radius of 0 yields infinity, because the
-    /// division is done in double without a check. rlp runs last so it sees both new values.
+    /// division is done in double without a check. LightObjectUpdateBoundingBox runs last so it sees both new values.
     /// </summary>
     internal static unsafe void LightObjectSetRadius (LightObject* lightObject, float radius)
     {
@@ -363,7 +363,7 @@ internal partial class Module1
         *(float*) ((nint) lightObject + ((nint) 300u)) = 0;
         *(float*) ((nint) lightObject + ((nint) 300u) + ((nint) 4u)) = (float) (1d / radius);
         *(float*) ((nint) lightObject + ((nint) 300u) + ((nint) 8u)) = 0;
-        rlp(lightObject);
+        LightObjectUpdateBoundingBox(lightObject);
     }
 
     internal static unsafe float LightObjectGetRadius (LightObject* lightObject)
@@ -447,7 +447,7 @@ internal partial class Module1
 
     internal static unsafe void MarkerObjectOnRegisterSceneNode (MarkerObject* marker)
     {
-        pjq((ISceneNode*) marker);
+        SceneNodeOnRegisterSceneNode((ISceneNode*) marker);
     }
 
     internal static unsafe void rmk (MarkerObject* marker)

@@ -951,8 +951,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void TextObjectOnAnimate(TextObject* self, uint timeMs)
     {
-        sff(self);
-        pjr((irr.scene.ISceneNode*)self, timeMs);
+        TextObjectUpdate(self);
+        SceneNodeOnAnimate((irr.scene.ISceneNode*)self, timeMs);
     }
     
     internal unsafe static irr.core.gs* TextObjectGetBoundingBox(TextObject* self)
@@ -992,12 +992,12 @@ internal partial class Module1
     
     internal unsafe static void TieObjectOnRegisterSceneNode(TieObject* self)
     {
-        rox((PhysicsObject*)self);
+        PhysicsObjectOnRegisterSceneNode((PhysicsObject*)self);
     }
     
     internal unsafe static void TieObjectSetVisible(TieObject* self, [MarshalAs(UnmanagedType.U1)] bool isVisible)
     {
-        rql((PhysicsObject*)self, isVisible);
+        PhysicsObjectSetVisible((PhysicsObject*)self, isVisible);
     }
     
     /// <summary>

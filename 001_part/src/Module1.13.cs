@@ -6,9 +6,9 @@ partial class Module1
 {
 
     /// <summary>
-    /// Allocates 36 bytes and builds the new object with shd. If construction throws, the raw block
+    /// Allocates 36 bytes and builds the new object with UnlockAchievementInfoConstruct. If construction throws, the raw block
     /// is freed before the exception propagates, so a failed build never leaks. If the allocation
-    /// returns null, the result is null, and that null is still passed to wat.
+    /// returns null, the result is null, and that null is still passed to TriggerEventInfoInsertAfter.
     /// </summary>
     internal static unsafe TriggerEventInfo* UnlockAchievementInfoAddToTrigger(UnlockAchievementInfo* a, TriggerObject* newTrigger)
     {
@@ -17,19 +17,19 @@ partial class Module1
         var constructed = false;
         try
         {
-            created = memory != null ? shd(memory, newTrigger) : null;
+            created = memory != null ? UnlockAchievementInfoConstruct(memory, newTrigger) : null;
             constructed = true;
         }
         finally
         {
-            // Only an unfinished construction frees the memory. After shd succeeds, the block
+            // Only an unfinished construction frees the memory. After UnlockAchievementInfoConstruct succeeds, the block
             // belongs to the returned object.
             if (!constructed) delete(memory);
         }
 
-        // Linking runs only after construction has fully succeeded, so wat never sees a half-built
+        // Linking runs only after construction has fully succeeded, so TriggerEventInfoInsertAfter never sees a half-built
         // object.
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
 
@@ -40,12 +40,12 @@ partial class Module1
 
     internal static unsafe void VariableObjectOnRegisterSceneNode(VariableObject* a)
     {
-        pjq((irr.scene.ISceneNode*)a);
+        SceneNodeOnRegisterSceneNode((irr.scene.ISceneNode*)a);
     }
 
     internal static unsafe void VariableObjectOnAnimate(VariableObject* a, uint timeMs)
     {
-        pjr((irr.scene.ISceneNode*)a, timeMs);
+        SceneNodeOnAnimate((irr.scene.ISceneNode*)a, timeMs);
     }
 
     internal static unsafe void shv(VariableObject* a)
@@ -93,7 +93,7 @@ partial class Module1
     }
 
     /// <summary>
-    /// The volume light is rebuilt through sim only when the subdivision actually changes, so
+    /// The volume light is rebuilt through VolumeLightObjectRebuild only when the subdivision actually changes, so
     /// repeated sets with the same value do nothing. The unsigned value is stored as int.
     /// </summary>
     internal static unsafe void VolumeLightObjectSetSubdivideU(VolumeLightObject* a, uint inU)
@@ -101,7 +101,7 @@ partial class Module1
         if ((int)inU != ((irr.scene.IVolumeLightSceneNode*)a)->SubdivU)
         {
             ((irr.scene.IVolumeLightSceneNode*)a)->SubdivU = (int)inU;
-            sim(a);
+            VolumeLightObjectRebuild(a);
         }
     }
 
@@ -110,7 +110,7 @@ partial class Module1
         if ((int)inV != ((irr.scene.IVolumeLightSceneNode*)a)->SubdivV)
         {
             ((irr.scene.IVolumeLightSceneNode*)a)->SubdivV = (int)inV;
-            sim(a);
+            VolumeLightObjectRebuild(a);
         }
     }
 
@@ -142,7 +142,7 @@ partial class Module1
 
     internal static unsafe void ConfigOctoMovementOnRegisterSceneNode(ConfigOctoMovement* a)
     {
-        pjq((irr.scene.ISceneNode*)a);
+        SceneNodeOnRegisterSceneNode((irr.scene.ISceneNode*)a);
     }
 
     internal static unsafe void skn(ConfigOctoMovement* a, uint timeMs)
@@ -167,7 +167,7 @@ partial class Module1
         // A null attribute target is skipped without error.
         if (@out != null)
         {
-            pml((SceneObject*)((byte*)a - 212), @out, options);
+            SceneObjectSaveAttributes((SceneObject*)((byte*)a - 212), @out, options);
         }
     }
 
@@ -177,7 +177,7 @@ partial class Module1
         {
             // Reading always passes 0 for the options, regardless of the options supplied by the
             // caller.
-            pmm((SceneObject*)((byte*)a - 212), @in, 0);
+            SceneObjectLoadAttributes((SceneObject*)((byte*)a - 212), @in, 0);
         }
     }
 
@@ -216,7 +216,7 @@ partial class Module1
         a->mQueue.mLightsActiveCount = 0;
         if ((uint)a->mLightList != 0)
         {
-            nbp((uint)a->mLightList);
+            LightListRelease((uint)a->mLightList);
         }
         ((irr.core.bg*)((byte*)a + 20))->mLen = 0;
     }
@@ -301,7 +301,7 @@ partial class Module1
 
     internal static unsafe Timer* GameGetSoundTimer(Game* a)
     {
-        return via(a->timerContainer, OctoProfilerManager.eTimerType.TIMER_SOUND_TIMER);
+        return OctoProfilerManagerGetTimer(a->timerContainer, OctoProfilerManager.eTimerType.TIMER_SOUND_TIMER);
     }
 
     /// <summary>
@@ -318,7 +318,7 @@ partial class Module1
 
     internal static unsafe bool smv(Game* a)
     {
-        return qbg((uint)a->textureManager);
+        return ShaderManagerGetUseArrays((uint)a->textureManager);
     }
 
     internal static unsafe uint GameGetPlayer(Game* a)
@@ -465,7 +465,7 @@ partial class Module1
         var loc = *x;
         if (loc != null)
         {
-            vhw(loc);
+            OctoProfilerManagerDestruct(loc);
             delete(loc);
         }
         *x = null;
@@ -476,7 +476,7 @@ partial class Module1
         var loc = *x;
         if (loc != null)
         {
-            qas(loc);
+            ShaderManagerDestruct(loc);
             delete(loc);
         }
         *x = null;
@@ -487,7 +487,7 @@ partial class Module1
         var loc = *x;
         if (loc != null)
         {
-            qjj(loc);
+            EffectHandlerDestructTwin(loc);
             delete(loc);
         }
         *x = null;
@@ -679,7 +679,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void SoundManagerResetMusicSpline(SoundManager* a)
     {
-        stm(&a->mMusicSpline);
+        MusicSplineReset(&a->mMusicSpline);
         a->mAdvancingUniversalVolumePercent = 1;
     }
 
@@ -713,7 +713,7 @@ partial class Module1
         }
         a->IsSorted = (sbyte)((byte)a->IsSorted | 2);
         // Searches indices 0 to mSize-1. An empty array gives the range 0..-1.
-        return sth(a, element, 0, (int)a->mSize - 1);
+        return EventArrayBinarySearch(a, element, 0, (int)a->mSize - 1);
     }
 
     internal static unsafe void* Allocate(irr.core.hp* a, uint cnt)
@@ -728,7 +728,7 @@ partial class Module1
 
     internal static unsafe void stl(irr.core.zu* a)
     {
-        stm(a);
+        MusicSplineReset(a);
     }
 
     internal static unsafe void SplineItemActivate(irr.core.zu.zv* a)

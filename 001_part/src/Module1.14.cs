@@ -85,15 +85,15 @@ internal partial class Module1
 		// set. Lower codes are buttons.
 		if (button >= 16)
 		{
-			return tat(self, (eGamepadStick)button, (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4)), true);
+			return GamepadManagerGetStickValue(self, (eGamepadStick)button, (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4)), true);
 		}
-		return tas(self, (eGamepadButton)button, (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4)));
+		return GamepadManagerGetButtonValue(self, (eGamepadButton)button, (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4)));
 	}
 
 	internal unsafe static bool GamepadManagerIsInputPressed(GamepadManager* self, ButtonMap* buttonMap)
 	{
 		int pressed;
-		if (tar(self, (eGamepadButton)(*(int*)((byte*)buttonMap + 8)), (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4))) == 0)
+		if (GamepadManagerIsButtonPressed(self, (eGamepadButton)(*(int*)((byte*)buttonMap + 8)), (eGamepadPlayer)(*(int*)((byte*)buttonMap + 4))) == 0)
 		{
 			pressed = 0;
 		}
@@ -235,7 +235,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				_Val1 = thz(_Ptr, self, 0, 0, 0, 0);
+				_Val1 = PlayerControlConstruct(_Ptr, self, 0, 0, 0, 0);
 			}
 			else
 			{
@@ -250,7 +250,7 @@ internal partial class Module1
 				delete((void*)_Ptr);
 			}
 		}
-		tcn(self, _Val1, 0u);
+		InputManagerSetPlayerControl(self, _Val1, 0u);
 	}
 
 	internal unsafe static void tbu(InputManager* self)

@@ -358,17 +358,17 @@ internal partial class Module1
 
     /// <summary>
     /// Gives false when neither part flag at offset 56 or 57 is set. When the byte at 73 is set,
-    /// the touch lookup replaces the control result completely, so the control result from tjl is
+    /// the touch lookup replaces the control result completely, so the control result from PlayerControlIsControlPressed is
     /// thrown away.
     /// </summary>
     internal static unsafe bool IsPrimaryActionPressed(PlayerControl* control)
     {
         if ((*((byte*)control + 56) == 0) && *((byte*)control + 57) == 0)
             return false;
-        bool ret = tjl(control, (eControlType)0, 0);
+        bool ret = PlayerControlIsControlPressed(control, (eControlType)0, 0);
         if (*((byte*)control + 73) != 0)
         {
-            var touchInfo = tlm(*(int*)((byte*)control + 12), 0.2f);
+            var touchInfo = GetTouchInfo(*(int*)((byte*)control + 12), 0.2f);
             // A missing touch entry counts as not pressed. Only state 2 in the entry at offset 36
             // counts as pressed.
             if (touchInfo != null && *(int*)((byte*)touchInfo + 36) == 2)
@@ -386,7 +386,7 @@ internal partial class Module1
     internal static unsafe bool IsControl2Active(PlayerControl* control)
     {
         byte bret;
-        if (tjm(control, (eControlType)2) != 0.0f)
+        if (PlayerControlGetControlValue(control, (eControlType)2) != 0.0f)
         {
             bret = 1;
         }
@@ -400,7 +400,7 @@ internal partial class Module1
     internal static unsafe bool IsControl23Active(PlayerControl* control)
     {
         byte bret;
-        if (tjm(control, (eControlType)23) != 0.0f)
+        if (PlayerControlGetControlValue(control, (eControlType)23) != 0.0f)
         {
             bret = 1;
         }
@@ -438,14 +438,14 @@ internal partial class Module1
     {
         char* map = hbz;
         ClearControlMaps(control);
-        tjv(control, map);
+        PlayerControlReadControlMap(control, map);
         tjx(control);
     }
 
     internal static unsafe void LoadControlMap(PlayerControl* control, char* map)
     {
         ClearControlMaps(control);
-        tjv(control, map);
+        PlayerControlReadControlMap(control, map);
     }
 
     internal static unsafe void ReleasePlayerControl(PlayerControl* control)
@@ -1046,12 +1046,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyAttributeListNode(irr.core.ahm.SKListNode* node)
     {
-        tna((AttributeDefinition*)((byte*)node + 8));
+        AttributeDefinitionDestruct((AttributeDefinition*)((byte*)node + 8));
     }
 
     internal static unsafe void RegisterGridSceneNode(irr.scene.CGridSceneNode* grid)
     {
-        pjq((irr.scene.ISceneNode*)grid);
+        SceneNodeOnRegisterSceneNode((irr.scene.ISceneNode*)grid);
     }
 
     internal static unsafe irr.core.gs* GetGridBoundingBox(irr.scene.CGridSceneNode* grid)

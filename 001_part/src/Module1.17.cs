@@ -316,7 +316,7 @@ internal partial class Module1
         {
             *(sbyte*)((nint)a + 341) = 0;
             *(sbyte*)((nint)a + 342) = 0;
-            ucb(a, (PxOctoArm.eStretch)1);
+            ArmSetStretch(a, (PxOctoArm.eStretch)1);
         }
     }
 
@@ -635,7 +635,7 @@ internal partial class Module1
 
     internal static unsafe void PxOctoStacheAddForce(PxOctoStache* a, irr.core.bo* force, physx.PxForceMode.Enum forceMode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addContinuously)
     {
-        ugr((PxOctoSegmentContainer*)a, force, forceMode, addContinuously);
+        SegmentContainerAddForce((PxOctoSegmentContainer*)a, force, forceMode, addContinuously);
     }
 
     internal static unsafe void uhl(PxOctoTorso.TorsoSegment* a)
@@ -865,7 +865,7 @@ internal partial class Module1
 
     internal static unsafe void CamVolumeTriggerOnAnimate(CamVolumeTrigger* a, uint timeMs)
     {
-        urz((TriggerObject*)a, timeMs);
+        TriggerObjectOnAnimate((TriggerObject*)a, timeMs);
     }
 
     internal static unsafe irr.scene.ESCENE_NODE_TYPE CamVolumeTriggerGetObjectType(CamVolumeTrigger* a)
@@ -987,7 +987,7 @@ internal partial class Module1
 
     internal static unsafe void ForceVolumeObjectOnAnimate(ForceVolumeObject* a, uint timeMs)
     {
-        urz((TriggerObject*)a, timeMs);
+        TriggerObjectOnAnimate((TriggerObject*)a, timeMs);
     }
 
     internal static unsafe irr.scene.ESCENE_NODE_TYPE ForceVolumeObjectGetObjectType(ForceVolumeObject* a)
@@ -997,6 +997,6 @@ internal partial class Module1
 
     internal static unsafe void ForceVolumeObjectDeserializeAttributes(ForceVolumeObject* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-        ush((TriggerObject*)a, @in, options);
+        TriggerObjectDeserializeAttributes((TriggerObject*)a, @in, options);
     }
 }

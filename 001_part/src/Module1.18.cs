@@ -30,7 +30,7 @@ internal partial class Module1
 	}
 	internal unsafe static void GuidanceTriggerOnAnimate(GuidanceTrigger* self, uint timeMs)
 	{
-		urz((TriggerObject*)self, timeMs);
+		TriggerObjectOnAnimate((TriggerObject*)self, timeMs);
 	}
 	internal unsafe static ESCENE_NODE_TYPE GuidanceTriggerGetObjectType(GuidanceTrigger* self)
 	{
@@ -38,7 +38,7 @@ internal partial class Module1
 	}
 	internal unsafe static void ObjectiveOnRegisterSceneNode(Objective* self)
 	{
-		pjq((ISceneNode*)self);
+		SceneNodeOnRegisterSceneNode((ISceneNode*)self);
 	}
 	internal unsafe static void uol(Objective* self)
 	{
@@ -272,7 +272,7 @@ internal partial class Module1
 	}
 	internal unsafe static void TriggerEventObjectOnRegisterSceneNode(TriggerEventObject* self)
 	{
-		pjq((ISceneNode*)self);
+		SceneNodeOnRegisterSceneNode((ISceneNode*)self);
 	}
 	internal unsafe static void ure(TriggerEventObject* self)
 	{
@@ -295,7 +295,7 @@ internal partial class Module1
 	}
 	internal unsafe static void TriggerObjectOnRegisterSceneNode(TriggerObject* self)
 	{
-		pjq((ISceneNode*)self);
+		SceneNodeOnRegisterSceneNode((ISceneNode*)self);
 	}
 	internal unsafe static void usa(TriggerObject* self)
 	{
@@ -371,12 +371,12 @@ internal partial class Module1
 	}
 	internal unsafe static void ust(TriggerObject* self)
 	{
-		uss(self);
+		TriggerObjectClearNodeSet(self);
 		usm(self);
 	}
 	/// <summary>
 	/// Physics objects always pass. Player objects pass only when the body flag at 703 is 1. Other
-	/// nodes are offered to usz and then to uta.
+	/// nodes are offered to TriggerObjectIsNodeInside and then to TriggerObjectAcceptsPlayer.
 	/// </summary>
 	internal unsafe static bool TriggerObjectAcceptsNode(TriggerObject* self, ISceneNode* node, PxActor* actor)
 	{
@@ -384,9 +384,9 @@ internal partial class Module1
 		{
 			return true;
 		}
-		if (!usz(self, node, actor))
+		if (!TriggerObjectIsNodeInside(self, node, actor))
 		{
-			return uta(self, node, actor);
+			return TriggerObjectAcceptsPlayer(self, node, actor);
 		}
 		return true;
 	}
@@ -431,7 +431,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		// Mode 1 fires unconditionally. Unknown modes leave the fired flag untouched, but uth
+		// Mode 1 fires unconditionally. Unknown modes leave the fired flag untouched, but TriggerObjectUpdateHasFired
 		// still runs.
 		switch (*(int*)((IntPtr)self + 528) - 1)
 		{
@@ -440,7 +440,7 @@ internal partial class Module1
 			break;
 		case 2:
 		case 1:
-			uti(self);
+			TriggerObjectCheckNodesInside(self);
 			break;
 		case 3:
 			utj(self);
@@ -479,7 +479,7 @@ internal partial class Module1
 			utv(self);
 			break;
 		}
-		uth(self);
+		TriggerObjectUpdateHasFired(self);
 	}
 	/// <summary>
 	/// Compares a variable with the threshold at +556 using the operator at +552: 0 means greater,
@@ -495,13 +495,13 @@ internal partial class Module1
 			switch (*(int*)((IntPtr)self + 552))
 			{
 			case 0:
-				triggered = shz(variable) > *(float*)((IntPtr)self + 556);
+				triggered = GetVariableValueById(variable) > *(float*)((IntPtr)self + 556);
 				break;
 			case 1:
-				triggered = shz(variable) < *(float*)((IntPtr)self + 556);
+				triggered = GetVariableValueById(variable) < *(float*)((IntPtr)self + 556);
 				break;
 			case 2:
-				triggered = mus(*(float*)((IntPtr)self + 556), shz(variable), 1E-06f) ? true : false;
+				triggered = mus(*(float*)((IntPtr)self + 556), GetVariableValueById(variable), 1E-06f) ? true : false;
 				break;
 			}
 		}
@@ -509,7 +509,7 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// Resets runtime state: the fired flags, the timer at 672, the set at 724 and the counter at
-	/// 660. It then calls uud.
+	/// 660. It then calls TriggerObjectResetEvaluationCounter.
 	/// </summary>
 	internal unsafe static void TriggerObjectReset(TriggerObject* self)
 	{
@@ -519,7 +519,7 @@ internal partial class Module1
 		*(sbyte*)((IntPtr)self + 694) = 0;
 		uur((aks*)((IntPtr)self + 724));
 		*(int*)((IntPtr)self + 660) = 0;
-		uud(self);
+		TriggerObjectResetEvaluationCounter(self);
 	}
 	internal unsafe static void uub(TriggerObject* self)
 	{

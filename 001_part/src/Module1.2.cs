@@ -91,7 +91,7 @@ internal static partial class Module1
 		// Fast path: when the off-diagonal entries are near zero and the diagonal is positive, the
 		// diagonal is the scale. A diagonal of 2, 3, 4 returns (2, 3, 4).
 		if (Math.Abs(m[1]) <= 1e-06f && Math.Abs(m[2]) <= 1e-06f && Math.Abs(m[4]) <= 1e-06f
-			&& mwc(m[6], 1e-06f) && mwc(m[8], 1e-06f) && mwc(m[9], 1e-06f)
+			&& FloatIsZero(m[6], 1e-06f) && FloatIsZero(m[8], 1e-06f) && FloatIsZero(m[9], 1e-06f)
 			&& m[0] > 0f && m[5] > 0f && m[10] > 0f)
 		{
 			s[0] = m[0];
@@ -371,17 +371,17 @@ internal static partial class Module1
 	{
 		// Moves from this pointer back 116 bytes to the CGUIScreen base before calling. The level
 		// select screen uses 144. These offsets must match the native layout.
-		wzu((CGUIScreen*)((byte*)self - 116), output, options);
+		ScreenSerializeAttributes((CGUIScreen*)((byte*)self - 116), output, options);
 	}
 
 	internal static unsafe void DeserializeAttributes(CGUIExtrasScreen* self, irr.io.IAttributes* input, irr.io.SAttributeReadWriteOptions* options)
 	{
-		wzv((CGUIScreen*)((byte*)self - 116), input, options);
+		ScreenDeserializeAttributes((CGUIScreen*)((byte*)self - 116), input, options);
 	}
 
 	internal static unsafe void Update(CGUIExtrasScreen* self, uint timeMs)
 	{
-		wwf((CGUIOptionsList*)self, timeMs);
+		OptionsListUpdate((CGUIOptionsList*)self, timeMs);
 		wwg((CGUIOptionsList*)self);
 	}
 
@@ -390,7 +390,7 @@ internal static partial class Module1
 		// Only a visible screen, byte 140 nonzero, is passed on.
 		if (*((byte*)self + 140) != 0)
 		{
-			wzy((CGUIScreen*)self);
+			ScreenDraw((CGUIScreen*)self);
 		}
 	}
 
@@ -730,19 +730,19 @@ internal static partial class Module1
 
 	internal static unsafe void SerializeAttributes(CGUILevelSelectScreen* self, irr.io.IAttributes* output, irr.io.SAttributeReadWriteOptions* options)
 	{
-		wzu((CGUIScreen*)((byte*)self - 144), output, options);
+		ScreenSerializeAttributes((CGUIScreen*)((byte*)self - 144), output, options);
 	}
 
 	internal static unsafe void DeserializeAttributes(CGUILevelSelectScreen* self, irr.io.IAttributes* input, irr.io.SAttributeReadWriteOptions* options)
 	{
-		wzv((CGUIScreen*)((byte*)self - 144), input, options);
+		ScreenDeserializeAttributes((CGUIScreen*)((byte*)self - 144), input, options);
 	}
 
 	internal static unsafe void HandleVisible(CGUILevelSelectScreen* self)
 	{
 		if (*((byte*)self + 140) != 0)
 		{
-			wzy((CGUIScreen*)self);
+			ScreenDraw((CGUIScreen*)self);
 		}
 	}
 
@@ -829,7 +829,7 @@ internal static partial class Module1
 		{
 			return;
 		}
-		njn(ptr, element);
+		Construct(ptr, element);
 	}
 
 	internal static unsafe cpgf.kn.GListNode* CreateNode(cpgf.kn* list, cpgf.kh* value)

@@ -10,19 +10,19 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vux(memory, newTrigger);
+                created = EndLevelInfoConstruct(memory, newTrigger);
             }
             catch
             {
                 // If the initializer throws, the raw block is freed here and the exception
-                // rethrown, so a partly built record never leaks or reaches wat.
+                // rethrown, so a partly built record never leaks or reaches TriggerEventInfoInsertAfter.
                 delete(memory);
                 throw;
             }
         }
-        // The new record is passed to wat even when allocation returned null, so wat sees a null
+        // The new record is passed to TriggerEventInfoInsertAfter even when allocation returned null, so TriggerEventInfoInsertAfter sees a null
         // created pointer; the caller also gets null back in that case.
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static void LevelCheckpointInfoOnTrigger(LevelCheckpointInfo* a, TEvent* @event)
@@ -31,13 +31,13 @@ internal unsafe partial class Module1
 
         // Calls was with 0 before the checkpoint lookup, so this runs even when no checkpoint is
         // found.
-        was((TriggerEventInfo*)a, 0);
-        // The int at offset 20 holds the id of the target object; rcm runs only when it resolves
+        TriggerEventInfoReportTriggered((TriggerEventInfo*)a, 0);
+        // The int at offset 20 holds the id of the target object; CheckpointObjectActivate runs only when it resolves
         // to a checkpoint.
-        checkpoint = (CheckpointObject*)pmy(*(int*)((byte*)a + 20), CHECKPOINT_OBJECT_ID);
+        checkpoint = (CheckpointObject*)GetObjectWithIdAndType(*(int*)((byte*)a + 20), CHECKPOINT_OBJECT_ID);
         if (checkpoint != null)
         {
-            rcm(checkpoint);
+            CheckpointObjectActivate(checkpoint);
         }
     }
     /// <summary>
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vvm(memory, newTrigger);
+                created = MoveObjectInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -74,7 +74,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     /// <summary>
@@ -161,13 +161,13 @@ internal unsafe partial class Module1
                 if (trigger != null)
                 {
                     // Byte 57 remembers the last state reported, so TriggerObjectSetPaused is called only on a change
-                    // of saj's result, not every tick.
-                    if (*((byte*)a + 57) == 0 && saj(*((int*)a + 5)))
+                    // of IsSoundPlaying's result, not every tick.
+                    if (*((byte*)a + 57) == 0 && IsSoundPlaying(*((int*)a + 5)))
                     {
                         TriggerObjectSetPaused((TriggerObject*)trigger, true);
                         *((byte*)a + 57) = 1;
                     }
-                    else if (*((byte*)a + 57) != 0 && !saj(*((int*)a + 5)))
+                    else if (*((byte*)a + 57) != 0 && !IsSoundPlaying(*((int*)a + 5)))
                     {
                         TriggerObjectSetPaused((TriggerObject*)trigger, false);
                         *((byte*)a + 57) = 0;
@@ -185,7 +185,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vws(memory, newTrigger);
+                created = PlaySoundInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static void vxf(PopupScreenInfo* a)
@@ -207,7 +207,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vxc(memory, newTrigger);
+                created = PopupScreenInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static TriggerEventInfo* RemovePopupInfoAddToTrigger(RemovePopupInfo* a, TriggerObject* newTrigger)
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vxl(memory, newTrigger);
+                created = RemovePopupInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -234,7 +234,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static void ResetTriggerInfoOnTrigger(ResetTriggerInfo* a, TEvent* @event)
@@ -243,10 +243,10 @@ internal unsafe partial class Module1
 
         // Unlike the checkpoint handler, was is called only after the target trigger is found, so
         // a missing target leaves this record unchanged.
-        trigger = (TriggerObject*)pmy(*(int*)((byte*)a + 20), TRIGGER_OBJECT_ID);
+        trigger = (TriggerObject*)GetObjectWithIdAndType(*(int*)((byte*)a + 20), TRIGGER_OBJECT_ID);
         if (trigger != null)
         {
-            was((TriggerEventInfo*)a, 0);
+            TriggerEventInfoReportTriggered((TriggerEventInfo*)a, 0);
             TriggerObjectReset(trigger);
         }
     }
@@ -262,7 +262,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vyn(memory, newTrigger);
+                created = SetCameraInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     /// <summary>
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vza(memory, newTrigger);
+                created = SetObjectPropertyInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static void vzo(SpawnObjectInfo* a)
@@ -322,7 +322,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = vzl(memory, newTrigger);
+                created = SpawnObjectInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -330,7 +330,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static void ReleaseSpawnObjectCallback(void* self)
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
         {
             try
             {
-                created = wab(memory, newTrigger);
+                created = ToggleControlsInfoConstruct(memory, newTrigger);
             }
             catch
             {
@@ -366,7 +366,7 @@ internal unsafe partial class Module1
                 throw;
             }
         }
-        wat((TriggerEventInfo*)a, (TriggerEventInfo*)created);
+        TriggerEventInfoInsertAfter((TriggerEventInfo*)a, (TriggerEventInfo*)created);
         return (TriggerEventInfo*)created;
     }
     internal static void wam(TriggerEventInfo* a)
@@ -391,7 +391,7 @@ internal unsafe partial class Module1
     }
     /// <summary>
     /// Builds a bare record for a trigger end type without attaching it; unlike EndLevelInfoAddToTrigger and its
-    /// siblings no wat call is made here. Each case's byte size must match the one its
+    /// siblings no TriggerEventInfoInsertAfter call is made here. Each case's byte size must match the one its
     /// type-specific clone method allocates.
     /// </summary>
     internal static TriggerEventInfo* CreateTriggerEventInfo(eTriggerEnd triggerEnd, TriggerObject* trig)
@@ -401,12 +401,12 @@ internal unsafe partial class Module1
         switch (triggerEnd)
         {
             // None and unknown values both fall back to a plain 0x14-byte (20-byte) base record
-            // built by waj.
+            // built by TriggerEventInfoConstruct.
             case eTriggerEnd.TriggerEnd_None:
                 memory = @new(0x14u);
                 if (memory != null)
                 {
-                    try { result = waj((TriggerEventInfo*)memory, trig); }
+                    try { result = TriggerEventInfoConstruct((TriggerEventInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -414,7 +414,7 @@ internal unsafe partial class Module1
                 memory = @new(0x78u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vza((SetObjectPropertyInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)SetObjectPropertyInfoConstruct((SetObjectPropertyInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -422,7 +422,7 @@ internal unsafe partial class Module1
                 memory = @new(0xACu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vrv((ChangeAnimationInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeAnimationInfoConstruct((ChangeAnimationInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -430,7 +430,7 @@ internal unsafe partial class Module1
                 memory = @new(0x40u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vsu((ChangeMaterialInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeMaterialInfoConstruct((ChangeMaterialInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -438,7 +438,7 @@ internal unsafe partial class Module1
                 memory = @new(0x2Cu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vtb((ChangeMeshInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeMeshInfoConstruct((ChangeMeshInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -446,7 +446,7 @@ internal unsafe partial class Module1
                 memory = @new(0x84u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vsf((ChangeCharacterStateInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeCharacterStateInfoConstruct((ChangeCharacterStateInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -454,7 +454,7 @@ internal unsafe partial class Module1
                 memory = @new(0x3Cu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vws((PlaySoundInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)PlaySoundInfoConstruct((PlaySoundInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -462,7 +462,7 @@ internal unsafe partial class Module1
                 memory = @new(0x44u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vti((ChangeMusicInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeMusicInfoConstruct((ChangeMusicInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -470,7 +470,7 @@ internal unsafe partial class Module1
                 memory = @new(0x90u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vvm((MoveObjectInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)MoveObjectInfoConstruct((MoveObjectInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -478,7 +478,7 @@ internal unsafe partial class Module1
                 memory = @new(0x68u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vzl((SpawnObjectInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)SpawnObjectInfoConstruct((SpawnObjectInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -486,7 +486,7 @@ internal unsafe partial class Module1
                 memory = @new(0xFCu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vqh((AddForceInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)AddForceInfoConstruct((AddForceInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -494,7 +494,7 @@ internal unsafe partial class Module1
                 memory = @new(0x18u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vyg((RunTriggerInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)RunTriggerInfoConstruct((RunTriggerInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -502,7 +502,7 @@ internal unsafe partial class Module1
                 memory = @new(0x18u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vxs((ResetTriggerInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ResetTriggerInfoConstruct((ResetTriggerInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -510,7 +510,7 @@ internal unsafe partial class Module1
                 memory = @new(0x18u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vro((CancelTriggerInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)CancelTriggerInfoConstruct((CancelTriggerInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -518,7 +518,7 @@ internal unsafe partial class Module1
                 memory = @new(0x1Cu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vtp((ChangeObjectiveInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeObjectiveInfoConstruct((ChangeObjectiveInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -526,7 +526,7 @@ internal unsafe partial class Module1
                 memory = @new(0x18u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vvf((LevelCheckpointInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)LevelCheckpointInfoConstruct((LevelCheckpointInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
                 memory = @new(0x44u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vrf((AddSuspicionInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)AddSuspicionInfoConstruct((AddSuspicionInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -542,7 +542,7 @@ internal unsafe partial class Module1
                 memory = @new(0x48u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vtw((ChangeSuspicionZone*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeSuspicionZoneConstruct((ChangeSuspicionZone*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -550,7 +550,7 @@ internal unsafe partial class Module1
                 memory = @new(0x24u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vup((ChangeVariableInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeVariableInfoConstruct((ChangeVariableInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -558,7 +558,7 @@ internal unsafe partial class Module1
                 memory = @new(0x44u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vsn((ChangeGameAttributeInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeGameAttributeInfoConstruct((ChangeGameAttributeInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
                 memory = @new(0x44u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)wab((ToggleControlsInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ToggleControlsInfoConstruct((ToggleControlsInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -574,7 +574,7 @@ internal unsafe partial class Module1
                 memory = @new(0x18u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vwk((OctoLimpInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)OctoLimpInfoConstruct((OctoLimpInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -582,7 +582,7 @@ internal unsafe partial class Module1
                 memory = @new(0x24u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vyn((SetCameraInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)SetCameraInfoConstruct((SetCameraInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -590,7 +590,7 @@ internal unsafe partial class Module1
                 memory = @new(0x34u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vuh((ChangeUIInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)ChangeUIInfoConstruct((ChangeUIInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -598,7 +598,7 @@ internal unsafe partial class Module1
                 memory = @new(0x1Cu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vxz((RunFakeTransitionInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)RunFakeTransitionInfoConstruct((RunFakeTransitionInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -606,7 +606,7 @@ internal unsafe partial class Module1
                 memory = @new(0x8Cu);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vxc((PopupScreenInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)PopupScreenInfoConstruct((PopupScreenInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -614,7 +614,7 @@ internal unsafe partial class Module1
                 memory = @new(0x34u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vxl((RemovePopupInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)RemovePopupInfoConstruct((RemovePopupInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -622,7 +622,7 @@ internal unsafe partial class Module1
                 memory = @new(0x54u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)vux((EndLevelInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)EndLevelInfoConstruct((EndLevelInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -630,7 +630,7 @@ internal unsafe partial class Module1
                 memory = @new(0x24u);
                 if (memory != null)
                 {
-                    try { result = (TriggerEventInfo*)shd((UnlockAchievementInfo*)memory, trig); }
+                    try { result = (TriggerEventInfo*)UnlockAchievementInfoConstruct((UnlockAchievementInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
                 memory = @new(0x14u);
                 if (memory != null)
                 {
-                    try { result = waj((TriggerEventInfo*)memory, trig); }
+                    try { result = TriggerEventInfoConstruct((TriggerEventInfo*)memory, trig); }
                     catch { delete(memory); throw; }
                 }
                 break;
@@ -671,12 +671,12 @@ internal unsafe partial class Module1
     {
         // The button pointer sits 160 bytes into the image object, so it is moved back by 160
         // before the image serializer is called.
-        wnj((CGUIImage*)((byte*)a - 160), @out, options);
+        ImageSerializeAttributes((CGUIImage*)((byte*)a - 160), @out, options);
     }
     internal static void GuiButtonDeserializeAttributes(CGUIButton* a, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
         // Same 160-byte shift as GuiButtonSerializeAttributes, for reading attributes back.
-        wnk((CGUIImage*)((byte*)a - 160), @in, options);
+        ImageDeserializeAttributes((CGUIImage*)((byte*)a - 160), @in, options);
     }
     internal static void wbp(CGUIButton* a, sbyte* path)
     {

@@ -93,14 +93,14 @@ internal partial class Module1 {
        // This entry point receives a pointer 172 bytes into the object, so it steps back to the
        // element base before passing on the save. Changing the object layout means changing this
        // offset.
-       weh((irr.gui.IGUIElement*)((byte*)self - 172), @out, options);
+       GuiElementSerializeAttributes((irr.gui.IGUIElement*)((byte*)self - 172), @out, options);
     }
 
     internal static unsafe void
     GuiCutsceneDeserializeAttributes(CGUICutscene* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       weg((irr.gui.IGUIElement*)((byte*)self - 172), @in, options);
+       GuiElementDeserializeAttributes((irr.gui.IGUIElement*)((byte*)self - 172), @in, options);
     }
 
     internal static unsafe void
@@ -109,7 +109,7 @@ internal partial class Module1 {
        // The byte at offset 140 is the same flag that GuiImageSetVisible and GuiNotificationSetVisible write as visibility, so hidden
        // elements skip the base draw.
        if (*(byte*)((byte*)self + 140) != 0)
-          odt((irr.gui.IGUIElement*)self);
+          GuiElementDraw((irr.gui.IGUIElement*)self);
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
@@ -146,9 +146,9 @@ internal partial class Module1 {
     {
        *(float*)((byte*)self + 392) = 1.0f;
        *(float*)((byte*)self + 396) = 1.0f;
-       // Both the current and target values are set before wdu runs, so the update sees a finished
+       // Both the current and target values are set before GuiCutsceneUpdateVisibility runs, so the update sees a finished
        // fade rather than a transition.
-       wdu(self);
+       GuiCutsceneUpdateVisibility(self);
     }
 
     internal static unsafe void
@@ -156,7 +156,7 @@ internal partial class Module1 {
     {
        *(float*)((byte*)self + 392) = 0.0f;
        *(float*)((byte*)self + 396) = 0.0f;
-       wdu(self);
+       GuiCutsceneUpdateVisibility(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -172,7 +172,7 @@ internal partial class Module1 {
     {
        *(float*)((byte*)self + 392) = 0.0f;
        *(float*)((byte*)self + 396) = 0.0f;
-       wdu(self);
+       GuiCutsceneUpdateVisibility(self);
     }
 
     internal static unsafe void
@@ -208,14 +208,14 @@ internal partial class Module1 {
         irr.io.SAttributeReadWriteOptions* options)
     {
        // Save is forwarded to the element base 80 bytes before self.
-       weh((irr.gui.IGUIElement*)((byte*)self - 80), @out, options);
+       GuiElementSerializeAttributes((irr.gui.IGUIElement*)((byte*)self - 80), @out, options);
     }
 
     internal static unsafe void
     GuiDebugStatsDeserializeAttributes(CGUIDebugStats* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       weg((irr.gui.IGUIElement*)((byte*)self - 80), @in, options);
+       GuiElementDeserializeAttributes((irr.gui.IGUIElement*)((byte*)self - 80), @in, options);
     }
 
     internal static unsafe void
@@ -307,14 +307,14 @@ internal partial class Module1 {
     {
        // The dialog's attribute I/O goes through the screen base 172 bytes earlier, not straight
        // to the element.
-       wzu((CGUIScreen*)((byte*)self - 172), @out, options);
+       ScreenSerializeAttributes((CGUIScreen*)((byte*)self - 172), @out, options);
     }
 
     internal static unsafe void
     GuiDialogBoxDeserializeAttributes(CGUIDialogBox* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       wzv((CGUIScreen*)((byte*)self - 172), @in, options);
+       ScreenDeserializeAttributes((CGUIScreen*)((byte*)self - 172), @in, options);
     }
 
     internal static unsafe void
@@ -322,7 +322,7 @@ internal partial class Module1 {
     {
        // The options-list update must run before wwg, so that wwg works on state already advanced
        // to timeMs.
-       wwf((CGUIOptionsList*)self, timeMs);
+       OptionsListUpdate((CGUIOptionsList*)self, timeMs);
        wwg((CGUIOptionsList*)self);
     }
 
@@ -330,7 +330,7 @@ internal partial class Module1 {
     GuiDialogBoxDraw(CGUIDialogBox* self)
     {
        if (*(byte*)((byte*)self + 140) != 0)
-          wzy((CGUIScreen*)self);
+          ScreenDraw((CGUIScreen*)self);
     }
 
     internal static unsafe void
@@ -599,14 +599,14 @@ internal partial class Module1 {
     GuiHudSerializeAttributes(CGUIHud* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       weh((irr.gui.IGUIElement*)((byte*)self - 728), @out, options);
+       GuiElementSerializeAttributes((irr.gui.IGUIElement*)((byte*)self - 728), @out, options);
     }
 
     internal static unsafe void
     GuiHudDeserializeAttributes(CGUIHud* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       weg((irr.gui.IGUIElement*)((byte*)self - 728), @in, options);
+       GuiElementDeserializeAttributes((irr.gui.IGUIElement*)((byte*)self - 728), @in, options);
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
@@ -701,7 +701,7 @@ internal partial class Module1 {
        // GuiImageSetAnimationLoop, GuiImageStopAnimation and GuiImageSetAnimationFrame.
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
-          qzk(gifInfo, fps);
+          TextureAnimationSetFps(gifInfo, fps);
     }
 
     internal static unsafe void
@@ -709,7 +709,7 @@ internal partial class Module1 {
     {
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
-          qzm(gifInfo, loop);
+          TextureAnimationSetLooping(gifInfo, loop);
     }
 
     internal static unsafe void
@@ -717,7 +717,7 @@ internal partial class Module1 {
     {
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
-          qzh(gifInfo);
+          TextureAnimationPause(gifInfo);
     }
 
     internal static unsafe void
@@ -725,7 +725,7 @@ internal partial class Module1 {
     {
        uint gifInfo = (uint)(*(int*)((byte*)self + 232));
        if (gifInfo != 0)
-          qzr(gifInfo, frame);
+          TextureAnimationSetFrame(gifInfo, frame);
     }
 
     /// <summary>
@@ -794,14 +794,14 @@ internal partial class Module1 {
     GuiNotificationSerializeAttributes(CGUINotification* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       xcc((CGUISubElement*)((byte*)self - 48), @out, options);
+       SubElementSerializeAttributes((CGUISubElement*)((byte*)self - 48), @out, options);
     }
 
     internal static unsafe void
     GuiNotificationDeserializeAttributes(CGUINotification* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       xcd((CGUISubElement*)((byte*)self - 48), @in, options);
+       SubElementDeserializeAttributes((CGUISubElement*)((byte*)self - 48), @in, options);
     }
 
     /// <summary>
@@ -934,7 +934,7 @@ internal partial class Module1 {
        try
        {
           if (ptr != null)
-             wpk(ptr, e);
+             Construct(ptr, e);
           constructed = true;
        }
        finally
@@ -964,13 +964,13 @@ internal partial class Module1 {
     internal static unsafe void
     GuiObjectiveSerializeAttributes(CGUIObjective* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
-       weh((irr.gui.IGUIElement*)((byte*)self - 124), @out, options);
+       GuiElementSerializeAttributes((irr.gui.IGUIElement*)((byte*)self - 124), @out, options);
     }
 
     internal static unsafe void
     GuiObjectiveDeserializeAttributes(CGUIObjective* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-       weg((irr.gui.IGUIElement*)((byte*)self - 124), @in, options);
+       GuiElementDeserializeAttributes((irr.gui.IGUIElement*)((byte*)self - 124), @in, options);
     }
 
     internal static unsafe void
@@ -982,13 +982,13 @@ internal partial class Module1 {
     internal static unsafe void
     GuiObjectiveCenterSerializeAttributes(CGUIObjectiveCenter* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
-       weh((irr.gui.IGUIElement*)((byte*)self - 252), @out, options);
+       GuiElementSerializeAttributes((irr.gui.IGUIElement*)((byte*)self - 252), @out, options);
     }
 
     internal static unsafe void
     GuiObjectiveCenterDeserializeAttributes(CGUIObjectiveCenter* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-       weg((irr.gui.IGUIElement*)((byte*)self - 252), @in, options);
+       GuiElementDeserializeAttributes((irr.gui.IGUIElement*)((byte*)self - 252), @in, options);
     }
 
     internal static unsafe void
@@ -1013,7 +1013,7 @@ internal partial class Module1 {
     BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func)
     {
        // Forwards to the overload with the extra argument set to 0.
-       return wsj(self, obj, func, 0);
+       return BindObjectiveCenterCallback(self, obj, func, 0);
     }
 
     internal static unsafe void
@@ -1038,27 +1038,27 @@ internal partial class Module1 {
     GuiOptionCycleSerializeAttributes(CGUIOptionCycle* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       wnj((CGUIImage*)((byte*)self - 272), @out, options);
+       ImageSerializeAttributes((CGUIImage*)((byte*)self - 272), @out, options);
     }
 
     internal static unsafe void
     GuiOptionCycleDeserializeAttributes(CGUIOptionCycle* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       wnk((CGUIImage*)((byte*)self - 272), @in, options);
+       ImageDeserializeAttributes((CGUIImage*)((byte*)self - 272), @in, options);
     }
 
     internal static unsafe void
     GuiOptionCycleUpdate(CGUIOptionCycle* self, uint timeMs)
     {
-       wnd((CGUIImage*)self, timeMs);
+       ImageUpdate((CGUIImage*)self, timeMs);
     }
 
     internal static unsafe void
     GuiOptionCycleDraw(CGUIOptionCycle* self)
     {
        if (*(byte*)((byte*)self + 140) != 0)
-          wne((CGUIImage*)self);
+          ImageDraw((CGUIImage*)self);
     }
 
     internal static unsafe irr.gui.EGUI_ELEMENT_TYPE
@@ -1083,9 +1083,9 @@ internal partial class Module1 {
              *optionIndex = 0;
           // The callback receives the address of the 4-byte entry for the new index in the array
           // based at 508.
-          whg((cpgf.callback_internal.aml*)((byte*)self + 464),
+          InvokeValueCallback((cpgf.callback_internal.aml*)((byte*)self + 464),
              *optionIndex * 4 + *(int*)((byte*)self + 508));
-          wtd(self);
+          OptionCycleRefresh(self);
        }
     }
 
@@ -1102,9 +1102,9 @@ internal partial class Module1 {
           *optionIndex = *optionIndex + -1;
           if (*optionIndex < 0)
              *optionIndex = (int)optionCount - 1;
-          whg((cpgf.callback_internal.aml*)((byte*)self + 464),
+          InvokeValueCallback((cpgf.callback_internal.aml*)((byte*)self + 464),
              *optionIndex * 4 + *(int*)((byte*)self + 508));
-          wtd(self);
+          OptionCycleRefresh(self);
        }
     }
 
@@ -1124,7 +1124,7 @@ internal partial class Module1 {
              *optionIndex = (int)optionCount - 1;
           if (*optionIndex >= (int)optionCount)
              *optionIndex = 0;
-          wtd(self);
+          OptionCycleRefresh(self);
        }
     }
 
@@ -1132,7 +1132,7 @@ internal partial class Module1 {
     GuiOptionCycleActivate(CGUIOptionCycle* self)
     {
        // The base routine runs first, and only then is the flag at 336 set to 1.
-       wbz((CGUIButton*)self);
+       ButtonActivate((CGUIButton*)self);
        *(int*)((byte*)self + 336) = 1;
     }
 
@@ -1208,14 +1208,14 @@ internal partial class Module1 {
     GuiOptionMeterSerializeAttributes(CGUIOptionMeter* self, irr.io.IAttributes* @out,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       wnj((CGUIImage*)((byte*)self - 228), @out, options);
+       ImageSerializeAttributes((CGUIImage*)((byte*)self - 228), @out, options);
     }
 
     internal static unsafe void
     GuiOptionMeterDeserializeAttributes(CGUIOptionMeter* self, irr.io.IAttributes* @in,
         irr.io.SAttributeReadWriteOptions* options)
     {
-       wnk((CGUIImage*)((byte*)self - 228), @in, options);
+       ImageDeserializeAttributes((CGUIImage*)((byte*)self - 228), @in, options);
     }
 
     internal static unsafe void
@@ -1223,7 +1223,7 @@ internal partial class Module1 {
     {
        // Draws only while the visibility flag at 140 is set.
        if (*(byte*)((byte*)self + 140) != 0)
-          wne((CGUIImage*)self);
+          ImageDraw((CGUIImage*)self);
     }
 
 }

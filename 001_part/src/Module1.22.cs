@@ -2,12 +2,12 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe irr.gui.EGUI_ELEMENT_TYPE wur(CGUIOptionMeter* meter)
+    internal static unsafe irr.gui.EGUI_ELEMENT_TYPE OptionMeterGetType(CGUIOptionMeter* meter)
     {
         return irr.gui.EGUI_ELEMENT_TYPE.EGUIET_OPTION_METER;
     }
 
-    internal static unsafe void wuu(CGUIOptionMeter* meter, int index)
+    internal static unsafe void OptionMeterSetIndex(CGUIOptionMeter* meter, int index)
     {
         // The stored index is first overwritten and then clamped to the range at offsets 520 and
         // 524. The minimum is applied before the maximum, so when min > max the result ends up at
@@ -23,49 +23,49 @@ internal partial class Module1
         {
             *current = *(int*)((byte*)meter + 524);
         }
-        // The callback at offset 464 and the redraw through wus run only when the clamped value
+        // The callback at offset 464 and the redraw through OptionMeterRefresh run only when the clamped value
         // differs from the old one. Setting the same index again, or an index clamped back to the
         // current value, fires nothing.
         if (previous != *current)
         {
             // The callback receives a pointer to the stored field, not a copy, so it sees the
             // value after clamping.
-            whg((cpgf.callback_internal.aml*)((byte*)meter + 464), current);
-            wus(meter);
+            InvokeValueCallback((cpgf.callback_internal.aml*)((byte*)meter + 464), current);
+            OptionMeterRefresh(meter);
         }
     }
 
-    internal static unsafe void wuw(CGUIOptionMeter* meter)
+    internal static unsafe void OptionMeterActivate(CGUIOptionMeter* meter)
     {
-        wbz((CGUIButton*)meter);
+        ButtonActivate((CGUIButton*)meter);
         *(int*)((byte*)meter + 336) = 1;
     }
 
-    internal static unsafe void wux(CGUIOptionMeter* meter)
+    internal static unsafe void OptionMeterDeactivate(CGUIOptionMeter* meter)
     {
         *(int*)((byte*)meter + 336) = 0;
     }
 
-    internal static unsafe int wuz(CGUIOptionMeter* meter)
+    internal static unsafe int OptionMeterGetIndex(CGUIOptionMeter* meter)
     {
         return *(int*)((byte*)meter + 484);
     }
 
-    internal static unsafe void wva(CGUIOptionMeter* meter, int min, int max)
+    internal static unsafe void OptionMeterSetRange(CGUIOptionMeter* meter, int min, int max)
     {
         int oldMin = *(int*)((byte*)meter + 520);
         int oldMax = *(int*)((byte*)meter + 524);
         *(int*)((byte*)meter + 520) = min;
         *(int*)((byte*)meter + 524) = max;
         // The refresh runs only when either bound really changed. The current index is not
-        // re-clamped here; wvb does that separately.
+        // re-clamped here; OptionMeterClampIndex does that separately.
         if (oldMin != min || oldMax != max)
         {
-            wus(meter);
+            OptionMeterRefresh(meter);
         }
     }
 
-    internal static unsafe void wvb(CGUIOptionMeter* meter)
+    internal static unsafe void OptionMeterClampIndex(CGUIOptionMeter* meter)
     {
         // This clamps the stored index into the current range without firing the change callback.
         // With min 0, max 10 and index 14, the index becomes 10.
@@ -85,7 +85,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* wvh(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    internal static unsafe void* AccessOptionMeterCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
         // This getter and setter share one slot at offset 4. A set returns null, and a get returns
         // the stored pointer.
@@ -97,22 +97,22 @@ internal partial class Module1
         return (void*)*(int*)((byte*)self + 4);
     }
 
-    internal static unsafe void wvr(CGUIOptionsList* list, int height)
+    internal static unsafe void OptionsListSetHeight(CGUIOptionsList* list, int height)
     {
         *(int*)((byte*)list + 428) = height;
     }
 
-    internal static unsafe void wvs(CGUIOptionsList* list, int spacing)
+    internal static unsafe void OptionsListSetSpacing(CGUIOptionsList* list, int spacing)
     {
         *(int*)((byte*)list + 432) = spacing;
     }
 
-    internal static unsafe void wvt(CGUIOptionsList* list, int offset)
+    internal static unsafe void OptionsListSetOffset(CGUIOptionsList* list, int offset)
     {
         *(int*)((byte*)list + 436) = offset;
     }
 
-    internal static unsafe void wvu(CGUIOptionsList* list, irr.gui.IGUIFont* font)
+    internal static unsafe void OptionsListSetFont(CGUIOptionsList* list, irr.gui.IGUIFont* font)
     {
         *(int*)((byte*)list + 400) = (int)font;
     }
@@ -138,12 +138,12 @@ internal partial class Module1
         return (uint)(*(int*)((byte*)list + 384));
     }
 
-    internal static unsafe void wwo(CGUIOptionsList* list)
+    internal static unsafe void OptionsListClear(CGUIOptionsList* list)
     {
         // The map is cleared first, and then the element at offset 372 is removed from the list's
         // children.
         wwv((irr.core.anp*)((byte*)list + 444));
-        nha((irr.gui.IGUIElement*)list, *(int*)((byte*)list + 372));
+        GuiElementRemoveChild((irr.gui.IGUIElement*)list, *(int*)((byte*)list + 372));
     }
 
     internal static unsafe int wwp(CGUIOptionsList* list)
@@ -151,23 +151,23 @@ internal partial class Module1
         return *(int*)((byte*)list + 420);
     }
 
-    internal static unsafe void wwq(CGUIOptionsList* list, int count)
+    internal static unsafe void OptionsListSetScrollBarCount(CGUIOptionsList* list, int count)
     {
         // The scroll bar pointer may be zero when the list has none; in that case the count is
         // ignored.
         uint scrollBar = (uint)(*(int*)((byte*)list + 372));
         if (scrollBar != 0)
         {
-            nnw(scrollBar, count);
+            ScrollBarSetCount(scrollBar, count);
         }
     }
 
-    internal static unsafe void wwu(irr.core.anp* map)
+    internal static unsafe void OptionsListMapDestruct(irr.core.anp* map)
     {
         wwv(map);
     }
 
-    internal static unsafe irr.core.anp.anq* www(irr.core.anp* map, uint* keyToFind)
+    internal static unsafe irr.core.anp.anq* OptionsListMapFind(irr.core.anp* map, uint* keyToFind)
     {
         // This is a binary search down a tree keyed by unsigned int. The left child is at offset
         // 0, the right child at 4 and the key at 12. An empty tree, or a key that is absent, gives
@@ -196,17 +196,17 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void wxa(irr.core.anp.anq* node)
+    internal static unsafe void OptionsListMapNodeSetRed(irr.core.anp.anq* node)
     {
         *(sbyte*)((byte*)node + 20) = 1;
     }
 
-    internal static unsafe void wxb(irr.core.anp.anq* node)
+    internal static unsafe void OptionsListMapNodeSetBlack(irr.core.anp.anq* node)
     {
         *(sbyte*)((byte*)node + 20) = 0;
     }
 
-    internal static unsafe irr.core.anp.anq* wxc(irr.core.anp.anq* node)
+    internal static unsafe irr.core.anp.anq* OptionsListMapNodeGetParent(irr.core.anp.anq* node)
     {
         return (irr.core.anp.anq*)(*(int*)((byte*)node + 8));
     }
@@ -215,7 +215,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* wxi(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    internal static unsafe void* AccessOptionsListCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
         if (set)
         {
@@ -229,7 +229,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* wxn(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    internal static unsafe void* AccessOptionsListCallbackObject2(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
         if (set)
         {
@@ -239,24 +239,24 @@ internal partial class Module1
         return (void*)*(int*)((byte*)self + 4);
     }
 
-    internal static unsafe void wxx(CGUIPauseScreen* screen, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void PauseScreenSerializeAttributes(CGUIPauseScreen* screen, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
         // The pause screen pointer is adjusted back by 172 bytes to reach the CGUIScreen base. The
         // attributes are written by the base screen's code.
-        wzu((CGUIScreen*)((byte*)screen - 172), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((byte*)screen - 172), @out, options);
     }
 
-    internal static unsafe void wxy(CGUIPauseScreen* screen, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void PauseScreenDeserializeAttributes(CGUIPauseScreen* screen, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-        wzv((CGUIScreen*)((byte*)screen - 172), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((byte*)screen - 172), @in, options);
     }
 
-    internal static unsafe void wyb(CGUIPauseScreen* screen)
+    internal static unsafe void PauseScreenDraw(CGUIPauseScreen* screen)
     {
         // The screen-level work is done only while the visible flag at offset 140 is set.
         if (*(byte*)((byte*)screen + 140) != 0)
         {
-            wzy((CGUIScreen*)screen);
+            ScreenDraw((CGUIScreen*)screen);
         }
     }
 
@@ -264,27 +264,27 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void wyi(CGUIPauseScreen* screen, irr.gui.IGUIElement* button)
+    internal static unsafe void PauseScreenOnEditModeClicked(CGUIPauseScreen* screen, irr.gui.IGUIElement* button)
     {
         OEditor.QueueGoToEditMode();
     }
 
-    internal static unsafe float wyj(CGUIPauseScreen* screen)
+    internal static unsafe float PauseScreenGetAlpha(CGUIPauseScreen* screen)
     {
         // The branches are tried in state order: state 0 reports the fade-in progress, state 2 or
         // 3 reports the inverted fade-out progress, and state 1 gives full opacity only while the
         // pause screen is marked visible. Any other case gives 0.
-        if (xah((CGUIScreen*)screen))
+        if (ScreenIsFadingIn((CGUIScreen*)screen))
         {
-            return xal((CGUIScreen*)screen);
+            return ScreenGetFadeInProgress((CGUIScreen*)screen);
         }
 
-        if (xai((CGUIScreen*)screen))
+        if (ScreenIsFadingOut((CGUIScreen*)screen))
         {
             // While a fade-out runs, the fade progress is inverted, so a fade-out at 0.25 progress
             // gives 0.75. At 1.0 within a 0.001 tolerance, this returns 0 outright, so a progress
             // that stops just short of 1 still ends fully transparent.
-            float progress = xam((CGUIScreen*)screen);
+            float progress = ScreenGetFadeOutProgress((CGUIScreen*)screen);
             bool finished = progress + 0.0010000000474974513 >= 1.0
                 && progress - 0.0010000000474974513 <= 1.0;
 
@@ -293,12 +293,12 @@ internal partial class Module1
                 return 0f;
             }
 
-            return (float)(1.0 - (double)xam((CGUIScreen*)screen));
+            return (float)(1.0 - (double)ScreenGetFadeOutProgress((CGUIScreen*)screen));
         }
 
         if (*(byte*)((byte*)screen + 140) != 0)
         {
-            if (xag((CGUIScreen*)screen))
+            if (ScreenIsFullyVisible((CGUIScreen*)screen))
             {
                 return 1f;
             }
@@ -307,17 +307,17 @@ internal partial class Module1
         return 0f;
     }
 
-    internal static unsafe void wyr(CGUIPauseScreen* screen, [MarshalAs(UnmanagedType.U1)] bool visible)
+    internal static unsafe void PauseScreenSetVisible(CGUIPauseScreen* screen, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
         *(sbyte*)((byte*)screen + 140) = (sbyte)(visible ? 1 : 0);
     }
 
-    internal static unsafe void* wza(irr.core.sw* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.sw* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void wzb(irr.core.sw* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.sw* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -326,7 +326,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* wzh(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    internal static unsafe void* AccessPauseScreenCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
         if (set)
         {
@@ -354,19 +354,19 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xag(CGUIScreen* screen)
+    internal static unsafe bool ScreenIsFullyVisible(CGUIScreen* screen)
     {
         return *(uint*)((byte*)screen + 364) == 1u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xah(CGUIScreen* screen)
+    internal static unsafe bool ScreenIsFadingIn(CGUIScreen* screen)
     {
         return *(uint*)((byte*)screen + 364) == 0u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xai(CGUIScreen* screen)
+    internal static unsafe bool ScreenIsFadingOut(CGUIScreen* screen)
     {
         // Both 2 and 3 count as fading out.
         uint state = *(uint*)((byte*)screen + 364);
@@ -375,9 +375,9 @@ internal partial class Module1
 
     /// <summary>
     /// The fade-in parameters start at float slot 69 and run 0 to 1 over the given duration. The
-    /// screen state is set to 0, which xah treats as fading in.
+    /// screen state is set to 0, which ScreenIsFadingIn treats as fading in.
     /// </summary>
-    internal static unsafe void xaj(CGUIScreen* screen, float duration)
+    internal static unsafe void ScreenStartFadeIn(CGUIScreen* screen, float duration)
     {
         *((float*)screen + 69 + 6uL) = 0f;
         *((float*)screen + 69 + 7uL) = 1f;
@@ -396,10 +396,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The fade-out uses the same layout at float slot 80, and the state is set to 2, which xai
+    /// The fade-out uses the same layout at float slot 80, and the state is set to 2, which ScreenIsFadingOut
     /// accepts as fading out.
     /// </summary>
-    internal static unsafe void xak(CGUIScreen* screen, float duration)
+    internal static unsafe void ScreenStartFadeOut(CGUIScreen* screen, float duration)
     {
         *((float*)screen + 80 + 6uL) = 0f;
         *((float*)screen + 80 + 7uL) = 1f;
@@ -417,13 +417,13 @@ internal partial class Module1
         *(uint*)((byte*)screen + 364) = 2u;
     }
 
-    internal static unsafe float xal(CGUIScreen* screen)
+    internal static unsafe float ScreenGetFadeInProgress(CGUIScreen* screen)
     {
         float progress = *(float*)((byte*)screen + 296);
         return progress;
     }
 
-    internal static unsafe float xam(CGUIScreen* screen)
+    internal static unsafe float ScreenGetFadeOutProgress(CGUIScreen* screen)
     {
         float progress = *(float*)((byte*)screen + 340);
         return progress;
@@ -441,92 +441,92 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe irr.gui.IGUIFont* xbc(CGUIStaticText* text)
+    internal static unsafe irr.gui.IGUIFont* StaticTextGetOverrideFont(CGUIStaticText* text)
     {
         return (irr.gui.IGUIFont*)(*(int*)((byte*)text + 284));
     }
 
-    internal static unsafe void xbf(CGUIStaticText* text, [MarshalAs(UnmanagedType.U1)] bool draw)
+    internal static unsafe void StaticTextSetDrawBackground(CGUIStaticText* text, [MarshalAs(UnmanagedType.U1)] bool draw)
     {
         *(byte*)((byte*)text + 275) = (byte)(draw ? 1 : 0);
     }
 
-    internal static unsafe void xbg(CGUIStaticText* text, [MarshalAs(UnmanagedType.U1)] bool draw)
+    internal static unsafe void StaticTextSetDrawBorder(CGUIStaticText* text, [MarshalAs(UnmanagedType.U1)] bool draw)
     {
         *(byte*)((byte*)text + 272) = (byte)(draw ? 1 : 0);
     }
 
-    internal static unsafe void xbh(CGUIStaticText* text, irr.gui.EGUI_ALIGNMENT horizontal, irr.gui.EGUI_ALIGNMENT vertical)
+    internal static unsafe void StaticTextSetTextAlignment(CGUIStaticText* text, irr.gui.EGUI_ALIGNMENT horizontal, irr.gui.EGUI_ALIGNMENT vertical)
     {
         *(uint*)((byte*)text + 264) = (uint)horizontal;
         *(uint*)((byte*)text + 268) = (uint)vertical;
     }
 
-    internal static unsafe void xbj(CGUIStaticText* text, [MarshalAs(UnmanagedType.U1)] bool enable)
+    internal static unsafe void StaticTextEnableOverrideColor(CGUIStaticText* text, [MarshalAs(UnmanagedType.U1)] bool enable)
     {
         *(byte*)((byte*)text + 273) = (byte)(enable ? 1 : 0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xbk(CGUIStaticText* text)
+    internal static unsafe bool StaticTextIsOverrideColorEnabled(CGUIStaticText* text)
     {
         // Any non-zero byte reads as true.
         return (*(byte*)((byte*)text + 273) > 0) ? true : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xbm(CGUIStaticText* text)
+    internal static unsafe bool StaticTextIsWordWrapEnabled(CGUIStaticText* text)
     {
         return *(byte*)((byte*)text + 274) != 0;
     }
 
-    internal static unsafe void xco(CGUISubtitleManager* manager, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void SubtitleManagerSerializeAttributes(CGUISubtitleManager* manager, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
         // The manager pointer is moved back by 228 bytes to reach the IGUIElement base before
         // delegating serialization.
-        weh((irr.gui.IGUIElement*)((byte*)manager - 228), @out, options);
+        GuiElementSerializeAttributes((irr.gui.IGUIElement*)((byte*)manager - 228), @out, options);
     }
 
-    internal static unsafe void xcp(CGUISubtitleManager* manager, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void SubtitleManagerDeserializeAttributes(CGUISubtitleManager* manager, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-        weg((irr.gui.IGUIElement*)((byte*)manager - 228), @in, options);
+        GuiElementDeserializeAttributes((irr.gui.IGUIElement*)((byte*)manager - 228), @in, options);
     }
 
-    internal static unsafe void xcs(CGUISubtitleManager* manager)
+    internal static unsafe void SubtitleManagerDraw(CGUISubtitleManager* manager)
     {
         // The manager does its element work only while subtitles are enabled.
         if (*(byte*)((byte*)manager + 456) != 0)
         {
-            odt((irr.gui.IGUIElement*)manager);
+            GuiElementDraw((irr.gui.IGUIElement*)manager);
         }
     }
 
-    internal static unsafe irr.gui.EGUI_ELEMENT_TYPE xct(CGUISubtitleManager* manager)
+    internal static unsafe irr.gui.EGUI_ELEMENT_TYPE SubtitleManagerGetType(CGUISubtitleManager* manager)
     {
         return irr.gui.EGUI_ELEMENT_TYPE.EGUIET_SUBTITLE_MANAGER;
     }
 
-    internal static unsafe void xcz(CGUISubtitleManager* manager, [MarshalAs(UnmanagedType.U1)] bool subtitlesEnabled)
+    internal static unsafe void SubtitleManagerSetSubtitlesEnabled(CGUISubtitleManager* manager, [MarshalAs(UnmanagedType.U1)] bool subtitlesEnabled)
     {
         *(byte*)((byte*)manager + 456) = (byte)(subtitlesEnabled ? 1 : 0);
     }
 
-    internal static unsafe int xdb(CGUISubtitleManager* manager)
+    internal static unsafe int SubtitleManagerGetCurrentSubtitle(CGUISubtitleManager* manager)
     {
         return *(int*)((byte*)manager + 440);
     }
 
-    internal static unsafe void* xdh(irr.core.zi* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.zi* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void xdi(irr.core.zi* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.zi* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void xdn(irr.core.zi* allocator, SubtitleInfo* ptr, SubtitleInfo* e)
+    internal static unsafe void ConstructElement(irr.core.zi* allocator, SubtitleInfo* ptr, SubtitleInfo* e)
     {
         SubtitleInfo* target = ptr;
         bool constructed = false;
@@ -538,7 +538,7 @@ internal partial class Module1
             }
             else
             {
-                xdl(ptr, e);
+                Construct(ptr, e);
                 constructed = true;
             }
         }
@@ -555,7 +555,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* xds(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
+    internal static unsafe void* AccessSubtitleManagerCallbackObject(void* self, void* o, [MarshalAs(UnmanagedType.U1)] bool set)
     {
         if (set)
         {
@@ -565,48 +565,48 @@ internal partial class Module1
         return (void*)*(int*)((byte*)self + 4);
     }
 
-    internal static unsafe void xef(CGUISuspicionSplat* splat, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void SuspicionSplatSerializeAttributes(CGUISuspicionSplat* splat, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
         // The splat pointer is moved back by 344 bytes to reach the CGUIImage base, whose
         // serializer does the work.
-        wnj((CGUIImage*)((byte*)splat - 344), @out, options);
+        ImageSerializeAttributes((CGUIImage*)((byte*)splat - 344), @out, options);
     }
 
-    internal static unsafe void xeg(CGUISuspicionSplat* splat, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static unsafe void SuspicionSplatDeserializeAttributes(CGUISuspicionSplat* splat, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-        wnk((CGUIImage*)((byte*)splat - 344), @in, options);
+        ImageDeserializeAttributes((CGUIImage*)((byte*)splat - 344), @in, options);
     }
 
-    internal static unsafe void xfd(irr.gui.CGUITTFont* font, uint batch_size)
+    internal static unsafe void TTFontSetBatchLoadSize(irr.gui.CGUITTFont* font, uint batch_size)
     {
         *(uint*)((byte*)font + 16) = batch_size;
     }
 
-    internal static unsafe uint xff(irr.gui.CGUITTFont* font)
+    internal static unsafe uint TTFontGetFontSize(irr.gui.CGUITTFont* font)
     {
         return (uint)(*(int*)((byte*)font + 12));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xfg(irr.gui.CGUITTFont* font)
+    internal static unsafe bool TTFontIsTransparent(irr.gui.CGUITTFont* font)
     {
         return (*(byte*)((byte*)font + 9) > 0) ? true : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xfh(irr.gui.CGUITTFont* font)
+    internal static unsafe bool TTFontUseAutoHinting(irr.gui.CGUITTFont* font)
     {
         return (*(byte*)((byte*)font + 11)) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xfi(irr.gui.CGUITTFont* font)
+    internal static unsafe bool TTFontUseHinting(irr.gui.CGUITTFont* font)
     {
         return *(byte*)((byte*)font + 10) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xfj(irr.gui.CGUITTFont* font)
+    internal static unsafe bool TTFontUseMonochrome(irr.gui.CGUITTFont* font)
     {
         return *(byte*)((byte*)font + 8) != 0;
     }
@@ -622,126 +622,126 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Every TrueType setting change goes through xgh, so cached glyph state is rebuilt with the
+    /// Every TrueType setting change goes through TTFontResetImages, so cached glyph state is rebuilt with the
     /// new flag.
     /// </summary>
-    internal static unsafe void xgl(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U1)] bool flag)
+    internal static unsafe void TTFontSetTransparency(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U1)] bool flag)
     {
         *(byte*)((byte*)font + 9) = (byte)(flag ? 1 : 0);
-        xgh(font);
+        TTFontResetImages(font);
     }
 
-    internal static unsafe void xgm(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U1)] bool flag)
+    internal static unsafe void TTFontSetMonochrome(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U1)] bool flag)
     {
         *(byte*)((byte*)font + 8) = (byte)(flag ? 1 : 0);
-        xgh(font);
+        TTFontResetImages(font);
     }
 
     /// <summary>
     /// Hinting and auto-hinting are stored together before a single refresh, to avoid rebuilding
     /// twice.
     /// </summary>
-    internal static unsafe void xgn(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U1)] bool enable, [MarshalAs(UnmanagedType.U1)] bool enable_auto_hinting)
+    internal static unsafe void TTFontSetFontHinting(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U1)] bool enable, [MarshalAs(UnmanagedType.U1)] bool enable_auto_hinting)
     {
         *(byte*)((byte*)font + 10) = (byte)(enable ? 1 : 0);
         *(byte*)((byte*)font + 11) = (byte)(enable_auto_hinting ? 1 : 0);
-        xgh(font);
+        TTFontResetImages(font);
     }
 
-    internal static unsafe irr.core.bm* xgp(irr.gui.CGUITTFont* font, irr.core.bm* result, [MarshalAs(UnmanagedType.U2)] char ch)
+    internal static unsafe irr.core.bm* TTFontGetCharDimension(irr.gui.CGUITTFont* font, irr.core.bm* result, [MarshalAs(UnmanagedType.U2)] char ch)
     {
         // The height is computed before the width. The result is written as width at offset 0 and
         // height at offset 4.
-        uint height = xgs(font, ch);
-        *(int*)result = (int)xgr(font, ch);
+        uint height = TTFontGetHeightFromCharacter(font, ch);
+        *(int*)result = (int)TTFontGetWidthFromCharacter(font, ch);
         *(int*)((byte*)result + 4) = (int)height;
         return result;
     }
 
-    internal static unsafe uint xgt(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U2)] char c)
+    internal static unsafe uint TTFontGetGlyphIndexByChar(irr.gui.CGUITTFont* font, [MarshalAs(UnmanagedType.U2)] char c)
     {
         // The char overload widens the character to uint and forwards it to the uint overload.
-        return xgt(font, (uint)c);
+        return TTFontGetGlyphIndexByChar(font, (uint)c);
     }
 
-    internal static unsafe void xgv(irr.gui.CGUITTFont* font, int kerning)
+    internal static unsafe void TTFontSetKerningWidth(irr.gui.CGUITTFont* font, int kerning)
     {
         *(int*)((byte*)font + 160) = kerning;
     }
 
-    internal static unsafe void xgw(irr.gui.CGUITTFont* font, int kerning)
+    internal static unsafe void TTFontSetKerningHeight(irr.gui.CGUITTFont* font, int kerning)
     {
         *(int*)((byte*)font + 164) = kerning;
     }
 
-    internal static unsafe int xgy(irr.gui.CGUITTFont* font)
+    internal static unsafe int TTFontGetKerningHeight(irr.gui.CGUITTFont* font)
     {
         return *(int*)((byte*)font + 164);
     }
 
-    internal static unsafe irr.core.ea* xgz(irr.gui.CGUITTFont* font, irr.core.ea* result, [MarshalAs(UnmanagedType.U2)] char thisLetter, [MarshalAs(UnmanagedType.U2)] char previousLetter)
+    internal static unsafe irr.core.ea* TTFontGetKerning(irr.gui.CGUITTFont* font, irr.core.ea* result, [MarshalAs(UnmanagedType.U2)] char thisLetter, [MarshalAs(UnmanagedType.U2)] char previousLetter)
     {
-        xgz(font, result, (uint)thisLetter, (uint)previousLetter);
+        TTFontGetKerning(font, result, (uint)thisLetter, (uint)previousLetter);
         return result;
     }
 
-    internal static unsafe void xha(irr.gui.CGUITTFont* font, irr.core.ju* s)
+    internal static unsafe void TTFontSetInvisibleCharacters(irr.gui.CGUITTFont* font, irr.core.ju* s)
     {
         qqf((irr.core.ju*)((byte*)font + 168), s);
     }
 
-    internal static unsafe void xhh(irr.gui.CGUITTFont* font, irr.core.jv* cache)
+    internal static unsafe void TTFontSetPositionCache(irr.gui.CGUITTFont* font, irr.core.jv* cache)
     {
         *(int*)((byte*)font + 148) = (int)cache;
     }
 
-    internal static unsafe byte* xhk(irr.core.aog* array)
+    internal static unsafe byte* ByteArrayGetPointer(irr.core.aog* array)
     {
         return (byte*)(*(int*)array);
     }
 
-    internal static unsafe void xhn(irr.core.jv* cache, irr.core.ea* element)
+    internal static unsafe void PositionArrayPushBack(irr.core.jv* cache, irr.core.ea* element)
     {
         // The element is inserted at the current used count, which is an append.
         xje(cache, element, *(uint*)((byte*)cache + 8));
     }
 
-    internal static unsafe uint xho(irr.core.jv* cache)
+    internal static unsafe uint PositionArrayGetSize(irr.core.jv* cache)
     {
         return *(uint*)((byte*)cache + 8);
     }
 
-    internal static unsafe void xhq(irr.core.jx* map, irr.core.ji* element)
+    internal static unsafe void RectArrayPushBack(irr.core.jx* map, irr.core.ji* element)
     {
-        // The element is appended at the current used count, the same way as xhn.
+        // The element is appended at the current used count, the same way as PositionArrayPushBack.
         xjf(map, element, *(uint*)((byte*)map + 8));
     }
 
-    internal static unsafe void* xht(irr.core.jy* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.jy* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void xhu(irr.core.jy* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.jy* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void* xhy(irr.core.ka* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.ka* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void xhz(irr.core.ka* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.ka* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void xia(irr.core.aoh* map, irr.core.hb* k, irr.gui.SGUITTFace** v)
+    internal static unsafe void FaceMapSet(irr.core.aoh* map, irr.core.hb* k, irr.gui.SGUITTFace** v)
     {
         // This updates in place when the key exists, storing the face pointer at node offset 28.
         // Otherwise it inserts a new node, so a key is never stored twice.
-        irr.core.aoh.aoi* node = xic(map, k);
+        irr.core.aoh.aoi* node = FaceMapFind(map, k);
         if (node != null)
         {
             *(int*)((byte*)node + 28) = *(int*)v;
@@ -753,13 +753,13 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xib(irr.core.aoh* map, irr.core.hb* k)
+    internal static unsafe bool FaceMapRemove(irr.core.aoh* map, irr.core.hb* k)
     {
-        irr.core.aoh.aoi* node = xic(map, k);
+        irr.core.aoh.aoi* node = FaceMapFind(map, k);
         return xib(map, node);
     }
 
-    internal static unsafe irr.core.aoh.aoi* xic(irr.core.aoh* map, irr.core.hb* keyToFind)
+    internal static unsafe irr.core.aoh.aoi* FaceMapFind(irr.core.aoh* map, irr.core.hb* keyToFind)
     {
         // The same search is done with string-like keys: pcw tests for equality and xko decides
         // whether to go left. The key is embedded at offset 12 of the node.
@@ -783,23 +783,23 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe irr.gui.CGUITTGlyphPage** xif(irr.core.kb* array, uint index)
+    internal static unsafe irr.gui.CGUITTGlyphPage** GlyphPageArrayAt(irr.core.kb* array, uint index)
     {
         // Glyph page slots are 4-byte pointers, so index 5 is at byte 20. No bounds check is made.
         return (irr.gui.CGUITTGlyphPage**)((byte*)(*(int*)array) + index * 4u);
     }
 
-    internal static unsafe void* xih(irr.core.kc* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.kc* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void xii(irr.core.kc* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.kc* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void xim(irr.core.aoj* array, uint usedNow)
+    internal static unsafe void GlyphArraySetUsed(irr.core.aoj* array, uint usedNow)
     {
         // The array reallocates only when its capacity at offset 4 is below the requested count.
         // The used count at offset 8 is then set, and this may also shrink it.
@@ -810,33 +810,33 @@ internal partial class Module1
         *(uint*)((byte*)array + 8) = usedNow;
     }
 
-    internal static unsafe irr.gui.SGUITTGlyph* xin(irr.core.aoj* array, uint index)
+    internal static unsafe irr.gui.SGUITTGlyph* GlyphArrayAt(irr.core.aoj* array, uint index)
     {
         // Each glyph element is 48 bytes wide, so index 3 sits 144 bytes from the start of the
         // data.
         return (irr.gui.SGUITTGlyph*)((byte*)(*(int*)array) + index * 48u);
     }
 
-    internal static unsafe void* xip(irr.core.kd* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.kd* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void xiq(irr.core.kd* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.kd* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void xir(irr.core.aok* map)
+    internal static unsafe void GlyphPageMapDestruct(irr.core.aok* map)
     {
         xit(map);
     }
 
-    internal static unsafe void xis(irr.core.aok* map, uint* k, irr.gui.CGUITTGlyphPage** v)
+    internal static unsafe void GlyphPageMapSet(irr.core.aok* map, uint* k, irr.gui.CGUITTGlyphPage** v)
     {
         // The glyph page for an existing key is replaced at node offset 16. Only a missing key
         // leads to an insertion.
-        irr.core.aok.aol* node = xjm(map, k);
+        irr.core.aok.aol* node = GlyphPageMapFind(map, k);
         if (node != null)
         {
             *(int*)((byte*)node + 16) = *(int*)v;
@@ -847,7 +847,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe irr.core.aok.Iterator* xiu(irr.core.aok* map, irr.core.aok.Iterator* result)
+    internal static unsafe irr.core.aok.Iterator* GlyphPageMapGetIterator(irr.core.aok* map, irr.core.aok.Iterator* result)
     {
         // The iterator stores the root and then descends left children to reach the smallest key.
         // With an empty map, both slots hold null.
@@ -870,12 +870,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe irr.gui.SGUITTFace** xix(irr.core.aoh.aoi* node)
+    internal static unsafe irr.gui.SGUITTFace** FaceMapNodeGetValue(irr.core.aoh.aoi* node)
     {
         return (irr.gui.SGUITTFace**)((byte*)node + 28);
     }
 
-    internal static unsafe void xjk(irr.core.kd* allocator, irr.gui.SGUITTGlyph* ptr, irr.gui.SGUITTGlyph* e)
+    internal static unsafe void ConstructElement(irr.core.kd* allocator, irr.gui.SGUITTGlyph* ptr, irr.gui.SGUITTGlyph* e)
     {
         irr.gui.SGUITTGlyph* target = ptr;
         bool constructed = false;
@@ -900,7 +900,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe irr.core.aok.aol* xjm(irr.core.aok* map, uint* keyToFind)
+    internal static unsafe irr.core.aok.aol* GlyphPageMapFind(irr.core.aok* map, uint* keyToFind)
     {
         irr.core.aok.aol* node = (irr.core.aok.aol*)(*(int*)map);
         if (node != null)
@@ -926,7 +926,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void xjr(irr.core.jy* allocator, irr.core.ji* ptr, irr.core.ji* e)
+    internal static unsafe void ConstructElement(irr.core.jy* allocator, irr.core.ji* ptr, irr.core.ji* e)
     {
         irr.core.ji* target = ptr;
         bool constructed = false;
@@ -955,57 +955,57 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe irr.core.aom.aon* xjz(irr.core.aom.aon* node)
+    internal static unsafe irr.core.aom.aon* MapNodeGetParent(irr.core.aom.aon* node)
     {
         return (irr.core.aom.aon*)(*(int*)((byte*)node + 8));
     }
 
-    internal static unsafe void xkb(irr.core.aoh.aoi* node)
+    internal static unsafe void FaceMapNodeSetRed(irr.core.aoh.aoi* node)
     {
         *(sbyte*)((byte*)node + 32) = 1;
     }
 
-    internal static unsafe void xkc(irr.core.aoh.aoi* node)
+    internal static unsafe void FaceMapNodeSetBlack(irr.core.aoh.aoi* node)
     {
         *(sbyte*)((byte*)node + 32) = 0;
     }
 
-    internal static unsafe irr.core.aoh.aoi* xkd(irr.core.aoh.aoi* node)
+    internal static unsafe irr.core.aoh.aoi* FaceMapNodeGetParent(irr.core.aoh.aoi* node)
     {
         return (irr.core.aoh.aoi*)(*(int*)((byte*)node + 8));
     }
 
-    internal static unsafe void xke(irr.core.aok.aol* node)
+    internal static unsafe void GlyphPageMapNodeSetRed(irr.core.aok.aol* node)
     {
         *(sbyte*)((byte*)node + 20) = 1;
     }
 
-    internal static unsafe void xkf(irr.core.aok.aol* node)
+    internal static unsafe void GlyphPageMapNodeSetBlack(irr.core.aok.aol* node)
     {
         *(sbyte*)((byte*)node + 20) = 0;
     }
 
-    internal static unsafe irr.core.aok.aol* xkg(irr.core.aok.aol* node)
+    internal static unsafe irr.core.aok.aol* GlyphPageMapNodeGetParent(irr.core.aok.aol* node)
     {
         return (irr.core.aok.aol*)(*(int*)((byte*)node + 8));
     }
 
-    internal static unsafe void xkk(irr.core.aom.aon* node)
+    internal static unsafe void MapNodeSetRed(irr.core.aom.aon* node)
     {
         *(sbyte*)((byte*)node + 32) = 1;
     }
 
-    internal static unsafe void xkl(irr.core.aom.aon* node)
+    internal static unsafe void MapNodeSetBlack(irr.core.aom.aon* node)
     {
         *(sbyte*)((byte*)node + 32) = 0;
     }
 
-    internal static unsafe irr.gui.EGUI_FONT_TYPE xkn(irr.gui.IGUIFont* font)
+    internal static unsafe irr.gui.EGUI_FONT_TYPE FontGetType(irr.gui.IGUIFont* font)
     {
         return irr.gui.EGUI_FONT_TYPE.EGFT_CUSTOM;
     }
 
-    internal static unsafe void xkp(irr.scene.SVertexPositionScaleManipulator* manipulator, irr.video.S3DVertexTangents* vertex)
+    internal static unsafe void VertexPositionScaleApply(irr.scene.SVertexPositionScaleManipulator* manipulator, irr.video.S3DVertexTangents* vertex)
     {
         *(float*)vertex *= *(float*)manipulator;
         *((float*)vertex + 1L) *= *(float*)((byte*)manipulator + 4);
@@ -1013,7 +1013,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xlc(irr.io.CMemoryReadWriteFile* file, int finalPos, [MarshalAs(UnmanagedType.U1)] bool relativeMovement)
+    internal static unsafe bool MemoryFileSeek(irr.io.CMemoryReadWriteFile* file, int finalPos, [MarshalAs(UnmanagedType.U1)] bool relativeMovement)
     {
         // The file's fields sit at negative offsets, so this pointer is expected to point partway
         // into the object, at a base subobject.
@@ -1052,17 +1052,17 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe irr.core.hb* xld(irr.io.CMemoryReadWriteFile* file)
+    internal static unsafe irr.core.hb* MemoryFileGetFileName(irr.io.CMemoryReadWriteFile* file)
     {
         return (irr.core.hb*)((byte*)file - 36);
     }
 
-    internal static unsafe int xle(irr.io.CMemoryReadWriteFile* file)
+    internal static unsafe int MemoryFileGetPos(irr.io.CMemoryReadWriteFile* file)
     {
         return *(int*)((byte*)file - 20);
     }
 
-    internal static unsafe irr.core.amq* xlf(irr.io.CMemoryReadWriteFile* file)
+    internal static unsafe irr.core.amq* MemoryFileGetBuffer(irr.io.CMemoryReadWriteFile* file)
     {
         return (irr.core.amq*)((byte*)file + 4);
     }
@@ -1072,17 +1072,17 @@ internal partial class Module1
         return *(int*)((byte*)file - 64);
     }
 
-    internal static unsafe irr.scene.ICameraSceneNode* xlu(CameraObject* camera)
+    internal static unsafe irr.scene.ICameraSceneNode* CameraObjectGetCameraNode(CameraObject* camera)
     {
         return (irr.scene.ICameraSceneNode*)(*(int*)((byte*)camera + 488));
     }
 
-    internal static unsafe void xlv(CameraObject* camera, int priority)
+    internal static unsafe void CameraObjectSetPriority(CameraObject* camera, int priority)
     {
         *(int*)((byte*)camera + 608) = priority;
     }
 
-    internal static unsafe CameraObject* xlw(CameraTransitionPair* pair)
+    internal static unsafe CameraObject* CameraTransitionPairGetFirst(CameraTransitionPair* pair)
     {
         return (CameraObject*)(*(int*)pair);
     }
@@ -1094,13 +1094,13 @@ internal partial class Module1
         *(int*)((byte*)manager + 68) = 0;
     }
 
-    internal static unsafe irr.scene.ICameraSceneNode* xmf(CameraManager* manager)
+    internal static unsafe irr.scene.ICameraSceneNode* CameraManagerGetActiveCamera(CameraManager* manager)
     {
         if (*(byte*)((byte*)manager + 165) != 0)
         {
             // The override camera at offset 60 is returned only while the flag byte at offset 165
             // is set and the override is non-zero; otherwise this falls back to the main camera at
-            // offset 56, the same pointer that xmg always returns.
+            // offset 56, the same pointer that CameraManagerGetMainCamera always returns.
             uint overrideCamera = (uint)(*(int*)((byte*)manager + 60));
             if (overrideCamera != 0u)
             {
@@ -1110,28 +1110,28 @@ internal partial class Module1
         return (irr.scene.ICameraSceneNode*)(*(int*)((byte*)manager + 56));
     }
 
-    internal static unsafe irr.scene.ICameraSceneNode* xmg(CameraManager* manager)
+    internal static unsafe irr.scene.ICameraSceneNode* CameraManagerGetMainCamera(CameraManager* manager)
     {
         return (irr.scene.ICameraSceneNode*)(*(int*)((byte*)manager + 56));
     }
 
-    internal static unsafe float xmj(CameraManager* manager)
+    internal static unsafe float CameraManagerGetNearValue(CameraManager* manager)
     {
         // A constant near value of 0.1 is returned regardless of the manager's state.
         return 0.1f;
     }
 
-    internal static unsafe float xmk(CameraManager* manager)
+    internal static unsafe float CameraManagerGetDefaultFar(CameraManager* manager)
     {
         return *(float*)((byte*)manager + 108);
     }
 
-    internal static unsafe void xml(CameraManager* manager, float defaultFar)
+    internal static unsafe void CameraManagerSetDefaultFar(CameraManager* manager, float defaultFar)
     {
         *(float*)((byte*)manager + 108) = defaultFar;
     }
 
-    internal static unsafe InputManager* xmm(CameraManager* manager)
+    internal static unsafe InputManager* CameraManagerGetInputManager(CameraManager* manager)
     {
         return (InputManager*)(*(int*)((byte*)manager + 64));
     }

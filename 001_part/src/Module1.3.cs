@@ -64,20 +64,20 @@ internal partial class Module1 {
     /// at the sub-object at that offset, not at the start of the screen.
     /// </summary>
     internal static unsafe void SerializeMultiplayerScreen(CGUIMultiplayerScreen* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 168), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 168), @out, options);
     }
 
     internal static unsafe void DeserializeMultiplayerScreen(CGUIMultiplayerScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 168), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 168), @in, options);
     }
 
     /// <summary>
-    /// The wzy refresh runs only while the byte at offset 140 is nonzero; when it is zero the call
+    /// The ScreenDraw refresh runs only while the byte at offset 140 is nonzero; when it is zero the call
     /// does nothing. Every Refresh method below tests the same byte.
     /// </summary>
     internal static unsafe void RefreshMultiplayerScreen(CGUIMultiplayerScreen* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -88,19 +88,19 @@ internal partial class Module1 {
     }
 
     internal static unsafe void OnMultiplayerOption1Changed(CGUIMultiplayerScreen* self, int value) {
-        npq(self);
+        MultiplayerScreenOnOptionChanged(self);
     }
 
     internal static unsafe void OnMultiplayerOption2Changed(CGUIMultiplayerScreen* self, int value) {
-        npq(self);
+        MultiplayerScreenOnOptionChanged(self);
     }
 
     internal static unsafe void OnMultiplayerOption3Changed(CGUIMultiplayerScreen* self, int value) {
-        npq(self);
+        MultiplayerScreenOnOptionChanged(self);
     }
 
     internal static unsafe void OnMultiplayerOption4Changed(CGUIMultiplayerScreen* self, int value) {
-        npq(self);
+        MultiplayerScreenOnOptionChanged(self);
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Only nqo can throw here; if it does, the memory is released with the two-argument delete
+    /// Only Construct can throw here; if it does, the memory is released with the two-argument delete
     /// before the exception propagates. A null ptr is treated as success and nothing is built.
     /// </summary>
     internal static unsafe void ConstructInputInfo(irr.core.kz* self, InputInfo* ptr, InputInfo* e) {
@@ -154,7 +154,7 @@ internal partial class Module1 {
         try {
             
             if (ptr != null) {
-                nqo(ptr, e);
+                Construct(ptr, e);
             }
             
             constructed = true;
@@ -201,11 +201,11 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// wbz runs first and state 1 is written after it, so anything wbz stored in the state field at
+    /// ButtonActivate runs first and state 1 is written after it, so anything ButtonActivate stored in the state field at
     /// offset 336 is replaced.
     /// </summary>
     internal static unsafe void ActivateOptionRemap(CGUIOptionRemap* self) {
-        wbz((CGUIButton*)self);
+        ButtonActivate((CGUIButton*)self);
         *(int*)((nint)self + 336) = 1;
     }
 
@@ -216,11 +216,11 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HandleOptionRemapEvent(CGUIOptionRemap* self, irr.SEvent* @event) {
         
-        // The event is forwarded to wbe only when the byte at 544 is zero (IsOptionRemapListening
+        // The event is forwarded to ButtonOnEvent only when the byte at 544 is zero (IsOptionRemapListening
         // reads the same byte) and the int at 536 is above 5; in every other case it is reported
         // as unhandled.
         if (*(byte*)((nint)self + 544) == 0 && *(int*)((nint)self + 536) > 5) {
-            return wbe((CGUIButton*)self, @event);
+            return ButtonOnEvent((CGUIButton*)self, @event);
         }
         
         return false;
@@ -298,7 +298,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ActivateOptionSimple(CGUIOptionSimple* self) {
-        wbz((CGUIButton*)self);
+        ButtonActivate((CGUIButton*)self);
         *(int*)((nint)self + 336) = 1;
     }
 
@@ -341,16 +341,16 @@ internal partial class Module1 {
     }
 
     internal static unsafe void SerializePlayScreen(CGUIPlayScreen* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 156), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 156), @out, options);
     }
 
     internal static unsafe void DeserializePlayScreen(CGUIPlayScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 156), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 156), @in, options);
     }
 
     internal static unsafe void RefreshPlayScreen(CGUIPlayScreen* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -362,7 +362,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HandlePlayScreenEvent(CGUIPlayScreen* self, irr.SEvent* @event) {
-        return wzt((CGUIScreen*)self, @event);
+        return ScreenOnEvent((CGUIScreen*)self, @event);
     }
 
     internal static void RaiseGlobalFlag() {
@@ -403,16 +403,16 @@ internal partial class Module1 {
     }
 
     internal static unsafe void SerializeSettingsControls(CGUISettingsControls* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 108), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 108), @out, options);
     }
 
     internal static unsafe void DeserializeSettingsControls(CGUISettingsControls* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 108), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 108), @in, options);
     }
 
     internal static unsafe void RefreshSettingsControls(CGUISettingsControls* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -455,16 +455,16 @@ internal partial class Module1 {
     }
 
     internal static unsafe void SerializeSettingsInputRemap(CGUISettingsInputRemap* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 120), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 120), @out, options);
     }
 
     internal static unsafe void DeserializeSettingsInputRemap(CGUISettingsInputRemap* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 120), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 120), @in, options);
     }
 
     internal static unsafe void RefreshSettingsInputRemap(CGUISettingsInputRemap* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -475,7 +475,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void OnInputRemapButtonClicked(CGUISettingsInputRemap* self, irr.gui.IGUIElement* button) {
-        nny(*(int*)((nint)self + 372), button);
+        InputRemapListOnButtonClicked(*(int*)((nint)self + 372), button);
     }
 
     internal static unsafe void ReleaseInputRemapCallback(void* self) {
@@ -503,21 +503,21 @@ internal partial class Module1 {
     }
 
     internal static unsafe void SerializeStatsScreen(CGUIStatsScreen* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 156), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 156), @out, options);
     }
 
     internal static unsafe void DeserializeStatsScreen(CGUIStatsScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 156), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 156), @in, options);
     }
 
     internal static unsafe void UpdateStatsScreen(CGUIStatsScreen* self, uint timeMs) {
-        wwf((CGUIOptionsList*)self, timeMs);
+        OptionsListUpdate((CGUIOptionsList*)self, timeMs);
         wwg((CGUIOptionsList*)self);
     }
 
     internal static unsafe void RefreshStatsScreen(CGUIStatsScreen* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -536,28 +536,28 @@ internal partial class Module1 {
     }
 
     internal static unsafe void SerializeTiesScreen(CGUITiesScreen* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 132), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 132), @out, options);
     }
 
     internal static unsafe void DeserializeTiesScreen(CGUITiesScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 132), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 132), @in, options);
     }
 
     /// <summary>
-    /// The factor at offset 500 defaults to 1 and is set after wwf and before wwg, so wwg sees this
-    /// frame's value. Taking xah's branch stores xal directly. Taking xai's branch stores 1 minus
-    /// xam, so an xam of 0.25 gives 0.75.
+    /// The factor at offset 500 defaults to 1 and is set after OptionsListUpdate and before wwg, so wwg sees this
+    /// frame's value. Taking ScreenIsFadingIn's branch stores ScreenGetFadeInProgress directly. Taking ScreenIsFadingOut's branch stores 1 minus
+    /// ScreenGetFadeOutProgress, so an ScreenGetFadeOutProgress of 0.25 gives 0.75.
     /// </summary>
     internal static unsafe void UpdateTiesScreen(CGUITiesScreen* self, uint timeMs) {
-        wwf((CGUIOptionsList*)self, timeMs);
+        OptionsListUpdate((CGUIOptionsList*)self, timeMs);
         
         *(float*)((nint)self + 500) = 1f;
         
-        // The xah branch is tested first, so when both xah and xai are true only xal is used.
-        if (xah((CGUIScreen*)self)) {
-            *(float*)((nint)self + 500) = xal((CGUIScreen*)self);
-        } else if (xai((CGUIScreen*)self)) {
-            *(float*)((nint)self + 500) = (float)(1d - xam((CGUIScreen*)self));
+        // The ScreenIsFadingIn branch is tested first, so when both ScreenIsFadingIn and ScreenIsFadingOut are true only ScreenGetFadeInProgress is used.
+        if (ScreenIsFadingIn((CGUIScreen*)self)) {
+            *(float*)((nint)self + 500) = ScreenGetFadeInProgress((CGUIScreen*)self);
+        } else if (ScreenIsFadingOut((CGUIScreen*)self)) {
+            *(float*)((nint)self + 500) = (float)(1d - ScreenGetFadeOutProgress((CGUIScreen*)self));
         }
         
         wwg((CGUIOptionsList*)self);
@@ -565,7 +565,7 @@ internal partial class Module1 {
 
     internal static unsafe void RefreshTiesScreen(CGUITiesScreen* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -650,16 +650,16 @@ internal partial class Module1 {
     }
 
     internal static unsafe void SerializeWorkshopScreen(CGUIWorkshopScreen* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
-        wzu((CGUIScreen*)((nint)self - 152), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 152), @out, options);
     }
 
     internal static unsafe void DeserializeWorkshopScreen(CGUIWorkshopScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 152), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 152), @in, options);
     }
 
     internal static unsafe void RefreshWorkshopScreen(CGUIWorkshopScreen* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -695,7 +695,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// This follows the same pattern as ConstructInputInfo: if oet throws, the memory is released,
+    /// This follows the same pattern as ConstructInputInfo: if Construct throws, the memory is released,
     /// and a null ptr skips construction.
     /// </summary>
     internal static unsafe void ConstructLevelDetails(irr.core.mh* self, CGUIWorkshopScreen.LevelDetails* ptr, CGUIWorkshopScreen.LevelDetails* e) {
@@ -706,7 +706,7 @@ internal partial class Module1 {
         try {
             
             if (ptr != null) {
-                oet(ptr, e);
+                Construct(ptr, e);
             }
             
             constructed = true;

@@ -462,7 +462,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Builds the element in place with osw. If osw throws, the finally block calls delete on the
+    /// Builds the element in place with Construct. If Construct throws, the finally block calls delete on the
     /// slot and the exception carries on. A null ptr skips construction but still counts as done.
     /// </summary>
     internal static void ConstructElement(hl* allocator, LanguageManager.LanguageDescription* ptr, LanguageManager.LanguageDescription* element)
@@ -473,7 +473,7 @@ internal unsafe partial class Module1
         {
             if (ptr != null)
             {
-                osw(ptr, element);
+                Construct(ptr, element);
             }
             constructed = true;
         }
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
 
     internal static OctoAnalytics* LevelManagerGetAnalytics(LevelManager* manager, int playerIndex)
     {
-        return tsg(*(AnalyticsManager**)((byte*)manager + 216), playerIndex);
+        return AnalyticsManagerGetPlayerAnalytics(*(AnalyticsManager**)((byte*)manager + 216), playerIndex);
     }
 
     internal static void LevelManagerSetLevelPath(LevelManager* manager, char* levelPath)
@@ -823,7 +823,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void FreeAndNullText(sbyte** text)
     {
-        xty(*text);
+        FreeTextBuffer(*text);
         *text = null;
     }
 }

@@ -52,7 +52,7 @@ internal partial class Module1
                 constructed = true;
                 return;
             }
-            pjg(ptr, element);
+            Construct(ptr, element);
             constructed = true;
         }
         finally
@@ -714,7 +714,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same placement pattern as ConstructElement, using ppc for the copy.
+    /// Same placement pattern as ConstructElement, using Construct for the copy.
     /// </summary>
     internal unsafe static void ConstructElement(irr.core.ff* allocator, TieDescription* ptr, TieDescription* element)
     {
@@ -727,7 +727,7 @@ internal partial class Module1
                 constructed = true;
                 return;
             }
-            ppc(ptr, element);
+            Construct(ptr, element);
             constructed = true;
         }
         finally
@@ -766,18 +766,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The byte at 349 is tested before the one at 348, so if both are set only pqn runs. TransitionManagerStartFadeIn and
+    /// The byte at 349 is tested before the one at 348, so if both are set only TransitionManagerUpdateFadeOut runs. TransitionManagerStartFadeIn and
     /// TransitionManagerStartFadeOut always set exactly one of them.
     /// </summary>
     internal unsafe static void TransitionManagerUpdate(TransitionManager* manager, float timeStep)
     {
         if (*(byte*)((byte*)manager + 349) != 0)
         {
-            pqn(manager, timeStep);
+            TransitionManagerUpdateFadeOut(manager, timeStep);
         }
         else if (*(byte*)((byte*)manager + 348) != 0)
         {
-            pqm(manager, timeStep);
+            TransitionManagerUpdateFadeIn(manager, timeStep);
         }
     }
 
@@ -790,22 +790,22 @@ internal partial class Module1
             switch (*(int*)((byte*)manager + 304))
             {
             case 0:
-                pqu(manager, *(int*)((byte*)manager + 328));
+                TransitionManagerDrawColorFade(manager, *(int*)((byte*)manager + 328));
                 break;
             case 1:
-                pqu(manager, *(int*)((byte*)manager + 332));
+                TransitionManagerDrawColorFade(manager, *(int*)((byte*)manager + 332));
                 break;
             case 2:
-                pqv(manager, (uint)*(int*)((byte*)manager + 332), true);
+                TransitionManagerDrawTextureFade(manager, (uint)*(int*)((byte*)manager + 332), true);
                 break;
             case 3:
-                pqv(manager, (uint)*(int*)((byte*)manager + 336), true);
+                TransitionManagerDrawTextureFade(manager, (uint)*(int*)((byte*)manager + 336), true);
                 break;
-            // The float at 316 is set before pqv so the call sees the new value. TransitionManagerSetDuration writes the
+            // The float at 316 is set before TransitionManagerDrawTextureFade so the call sees the new value. TransitionManagerSetDuration writes the
             // same field.
             case 4:
                 *(float*)((byte*)manager + 316) = 100;
-                pqv(manager, (uint)*(int*)((byte*)manager + 332), true);
+                TransitionManagerDrawTextureFade(manager, (uint)*(int*)((byte*)manager + 332), true);
                 break;
             case 5:
                 *(float*)((byte*)manager + 316) = 0.5f;

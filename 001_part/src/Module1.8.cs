@@ -386,7 +386,7 @@ internal partial class Module1
 		// propagates. A null ptr constructs nothing.
 		try
 		{
-			qgn(ptr, e);
+			Construct(ptr, e);
 			constructed = true;
 		}
 		finally
@@ -590,7 +590,7 @@ internal partial class Module1
 		{
 			// The index is shifted by one before the lookup. Without split utilities the distance
 			// is 0.
-			return qng(splits, splitIndex + 1);
+			return PSSMUtilsGetSplitDistance(splits, splitIndex + 1);
 		}
 		return 0f;
 	}
@@ -692,7 +692,7 @@ internal partial class Module1
 		// delete runs and the exception propagates.
 		try
 		{
-			muc(ptr, e);
+			Construct(ptr, e);
 			constructed = true;
 		}
 		finally
@@ -771,7 +771,7 @@ internal partial class Module1
 		CIrrRiftInterface* rift = *x;
 		if (rift != null)
 		{
-			orw(rift);
+			RiftInterfaceDestruct(rift);
 			delete((void*)rift);
 		}
 		*x = null;
@@ -850,7 +850,7 @@ internal partial class Module1
 		if (*held != null)
 		{
 			// The pointer is cleared after releasing it, so a second call does nothing.
-			xty(*held);
+			ReferenceCountedDrop(*held);
 			*held = null;
 		}
 	}
@@ -885,12 +885,12 @@ internal partial class Module1
 	internal static unsafe void CalibrationScreen_SerializeAttributes(CGUICalibrationScreen* screen, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
 	{
 		// The pointer is moved back 116 bytes to reach the enclosing CGUIScreen before delegating.
-		wzu((CGUIScreen*)((byte*)screen - 116), @out, options);
+		ScreenSerializeAttributes((CGUIScreen*)((byte*)screen - 116), @out, options);
 	}
 
 	internal static unsafe void CalibrationScreen_DeserializeAttributes(CGUICalibrationScreen* screen, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
 	{
-		wzv((CGUIScreen*)((byte*)screen - 116), @in, options);
+		ScreenDeserializeAttributes((CGUIScreen*)((byte*)screen - 116), @in, options);
 	}
 
 	internal static unsafe void CalibrationScreen_OnUpdate(CGUICalibrationScreen* screen)
@@ -899,7 +899,7 @@ internal partial class Module1
 		if (*((byte*)screen + 140) != 0)
 		{
 			qnq(screen);
-			wzy((CGUIScreen*)screen);
+			ScreenDraw((CGUIScreen*)screen);
 		}
 	}
 
@@ -943,6 +943,6 @@ internal partial class Module1
 	internal static unsafe void MainScreen_SerializeAttributes(CGUIMainScreen* screen, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
 	{
 		// The pointer is moved back 24 bytes to reach the enclosing CGUIScreen.
-		wzu((CGUIScreen*)((byte*)screen - 24), @out, options);
+		ScreenSerializeAttributes((CGUIScreen*)((byte*)screen - 24), @out, options);
 	}
 }

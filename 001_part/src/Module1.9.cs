@@ -5,7 +5,7 @@ internal partial class Module1 {
     unsafe internal static void MainScreenDeserializeAttributes(CGUIMainScreen* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
         // The pointer is shifted back by 24 bytes to reach the base screen object before the
         // shared attribute reader runs.
-        wzv((CGUIScreen*)((nint)self - 24), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 24), @in, options);
     }
 
     unsafe internal static void MainScreenRefresh(CGUIMainScreen* self) {
@@ -14,7 +14,7 @@ internal partial class Module1 {
         if (*(byte*)((nint)self + 140) != 0 && *(byte*)((nint)self + 392) != 0) {
             qpi(self, *(int*)((nint)self + 384));
             qpj(self, *(int*)((nint)self + 388), qpl(self)/2);
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -46,16 +46,16 @@ internal partial class Module1 {
 
     unsafe internal static void SettingsAudioSerializeAttributes(CGUISettingsAudio* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
         // Same base-object shift as the other settings screens, here 108 bytes.
-        wzu((CGUIScreen*)((nint)self - 108), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 108), @out, options);
     }
 
     unsafe internal static void SettingsAudioDeserializeAttributes(CGUISettingsAudio* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 108), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 108), @in, options);
     }
 
     unsafe internal static void SettingsAudioRefresh(CGUISettingsAudio* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -82,16 +82,16 @@ internal partial class Module1 {
 
     unsafe internal static void SettingsGameSerializeAttributes(CGUISettingsGame* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
         // Base-object shift for this screen is 112 bytes.
-        wzu((CGUIScreen*)((nint)self - 112), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 112), @out, options);
     }
 
     unsafe internal static void SettingsGameDeserializeAttributes(CGUISettingsGame* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 112), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 112), @in, options);
     }
 
     unsafe internal static void SettingsGameRefresh(CGUISettingsGame* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -133,16 +133,16 @@ internal partial class Module1 {
 
     unsafe internal static void SettingsGraphicsSerializeAttributes(CGUISettingsGraphics* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options) {
         // Base-object shift for this screen is 152 bytes.
-        wzu((CGUIScreen*)((nint)self - 152), @out, options);
+        ScreenSerializeAttributes((CGUIScreen*)((nint)self - 152), @out, options);
     }
 
     unsafe internal static void SettingsGraphicsDeserializeAttributes(CGUISettingsGraphics* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options) {
-        wzv((CGUIScreen*)((nint)self - 152), @in, options);
+        ScreenDeserializeAttributes((CGUIScreen*)((nint)self - 152), @in, options);
     }
 
     unsafe internal static void SettingsGraphicsRefresh(CGUISettingsGraphics* self) {
         if (*(byte*)((nint)self + 140) != 0) {
-            wzy((CGUIScreen*)self);
+            ScreenDraw((CGUIScreen*)self);
         }
     }
 
@@ -214,14 +214,14 @@ internal partial class Module1 {
         // when it is absent.
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
-            xcv(x, subtitleId);
+            SubtitleManagerShowSubtitle(x, subtitleId);
         }
     }
 
     unsafe internal static void ScreenManagerClearSubtitle(ScreenManager* self) {
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
-            xcx(x);
+            SubtitleManagerClearSubtitle(x);
         }
     }
 
@@ -232,7 +232,7 @@ internal partial class Module1 {
         *(bool*)((nint)self + 210) = value;
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
-            xcz(x, value);
+            SubtitleManagerSetSubtitlesEnabled(x, value);
         }
     }
 
@@ -246,7 +246,7 @@ internal partial class Module1 {
     unsafe internal static int ScreenManagerGetSubtitleId(ScreenManager* self) {
         uint x = *(uint*)((nint)self + 136);
         if (x != 0) {
-            return xdb(x);
+            return SubtitleManagerGetCurrentSubtitle(x);
         }
         // -1 means there is no handle to query.
         return -1;
@@ -256,7 +256,7 @@ internal partial class Module1 {
         // A zero handle at 148 reports false.
         uint x = *(uint*)((nint)self + 148);
         if (x != 0) {
-            return wds(x);
+            return GuiCutsceneIsActive(x);
         }
         return false;
     }
@@ -383,14 +383,14 @@ internal partial class Module1 {
     }
 
     unsafe internal static irr.core.ji* TextureAnimationGetCurrentFrameRect(TextureAnimation* self, irr.core.ji* result) {
-        qzp(self, result, qzn(self));
+        TextureAnimationGetFrameRect(self, result, TextureAnimationGetCurrentFrame(self));
         return result;
     }
 
     unsafe internal static void TextureAnimationSetFrame(TextureAnimation* self, int frame) {
         int x = *(int*)((nint)self + 112);
         *(float*)((nint)self + 64) = (float)((double)(float)(frame - x) / (double)(float)(*(int*)((nint)self + 116) - x + 1) * *(float*)((nint)self + 68));
-        qzj(self, 0f);
+        TextureAnimationUpdate(self, 0f);
     }
 
     unsafe internal static void TextureAnimationSetFrameRange(TextureAnimation* self, int start, int end) {
@@ -422,7 +422,7 @@ internal partial class Module1 {
         bool constructed = false;
         try {
             if (ptr != null) {
-                raf(ptr, e);
+                Construct(ptr, e);
             }
             constructed = true;
         } finally {
@@ -450,15 +450,15 @@ internal partial class Module1 {
     }
 
     unsafe internal static void AdvancedPhysicsObjectOnRegisterSceneNode(AdvancedPhysicsObject* self) {
-        rox((PhysicsObject*)self);
+        PhysicsObjectOnRegisterSceneNode((PhysicsObject*)self);
     }
 
     unsafe internal static void AdvancedPhysicsObjectOnAnimate(AdvancedPhysicsObject* self, uint timeMs) {
-        roy((PhysicsObject*)self, timeMs);
+        PhysicsObjectOnAnimate((PhysicsObject*)self, timeMs);
     }
 
     unsafe internal static void AdvancedPhysicsObjectSetKinematic(AdvancedPhysicsObject* self, bool isKinematic) {
-        rqi((PhysicsObject*)self, isKinematic);
+        PhysicsObjectSetKinematic((PhysicsObject*)self, isKinematic);
     }
 
     unsafe internal static float PxQuatNormalize(physx.PxQuat* self) {
@@ -531,7 +531,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static void CheckpointObjectOnRegisterSceneNode(CheckpointObject* self) {
-        pjq((irr.scene.ISceneNode*)self);
+        SceneNodeOnRegisterSceneNode((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static void rce(CheckpointObject* self) {
@@ -585,7 +585,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static void rdo(CutsceneObject* self) {
-        rdm(self);
+        CutsceneObjectOnRegisterSceneNode(self);
     }
 
     unsafe internal static void* Allocate(irr.core.zt* self, uint cnt) {
@@ -635,9 +635,9 @@ internal partial class Module1 {
             // Clamping uses the smaller bound first, so tweens running downward (start above end)
             // are clamped the same way as upward ones.
             if (*start < *end) {
-                *value = ndg(value, start, end);
+                *value = FloatClamp(value, start, end);
             } else {
-                *value = ndg(value, end, start);
+                *value = FloatClamp(value, end, start);
             }
         }
     }
@@ -683,7 +683,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static void DataBindingObjectOnRegisterSceneNode(DataBindingObject* self) {
-        pjq((irr.scene.ISceneNode*)self);
+        SceneNodeOnRegisterSceneNode((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static void rfn(DataBindingObject* self) {
@@ -759,7 +759,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static irr.core.cn* IgnoreTransformNodeGetBaseTransform(IgnoreTransformNode* self) {
-        return pmb((irr.scene.ISceneNode*)self);
+        return SceneNodeGetAbsoluteTransformationTwin((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static irr.core.bo* IgnoreTransformNodeGetAbsolutePosition(IgnoreTransformNode* self, irr.core.bo* result) {
@@ -793,7 +793,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static void InstancedObjectOnRegisterSceneNode(InstancedObject* self) {
-        pjq((irr.scene.ISceneNode*)self);
+        SceneNodeOnRegisterSceneNode((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static void rhk(InstancedObject* self) {

@@ -112,7 +112,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Whether the sound with this id is playing.</summary>
-	internal static bool saj(int soundId)
+	internal static bool IsSoundPlaying(int soundId)
 	{
 		return false;
 	}
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void rcm(CheckpointObject* checkpoint)
+	internal static void CheckpointObjectActivate(CheckpointObject* checkpoint)
 	{
 	}
 

@@ -8,59 +8,59 @@ internal unsafe partial class Module1
         for (int i = 0; i < size; i++) ((byte*)record)[i] = 0;
     }
 
-    internal static CGUILevelSelectScreen.LevelDetails* njn(CGUILevelSelectScreen.LevelDetails* self, CGUILevelSelectScreen.LevelDetails* other)
+    internal static CGUILevelSelectScreen.LevelDetails* Construct(CGUILevelSelectScreen.LevelDetails* self, CGUILevelSelectScreen.LevelDetails* other)
     {
         // Four strings, an int, a float and a byte at 72 (see Assign).
         ZeroRecord(self, 76);
         return Assign(self, other);
     }
 
-    internal static CGUIWorkshopScreen.LevelDetails* oet(CGUIWorkshopScreen.LevelDetails* self, CGUIWorkshopScreen.LevelDetails* other)
+    internal static CGUIWorkshopScreen.LevelDetails* Construct(CGUIWorkshopScreen.LevelDetails* self, CGUIWorkshopScreen.LevelDetails* other)
     {
         // Seven strings and two ints, 120 bytes (see CopyLevelDetails).
         ZeroRecord(self, 120);
         return CopyLevelDetails(self, other);
     }
 
-    internal static LanguageManager.LanguageDescription* osw(LanguageManager.LanguageDescription* self, LanguageManager.LanguageDescription* other)
+    internal static LanguageManager.LanguageDescription* Construct(LanguageManager.LanguageDescription* self, LanguageManager.LanguageDescription* other)
     {
         // 156 bytes (see Assign).
         ZeroRecord(self, 156);
         return Assign(self, other);
     }
 
-    internal static TieDescription* ppc(TieDescription* self, TieDescription* other)
+    internal static TieDescription* Construct(TieDescription* self, TieDescription* other)
     {
         // Strings at 4, 20, 36 and 52 (see Assign); the node layout of TieManager's map gives 68 bytes.
         ZeroRecord(self, 68);
         return Assign(self, other);
     }
 
-    internal static InputInfo* nqo(InputInfo* self, InputInfo* other)
+    internal static InputInfo* Construct(InputInfo* self, InputInfo* other)
     {
         *self = *other;
         return self;
     }
 
-    internal static irr.scene.SParticle* pjg(irr.scene.SParticle* self, irr.scene.SParticle* other)
+    internal static irr.scene.SParticle* Construct(irr.scene.SParticle* self, irr.scene.SParticle* other)
     {
         *self = *other;
         return self;
     }
 
-    internal static SShadowLight* muc(SShadowLight* self, SShadowLight* other)
+    internal static SShadowLight* Construct(SShadowLight* self, SShadowLight* other)
     {
         *self = *other;
         return self;
     }
 
-    internal static SDefineExp* qgn(SDefineExp* self, SDefineExp* other)
+    internal static SDefineExp* Construct(SDefineExp* self, SDefineExp* other)
     {
         *self = *other;
         return self;
     }
 
-    internal static SpriteInfo* raf(SpriteInfo* self, SpriteInfo* other)
+    internal static SpriteInfo* Construct(SpriteInfo* self, SpriteInfo* other)
     {
         *self = *other;
         return self;

@@ -10,17 +10,17 @@ internal unsafe partial class Module1
 {
 	// ---- element base ----
 
-	internal static void weh(IGUIElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+	internal static void GuiElementSerializeAttributes(IGUIElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
 	{
 		GuiWorkspace.SerializeElement(self, @out);
 	}
 
-	internal static void weg(IGUIElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+	internal static void GuiElementDeserializeAttributes(IGUIElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
 	{
 		GuiWorkspace.DeserializeElement(self, @in);
 	}
 
-	internal static void odt(IGUIElement* self)
+	internal static void GuiElementDraw(IGUIElement* self)
 	{
 	}
 
@@ -32,77 +32,77 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void nha(IGUIElement* self, int child)
+	internal static void GuiElementRemoveChild(IGUIElement* self, int child)
 	{
 	}
 
-	internal static void xcc(CGUISubElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+	internal static void SubElementSerializeAttributes(CGUISubElement* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
 	{
-		weh((IGUIElement*)self, @out, options);
+		GuiElementSerializeAttributes((IGUIElement*)self, @out, options);
 	}
 
-	internal static void xcd(CGUISubElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+	internal static void SubElementDeserializeAttributes(CGUISubElement* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
 	{
-		weg((IGUIElement*)self, @in, options);
+		GuiElementDeserializeAttributes((IGUIElement*)self, @in, options);
 	}
 
-	internal static void wnj(CGUIImage* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+	internal static void ImageSerializeAttributes(CGUIImage* self, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
 	{
-		weh((IGUIElement*)self, @out, options);
+		GuiElementSerializeAttributes((IGUIElement*)self, @out, options);
 	}
 
-	internal static void wnk(CGUIImage* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+	internal static void ImageDeserializeAttributes(CGUIImage* self, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
 	{
-		weg((IGUIElement*)self, @in, options);
+		GuiElementDeserializeAttributes((IGUIElement*)self, @in, options);
 	}
 
 	// ---- images, cutscenes, option widgets ----
 
 	/// <summary>Shows the cutscene element while its alpha at +392 is not zero (visibility at +140).</summary>
-	internal static void wdu(CGUICutscene* self)
+	internal static void GuiCutsceneUpdateVisibility(CGUICutscene* self)
 	{
 		*((byte*)self + 140) = (byte)(*(float*)((byte*)self + 392) != 0f ? 1 : 0);
 	}
 
-	internal static void wnd(CGUIImage* self, uint timeMs)
+	internal static void ImageUpdate(CGUIImage* self, uint timeMs)
 	{
 	}
 
-	internal static void wne(CGUIImage* self)
+	internal static void ImageDraw(CGUIImage* self)
 	{
-		odt((IGUIElement*)self);
+		GuiElementDraw((IGUIElement*)self);
 	}
 
 	// The animated image's texture animation is held as a 32-bit address at +232.
 
 	/// <summary>Sets the frame time (+72) to 1/fps and recomputes the total over the frame range.</summary>
-	internal static void qzk(uint gifInfo, float fps)
+	internal static void TextureAnimationSetFps(uint gifInfo, float fps)
 	{
 		var animation = (TextureAnimation*)gifInfo;
 		*(float*)((byte*)animation + 72) = fps != 0f ? 1f / fps : 0f;
 		TextureAnimationSetFrameRange(animation, *(int*)((byte*)animation + 112), *(int*)((byte*)animation + 116));
 	}
 
-	internal static void qzm(uint gifInfo, bool loops)
+	internal static void TextureAnimationSetLooping(uint gifInfo, bool loops)
 	{
 		TextureAnimationSetLooping((TextureAnimation*)gifInfo, loops);
 	}
 
-	internal static void qzh(uint gifInfo)
+	internal static void TextureAnimationPause(uint gifInfo)
 	{
 		TextureAnimationPause((TextureAnimation*)gifInfo);
 	}
 
-	internal static void qzr(uint gifInfo, int frame)
+	internal static void TextureAnimationSetFrame(uint gifInfo, int frame)
 	{
 		TextureAnimationSetFrame((TextureAnimation*)gifInfo, frame);
 	}
 
-	internal static void wtd(CGUIOptionCycle* self)
+	internal static void OptionCycleRefresh(CGUIOptionCycle* self)
 	{
 	}
 
-	internal static void wus(CGUIOptionMeter* self)
+	internal static void OptionMeterRefresh(CGUIOptionMeter* self)
 	{
 	}
 
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void nnw(uint scrollBar, int count)
+	internal static void ScrollBarSetCount(uint scrollBar, int count)
 	{
 	}
 
@@ -125,23 +125,23 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Binds the object and its member function into the callback storage.</summary>
-	internal static cpgf.cf* wsj(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func, int extra)
+	internal static cpgf.cf* BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func, int extra)
 	{
 		return (cpgf.cf*)CpgfBind(self, obj, func);
 	}
 
-	internal static void whg(cpgf.callback_internal.aml* self, int value)
+	internal static void InvokeValueCallback(cpgf.callback_internal.aml* self, int value)
 	{
 	}
 
-	internal static void whg(cpgf.callback_internal.aml* self, int* value)
+	internal static void InvokeValueCallback(cpgf.callback_internal.aml* self, int* value)
 	{
 	}
 
 	// ---- element copies ----
 
 	/// <summary>Copy-constructs notification details: empty strings first, then the assignment Assign.</summary>
-	internal static void wpk(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
+	internal static void Construct(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
 	{
 		for (int i = 0; i < 140; i++)
 		{
@@ -150,37 +150,37 @@ internal unsafe partial class Module1
 		Assign(self, other);
 	}
 
-	internal static void xdl(SubtitleInfo* self, SubtitleInfo* other)
+	internal static void Construct(SubtitleInfo* self, SubtitleInfo* other)
 	{
 		*self = *other;
 	}
 
 	// ---- TrueType font ----
 
-	internal static void xgh(CGUITTFont* font)
+	internal static void TTFontResetImages(CGUITTFont* font)
 	{
 	}
 
 	/// <summary>The glyph index of a character; no glyph pages are loaded in this build, so 0.</summary>
-	internal static uint xgt(CGUITTFont* font, uint c)
+	internal static uint TTFontGetGlyphIndexByChar(CGUITTFont* font, uint c)
 	{
 		return 0;
 	}
 
 	/// <summary>Kerning between two letters: the global kerning width (+160) and height (+164).</summary>
-	internal static ea* xgz(CGUITTFont* font, ea* result, uint thisLetter, uint previousLetter)
+	internal static ea* TTFontGetKerning(CGUITTFont* font, ea* result, uint thisLetter, uint previousLetter)
 	{
 		*(int*)result = *(int*)((byte*)font + 160);
 		*((int*)result + 1) = *(int*)((byte*)font + 164);
 		return result;
 	}
 
-	internal static uint xgs(CGUITTFont* font, char ch)
+	internal static uint TTFontGetHeightFromCharacter(CGUITTFont* font, char ch)
 	{
 		return 0;
 	}
 
-	internal static uint xgr(CGUITTFont* font, char ch)
+	internal static uint TTFontGetWidthFromCharacter(CGUITTFont* font, char ch)
 	{
 		return 0;
 	}

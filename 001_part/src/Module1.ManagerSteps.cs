@@ -16,7 +16,7 @@ internal unsafe partial class Module1
     internal static bool qxs(uint screenManager) { return false; }
 
     /// <summary>The profiler's timer of that type (GameGetSoundTimer asks for the sound timer), as getTimer gives it.</summary>
-    internal static Timer* via(OctoProfilerManager* timerContainer, OctoProfilerManager.eTimerType type)
+    internal static Timer* OctoProfilerManagerGetTimer(OctoProfilerManager* timerContainer, OctoProfilerManager.eTimerType type)
     {
         return timerContainer != null ? getTimer(timerContainer, type) : null;
     }
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
     // ---- SoundManager ----
 
     /// <summary>Resets the music spline (SoundManagerResetMusicSpline, stl).</summary>
-    internal static void stm(zu* spline) { }
+    internal static void MusicSplineReset(zu* spline) { }
 
     // ---- Config ----
 
@@ -39,7 +39,7 @@ internal unsafe partial class Module1
     // ---- LightManager ----
 
     /// <summary>Releases the held light list: drops one reference (+4) and frees it at zero.</summary>
-    internal static void nbp(uint lightList)
+    internal static void LightListRelease(uint lightList)
     {
         var list = (byte*)(nint)lightList;
         *(int*)(list + 4) -= 1;
@@ -51,12 +51,12 @@ internal unsafe partial class Module1
 
     // ---- destructors run before delete (SafeDelete, SafeDelete, SafeDelete) ----
 
-    internal static void vhw(OctoProfilerManager* self) { }
+    internal static void OctoProfilerManagerDestruct(OctoProfilerManager* self) { }
 
-    internal static void qas(ShaderManager* self) { }
+    internal static void ShaderManagerDestruct(ShaderManager* self) { }
 
     /// <summary>The EffectHandler's destructor is EffectHandlerDestruct.</summary>
-    internal static void qjj(EffectHandler* self)
+    internal static void EffectHandlerDestructTwin(EffectHandler* self)
     {
         EffectHandlerDestruct(self);
     }
@@ -65,14 +65,14 @@ internal unsafe partial class Module1
 
     // ---- input ----
 
-    internal static float tat(GamepadManager* self, eGamepadStick stick, eGamepadPlayer player, bool analogue) { return 0f; }
+    internal static float GamepadManagerGetStickValue(GamepadManager* self, eGamepadStick stick, eGamepadPlayer player, bool analogue) { return 0f; }
 
-    internal static float tas(GamepadManager* self, eGamepadButton button, eGamepadPlayer player) { return 0f; }
+    internal static float GamepadManagerGetButtonValue(GamepadManager* self, eGamepadButton button, eGamepadPlayer player) { return 0f; }
 
-    internal static int tar(GamepadManager* self, eGamepadButton button, eGamepadPlayer player) { return 0; }
+    internal static int GamepadManagerIsButtonPressed(GamepadManager* self, eGamepadButton button, eGamepadPlayer player) { return 0; }
 
     /// <summary>Builds a 1072-byte PlayerControl for the input manager: the block starts zeroed.</summary>
-    internal static PlayerControl* thz(PlayerControl* self, InputManager* manager, int a, int b, int c, int d)
+    internal static PlayerControl* PlayerControlConstruct(PlayerControl* self, InputManager* manager, int a, int b, int c, int d)
     {
         for (int i = 0; i < 1072; i++)
         {
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void tcn(InputManager* self, PlayerControl* control, uint index) { }
+    internal static void InputManagerSetPlayerControl(InputManager* self, PlayerControl* control, uint index) { }
 
     internal static void tgf(KeyboardManager* self) { }
 
@@ -89,18 +89,18 @@ internal unsafe partial class Module1
 
     internal static void syl(IInputDevice* self) { }
 
-    internal static bool tjl(PlayerControl* control, eControlType type, int index) { return false; }
+    internal static bool PlayerControlIsControlPressed(PlayerControl* control, eControlType type, int index) { return false; }
 
-    internal static void* tlm(int touchId, float radius) { return null; }
+    internal static void* GetTouchInfo(int touchId, float radius) { return null; }
 
-    internal static float tjm(PlayerControl* control, eControlType type) { return 0f; }
+    internal static float PlayerControlGetControlValue(PlayerControl* control, eControlType type) { return 0f; }
 
-    internal static void tjv(PlayerControl* control, char* map) { }
+    internal static void PlayerControlReadControlMap(PlayerControl* control, char* map) { }
 
     internal static void tjx(PlayerControl* control) { }
 
     internal static bool tkh(PlayerControl* control) { return false; }
 
     /// <summary>The attribute definition held in an attribute list node (DestroyAttributeListNode); its fields are not shown.</summary>
-    internal static void tna(AttributeDefinition* self) { }
+    internal static void AttributeDefinitionDestruct(AttributeDefinition* self) { }
 }

@@ -9,7 +9,7 @@ internal unsafe partial class Module1
     // ---- scene nodes ----
 
     /// <summary>ISceneNode's registration step; nothing is registered for rendering here.</summary>
-    internal static void pjq(ISceneNode* node)
+    internal static void SceneNodeOnRegisterSceneNode(ISceneNode* node)
     {
     }
 
@@ -19,7 +19,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The node's absolute transformation, the matrix at 24 (as SceneNodeGetAbsoluteTransformation).</summary>
-    internal static irr.core.cn* pmb(ISceneNode* node)
+    internal static irr.core.cn* SceneNodeGetAbsoluteTransformationTwin(ISceneNode* node)
     {
         return (irr.core.cn*)((byte*)node + 24);
     }
@@ -55,27 +55,27 @@ internal unsafe partial class Module1
         sceneNodeTypes[(uint)(nint)node] = type;
     }
 
-    internal static void rox(PhysicsObject* self)
+    internal static void PhysicsObjectOnRegisterSceneNode(PhysicsObject* self)
     {
-        pjq((ISceneNode*)self);
+        SceneNodeOnRegisterSceneNode((ISceneNode*)self);
     }
 
     /// <summary>
     /// PhysicsObject's OnAnimate: its physics step is not modelled; the base animation runs after
     /// it, as in the other objects' OnAnimate.
     /// </summary>
-    internal static void roy(PhysicsObject* self, uint timeMs)
+    internal static void PhysicsObjectOnAnimate(PhysicsObject* self, uint timeMs)
     {
-        pjr((ISceneNode*)self, timeMs);
+        SceneNodeOnAnimate((ISceneNode*)self, timeMs);
     }
 
-    internal static void rqi(PhysicsObject* self, bool isKinematic)
+    internal static void PhysicsObjectSetKinematic(PhysicsObject* self, bool isKinematic)
     {
     }
 
-    internal static void rdm(CutsceneObject* self)
+    internal static void CutsceneObjectOnRegisterSceneNode(CutsceneObject* self)
     {
-        pjq((ISceneNode*)self);
+        SceneNodeOnRegisterSceneNode((ISceneNode*)self);
     }
 
     // ---- managers ----
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static OctoAnalytics* tsg(AnalyticsManager* manager, int playerIndex)
+    internal static OctoAnalytics* AnalyticsManagerGetPlayerAnalytics(AnalyticsManager* manager, int playerIndex)
     {
         return null;
     }
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Rift interface teardown before its memory is freed.</summary>
-    internal static void orw(CIrrRiftInterface* rift)
+    internal static void RiftInterfaceDestruct(CIrrRiftInterface* rift)
     {
     }
 
@@ -140,7 +140,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Split distance of the shadow map splits; no split distances are kept here.</summary>
-    internal static float qng(CPSSMUtils* splits, int index)
+    internal static float PSSMUtilsGetSplitDistance(CPSSMUtils* splits, int index)
     {
         return 0f;
     }
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>IReferenceCounted::drop: the count at 8 goes down and the object is freed at zero.</summary>
-    internal static bool xty(irr.IReferenceCounted* obj)
+    internal static bool ReferenceCountedDrop(irr.IReferenceCounted* obj)
     {
         if (--*(int*)((byte*)obj + 8) == 0)
         {
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Frees a text buffer.</summary>
-    internal static void xty(sbyte* text)
+    internal static void FreeTextBuffer(sbyte* text)
     {
         if (text != null) delete(text);
     }
@@ -177,7 +177,7 @@ internal unsafe partial class Module1
     // ---- TransitionManager: progress at 312, duration at 316, eased value at 320, flags 348 (in) and 349 (out) ----
 
     /// <summary>Fade out: progress runs from 1 down to 0 over the duration, then the flag at 349 is cleared.</summary>
-    internal static void pqn(TransitionManager* manager, float timeStep)
+    internal static void TransitionManagerUpdateFadeOut(TransitionManager* manager, float timeStep)
     {
         float* progress = (float*)((byte*)manager + 312);
         float duration = *(float*)((byte*)manager + 316);
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Fade in: progress runs from 0 up to 1 over the duration, then the flag at 348 is cleared.</summary>
-    internal static void pqm(TransitionManager* manager, float timeStep)
+    internal static void TransitionManagerUpdateFadeIn(TransitionManager* manager, float timeStep)
     {
         float* progress = (float*)((byte*)manager + 312);
         float duration = *(float*)((byte*)manager + 316);
@@ -205,12 +205,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Draws the fade in a colour.</summary>
-    internal static void pqu(TransitionManager* manager, int color)
+    internal static void TransitionManagerDrawColorFade(TransitionManager* manager, int color)
     {
     }
 
     /// <summary>Draws the fade with a texture.</summary>
-    internal static void pqv(TransitionManager* manager, uint texture, bool scale)
+    internal static void TransitionManagerDrawTextureFade(TransitionManager* manager, uint texture, bool scale)
     {
     }
 
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
     // 112 and 116, playing at 128, reversed at 129, looping at 130 ----
 
     /// <summary>The frame the current time falls on (see TextureAnimationSetFrame for the inverse).</summary>
-    internal static int qzn(TextureAnimation* self)
+    internal static int TextureAnimationGetCurrentFrame(TextureAnimation* self)
     {
         int first = *(int*)((byte*)self + 112);
         int last = *(int*)((byte*)self + 116);
@@ -234,7 +234,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Advances the clock while playing and keeps it within the duration, wrapping when looping.</summary>
-    internal static void qzj(TextureAnimation* self, float timeStep)
+    internal static void TextureAnimationUpdate(TextureAnimation* self, float timeStep)
     {
         float* time = (float*)((byte*)self + 64);
         float duration = *(float*)((byte*)self + 68);
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The rectangle of the given frame.</summary>
-    internal static irr.core.ji* qzp(TextureAnimation* self, irr.core.ji* result, int frame)
+    internal static irr.core.ji* TextureAnimationGetFrameRect(TextureAnimation* self, irr.core.ji* result, int frame)
     {
         byte* frames = (byte*)(nint)(*(uint*)((byte*)self + 24));
         Buffer.MemoryCopy(frames + frame * 16, result, 16, 16);
@@ -267,13 +267,13 @@ internal unsafe partial class Module1
     // ---- math ----
 
     /// <summary>iszero: true when the value lies within the tolerance of 0.</summary>
-    internal static bool mwc(float value, float tolerance)
+    internal static bool FloatIsZero(float value, float tolerance)
     {
         return mus(value, 0f, tolerance);
     }
 
     /// <summary>clamp(value, low, high).</summary>
-    internal static float ndg(float* value, float* low, float* high)
+    internal static float FloatClamp(float* value, float* low, float* high)
     {
         float v = *value < *low ? *low : *value;
         return v > *high ? *high : v;

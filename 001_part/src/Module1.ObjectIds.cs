@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    // ---- scene node type ids (getType, FindFirstParentOfType, pmy) ----
+    // ---- scene node type ids (getType, FindFirstParentOfType, GetObjectWithIdAndType) ----
     internal const int ADVANCED_PHYSICS_OBJECT_ID = ('a' | ('p' << 8) | ('h' << 16) | ('y' << 24));
     internal const int BILLBOARD_OBJECT_ID = ('b' | ('i' << 8) | ('l' << 16) | ('b' << 24));
     internal const int CHECKPOINT_OBJECT_ID = ('c' | ('h' << 8) | ('k' << 16) | ('p' << 24));

@@ -167,9 +167,9 @@ internal unsafe partial class Module1
 
     internal static void ugo(PxOctoSegmentContainer* self) { }
 
-    internal static void ugr(PxOctoSegmentContainer* self, bo* force, physx.PxForceMode.Enum forceMode, bool addContinuously) { }
+    internal static void SegmentContainerAddForce(PxOctoSegmentContainer* self, bo* force, physx.PxForceMode.Enum forceMode, bool addContinuously) { }
 
-    internal static void ucb(PxOctoArm* self, PxOctoArm.eStretch stretch) { }
+    internal static void ArmSetStretch(PxOctoArm* self, PxOctoArm.eStretch stretch) { }
 
     internal static void ubk(PxOctoArm* self) { }
 }

@@ -11,7 +11,7 @@ internal unsafe partial class Module1
     // ---- LightObject ----
 
     /// <summary>SLight assignment: copies the 108-byte light data (252..360 in LightObject).</summary>
-    internal static void rlf(SLight* self, SLight* other)
+    internal static void Assign(SLight* self, SLight* other)
     {
         Buffer.MemoryCopy(other, self, 108, 108);
     }
@@ -20,7 +20,7 @@ internal unsafe partial class Module1
     /// Refits the bounding box at 360 (LightObjectGetBoundingBox) to the radius at 348 (LightObjectGetRadius), as a cube of that
     /// half-size around the light.
     /// </summary>
-    internal static void rlp(LightObject* lightObject)
+    internal static void LightObjectUpdateBoundingBox(LightObject* lightObject)
     {
         float radius = *(float*)((byte*)lightObject + 348);
         float* box = (float*)((byte*)lightObject + 360);
@@ -41,7 +41,7 @@ internal unsafe partial class Module1
 
     internal static void rry(PhysicsObject* self) { }
 
-    internal static void rql(PhysicsObject* self, bool isVisible) { }
+    internal static void PhysicsObjectSetVisible(PhysicsObject* self, bool isVisible) { }
 
     /// <summary>The animation callback's base teardown (Destruct); the base holds nothing.</summary>
     internal static void rut(ey* callback) { }
@@ -50,11 +50,11 @@ internal unsafe partial class Module1
 
     internal static void saa(SoundObject* self) { }
 
-    internal static void sff(TextObject* self) { }
+    internal static void TextObjectUpdate(TextObject* self) { }
 
     internal static void sgi(TieObject* self) { }
 
-    internal static void sim(VolumeLightObject* self) { }
+    internal static void VolumeLightObjectRebuild(VolumeLightObject* self) { }
 
     /// <summary>The nearest SubLevelObject above the node, or null (MarkParentSubLevel marks it).</summary>
     internal static ISceneNode* hasSublevelParent(ISceneNode* node)
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
     /// The base scene node animation that the objects' OnAnimate run after their own update: the
     /// node's animators, kept by its scene manager (+224). The children are animated by the caller.
     /// </summary>
-    internal static void pjr(ISceneNode* self, uint timeMs)
+    internal static void SceneNodeOnAnimate(ISceneNode* self, uint timeMs)
     {
         SceneGraph.Of(*(uint*)((byte*)self + 224)).Animate(self, timeMs);
     }
@@ -76,13 +76,13 @@ internal unsafe partial class Module1
     internal static void pmc(ISceneNode* self) { }
 
     /// <summary>Writes a SceneObject's attributes (ConfigOctoMovement's save reaches it 212 bytes back).</summary>
-    internal static void pml(SceneObject* self, IAttributes* @out, SAttributeReadWriteOptions* options)
+    internal static void SceneObjectSaveAttributes(SceneObject* self, IAttributes* @out, SAttributeReadWriteOptions* options)
     {
         SceneObjectSerializeAttributes(self, @out, options);
     }
 
     /// <summary>Reads a SceneObject's attributes; the caller passes 0 for the options.</summary>
-    internal static void pmm(SceneObject* self, IAttributes* @in, int options)
+    internal static void SceneObjectLoadAttributes(SceneObject* self, IAttributes* @in, int options)
     {
         SceneObjectDeserializeAttributes(self, @in, null);
     }
@@ -94,13 +94,13 @@ internal unsafe partial class Module1
     // ---- TriggerObject ----
 
     /// <summary>The trigger's OnAnimate, which CamVolumeTrigger, ForceVolumeObject and TriggerEventObject run.</summary>
-    internal static void urz(TriggerObject* self, uint timeMs)
+    internal static void TriggerObjectOnAnimate(TriggerObject* self, uint timeMs)
     {
-        pjr((ISceneNode*)self, timeMs);
+        SceneNodeOnAnimate((ISceneNode*)self, timeMs);
     }
 
     /// <summary>The trigger's attribute read, which ForceVolumeObject passes its input to.</summary>
-    internal static void ush(TriggerObject* self, IAttributes* @in, SAttributeReadWriteOptions* options)
+    internal static void TriggerObjectDeserializeAttributes(TriggerObject* self, IAttributes* @in, SAttributeReadWriteOptions* options)
     {
         if (@in != null)
         {
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
     // ---- trigger event records ----
 
     /// <summary>Builds the 36-byte UnlockAchievementInfo record (the 20-byte base, then zeroes) for the trigger.</summary>
-    internal static UnlockAchievementInfo* shd(UnlockAchievementInfo* self, TriggerObject* newTrigger)
+    internal static UnlockAchievementInfo* UnlockAchievementInfoConstruct(UnlockAchievementInfo* self, TriggerObject* newTrigger)
     {
         InitEventInfo(self, 36, newTrigger);
         return self;
@@ -120,9 +120,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// Links the new record after the given one: the new record takes over the given one's next
     /// link and the given one points at the new record. The link is the base record's first word,
-    /// which the base constructor (waj) leaves zero. A null new record links nothing.
+    /// which the base constructor (TriggerEventInfoConstruct) leaves zero. A null new record links nothing.
     /// </summary>
-    internal static void wat(TriggerEventInfo* self, TriggerEventInfo* created)
+    internal static void TriggerEventInfoInsertAfter(TriggerEventInfo* self, TriggerEventInfo* created)
     {
         if (created == null)
         {

@@ -7,57 +7,57 @@ using irr.gui;
 internal unsafe partial class Module1
 {
     /// <summary>CGUIScreen's attribute writer: the screen adds nothing of its own to its element base.</summary>
-    internal static void wzu(CGUIScreen* screen, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
+    internal static void ScreenSerializeAttributes(CGUIScreen* screen, irr.io.IAttributes* @out, irr.io.SAttributeReadWriteOptions* options)
     {
-        weh((IGUIElement*)screen, @out, options);
+        GuiElementSerializeAttributes((IGUIElement*)screen, @out, options);
     }
 
-    internal static void wzv(CGUIScreen* screen, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
+    internal static void ScreenDeserializeAttributes(CGUIScreen* screen, irr.io.IAttributes* @in, irr.io.SAttributeReadWriteOptions* options)
     {
-        weg((IGUIElement*)screen, @in, options);
+        GuiElementDeserializeAttributes((IGUIElement*)screen, @in, options);
     }
 
     /// <summary>CGUIScreen's refresh of a visible screen (callers test byte 140 first).</summary>
-    internal static void wzy(CGUIScreen* screen)
+    internal static void ScreenDraw(CGUIScreen* screen)
     {
-        odt((IGUIElement*)screen);
+        GuiElementDraw((IGUIElement*)screen);
     }
 
     /// <summary>CGUIScreen's event handler: the screen itself consumes no event.</summary>
-    internal static bool wzt(CGUIScreen* screen, irr.SEvent* @event)
+    internal static bool ScreenOnEvent(CGUIScreen* screen, irr.SEvent* @event)
     {
         return false;
     }
 
     /// <summary>Options-list update by time; the list's scroll state is advanced in its draw.</summary>
-    internal static void wwf(CGUIOptionsList* list, uint timeMs)
+    internal static void OptionsListUpdate(CGUIOptionsList* list, uint timeMs)
     {
     }
 
-    /// <summary>Options-list step run after wwf (see Module1.21.cs).</summary>
+    /// <summary>Options-list step run after OptionsListUpdate (see Module1.21.cs).</summary>
     internal static void wwg(CGUIOptionsList* list)
     {
     }
 
     /// <summary>Button activation: the click callback at 444 runs (as in GuiButtonClick).</summary>
-    internal static void wbz(CGUIButton* button)
+    internal static void ButtonActivate(CGUIButton* button)
     {
         nsk((cpgf.callback_internal.lt*)((byte*)button + 444), (IGUIElement*)button);
     }
 
     /// <summary>Button event handler; no event is consumed here.</summary>
-    internal static bool wbe(CGUIButton* button, irr.SEvent* @event)
+    internal static bool ButtonOnEvent(CGUIButton* button, irr.SEvent* @event)
     {
         return false;
     }
 
     /// <summary>Multiplayer screen: refresh after one of its options changed.</summary>
-    internal static void npq(CGUIMultiplayerScreen* screen)
+    internal static void MultiplayerScreenOnOptionChanged(CGUIMultiplayerScreen* screen)
     {
     }
 
     /// <summary>Input-remap list (handle at 372 of the remap screen): a remap button was clicked.</summary>
-    internal static void nny(int list, IGUIElement* button)
+    internal static void InputRemapListOnButtonClicked(int list, IGUIElement* button)
     {
     }
 
@@ -78,24 +78,24 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    /// <summary>Shows a subtitle: the id is stored where xdb reads it.</summary>
-    internal static void xcv(uint manager, int subtitleId)
+    /// <summary>Shows a subtitle: the id is stored where SubtitleManagerGetCurrentSubtitle reads it.</summary>
+    internal static void SubtitleManagerShowSubtitle(uint manager, int subtitleId)
     {
         *(int*)((byte*)(nint)manager + 440) = subtitleId;
     }
 
     /// <summary>Clears the current subtitle.</summary>
-    internal static void xcx(uint manager)
+    internal static void SubtitleManagerClearSubtitle(uint manager)
     {
         *(int*)((byte*)(nint)manager + 440) = -1;
     }
 
     // ScreenManager keeps these elements as 32-bit handles and calls them through these forms.
-    internal static void xcz(uint manager, bool subtitlesEnabled) => xcz((CGUISubtitleManager*)(nint)manager, subtitlesEnabled);
+    internal static void SubtitleManagerSetSubtitlesEnabled(uint manager, bool subtitlesEnabled) => SubtitleManagerSetSubtitlesEnabled((CGUISubtitleManager*)(nint)manager, subtitlesEnabled);
 
-    internal static int xdb(uint manager) => xdb((CGUISubtitleManager*)(nint)manager);
+    internal static int SubtitleManagerGetCurrentSubtitle(uint manager) => SubtitleManagerGetCurrentSubtitle((CGUISubtitleManager*)(nint)manager);
 
-    internal static bool wds(uint cutscene) => GuiCutsceneIsActive((CGUICutscene*)(nint)cutscene);
+    internal static bool GuiCutsceneIsActive(uint cutscene) => GuiCutsceneIsActive((CGUICutscene*)(nint)cutscene);
 
     internal static void wep(uint debugStats, sbyte* text) => wep((CGUIDebugStats*)(nint)debugStats, text);
 

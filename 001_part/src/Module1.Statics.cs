@@ -36,7 +36,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static bool qbg(uint shaderManager)
+    internal static bool ShaderManagerGetUseArrays(uint shaderManager)
     {
         return ShaderManagerGetUseArrays((ShaderManager*)shaderManager);
     }
@@ -45,7 +45,7 @@ internal unsafe partial class Module1
     /// Binary search for the event pointer between indices left and right, both included, of the
     /// sorted array; its index, or -1.
     /// </summary>
-    internal static int sth(irr.core.aga* a, FMOD.Event** element, int left, int right)
+    internal static int EventArrayBinarySearch(irr.core.aga* a, FMOD.Event** element, int left, int right)
     {
         var data = (FMOD.Event**)a->mFixedSizeAllocator;
         while (left <= right)

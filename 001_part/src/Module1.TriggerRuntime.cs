@@ -60,13 +60,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>The object with this id when it is of the given type (or one of its subtypes).</summary>
-	internal static ISceneNode* pmy(int id, int type)
+	internal static ISceneNode* GetObjectWithIdAndType(int id, int type)
 	{
 		return FindObjectWithIdAndType(id, type);
 	}
 
 	/// <summary>The value of the variable object with this id; 0 when there is none.</summary>
-	internal static float shz(uint variableId)
+	internal static float GetVariableValueById(uint variableId)
 	{
 		var variable = (VariableObject*)FindObjectWithIdAndType((int)variableId, VARIABLE_OBJECT_ID);
 		return variable != null ? VariableObjectGetValue(variable) : 0f;
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 	// ---- trigger conditions ----
 
 	/// <summary>Modes 2 and 3: fired while any accepted node is inside (the node set at +724, size at +728).</summary>
-	internal static void uti(TriggerObject* self)
+	internal static void TriggerObjectCheckNodesInside(TriggerObject* self)
 	{
 		*(sbyte*)((byte*)self + 693) = (sbyte)(*(int*)((byte*)self + 728) != 0 ? 1 : 0);
 	}
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
 	internal static void utv(TriggerObject* self) { }
 
 	/// <summary>After evaluation: a fired trigger is marked as having fired (+692, cleared by TriggerObjectReset).</summary>
-	internal static void uth(TriggerObject* self)
+	internal static void TriggerObjectUpdateHasFired(TriggerObject* self)
 	{
 		if (*(sbyte*)((byte*)self + 693) != 0)
 		{
@@ -104,30 +104,30 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Called at the end of TriggerObjectReset's reset; the evaluation counter at +664 starts again.</summary>
-	internal static void uud(TriggerObject* self)
+	internal static void TriggerObjectResetEvaluationCounter(TriggerObject* self)
 	{
 		*(int*)((byte*)self + 664) = 0;
 	}
 
 	/// <summary>Accepts a node that is already in the trigger's node set at +724.</summary>
-	internal static bool usz(TriggerObject* self, ISceneNode* node, PxActor* actor)
+	internal static bool TriggerObjectIsNodeInside(TriggerObject* self, ISceneNode* node, PxActor* actor)
 	{
 		return TriggerNodeMapFind((aks*)((byte*)self + 724), &node) != null;
 	}
 
 	/// <summary>Last filter offered by TriggerObjectAcceptsNode: player objects pass when no body filter is set (+703 is 0).</summary>
-	internal static bool uta(TriggerObject* self, ISceneNode* node, PxActor* actor)
+	internal static bool TriggerObjectAcceptsPlayer(TriggerObject* self, ISceneNode* node, PxActor* actor)
 	{
 		return *(sbyte*)((byte*)self + 703) == 0 && isOfType(node, PLAYER_OBJECT_ID) != null;
 	}
 
 	/// <summary>The trigger's own teardown: it empties the node set at +724.</summary>
-	internal static void uss(TriggerObject* self)
+	internal static void TriggerObjectClearNodeSet(TriggerObject* self)
 	{
 		uur((aks*)((byte*)self + 724));
 	}
 
-	/// <summary>The scene object teardown that follows uss.</summary>
+	/// <summary>The scene object teardown that follows TriggerObjectClearNodeSet.</summary>
 	internal static void usm(TriggerObject* self)
 	{
 		pmc((ISceneNode*)self);
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 	// +12 and +16 the record's own settings.
 
 	/// <summary>Builds the 20-byte base record for the owning trigger.</summary>
-	internal static TriggerEventInfo* waj(TriggerEventInfo* self, TriggerObject* trig)
+	internal static TriggerEventInfo* TriggerEventInfoConstruct(TriggerEventInfo* self, TriggerObject* trig)
 	{
 		InitEventInfo(self, 20, trig);
 		return self;
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Reports the record as triggered to its event object (+4) through the base record.</summary>
-	internal static void was(TriggerEventInfo* self, int value)
+	internal static void TriggerEventInfoReportTriggered(TriggerEventInfo* self, int value)
 	{
 		notifyTriggered(self, value);
 	}
@@ -199,45 +199,45 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 12) = value;
 	}
 
-	internal static EndLevelInfo* vux(EndLevelInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x54, trig); return self; }
-	internal static MoveObjectInfo* vvm(MoveObjectInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x90, trig); return self; }
-	internal static PlaySoundInfo* vws(PlaySoundInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x3C, trig); return self; }
-	internal static PopupScreenInfo* vxc(PopupScreenInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x8C, trig); return self; }
-	internal static RemovePopupInfo* vxl(RemovePopupInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x34, trig); return self; }
-	internal static SetCameraInfo* vyn(SetCameraInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x24, trig); return self; }
-	internal static SetObjectPropertyInfo* vza(SetObjectPropertyInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x78, trig); return self; }
-	internal static SpawnObjectInfo* vzl(SpawnObjectInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x68, trig); return self; }
-	internal static ToggleControlsInfo* wab(ToggleControlsInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
-	internal static ChangeAnimationInfo* vrv(ChangeAnimationInfo* self, TriggerObject* trig) { InitEventInfo(self, 0xAC, trig); return self; }
-	internal static ChangeMaterialInfo* vsu(ChangeMaterialInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x40, trig); return self; }
-	internal static ChangeMeshInfo* vtb(ChangeMeshInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x2C, trig); return self; }
-	internal static ChangeCharacterStateInfo* vsf(ChangeCharacterStateInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x84, trig); return self; }
-	internal static ChangeMusicInfo* vti(ChangeMusicInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
-	internal static AddForceInfo* vqh(AddForceInfo* self, TriggerObject* trig) { InitEventInfo(self, 0xFC, trig); return self; }
-	internal static RunTriggerInfo* vyg(RunTriggerInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
-	internal static ResetTriggerInfo* vxs(ResetTriggerInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
-	internal static CancelTriggerInfo* vro(CancelTriggerInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
-	internal static ChangeObjectiveInfo* vtp(ChangeObjectiveInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x1C, trig); return self; }
-	internal static LevelCheckpointInfo* vvf(LevelCheckpointInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
-	internal static AddSuspicionInfo* vrf(AddSuspicionInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
-	internal static ChangeSuspicionZone* vtw(ChangeSuspicionZone* self, TriggerObject* trig) { InitEventInfo(self, 0x48, trig); return self; }
-	internal static ChangeVariableInfo* vup(ChangeVariableInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x24, trig); return self; }
-	internal static ChangeGameAttributeInfo* vsn(ChangeGameAttributeInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
-	internal static OctoLimpInfo* vwk(OctoLimpInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
-	internal static ChangeUIInfo* vuh(ChangeUIInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x34, trig); return self; }
-	internal static RunFakeTransitionInfo* vxz(RunFakeTransitionInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x1C, trig); return self; }
+	internal static EndLevelInfo* EndLevelInfoConstruct(EndLevelInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x54, trig); return self; }
+	internal static MoveObjectInfo* MoveObjectInfoConstruct(MoveObjectInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x90, trig); return self; }
+	internal static PlaySoundInfo* PlaySoundInfoConstruct(PlaySoundInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x3C, trig); return self; }
+	internal static PopupScreenInfo* PopupScreenInfoConstruct(PopupScreenInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x8C, trig); return self; }
+	internal static RemovePopupInfo* RemovePopupInfoConstruct(RemovePopupInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x34, trig); return self; }
+	internal static SetCameraInfo* SetCameraInfoConstruct(SetCameraInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x24, trig); return self; }
+	internal static SetObjectPropertyInfo* SetObjectPropertyInfoConstruct(SetObjectPropertyInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x78, trig); return self; }
+	internal static SpawnObjectInfo* SpawnObjectInfoConstruct(SpawnObjectInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x68, trig); return self; }
+	internal static ToggleControlsInfo* ToggleControlsInfoConstruct(ToggleControlsInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
+	internal static ChangeAnimationInfo* ChangeAnimationInfoConstruct(ChangeAnimationInfo* self, TriggerObject* trig) { InitEventInfo(self, 0xAC, trig); return self; }
+	internal static ChangeMaterialInfo* ChangeMaterialInfoConstruct(ChangeMaterialInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x40, trig); return self; }
+	internal static ChangeMeshInfo* ChangeMeshInfoConstruct(ChangeMeshInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x2C, trig); return self; }
+	internal static ChangeCharacterStateInfo* ChangeCharacterStateInfoConstruct(ChangeCharacterStateInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x84, trig); return self; }
+	internal static ChangeMusicInfo* ChangeMusicInfoConstruct(ChangeMusicInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
+	internal static AddForceInfo* AddForceInfoConstruct(AddForceInfo* self, TriggerObject* trig) { InitEventInfo(self, 0xFC, trig); return self; }
+	internal static RunTriggerInfo* RunTriggerInfoConstruct(RunTriggerInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
+	internal static ResetTriggerInfo* ResetTriggerInfoConstruct(ResetTriggerInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
+	internal static CancelTriggerInfo* CancelTriggerInfoConstruct(CancelTriggerInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
+	internal static ChangeObjectiveInfo* ChangeObjectiveInfoConstruct(ChangeObjectiveInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x1C, trig); return self; }
+	internal static LevelCheckpointInfo* LevelCheckpointInfoConstruct(LevelCheckpointInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
+	internal static AddSuspicionInfo* AddSuspicionInfoConstruct(AddSuspicionInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
+	internal static ChangeSuspicionZone* ChangeSuspicionZoneConstruct(ChangeSuspicionZone* self, TriggerObject* trig) { InitEventInfo(self, 0x48, trig); return self; }
+	internal static ChangeVariableInfo* ChangeVariableInfoConstruct(ChangeVariableInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x24, trig); return self; }
+	internal static ChangeGameAttributeInfo* ChangeGameAttributeInfoConstruct(ChangeGameAttributeInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x44, trig); return self; }
+	internal static OctoLimpInfo* OctoLimpInfoConstruct(OctoLimpInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x18, trig); return self; }
+	internal static ChangeUIInfo* ChangeUIInfoConstruct(ChangeUIInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x34, trig); return self; }
+	internal static RunFakeTransitionInfo* RunFakeTransitionInfoConstruct(RunFakeTransitionInfo* self, TriggerObject* trig) { InitEventInfo(self, 0x1C, trig); return self; }
 
 	// The same constructors under the names used by addToTrigger.
-	internal static AddForceInfo* construct(AddForceInfo* self, TriggerObject* trig) { return vqh(self, trig); }
-	internal static AddSuspicionInfo* construct(AddSuspicionInfo* self, TriggerObject* trig) { return vrf(self, trig); }
-	internal static ChangeAnimationInfo* construct(ChangeAnimationInfo* self, TriggerObject* trig) { return vrv(self, trig); }
-	internal static ChangeCharacterStateInfo* construct(ChangeCharacterStateInfo* self, TriggerObject* trig) { return vsf(self, trig); }
-	internal static ChangeGameAttributeInfo* construct(ChangeGameAttributeInfo* self, TriggerObject* trig) { return vsn(self, trig); }
-	internal static ChangeMaterialInfo* construct(ChangeMaterialInfo* self, TriggerObject* trig) { return vsu(self, trig); }
-	internal static ChangeMeshInfo* construct(ChangeMeshInfo* self, TriggerObject* trig) { return vtb(self, trig); }
-	internal static ChangeMusicInfo* construct(ChangeMusicInfo* self, TriggerObject* trig) { return vti(self, trig); }
-	internal static ChangeSuspicionZone* construct(ChangeSuspicionZone* self, TriggerObject* trig) { return vtw(self, trig); }
-	internal static ChangeUIInfo* construct(ChangeUIInfo* self, TriggerObject* trig) { return vuh(self, trig); }
+	internal static AddForceInfo* construct(AddForceInfo* self, TriggerObject* trig) { return AddForceInfoConstruct(self, trig); }
+	internal static AddSuspicionInfo* construct(AddSuspicionInfo* self, TriggerObject* trig) { return AddSuspicionInfoConstruct(self, trig); }
+	internal static ChangeAnimationInfo* construct(ChangeAnimationInfo* self, TriggerObject* trig) { return ChangeAnimationInfoConstruct(self, trig); }
+	internal static ChangeCharacterStateInfo* construct(ChangeCharacterStateInfo* self, TriggerObject* trig) { return ChangeCharacterStateInfoConstruct(self, trig); }
+	internal static ChangeGameAttributeInfo* construct(ChangeGameAttributeInfo* self, TriggerObject* trig) { return ChangeGameAttributeInfoConstruct(self, trig); }
+	internal static ChangeMaterialInfo* construct(ChangeMaterialInfo* self, TriggerObject* trig) { return ChangeMaterialInfoConstruct(self, trig); }
+	internal static ChangeMeshInfo* construct(ChangeMeshInfo* self, TriggerObject* trig) { return ChangeMeshInfoConstruct(self, trig); }
+	internal static ChangeMusicInfo* construct(ChangeMusicInfo* self, TriggerObject* trig) { return ChangeMusicInfoConstruct(self, trig); }
+	internal static ChangeSuspicionZone* construct(ChangeSuspicionZone* self, TriggerObject* trig) { return ChangeSuspicionZoneConstruct(self, trig); }
+	internal static ChangeUIInfo* construct(ChangeUIInfo* self, TriggerObject* trig) { return ChangeUIInfoConstruct(self, trig); }
 
 	// ---- objectives ----
 	// +316 is the completed flag (ObjectiveIsComplete) and +317 the visible flag (ObjectiveIsVisible); ObjectiveIsActive is visible and not done.

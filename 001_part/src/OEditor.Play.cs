@@ -55,7 +55,7 @@ internal static unsafe partial class OEditor
         if (Playing)
         {
             AnimateNode(GetScene().Root, (uint)playClock.ElapsedMilliseconds);
-            Module1.wyb(pauseScreen);
+            Module1.PauseScreenDraw(pauseScreen);
             pausePanel.Visible = *((byte*)pauseScreen + 140) != 0;
         }
     }
@@ -81,10 +81,10 @@ internal static unsafe partial class OEditor
         pauseScreen = (CGUIPauseScreen*)Module1.@new(GuiWorkspace.ElementSize);
         for (int i = 0; i < GuiWorkspace.ElementSize; i++)
             ((byte*)pauseScreen)[i] = 0;
-        Module1.wyr(pauseScreen, true);
+        Module1.PauseScreenSetVisible(pauseScreen, true);
         pausePanel = new Panel { Left = 10, Top = 10, Width = 160, Height = 120, BackColor = Color.FromArgb(32, 32, 48), Name = "pauseScreen" };
         var editMode = new Button { Text = "Edit Mode", Name = "editModeButton", Width = 120, Height = 32, Left = 20, Top = 70, BackColor = SystemColors.Control };
-        editMode.Click += (sender, e) => Module1.wyi(pauseScreen, null);
+        editMode.Click += (sender, e) => Module1.PauseScreenOnEditModeClicked(pauseScreen, null);
         pausePanel.Controls.Add(new Label { Text = "Paused", ForeColor = Color.White, Font = new Font(FontFamily.GenericSansSerif, 20), Left = 20, Top = 20, AutoSize = true });
         pausePanel.Controls.Add(editMode);
         GetPanel().Controls.Add(pausePanel);
@@ -107,7 +107,7 @@ internal static unsafe partial class OEditor
         SetEditing(true);
         GetPanel().Controls.Remove(pausePanel);
         pausePanel.Dispose();
-        Module1.wyr(pauseScreen, false);
+        Module1.PauseScreenSetVisible(pauseScreen, false);
         Module1.delete(pauseScreen);
         OSceneTree.Refresh();
         FillAttributeGrid();
@@ -137,7 +137,7 @@ internal static unsafe partial class OEditor
         switch (GetScene().Nodes[(uint)node].Type)
         {
             case "PhysicsObject":
-                Module1.roy((PhysicsObject*)node, timeMs);
+                Module1.PhysicsObjectOnAnimate((PhysicsObject*)node, timeMs);
                 break;
             case "AdvancedPhysicsObject":
                 Module1.AdvancedPhysicsObjectOnAnimate((AdvancedPhysicsObject*)node, timeMs);
@@ -152,7 +152,7 @@ internal static unsafe partial class OEditor
                 Module1.ForceVolumeObjectOnAnimate((ForceVolumeObject*)node, timeMs);
                 break;
             default:
-                Module1.pjr(node, timeMs);
+                Module1.SceneNodeOnAnimate(node, timeMs);
                 break;
         }
         foreach (uint child in SceneGraph.Children(node))
@@ -205,10 +205,10 @@ internal static unsafe partial class OEditor
             case "PlayScreen": return (e, a, o) => Module1.SerializePlayScreen((CGUIPlayScreen*)((byte*)e + 156), a, o);
             case "StatsScreen": return (e, a, o) => Module1.SerializeStatsScreen((CGUIStatsScreen*)((byte*)e + 156), a, o);
             case "MultiplayerScreen": return (e, a, o) => Module1.SerializeMultiplayerScreen((CGUIMultiplayerScreen*)((byte*)e + 168), a, o);
-            case "PauseScreen": return (e, a, o) => Module1.wxx((CGUIPauseScreen*)((byte*)e + 172), a, o);
+            case "PauseScreen": return (e, a, o) => Module1.PauseScreenSerializeAttributes((CGUIPauseScreen*)((byte*)e + 172), a, o);
             case "DialogBox": return (e, a, o) => Module1.GuiDialogBoxSerializeAttributes((CGUIDialogBox*)((byte*)e + 172), a, o);
         }
-        return Module1.weh;
+        return Module1.GuiElementSerializeAttributes;
     }
 
     /// <summary>The attribute readers, as GuiWriter gives the writers.</summary>
@@ -230,10 +230,10 @@ internal static unsafe partial class OEditor
             case "PlayScreen": return (e, a, o) => Module1.DeserializePlayScreen((CGUIPlayScreen*)((byte*)e + 156), a, o);
             case "StatsScreen": return (e, a, o) => Module1.DeserializeStatsScreen((CGUIStatsScreen*)((byte*)e + 156), a, o);
             case "MultiplayerScreen": return (e, a, o) => Module1.DeserializeMultiplayerScreen((CGUIMultiplayerScreen*)((byte*)e + 168), a, o);
-            case "PauseScreen": return (e, a, o) => Module1.wxy((CGUIPauseScreen*)((byte*)e + 172), a, o);
+            case "PauseScreen": return (e, a, o) => Module1.PauseScreenDeserializeAttributes((CGUIPauseScreen*)((byte*)e + 172), a, o);
             case "DialogBox": return (e, a, o) => Module1.GuiDialogBoxDeserializeAttributes((CGUIDialogBox*)((byte*)e + 172), a, o);
         }
-        return Module1.weg;
+        return Module1.GuiElementDeserializeAttributes;
     }
 
     /// <summary>Reads a GUI file into the context's workspace.</summary>

@@ -30,10 +30,10 @@ public unsafe class EngineTests
         Assert.True(Module1.TweenHasFinished((zp*)tween));
 
         byte* screen = Zeroed(400);
-        Module1.xaj((CGUIScreen*)screen, 0f);
-        Assert.Equal(1f, Module1.xal((CGUIScreen*)screen));
-        Module1.xak((CGUIScreen*)screen, 0f);
-        Assert.Equal(1f, Module1.xam((CGUIScreen*)screen));
+        Module1.ScreenStartFadeIn((CGUIScreen*)screen, 0f);
+        Assert.Equal(1f, Module1.ScreenGetFadeInProgress((CGUIScreen*)screen));
+        Module1.ScreenStartFadeOut((CGUIScreen*)screen, 0f);
+        Assert.Equal(1f, Module1.ScreenGetFadeOutProgress((CGUIScreen*)screen));
     }
 
     [Fact]

@@ -6,7 +6,7 @@
 // element's other attributes are kept as the file holds them. Loading hands each element's
 // attributes to the element's own reader, saving asks its own writer (the readers and writers of
 // the types are given by the caller, as the element factory would make them); the element base
-// (weh/weg) moves the attributes between the element and the IAttributes.
+// (GuiElementSerializeAttributes/GuiElementDeserializeAttributes) moves the attributes between the element and the IAttributes.
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;

@@ -40,7 +40,7 @@ internal unsafe partial class Module1
     internal static void qgd(irr.core.wi* array, SDefineExp* element, uint index)
     {
         SDefineExp copy = *element;
-        qgn((SDefineExp*)IrrArrayOpenSlot(array, index, (uint)sizeof(SDefineExp)), &copy);
+        Construct((SDefineExp*)IrrArrayOpenSlot(array, index, (uint)sizeof(SDefineExp)), &copy);
     }
 
     internal static void quv(irr.core.yw* array, irr.core.bm* element, uint index)

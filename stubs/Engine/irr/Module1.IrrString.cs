@@ -70,7 +70,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    /// <summary>stringw = stringw for the 16-bit strings (xha sets a font's text through it).</summary>
+    /// <summary>stringw = stringw for the 16-bit strings (TTFontSetInvisibleCharacters sets a font's text through it).</summary>
     internal static void qqf(irr.core.ju* self, irr.core.ju* other)
     {
         if (self != other)
@@ -174,9 +174,9 @@ internal unsafe partial class Module1
         return usedLeft == usedRight ? 0 : (usedLeft < usedRight ? -1 : 1);
     }
 
-    /// <summary>stringw == stringw (the face map's find, xic).</summary>
+    /// <summary>stringw == stringw (the face map's find, FaceMapFind).</summary>
     internal static bool pcw(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) == 0;
 
-    /// <summary>stringw &lt; stringw (the face map's find, xic).</summary>
+    /// <summary>stringw &lt; stringw (the face map's find, FaceMapFind).</summary>
     internal static bool xko(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) < 0;
 }
