@@ -31,8 +31,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MatrixTransformBox (cn* source, gs* box)
     {
-        muk(source, (bo*) box);
-        muk(source, (bo*) ((nint) box + ((nint) 12u)));
+        MatrixTransformVect(source, (bo*) box);
+        MatrixTransformVect(source, (bo*) ((nint) box + ((nint) 12u)));
         AabboxRepair(box);
     }
 
@@ -274,7 +274,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void LevelInfoSetMeshPath (LevelInfo* levelInfo, sbyte* meshPath)
     {
-        ndx((et*) ((nint) levelInfo + ((nint) 468u)), meshPath);
+        Assign((et*) ((nint) levelInfo + ((nint) 468u)), meshPath);
     }
 
     internal static unsafe IAnimatedMeshSceneNode* LevelInfoGetMeshNode (LevelInfo* levelInfo)

@@ -192,13 +192,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// True when the two vectors differ by more than the 1e-06 tolerance used by ndd, not on exact
+	/// True when the two vectors differ by more than the 1e-06 tolerance used by Vector3Equals, not on exact
 	/// inequality.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool Vector3NotEquals(bo* vector, bo* other)
 	{
-		return !Module1.ndd(vector, other, 1E-06f);
+		return !Module1.Vector3Equals(vector, other, 1E-06f);
 	}
 
 	internal unsafe static void Destruct(eq* callback)
@@ -378,13 +378,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Runs the two update steps before handing the object to rwm, keeping that order.
+	/// Runs the two update steps before handing the object to CallbackInvoke, keeping that order.
 	/// </summary>
 	internal unsafe static void rrw(PhysicsObject* self)
 	{
 		Module1.rrx(self);
 		Module1.rry(self);
-		Module1.rwm((er*)((byte*)self + 272L), (IDynamicNode*)self);
+		Module1.CallbackInvoke((er*)((byte*)self + 272L), (IDynamicNode*)self);
 	}
 
 	internal unsafe static et* rsr(PhysicsObject* self)

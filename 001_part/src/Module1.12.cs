@@ -53,7 +53,7 @@ internal partial class Module1
         }
         *(byte*)((byte*)self + 0x14) |= 0x2;
         // With zero elements the upper bound passed is -1, an empty range.
-        return rva(self, element, 0x0, *(int*)((byte*)self + 0x8) - 0x1);
+        return PhysicsObjectArrayBinarySearch(self, element, 0x0, *(int*)((byte*)self + 0x8) - 0x1);
     }
     
     internal unsafe static void* Allocate(irr.core.fi* self, uint cnt)
@@ -318,7 +318,7 @@ internal partial class Module1
     
     internal unsafe static void Destruct(cpgf._internal.fq* self)
     {
-        rxe((cpgf._internal.fs*)self);
+        ConnectionChainDestroy((cpgf._internal.fs*)self);
     }
     
     /// <summary>
@@ -335,7 +335,7 @@ internal partial class Module1
         float m13;
         int zeroX;
         float m12 = *(float*)((byte*)self + 0x30);
-        // Tests |m12| <= tolerance without a call to mus.
+        // Tests |m12| <= tolerance without a call to FloatEquals.
         if (m12 + tolerance >= 0d && m12 - tolerance <= 0d)
         {
             zeroX = 0x1;
@@ -366,13 +366,13 @@ internal partial class Module1
                 {
                     zeroZ = 0x0;
                 }
-                if ((0x0 != zeroZ) && mus(*(float*)((byte*)self + 0x3c), 1f, 0.000001f))
+                if ((0x0 != zeroZ) && FloatEquals(*(float*)((byte*)self + 0x3c), 1f, 0.000001f))
                 {
-                    if (mus(*(float*)self, 1f, 0.000001f) && mus(*(float*)((byte*)self + 0x4), 0f, 0.000001f) && mus(*(float*)((byte*)self + 0x8), 0f, 0.000001f) && mus(*(float*)((byte*)self + 0xc), 0f, 0.000001f))
+                    if (FloatEquals(*(float*)self, 1f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x4), 0f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x8), 0f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0xc), 0f, 0.000001f))
                     {
-                        if (mus(*(float*)((byte*)self + 0x10), 0f, 0.000001f) && mus(*(float*)((byte*)self + 0x14), 1f, 0.000001f) && mus(*(float*)((byte*)self + 0x18), 0f, 0.000001f) && mus(*(float*)((byte*)self + 0x1c), 0f, 0.000001f))
+                        if (FloatEquals(*(float*)((byte*)self + 0x10), 0f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x14), 1f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x18), 0f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x1c), 0f, 0.000001f))
                         {
-                            if (mus(*(float*)((byte*)self + 0x20), 0f, 0.000001f) && mus(*(float*)((byte*)self + 0x24), 0f, 0.000001f) && mus(*(float*)((byte*)self + 0x28), 1f, 0.000001f) && mus(*(float*)((byte*)self + 0x2c), 0f, 0.000001f))
+                            if (FloatEquals(*(float*)((byte*)self + 0x20), 0f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x24), 0f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x28), 1f, 0.000001f) && FloatEquals(*(float*)((byte*)self + 0x2c), 0f, 0.000001f))
                             {
                                 return true;
                             }
@@ -735,7 +735,7 @@ internal partial class Module1
     
     internal unsafe static void SoundObjectSetTrack(SoundObject* self, sbyte* track)
     {
-        ndx((irr.core.et*)((byte*)self + 0x158), track);
+        Assign((irr.core.et*)((byte*)self + 0x158), track);
     }
     
     /// <summary>
@@ -1038,7 +1038,7 @@ internal partial class Module1
             {
                 *(int*)node = 0;
                 *(int*)((byte*)node + 0x4) = 0;
-                sgs((cpgf.zx*)((byte*)node + 0x8), value);
+                CallbackCopy((cpgf.zx*)((byte*)node + 0x8), value);
                 result = node;
             }
             else

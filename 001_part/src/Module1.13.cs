@@ -136,7 +136,7 @@ partial class Module1
 
     internal static unsafe irr.core.hb* WideStringAssign(irr.core.hb* a, irr.core.hb* other)
     {
-        nkg(a, other);
+        WideStringCopy(a, other);
         return a;
     }
 
@@ -409,7 +409,7 @@ partial class Module1
             int pivot;
             do
             {
-                pivot = sog(a, left, right);
+                pivot = QuickSortPartition(a, left, right);
                 QuickSort(a, left, pivot - 1);
                 left = pivot + 1;
             }
@@ -418,42 +418,42 @@ partial class Module1
     }
     internal static unsafe cpgf.cf* BindCameraManagerCallback(cpgf.callback_internal.bs* a, CameraManager* obj, f.acg* func)
     {
-        return snr(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindScreenManagerCallback(cpgf.callback_internal.bs* a, ScreenManager* obj, f.ach* func)
     {
-        return sns(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindPhysicsManagerCallback(cpgf.callback_internal.bs* a, PhysicsManager* obj, f.aci* func)
     {
-        return snt(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindEffectHandlerCallback(cpgf.callback_internal.bs* a, EffectHandler* obj, f.acj* func)
     {
-        return snu(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindLogManagerCallback(cpgf.callback_internal.bs* a, LogManager* obj, f.ack* func)
     {
-        return snv(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindLightManagerCallback(cpgf.callback_internal.bs* a, LightManager* obj, f.acl* func)
     {
-        return snw(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindSoundManagerCallback(cpgf.callback_internal.bs* a, SoundManager* obj, f.acm* func)
     {
-        return snx(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     internal static unsafe cpgf.cf* BindInputManagerCallback(cpgf.callback_internal.bs* a, InputManager* obj, f.acn* func)
     {
-        return sny(a, obj, func, 0);
+        return CallbackBindMember(a, obj, func, 0);
     }
 
     /// <summary>
@@ -640,7 +640,7 @@ partial class Module1
         {
             return false;
         }
-        FMOD_RESULT result = xxb(eEvent, (FMOD_VECTOR*)pos, (FMOD_VECTOR*)vel, (FMOD_VECTOR*)forward);
+        FMOD_RESULT result = FmodEventSet3DAttributes(eEvent, (FMOD_VECTOR*)pos, (FMOD_VECTOR*)vel, (FMOD_VECTOR*)forward);
         // Success is reported only for FMOD_OK.
         return result == FMOD_RESULT.FMOD_OK;
     }
@@ -880,7 +880,7 @@ partial class Module1
 
     internal static unsafe void NamedValueMapDestruct(irr.core.agl* a)
     {
-        svw(a);
+        NamedValueMapClear(a);
     }
 
     /// <summary>
@@ -896,7 +896,7 @@ partial class Module1
 
     internal static unsafe ulong NamedValueMapAccessGetValue(irr.core.agl.AccessClass* a)
     {
-        return (ulong)((irr.core.hq*)svx((irr.core.agl*)a->env, (irr.core.et*)a->name))->Int;
+        return (ulong)((irr.core.hq*)NamedValueMapFind((irr.core.agl*)a->env, (irr.core.et*)a->name))->Int;
     }
 
     internal static unsafe void SetInFrame(irr.core.agl.agm* a)

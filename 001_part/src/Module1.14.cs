@@ -30,7 +30,7 @@ internal partial class Module1
 
 	internal unsafe static void ButtonNameMapDestroy(sq* self)
 	{
-		szn(self);
+		ButtonNameMapClear(self);
 	}
 
 	internal unsafe static void* Allocate(ky* self, uint cnt)
@@ -53,13 +53,13 @@ internal partial class Module1
 		sq* _Ptr;
 		et* _Strtmp = (et*)*(int*)((byte*)self + 4);
 		_Ptr = (sq*)*(int*)self;
-		_Ptr2 = pdr(_Ptr, _Strtmp);
+		_Ptr2 = ButtonNameMapFind(_Ptr, _Strtmp);
 		if (_Ptr2 != null)
 		{
 			*(int*)((byte*)_Ptr2 + 28) = *value;
 			return;
 		}
-		szr(_Ptr, _Strtmp, value);
+		ButtonNameMapInsert(_Ptr, _Strtmp, value);
 	}
 
 	internal unsafe static sq.sr* ButtonNameMapNodeGetParent(sq.sr* self)
@@ -701,9 +701,9 @@ internal partial class Module1
 	{
 		JoystickManager* ptr;
 		ptr = (JoystickManager*)((byte*)self + 4);
-		if (pdr((sq*)ptr, buttonName) != null)
+		if (ButtonNameMapFind((sq*)ptr, buttonName) != null)
 		{
-			return *(int*)((byte*)pdr((sq*)ptr, buttonName) + 28);
+			return *(int*)((byte*)ButtonNameMapFind((sq*)ptr, buttonName) + 28);
 		}
 		return -1;
 	}
@@ -1111,9 +1111,9 @@ internal partial class Module1
 	{
 		KeyboardManager* ptr;
 		ptr = (KeyboardManager*)((byte*)self + 4);
-		if (pdr((sq*)ptr, buttonName) != null)
+		if (ButtonNameMapFind((sq*)ptr, buttonName) != null)
 		{
-			return *(int*)((byte*)pdr((sq*)ptr, buttonName) + 28);
+			return *(int*)((byte*)ButtonNameMapFind((sq*)ptr, buttonName) + 28);
 		}
 		return -1;
 	}

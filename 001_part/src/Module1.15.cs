@@ -316,7 +316,7 @@ internal partial class Module1
     internal static unsafe int GetMouseButtonId(MouseManager* mouse, irr.core.et* buttonName)
     {
         MouseManager* stringc = (MouseManager*)((byte*)mouse + 4);
-        var buttonEntry = pdr((irr.core.sq*)stringc, buttonName);
+        var buttonEntry = ButtonNameMapFind((irr.core.sq*)stringc, buttonName);
         int result;
         if (buttonEntry != null)
         {
@@ -807,7 +807,7 @@ internal partial class Module1
 
     internal static unsafe void SetDeviceName(PlayerControl* control, char* deviceName)
     {
-        ngl((irr.core.hb*)((byte*)control + 964), deviceName);
+        Assign((irr.core.hb*)((byte*)control + 964), deviceName);
     }
 
     internal static unsafe char* GetDeviceName(PlayerControl* control)
@@ -857,7 +857,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyDeviceMap(irr.core.ahj* map)
     {
-        tkw(map);
+        DeviceMapClear(map);
     }
 
     /// <summary>
@@ -1016,7 +1016,7 @@ internal partial class Module1
     internal static unsafe int GetLeapButtonId(LeapManager* leap, irr.core.et* buttonName)
     {
         LeapManager* stringc = (LeapManager*)((byte*)leap + 4);
-        var buttonEntry = pdr((irr.core.sq*)stringc, buttonName);
+        var buttonEntry = ButtonNameMapFind((irr.core.sq*)stringc, buttonName);
         int result;
         if (buttonEntry != null)
         {

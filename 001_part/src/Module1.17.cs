@@ -53,7 +53,7 @@ internal partial class Module1
 
     internal static unsafe void SoundMapDispose(irr.core.ajq* a)
     {
-        tyy(a);
+        SoundMapClear(a);
     }
 
     internal static unsafe irr.core.ajq.ajr* SoundMapFind(irr.core.ajq* a, eSound* keyToFind)
@@ -462,7 +462,7 @@ internal partial class Module1
     internal static unsafe void SegmentArrayPushBack(irr.core.ua* a, PxOctoSegment** element)
     {
         // Appends by inserting at the current count held at offset 8.
-        uee(a, element, (uint)(*(int*)((nint)a + 8)));
+        OctoSegmentArrayInsert(a, element, (uint)(*(int*)((nint)a + 8)));
     }
 
     internal static unsafe PxOctoSegment** SegmentArrayAt(irr.core.ua* a, uint index)
@@ -669,7 +669,7 @@ internal partial class Module1
 
     internal static unsafe void SuspicionDestruct(Suspicion* a)
     {
-        uja((irr.core.ajx*)((nint)a + 20));
+        CharacterObjectMapClear((irr.core.ajx*)((nint)a + 20));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -704,7 +704,7 @@ internal partial class Module1
     internal static unsafe void SuspicionReset(Suspicion* a)
     {
         // Clears the tree first, then zeroes every counter and flag so the object starts fresh.
-        uja((irr.core.ajx*)((nint)a + 20));
+        CharacterObjectMapClear((irr.core.ajx*)((nint)a + 20));
         *(float*)((nint)a + 0) = 0f;
         *(float*)((nint)a + 4) = 0f;
         *(float*)((nint)a + 8) = 0f;
@@ -724,7 +724,7 @@ internal partial class Module1
 
     internal static unsafe void CharacterMapDispose(irr.core.ajx* a)
     {
-        uja(a);
+        CharacterObjectMapClear(a);
     }
 
     internal static unsafe irr.core.ajx.Iterator* CharacterMapGetIterator(irr.core.ajx* a, irr.core.ajx.Iterator* b)
@@ -936,7 +936,7 @@ internal partial class Module1
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
         *(sbyte*)a = 0;
-        qho(a, _Right, 0u, uint.MaxValue);
+        StdStringAppend(a, _Right, 0u, uint.MaxValue);
         return a;
     }
 
@@ -957,7 +957,7 @@ internal partial class Module1
 
         bidirectionalTag = new std.bidirectional_iterator_tag();
         forwardTag = bidirectionalTag;
-        umv(a, _Where, _First, _Last, forwardTag);
+        InsertRange(a, _Where, _First, _Last, forwardTag);
     }
 
     internal static unsafe void TokenPairDestruct(TokenPair* a)

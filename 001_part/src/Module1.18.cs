@@ -89,8 +89,8 @@ internal partial class Module1
 	internal unsafe static void upn(akm* self)
 	{
 		akm* value = (akm*)((IntPtr)self + 96);
-		upz(value);
-		xvx((ue*)value);
+		StringbufDestruct(value);
+		StreambufDestruct((ue*)value);
 	}
 	/// <summary>
 	/// Appends a NUL-terminated string. Its length is measured here and excludes the terminator.
@@ -107,7 +107,7 @@ internal partial class Module1
 			while (*right != 0);
 		}
 		int count = (int)((long)right - (long)_Ptr);
-		return qho(self, _Ptr, (uint)count);
+		return StdStringAppend(self, _Ptr, (uint)count);
 	}
 	internal unsafe static void* Allocate(ako* self, uint cnt)
 	{
@@ -125,12 +125,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int StringBufPutBackFail(akp* self, int _Meta)
 	{
-		if (xvq((uf*)self) != null && (ulong)(long)xvq((uf*)self) > (ulong)(long)xuq((uf*)self))
+		if (StreambufGetCurrent((uf*)self) != null && (ulong)(long)StreambufGetCurrent((uf*)self) > (ulong)(long)StreambufGetBegin((uf*)self))
 		{
 			bool rejected = false;
 			if (-1 != _Meta)
 			{
-				sbyte* ptr = xvq((uf*)self) - 1;
+				sbyte* ptr = StreambufGetCurrent((uf*)self) - 1;
 				if (unchecked((sbyte)_Meta) != *ptr && (*(int*)((IntPtr)self + 64) & 2) != 0)
 				{
 					rejected = true;
@@ -140,10 +140,10 @@ internal partial class Module1
 			{
 				// The position moves back before the write, so the character lands in the slot
 				// just before the old get position.
-				xxs((uf*)self, -1);
+				StreambufAdvanceGet((uf*)self, -1);
 				if (-1 != _Meta)
 				{
-					*xvq((uf*)self) = unchecked((sbyte)_Meta);
+					*StreambufGetCurrent((uf*)self) = unchecked((sbyte)_Meta);
 				}
 				int result;
 				if (_Meta == -1)
@@ -165,25 +165,25 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int StringBufUnderflow(akp* self)
 	{
-		if (xvq((uf*)self) != null)
+		if (StreambufGetCurrent((uf*)self) != null)
 		{
-			if ((ulong)(long)xvq((uf*)self) < (ulong)(long)xur((uf*)self))
+			if ((ulong)(long)StreambufGetCurrent((uf*)self) < (ulong)(long)StreambufGetEnd((uf*)self))
 			{
-				return (int)(byte)(*xvq((uf*)self));
+				return (int)(byte)(*StreambufGetCurrent((uf*)self));
 			}
 			// Reading can extend past the current get end only when bit 4 is clear and a put area
 			// exists. The high-water mark at +60 has to be ahead of the get position for this to
 			// happen.
-			if ((*(int*)((IntPtr)self + 64) & 4) == 0 && xvr((uf*)self) != null && ((ulong)(long)xvr((uf*)self) > (ulong)(long)xvq((uf*)self) || !((uint)(*(int*)((IntPtr)self + 60)) <= (ulong)(long)xvq((uf*)self))))
+			if ((*(int*)((IntPtr)self + 64) & 4) == 0 && StreambufPutCurrent((uf*)self) != null && ((ulong)(long)StreambufPutCurrent((uf*)self) > (ulong)(long)StreambufGetCurrent((uf*)self) || !((uint)(*(int*)((IntPtr)self + 60)) <= (ulong)(long)StreambufGetCurrent((uf*)self))))
 			{
 				// The high-water mark is first raised to the put position, so characters written
 				// since the last read become readable.
-				if (!((uint)(*(int*)((IntPtr)self + 60)) >= (ulong)(long)xvr((uf*)self)))
+				if (!((uint)(*(int*)((IntPtr)self + 60)) >= (ulong)(long)StreambufPutCurrent((uf*)self)))
 				{
-					*(int*)((IntPtr)self + 60) = (int)xvr((uf*)self);
+					*(int*)((IntPtr)self + 60) = (int)StreambufPutCurrent((uf*)self);
 				}
-				xuz((uf*)self, xuq((uf*)self), xvq((uf*)self), *(int*)((IntPtr)self + 60));
-				return (int)(byte)(*xvq((uf*)self));
+				StreambufSetGetArea((uf*)self, StreambufGetBegin((uf*)self), StreambufGetCurrent((uf*)self), *(int*)((IntPtr)self + 60));
+				return (int)(byte)(*StreambufGetCurrent((uf*)self));
 			}
 		}
 		return -1;
@@ -197,19 +197,19 @@ internal partial class Module1
 	{
 		if ((*(int*)((IntPtr)self + 64) & 1) != 0)
 		{
-			if (xvr((uf*)self) != null)
+			if (StreambufPutCurrent((uf*)self) != null)
 			{
-				xus((uf*)self);
+				StreambufPutEnd((uf*)self);
 			}
 			else
 			{
-				xur((uf*)self);
+				StreambufGetEnd((uf*)self);
 			}
-			xuq((uf*)self);
-			delete((void*)xuq((uf*)self));
+			StreambufGetBegin((uf*)self);
+			delete((void*)StreambufGetBegin((uf*)self));
 		}
-		xuz((uf*)self, 0, 0, 0);
-		xxp((uf*)self, 0, 0);
+		StreambufSetGetArea((uf*)self, 0, 0, 0);
+		StreambufSetPutArea((uf*)self, 0, 0);
 		*(int*)((IntPtr)self + 60) = 0;
 		*(int*)((IntPtr)self + 64) = *(int*)((IntPtr)self + 64) & -2;
 	}
@@ -229,7 +229,7 @@ internal partial class Module1
 			while (*right != 0);
 		}
 		int count = (int)((long)right - (long)_Right);
-		return uqr(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), _Right, (uint)count) == 0;
+		return StdStringCompare(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), _Right, (uint)count) == 0;
 	}
 	/// <summary>
 	/// Compares _Count bytes as unsigned values and returns -1, 0 or 1. A count of zero compares
@@ -306,7 +306,7 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// Copies trigger settings field by field onto nb. Fields at 564, 580, 480, 512, 496, 748 and
-	/// 600 go through nil rather than a raw copy, so their contents are copied rather than their
+	/// 600 go through Assign rather than a raw copy, so their contents are copied rather than their
 	/// pointers shared.
 	/// </summary>
 	internal unsafe static void TriggerObjectCopySettingsTo(TriggerObject* self, TriggerObject* nb)
@@ -334,24 +334,24 @@ internal partial class Module1
 		*(int*)((IntPtr)nb + 616) = *(int*)((IntPtr)self + 616);
 		*(int*)((IntPtr)nb + 624) = *(int*)((IntPtr)self + 624);
 		*(int*)((IntPtr)nb + 640) = *(int*)((IntPtr)self + 640);
-		nil((et*)((IntPtr)nb + 564), (et*)((IntPtr)self + 564));
-		nil((et*)((IntPtr)nb + 580), (et*)((IntPtr)self + 580));
+		Assign((et*)((IntPtr)nb + 564), (et*)((IntPtr)self + 564));
+		Assign((et*)((IntPtr)nb + 580), (et*)((IntPtr)self + 580));
 		*(sbyte*)((IntPtr)nb + 596) = *(sbyte*)((IntPtr)self + 596);
 		*(int*)((IntPtr)nb + 632) = *(int*)((IntPtr)self + 632);
 		*(int*)((IntPtr)nb + 540) = *(int*)((IntPtr)self + 540);
 		*(sbyte*)((IntPtr)nb + 697) = *(sbyte*)((IntPtr)self + 697);
 		*(sbyte*)((IntPtr)nb + 684) = *(sbyte*)((IntPtr)self + 684);
 		*(int*)((IntPtr)nb + 676) = *(int*)((IntPtr)self + 676);
-		nil((et*)((IntPtr)nb + 480), (et*)((IntPtr)self + 480));
-		nil((et*)((IntPtr)nb + 512), (et*)((IntPtr)self + 512));
-		nil((et*)((IntPtr)nb + 496), (et*)((IntPtr)self + 496));
+		Assign((et*)((IntPtr)nb + 480), (et*)((IntPtr)self + 480));
+		Assign((et*)((IntPtr)nb + 512), (et*)((IntPtr)self + 512));
+		Assign((et*)((IntPtr)nb + 496), (et*)((IntPtr)self + 496));
 		*(float*)((IntPtr)nb + 668) = *(float*)((IntPtr)self + 668);
 		*(sbyte*)((IntPtr)nb + 737) = *(sbyte*)((IntPtr)self + 737);
 		*(int*)((IntPtr)nb + 688) = *(int*)((IntPtr)self + 688);
 		*(sbyte*)((IntPtr)nb + 739) = *(sbyte*)((IntPtr)self + 739);
 		*(sbyte*)((IntPtr)nb + 740) = *(sbyte*)((IntPtr)self + 740);
 		*(int*)((IntPtr)nb + 768) = *(int*)((IntPtr)self + 768);
-		nil((et*)((IntPtr)nb + 748), (et*)((IntPtr)self + 748));
+		Assign((et*)((IntPtr)nb + 748), (et*)((IntPtr)self + 748));
 		*(float*)((IntPtr)nb + 772) = *(float*)((IntPtr)self + 772);
 		*(float*)((IntPtr)nb + 776) = *(float*)((IntPtr)self + 776);
 		*(int*)((IntPtr)nb + 644) = *(int*)((IntPtr)self + 644);
@@ -359,7 +359,7 @@ internal partial class Module1
 		*(sbyte*)((IntPtr)nb + 736) = *(sbyte*)((IntPtr)self + 736);
 		*(int*)((IntPtr)nb + 732) = *(int*)((IntPtr)self + 732);
 		*(sbyte*)((IntPtr)nb + 698) = *(sbyte*)((IntPtr)self + 698);
-		nil((et*)((IntPtr)nb + 600), (et*)((IntPtr)self + 600));
+		Assign((et*)((IntPtr)nb + 600), (et*)((IntPtr)self + 600));
 	}
 	internal unsafe static ESCENE_NODE_TYPE TriggerObjectGetObjectType(TriggerObject* self)
 	{
@@ -501,7 +501,7 @@ internal partial class Module1
 				triggered = GetVariableValueById(variable) < *(float*)((IntPtr)self + 556);
 				break;
 			case 2:
-				triggered = mus(*(float*)((IntPtr)self + 556), GetVariableValueById(variable), 1E-06f) ? true : false;
+				triggered = FloatEquals(*(float*)((IntPtr)self + 556), GetVariableValueById(variable), 1E-06f) ? true : false;
 				break;
 			}
 		}
@@ -517,7 +517,7 @@ internal partial class Module1
 		*(float*)((IntPtr)self + 672) = 0f;
 		*(sbyte*)((IntPtr)self + 693) = 0;
 		*(sbyte*)((IntPtr)self + 694) = 0;
-		uur((aks*)((IntPtr)self + 724));
+		SceneNodeSetClear((aks*)((IntPtr)self + 724));
 		*(int*)((IntPtr)self + 660) = 0;
 		TriggerObjectResetEvaluationCounter(self);
 	}
@@ -575,7 +575,7 @@ internal partial class Module1
 	}
 	internal unsafe static void TriggerNodeMapDispose(aks* self)
 	{
-		uur(self);
+		SceneNodeSetClear(self);
 	}
 	/// <summary>
 	/// Binary-search-tree lookup that compares the 32-bit pointer value of the node key. Smaller
@@ -636,7 +636,7 @@ internal partial class Module1
 			{
 				*(int*)ptr = 0;
 				*(int*)((IntPtr)ptr + 4) = 0;
-				uvs((fp*)((IntPtr)ptr + 8), value);
+				Construct((fp*)((IntPtr)ptr + 8), value);
 				result = ptr;
 			}
 			else
@@ -743,18 +743,18 @@ internal partial class Module1
 		else
 		{
 			// The m22 diagonal is dominant, so scale = 4z. Its w term reads elements (1,0) and
-			// (0,1) through xzs, which is the same m[4] - m[1] difference as in the other
+			// (0,1) through MatrixElementAt, which is the same m[4] - m[1] difference as in the other
 			// branches.
 			scale = (float)Math.Sqrt((float)((double)(*(float*)((IntPtr)other + 40)) + 1.0 - (double)(*(float*)other) - (double)(*(float*)((IntPtr)other + 20)))) * 2f;
 			float inverse = (float)(1.0 / (double)scale);
 			*(float*)self = (float)(((double)(*(float*)((IntPtr)other + 32)) + (double)(*(float*)((IntPtr)other + 8))) * (double)inverse);
 			*(float*)((IntPtr)self + 4) = (float)(((double)(*(float*)((IntPtr)other + 36)) + (double)(*(float*)((IntPtr)other + 24))) * (double)inverse);
 			*(float*)((IntPtr)self + 8) = scale * 0.25f;
-			*(float*)((IntPtr)self + 12) = (float)(((double)(*xzs(other, 1, 0)) - (double)(*xzs(other, 0, 1))) * (double)inverse);
+			*(float*)((IntPtr)self + 12) = (float)(((double)(*MatrixElementAt(other, 1, 0)) - (double)(*MatrixElementAt(other, 0, 1))) * (double)inverse);
 		}
-		// The result is passed through ndb before returning, so callers receive whatever ndb
+		// The result is passed through QuaternionNormalize before returning, so callers receive whatever QuaternionNormalize
 		// yields for the computed values.
-		return ndb(self);
+		return QuaternionNormalize(self);
 	}
 	internal unsafe static uint AnimatorFactoryGetCreatableTypeCount(AnimatorFactory* self)
 	{
@@ -815,7 +815,7 @@ internal partial class Module1
 			do
 			{
 				int src = *(int*)self + offset;
-				sdf((aav*)dest, src - 12, src);
+				ConstructElement((aav*)dest, src - 12, src);
 				next++;
 				offset += 12;
 			}

@@ -78,7 +78,7 @@ internal static partial class Module1
 		// depth. Bounds are inclusive, and a range with left >= right is left as it is.
 		while (left < right)
 		{
-			int pivot = ncg(array, left, right);
+			int pivot = QuickSortPartition(array, left, right);
 			QuickSort(array, left, pivot - 1);
 			left = pivot + 1;
 		}
@@ -414,7 +414,7 @@ internal static partial class Module1
 			{
 				*(int*)node = 0;
 				*(int*)((byte*)node + 4) = 0;
-				nff((cpgf.ic*)((byte*)node + 8), value);
+				CallbackCopy((cpgf.ic*)((byte*)node + 8), value);
 				constructed = true;
 			}
 			finally
@@ -434,7 +434,7 @@ internal static partial class Module1
 
 	internal static unsafe void Destruct(cpgf._internal.ik* self)
 	{
-		nfo((cpgf._internal.im*)self);
+		ConnectionChainDestroy((cpgf._internal.im*)self);
 	}
 
 	internal static unsafe void EmptyCallback1(void* self)
@@ -457,12 +457,12 @@ internal static partial class Module1
 
 	internal static unsafe void SetName(irr.gui.IGUIElement* self, sbyte* name)
 	{
-		ndx((irr.core.et*)((byte*)self + 176), name);
+		Assign((irr.core.et*)((byte*)self + 176), name);
 	}
 
 	internal static unsafe void SetName(irr.gui.IGUIElement* self, irr.core.et* name)
 	{
-		nil((irr.core.et*)((byte*)self + 176), name);
+		Assign((irr.core.et*)((byte*)self + 176), name);
 	}
 
 	internal static unsafe sbyte* GetName(irr.gui.IGUIElement* self)
@@ -500,7 +500,7 @@ internal static partial class Module1
 
 	internal static unsafe void SetToolTipText(irr.gui.IGUIElement* self, char* text)
 	{
-		ngl((irr.core.hb*)((byte*)self + 160), text);
+		Assign((irr.core.hb*)((byte*)self + 160), text);
 	}
 
 	internal static unsafe char* GetText(irr.gui.IGUIElement* self)
@@ -510,7 +510,7 @@ internal static partial class Module1
 
 	internal static unsafe void SetText(irr.gui.IGUIElement* self, char* text)
 	{
-		ngl((irr.core.hb*)((byte*)self + 144), text);
+		Assign((irr.core.hb*)((byte*)self + 144), text);
 	}
 
 	internal static unsafe void SetEnabled(irr.gui.IGUIElement* self, bool enabled)
@@ -568,7 +568,7 @@ internal static partial class Module1
 
 	internal static unsafe void Destruct(cpgf._internal.jk* self)
 	{
-		nhk((cpgf._internal.dv*)self);
+		ConnectionChainDestroy((cpgf._internal.dv*)self);
 	}
 
 	internal static unsafe void ClearEntries(cpgf._internal.dr* self)
@@ -786,7 +786,7 @@ internal static partial class Module1
 
 	internal static unsafe void PushBack(irr.core.js* self, irr.core.hb* element)
 	{
-		nlm(self, element, *(uint*)((byte*)self + 8));
+		WideStringArrayInsert(self, element, *(uint*)((byte*)self + 8));
 	}
 
 	internal static unsafe void* Allocate(irr.core.hv* allocator, uint count)
@@ -813,10 +813,10 @@ internal static partial class Module1
 	{
 		// Copies two 16-byte narrow strings and two wide strings through their own assignment
 		// helpers, then the int at 64, the float at 68 and the byte at 72.
-		nil((irr.core.et*)self, (irr.core.et*)other);
-		nil((irr.core.et*)((byte*)self + 16), (irr.core.et*)((byte*)other + 16));
-		ndm((irr.core.hb*)((byte*)self + 32), (irr.core.hb*)((byte*)other + 32));
-		ndm((irr.core.hb*)((byte*)self + 48), (irr.core.hb*)((byte*)other + 48));
+		Assign((irr.core.et*)self, (irr.core.et*)other);
+		Assign((irr.core.et*)((byte*)self + 16), (irr.core.et*)((byte*)other + 16));
+		Assign((irr.core.hb*)((byte*)self + 32), (irr.core.hb*)((byte*)other + 32));
+		Assign((irr.core.hb*)((byte*)self + 48), (irr.core.hb*)((byte*)other + 48));
 		*(int*)((byte*)self + 64) = *(int*)((byte*)other + 64);
 		*(float*)((byte*)self + 68) = *(float*)((byte*)other + 68);
 		*((byte*)self + 72) = *((byte*)other + 72);
@@ -843,7 +843,7 @@ internal static partial class Module1
 			{
 				*(int*)node = 0;
 				*(int*)((byte*)node + 4) = 0;
-				nmd((cpgf.kh*)((byte*)node + 8), value);
+				CallbackCopy((cpgf.kh*)((byte*)node + 8), value);
 				constructed = true;
 			}
 			finally
@@ -861,7 +861,7 @@ internal static partial class Module1
 
 	internal static unsafe void Destruct(cpgf._internal.ko* self)
 	{
-		nmm((cpgf._internal.kq*)self);
+		ConnectionChainDestroy((cpgf._internal.kq*)self);
 	}
 
 	internal static unsafe void EmptyCallback2(void* self)
@@ -911,7 +911,7 @@ internal static partial class Module1
 	internal static unsafe irr.core.hb* Assign(irr.core.hb* self, irr.core.et* other)
 	{
 		// Copies from the character buffer of the narrow string into this wide string.
-		nnh(self, *(sbyte**)other);
+		Assign(self, *(sbyte**)other);
 		return self;
 	}
 

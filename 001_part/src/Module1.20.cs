@@ -680,7 +680,7 @@ internal unsafe partial class Module1
     }
     internal static void wbp(CGUIButton* a, sbyte* path)
     {
-        nnh((irr.core.hb*)((byte*)a + 360), path);
+        Assign((irr.core.hb*)((byte*)a + 360), path);
     }
     internal static void GuiButtonSetIsPushButton(CGUIButton* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isPushButton)
     {
@@ -719,7 +719,7 @@ internal unsafe partial class Module1
         // the state becomes up afterwards.
         if (*((int*)a + 84) != (int)CGUIButton.eButtonState.BUTTON_DOWN)
         {
-            nsk((cpgf.callback_internal.lt*)((byte*)a + 444), (irr.gui.IGUIElement*)a);
+            CallbackInvoke((cpgf.callback_internal.lt*)((byte*)a + 444), (irr.gui.IGUIElement*)a);
             *((int*)a + 84) = (int)CGUIButton.eButtonState.BUTTON_UP;
         }
     }
@@ -748,7 +748,7 @@ internal unsafe partial class Module1
     }
     internal static void DirectionMapDispose(irr.core.alz* a)
     {
-        wcn(a);
+        DirectionMapClear(a);
     }
     /// <summary>
     /// Binary-tree search on the int key at word 3 of each node: smaller keys go to the first child
@@ -783,6 +783,6 @@ internal unsafe partial class Module1
     }
     internal static void DirectionBoolMapDispose(irr.core.amb* a)
     {
-        wco(a);
+        DirectionMapClear(a);
     }
 };

@@ -632,7 +632,7 @@ internal partial class Module1 {
     HudTextureArrayPushBack(irr.core.amr* self, CGUIHud.HudTextureInfo* element)
     {
        // Appends by inserting at the current count held at offset 8.
-       wmo(self, element, (uint)(*(int*)((byte*)self + 8)));
+       HudTextureArrayInsert(self, element, (uint)(*(int*)((byte*)self + 8)));
     }
 
     internal static unsafe CGUIHud.HudTextureInfo*
@@ -875,7 +875,7 @@ internal partial class Module1 {
     internal static unsafe void
     GuiNotificationSetName(CGUINotification* self, sbyte* name)
     {
-       ndx((irr.core.et*)((byte*)self + 264), name);
+       Assign((irr.core.et*)((byte*)self + 264), name);
     }
 
     internal static unsafe irr.core.et*
@@ -897,23 +897,23 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Copy assignment field by field. Fields at 0, 16, 64 and 80 are copied with nil, fields at
-    /// 32, 48 and 104 with ndm, and the remaining ints directly. The order follows the layout.
+    /// Copy assignment field by field. Fields at 0, 16, 64 and 80 are copied with Assign, fields at
+    /// 32, 48 and 104 with Assign, and the remaining ints directly. The order follows the layout.
     /// </summary>
     internal static unsafe CGUINotification.NotifyDetails*
     Assign(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)
     {
        byte* dst = (byte*)self;
        byte* src = (byte*)other;
-       nil((irr.core.et*)dst, (irr.core.et*)src);
-       nil((irr.core.et*)(dst + 16), (irr.core.et*)(src + 16));
-       ndm((irr.core.hb*)(dst + 32), (irr.core.hb*)(src + 32));
-       ndm((irr.core.hb*)(dst + 48), (irr.core.hb*)(src + 48));
-       nil((irr.core.et*)(dst + 64), (irr.core.et*)(src + 64));
-       nil((irr.core.et*)(dst + 80), (irr.core.et*)(src + 80));
+       Assign((irr.core.et*)dst, (irr.core.et*)src);
+       Assign((irr.core.et*)(dst + 16), (irr.core.et*)(src + 16));
+       Assign((irr.core.hb*)(dst + 32), (irr.core.hb*)(src + 32));
+       Assign((irr.core.hb*)(dst + 48), (irr.core.hb*)(src + 48));
+       Assign((irr.core.et*)(dst + 64), (irr.core.et*)(src + 64));
+       Assign((irr.core.et*)(dst + 80), (irr.core.et*)(src + 80));
        *(int*)(dst + 96) = *(int*)(src + 96);
        *(int*)(dst + 100) = *(int*)(src + 100);
-       ndm((irr.core.hb*)(dst + 104), (irr.core.hb*)(src + 104));
+       Assign((irr.core.hb*)(dst + 104), (irr.core.hb*)(src + 104));
        *(int*)(dst + 120) = *(int*)(src + 120);
        *(int*)(dst + 124) = *(int*)(src + 124);
        *(int*)(dst + 128) = *(int*)(src + 128);
@@ -1153,8 +1153,8 @@ internal partial class Module1 {
     {
        // Clears both option collections, the one at 484 and the one at 508, so that the count and
        // the entries stay consistent.
-       nln((irr.core.js*)((byte*)self + 484));
-       nrc((irr.core.lg*)((byte*)self + 508));
+       WideStringArrayClear((irr.core.js*)((byte*)self + 484));
+       OptionValueArrayClear((irr.core.lg*)((byte*)self + 508));
     }
 
     internal static unsafe int

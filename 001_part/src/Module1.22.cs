@@ -142,7 +142,7 @@ internal partial class Module1
     {
         // The map is cleared first, and then the element at offset 372 is removed from the list's
         // children.
-        wwv((irr.core.anp*)((byte*)list + 444));
+        OptionsListMapClear((irr.core.anp*)((byte*)list + 444));
         GuiElementRemoveChild((irr.gui.IGUIElement*)list, *(int*)((byte*)list + 372));
     }
 
@@ -164,7 +164,7 @@ internal partial class Module1
 
     internal static unsafe void OptionsListMapDestruct(irr.core.anp* map)
     {
-        wwv(map);
+        OptionsListMapClear(map);
     }
 
     internal static unsafe irr.core.anp.anq* OptionsListMapFind(irr.core.anp* map, uint* keyToFind)
@@ -687,7 +687,7 @@ internal partial class Module1
 
     internal static unsafe void TTFontSetInvisibleCharacters(irr.gui.CGUITTFont* font, irr.core.ju* s)
     {
-        qqf((irr.core.ju*)((byte*)font + 168), s);
+        Assign((irr.core.ju*)((byte*)font + 168), s);
     }
 
     internal static unsafe void TTFontSetPositionCache(irr.gui.CGUITTFont* font, irr.core.jv* cache)
@@ -703,7 +703,7 @@ internal partial class Module1
     internal static unsafe void PositionArrayPushBack(irr.core.jv* cache, irr.core.ea* element)
     {
         // The element is inserted at the current used count, which is an append.
-        xje(cache, element, *(uint*)((byte*)cache + 8));
+        PositionArrayInsert(cache, element, *(uint*)((byte*)cache + 8));
     }
 
     internal static unsafe uint PositionArrayGetSize(irr.core.jv* cache)
@@ -714,7 +714,7 @@ internal partial class Module1
     internal static unsafe void RectArrayPushBack(irr.core.jx* map, irr.core.ji* element)
     {
         // The element is appended at the current used count, the same way as PositionArrayPushBack.
-        xjf(map, element, *(uint*)((byte*)map + 8));
+        RectArrayInsert(map, element, *(uint*)((byte*)map + 8));
     }
 
     internal static unsafe void* Allocate(irr.core.jy* allocator, uint cnt)
@@ -748,7 +748,7 @@ internal partial class Module1
         }
         else
         {
-            xjh(map, k, v);
+            FaceMapInsert(map, k, v);
         }
     }
 
@@ -756,22 +756,22 @@ internal partial class Module1
     internal static unsafe bool FaceMapRemove(irr.core.aoh* map, irr.core.hb* k)
     {
         irr.core.aoh.aoi* node = FaceMapFind(map, k);
-        return xib(map, node);
+        return FaceMapRemove(map, node);
     }
 
     internal static unsafe irr.core.aoh.aoi* FaceMapFind(irr.core.aoh* map, irr.core.hb* keyToFind)
     {
-        // The same search is done with string-like keys: pcw tests for equality and xko decides
+        // The same search is done with string-like keys: WideStringEquals tests for equality and WideStringLessThan decides
         // whether to go left. The key is embedded at offset 12 of the node.
         irr.core.aoh.aoi* node = (irr.core.aoh.aoi*)(*(int*)map);
         while (node != null)
         {
             irr.core.hb* nodeKey = (irr.core.hb*)((byte*)node + 12);
-            if (pcw(keyToFind, nodeKey))
+            if (WideStringEquals(keyToFind, nodeKey))
             {
                 return node;
             }
-            if (xko(keyToFind, nodeKey))
+            if (WideStringLessThan(keyToFind, nodeKey))
             {
                 node = (irr.core.aoh.aoi*)(*(int*)node);
             }
@@ -805,7 +805,7 @@ internal partial class Module1
         // The used count at offset 8 is then set, and this may also shrink it.
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
-            xik(array, usedNow, true);
+            GlyphArrayReallocate(array, usedNow, true);
         }
         *(uint*)((byte*)array + 8) = usedNow;
     }
@@ -829,7 +829,7 @@ internal partial class Module1
 
     internal static unsafe void GlyphPageMapDestruct(irr.core.aok* map)
     {
-        xit(map);
+        GlyphPageMapClear(map);
     }
 
     internal static unsafe void GlyphPageMapSet(irr.core.aok* map, uint* k, irr.gui.CGUITTGlyphPage** v)
@@ -843,7 +843,7 @@ internal partial class Module1
         }
         else
         {
-            xjl(map, k, v);
+            GlyphPageMapInsert(map, k, v);
         }
     }
 
@@ -887,7 +887,7 @@ internal partial class Module1
             }
             else
             {
-                xjo(ptr, e);
+                Construct(ptr, e);
                 constructed = true;
             }
         }
@@ -1045,7 +1045,7 @@ internal partial class Module1
             irr.core.amq* buffer = (irr.core.amq*)((byte*)file - 60);
             if (*(uint*)((byte*)buffer + 4) < newSize)
             {
-                xlj(buffer, newSize, true);
+                ByteArrayReallocate(buffer, newSize, true);
             }
             *(int*)((byte*)buffer + 8) = (int)newSize;
         }

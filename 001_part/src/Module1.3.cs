@@ -26,7 +26,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe cpgf.ic* BindListButtonCallback(cpgf.callback_internal.ib* self, CGUIListButton* obj, f.la* func) {
-        return nod(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     internal static unsafe void ReleaseListButtonCallback(void* self) {
@@ -123,7 +123,7 @@ internal partial class Module1 {
     /// Inserting at the current element count taken from offset 8 appends the element at the end.
     /// </summary>
     internal static unsafe void AppendOptionCycle(irr.core.li* self, CGUIOptionCycle** element) {
-        nqn(self, element, (uint)(*(int*)((nint)self + 8)));
+        OptionCycleArrayInsert(self, element, (uint)(*(int*)((nint)self + 8)));
     }
 
     /// <summary>
@@ -193,11 +193,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyCallback(cpgf.ls* self) {
-        nsj((cpgf.callback_internal.ib*)self);
+        CallbackDestroy((cpgf.callback_internal.ib*)self);
     }
 
     internal static unsafe void OnOptionRemapButtonClicked(CGUIOptionRemap* self, irr.gui.IGUIElement* button) {
-        nsk((cpgf.callback_internal.lt*)((nint)self + 384), (irr.gui.IGUIElement*)self);
+        CallbackInvoke((cpgf.callback_internal.lt*)((nint)self + 384), (irr.gui.IGUIElement*)self);
     }
 
     /// <summary>
@@ -252,7 +252,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe cpgf.ic* BindOptionRemapHeaderCallback(cpgf.callback_internal.ib* self, CGUIOptionRemapHeader* obj, f.lx* func) {
-        return nsr(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     internal static unsafe void ReleaseRemapHeaderCallback(void* self) {
@@ -280,7 +280,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyCallbackHolder(cpgf._internal.ds* self) {
-        ntn((cpgf._internal.dq*)self);
+        ConnectionChainDestroy((cpgf._internal.dq*)self);
     }
 
     /// <summary>
@@ -289,12 +289,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void OnOptionSimpleButtonClicked(CGUIOptionSimple* self, irr.gui.IGUIElement* button) {
         if (*(byte*)((nint)self + 376) != 0) {
-            nsk((cpgf.callback_internal.lt*)((nint)self + 384), (irr.gui.IGUIElement*)self);
+            CallbackInvoke((cpgf.callback_internal.lt*)((nint)self + 384), (irr.gui.IGUIElement*)self);
         }
     }
 
     internal static unsafe void OnOptionSimpleSecondaryClicked(CGUIOptionSimple* self, irr.gui.IGUIElement* button) {
-        nsk((cpgf.callback_internal.lt*)((nint)self + 424), (irr.gui.IGUIElement*)self);
+        CallbackInvoke((cpgf.callback_internal.lt*)((nint)self + 424), (irr.gui.IGUIElement*)self);
     }
 
     internal static unsafe void ActivateOptionSimple(CGUIOptionSimple* self) {
@@ -398,7 +398,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe irr.core.et* AssignString(irr.core.et* self, irr.core.hb* other) {
-        nnd(self, *(int*)other);
+        AssignWideText(self, *(int*)other);
         return self;
     }
 
@@ -423,11 +423,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe cpgf.ic* BindSettingsControlsCallback(cpgf.callback_internal.ib* self, CGUISettingsControls* obj, f.mo* func) {
-        return nxw(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     internal static unsafe cpgf.kh* BindSettingsControlsValueCallback(cpgf.callback_internal.kg* self, CGUISettingsControls* obj, f.mp* func) {
-        return nxx(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     internal static unsafe void ReleaseSettingsControlsCallback(void* self) {
@@ -576,12 +576,12 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyCallbackList(cpgf._internal.ci* self) {
-        ocd((cpgf._internal.ck*)self);
+        ConnectionChainDestroy((cpgf._internal.ck*)self);
     }
 
     /// <summary>
-    /// The 24-byte node holds two ints cleared to 0 at offsets 0 and 4 and the value copied by ocq
-    /// at offset 8. If ocq throws, the node is freed and the exception propagates, so the count is
+    /// The 24-byte node holds two ints cleared to 0 at offsets 0 and 4 and the value copied by CallbackCopy
+    /// at offset 8. If CallbackCopy throws, the node is freed and the exception propagates, so the count is
     /// not incremented.
     /// </summary>
     internal static unsafe cpgf.cg.GListNode* CreateListNode(cpgf.cg* self, cpgf.cf* value) {
@@ -596,7 +596,7 @@ internal partial class Module1 {
             if (node != null) {
                 *(int*)node = 0;
                 *(int*)((nint)node + 4) = 0;
-                ocq((cpgf.cf*)((nint)node + 8), value);
+                CallbackCopy((cpgf.cf*)((nint)node + 8), value);
                 result = node;
             }
             
@@ -679,16 +679,16 @@ internal partial class Module1 {
 
     /// <summary>
     /// Strings are copied field by field at offsets 0 through 96 in steps of 16; offset 48 is
-    /// copied with nil instead of ndm, and the two ints at 112 and 116 are copied as raw values.
+    /// copied with Assign instead of Assign, and the two ints at 112 and 116 are copied as raw values.
     /// </summary>
     internal static unsafe CGUIWorkshopScreen.LevelDetails* CopyLevelDetails(CGUIWorkshopScreen.LevelDetails* self, CGUIWorkshopScreen.LevelDetails* other) {
-        ndm((irr.core.hb*)self, (irr.core.hb*)other);
-        ndm((irr.core.hb*)((nint)self + 16), (irr.core.hb*)((nint)other + 16));
-        ndm((irr.core.hb*)((nint)self + 32), (irr.core.hb*)((nint)other + 32));
-        nil((irr.core.et*)((nint)self + 48), (irr.core.et*)((nint)other + 48));
-        ndm((irr.core.hb*)((nint)self + 64), (irr.core.hb*)((nint)other + 64));
-        ndm((irr.core.hb*)((nint)self + 80), (irr.core.hb*)((nint)other + 80));
-        ndm((irr.core.hb*)((nint)self + 96), (irr.core.hb*)((nint)other + 96));
+        Assign((irr.core.hb*)self, (irr.core.hb*)other);
+        Assign((irr.core.hb*)((nint)self + 16), (irr.core.hb*)((nint)other + 16));
+        Assign((irr.core.hb*)((nint)self + 32), (irr.core.hb*)((nint)other + 32));
+        Assign((irr.core.et*)((nint)self + 48), (irr.core.et*)((nint)other + 48));
+        Assign((irr.core.hb*)((nint)self + 64), (irr.core.hb*)((nint)other + 64));
+        Assign((irr.core.hb*)((nint)self + 80), (irr.core.hb*)((nint)other + 80));
+        Assign((irr.core.hb*)((nint)self + 96), (irr.core.hb*)((nint)other + 96));
         *(int*)((nint)self + 112) = *(int*)((nint)other + 112);
         *(int*)((nint)self + 116) = *(int*)((nint)other + 116);
         return self;
@@ -748,14 +748,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// ogm runs twice when the key is found, once to test and once to read. The description pointer
+    /// AchievementMapFind runs twice when the key is found, once to test and once to read. The description pointer
     /// is at node offset 28, and null means the key is missing.
     /// </summary>
     internal static unsafe AchievementDescription* GetAchievementDescription(ChallengeManager* self, irr.core.et* id) {
         
         AchievementDescription* description = null;
-        if (ogm((irr.core.oq*)self, id) != null) {
-            description = *(AchievementDescription**)((nint)ogm((irr.core.oq*)self, id) + 28);
+        if (AchievementMapFind((irr.core.oq*)self, id) != null) {
+            description = *(AchievementDescription**)((nint)AchievementMapFind((irr.core.oq*)self, id) + 28);
         }
         
         return description;
@@ -773,7 +773,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ClearAchievementMap(irr.core.oq* self) {
-        ogl(self);
+        AchievementMapClear(self);
     }
 
     internal static unsafe void* AllocateTextStorage(irr.core.ez* self, uint cnt) {
@@ -785,7 +785,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ClearStatMap(irr.core.ou* self) {
-        ogt(self);
+        StatMapClear(self);
     }
 
     internal static unsafe irr.core.oq.os* GetAchievementNodeParent(irr.core.oq.os* self) {
@@ -822,9 +822,9 @@ internal partial class Module1 {
     /// node's value in place.
     /// </summary>
     internal static unsafe CharacterSound* CopyCharacterSound(CharacterSound* self, CharacterSound* other) {
-        nil((irr.core.et*)self, (irr.core.et*)other);
-        ndm((irr.core.hb*)((nint)self + 16), (irr.core.hb*)((nint)other + 16));
-        nil((irr.core.et*)((nint)self + 32), (irr.core.et*)((nint)other + 32));
+        Assign((irr.core.et*)self, (irr.core.et*)other);
+        Assign((irr.core.hb*)((nint)self + 16), (irr.core.hb*)((nint)other + 16));
+        Assign((irr.core.et*)((nint)self + 32), (irr.core.et*)((nint)other + 32));
         *(int*)((nint)self + 48) = *(int*)((nint)other + 48);
         *(int*)((nint)self + 48 + 4) = *(int*)((nint)other + 48 + 4);
         *(float*)((nint)self + 56) = *(float*)((nint)other + 56);
@@ -841,11 +841,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ClearCharacterMap(irr.core.pe* self) {
-        oij(self);
+        CharacterMapClear(self);
     }
 
     internal static unsafe void ClearSoundSetMap(irr.core.pg* self) {
-        oim(self);
+        SoundSetMapClear(self);
     }
 
     /// <summary>
@@ -860,7 +860,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// If the key already exists, only the int value at node offset 28 is overwritten and the node
-    /// stays where it is. Otherwise oiv inserts a new entry, so calling this twice with the same
+    /// stays where it is. Otherwise SoundSetMapInsert inserts a new entry, so calling this twice with the same
     /// key never duplicates it.
     /// </summary>
     internal static unsafe void SetSoundSetEntry(irr.core.pg.AccessClass* self, irr.core.pj** value) {
@@ -870,17 +870,17 @@ internal partial class Module1 {
         irr.core.et* key = *(irr.core.et**)((nint)self + 4);
         map = *(irr.core.pg**)self;
         
-        node = oin(map, key);
+        node = SoundSetMapFind(map, key);
         if (node != null) {
             *(int*)((nint)node + 28) = *(int*)value;
         } else {
-            oiv(map, key, value);
+            SoundSetMapInsert(map, key, value);
         }
     }
 
     /// <summary>
     /// If the key already exists, the CharacterSound stored at node offset 28 is overwritten
-    /// through CopyCharacterSound; otherwise oiy inserts the key with a copy of the value.
+    /// through CopyCharacterSound; otherwise CharacterSoundMapInsert inserts the key with a copy of the value.
     /// </summary>
     internal static unsafe void SetCharacterSoundEntry(irr.core.pj.AccessClass* self, CharacterSound* value) {
         irr.core.pj.pk* node;
@@ -889,11 +889,11 @@ internal partial class Module1 {
         irr.core.et* key = *(irr.core.et**)((nint)self + 4);
         map = *(irr.core.pj**)self;
         
-        node = oio(map, key);
+        node = CharacterSoundMapFind(map, key);
         if (node != null) {
             CopyCharacterSound((CharacterSound*)((nint)node + 28), value);
         } else {
-            oiy(map, key, value);
+            CharacterSoundMapInsert(map, key, value);
         }
     }
 
@@ -1020,6 +1020,6 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void AppendVertex(irr.scene.CVertexBuffer.pr* self, irr.video.S3DVertex* element) {
         irr.core.px* vertices = (irr.core.px*)((nint)self + 4);
-        olc(vertices, element, (uint)(*(int*)((nint)vertices + 8)));
+        VertexArrayInsert(vertices, element, (uint)(*(int*)((nint)vertices + 8)));
     }
 }

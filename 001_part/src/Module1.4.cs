@@ -352,7 +352,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyCallback(rb* callback)
     {
-        otl((bs*)callback);
+        CallbackDestroy((bs*)callback);
     }
 
     /// <summary>
@@ -381,7 +381,7 @@ internal unsafe partial class Module1
 
     internal static void InvokeCallback(rc* list)
     {
-        ott(list);
+        CallbackListInvoke(list);
     }
 
     internal static void* Allocate(hl* allocator, uint cnt)
@@ -429,14 +429,14 @@ internal unsafe partial class Module1
     {
         byte* to = (byte*)target;
         byte* from = (byte*)source;
-        ndm((hb*)to, (hb*)from);
-        ndm((hb*)(to + 16), (hb*)(from + 16));
-        nil((et*)(to + 32), (et*)(from + 32));
-        nil((et*)(to + 48), (et*)(from + 48));
-        nil((et*)(to + 64), (et*)(from + 64));
-        nil((et*)(to + 80), (et*)(from + 80));
-        nil((et*)(to + 96), (et*)(from + 96));
-        nil((et*)(to + 112), (et*)(from + 112));
+        Assign((hb*)to, (hb*)from);
+        Assign((hb*)(to + 16), (hb*)(from + 16));
+        Assign((et*)(to + 32), (et*)(from + 32));
+        Assign((et*)(to + 48), (et*)(from + 48));
+        Assign((et*)(to + 64), (et*)(from + 64));
+        Assign((et*)(to + 80), (et*)(from + 80));
+        Assign((et*)(to + 96), (et*)(from + 96));
+        Assign((et*)(to + 112), (et*)(from + 112));
         *(int*)(to + 128) = *(int*)(from + 128);
         *(int*)(to + 132) = *(int*)(from + 132);
         *(int*)(to + 136) = *(int*)(from + 136);
@@ -522,7 +522,7 @@ internal unsafe partial class Module1
 
     internal static void AnimatedMeshNodeArrayPushFront(rp* array, IAnimatedMeshSceneNode** element)
     {
-        ovo(array, element, 0u);
+        AnimatedMeshNodeArrayLinearSearch(array, element, 0u);
     }
 
     /// <summary>
@@ -642,7 +642,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyCallback(ry* callback)
     {
-        pam((sa*)callback);
+        CallbackDestroy((sa*)callback);
     }
 
     internal static void oyn(LevelManager* manager)
@@ -664,7 +664,7 @@ internal unsafe partial class Module1
 
     internal static void oys(LevelManager* manager)
     {
-        ott((rc*)((byte*)manager + 80));
+        CallbackListInvoke((rc*)((byte*)manager + 80));
         ojv(*(ImpactEffectManager**)((byte*)manager + 188));
     }
 
@@ -702,7 +702,7 @@ internal unsafe partial class Module1
 
     internal static void LevelManagerSetLevelPath(LevelManager* manager, char* levelPath)
     {
-        ngl((hb*)((byte*)manager + 240), levelPath);
+        Assign((hb*)((byte*)manager + 240), levelPath);
     }
 
     internal static void LevelManagerSetLevelType(LevelManager* manager, eLevelType type)
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
 
     internal static void InvokeCallback(rz* callback, LevelCallbackEvent* p0)
     {
-        pbb(callback, p0);
+        CallbackListInvoke(callback, p0);
     }
 
     internal static void* Allocate(fg* allocator, uint cnt)
@@ -800,7 +800,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyCallbackList(si* list)
     {
-        pbw((sn*)list);
+        ConnectionChainDestroy((sn*)list);
     }
 
     internal static void IntMapNodeSetRed(sd.se* node)

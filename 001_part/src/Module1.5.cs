@@ -105,7 +105,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the char pointer at offset 0 and the length at offset 8. It scans backward from the
     /// last character for '/' or '\\' and, when one is found past index 0, passes the position just
-    /// after it to ngl. It always returns the same object it was given.
+    /// after it to Assign. It always returns the same object it was given.
     /// </summary>
     internal unsafe static irr.core.hb* DeletePathFromFilename(irr.core.hb* filename)
     {
@@ -136,7 +136,7 @@ internal partial class Module1
         // index 4 and the position of "level1.irr" is passed on.
         if (cursor != start)
         {
-            ngl(filename, cursor + 1);
+            Assign(filename, cursor + 1);
         }
         return filename;
     }
@@ -460,11 +460,11 @@ internal partial class Module1
     internal unsafe static int MoveManagerGetButtonId(MoveManager* a, irr.core.et* buttonName)
     {
         irr.core.sq* buttons = (irr.core.sq*)((byte*)a + 4);
-        if ((pdr(buttons, buttonName)) != null)
+        if ((ButtonNameMapFind(buttons, buttonName)) != null)
         {
-            // pdr is called a second time here rather than reusing the first result, so the lookup
+            // ButtonNameMapFind is called a second time here rather than reusing the first result, so the lookup
             // runs twice on a hit.
-            return (*(int*)((byte*)(pdr(buttons, buttonName)) + 28));
+            return (*(int*)((byte*)(ButtonNameMapFind(buttons, buttonName)) + 28));
         }
         else
         {
@@ -580,9 +580,9 @@ internal partial class Module1
     internal unsafe static int MultitouchManagerGetButtonId(MultitouchManager* a, irr.core.et* buttonName)
     {
         irr.core.sq* buttons = (irr.core.sq*)((byte*)a + 4);
-        if ((pdr(buttons, buttonName)) != null)
+        if ((ButtonNameMapFind(buttons, buttonName)) != null)
         {
-            return (*(int*)((byte*)(pdr(buttons, buttonName)) + 28));
+            return (*(int*)((byte*)(ButtonNameMapFind(buttons, buttonName)) + 28));
         }
         else
         {
@@ -844,14 +844,14 @@ internal partial class Module1
         return;
     }
     /// <summary>
-    /// Grows storage through phy only when the capacity at offset 4 is below usedNow. Shrinking
+    /// Grows storage through ParticleArrayReallocate only when the capacity at offset 4 is below usedNow. Shrinking
     /// only lowers the used count at offset 8.
     /// </summary>
     internal unsafe static void ParticleArraySetUsed(irr.core.ta* a, uint usedNow)
     {
         if ((*(uint*)((byte*)a + 4)) < usedNow)
         {
-            phy(a, usedNow, true);
+            ParticleArrayReallocate(a, usedNow, true);
         }
         (*(uint*)((byte*)a + 8)) = usedNow;
         return;

@@ -80,7 +80,7 @@ internal partial class Module1
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
-            ooy(array, usedNow, true);
+            IndexArrayReallocate(array, usedNow, true);
         }
         *(int*)((byte*)array + 8) = (int)usedNow;
     }
@@ -89,7 +89,7 @@ internal partial class Module1
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
-            oli(array, usedNow, true);
+            VertexArrayReallocate(array, usedNow, true);
         }
         *(int*)((byte*)array + 8) = (int)usedNow;
     }
@@ -157,12 +157,12 @@ internal partial class Module1
 
     internal unsafe static void SceneNodeSetName(irr.scene.ISceneNode* node, irr.core.et* name)
     {
-        nil((irr.core.et*)((byte*)node + 8), name);
+        Assign((irr.core.et*)((byte*)node + 8), name);
     }
 
     internal unsafe static void SceneNodeSetName(irr.scene.ISceneNode* node, sbyte* name)
     {
-        ndx((irr.core.et*)((byte*)node + 8), name);
+        Assign((irr.core.et*)((byte*)node + 8), name);
     }
 
     /// <summary>
@@ -480,7 +480,7 @@ internal partial class Module1
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
-            poj(array, usedNow, true);
+            ClothParticleArrayReallocate(array, usedNow, true);
         }
         *(int*)((byte*)array + 8) = (int)usedNow;
     }
@@ -575,7 +575,7 @@ internal partial class Module1
 
     internal unsafe static void UIntArrayPushBack(irr.core.qk* array, uint* element)
     {
-        opo(array, element, *(uint*)((byte*)array + 8));
+        UIntArrayInsert(array, element, *(uint*)((byte*)array + 8));
     }
 
     /// <summary>
@@ -655,7 +655,7 @@ internal partial class Module1
 
     internal unsafe static void TieMapDispose(irr.core.tl* map)
     {
-        ppo(map);
+        TieDescriptionMapClear(map);
     }
 
     internal unsafe static void* Allocate(irr.core.ff* allocator, uint cnt)
@@ -674,10 +674,10 @@ internal partial class Module1
     internal unsafe static TieDescription* Assign(TieDescription* description, TieDescription* other)
     {
         *(int*)description = *(int*)other;
-        nil((irr.core.et*)((byte*)description + 4), (irr.core.et*)((byte*)other + 4));
-        nil((irr.core.et*)((byte*)description + 20), (irr.core.et*)((byte*)other + 20));
-        ndm((irr.core.hb*)((byte*)description + 36), (irr.core.hb*)((byte*)other + 36));
-        ndm((irr.core.hb*)((byte*)description + 52), (irr.core.hb*)((byte*)other + 52));
+        Assign((irr.core.et*)((byte*)description + 4), (irr.core.et*)((byte*)other + 4));
+        Assign((irr.core.et*)((byte*)description + 20), (irr.core.et*)((byte*)other + 20));
+        Assign((irr.core.hb*)((byte*)description + 36), (irr.core.hb*)((byte*)other + 36));
+        Assign((irr.core.hb*)((byte*)description + 52), (irr.core.hb*)((byte*)other + 52));
         return description;
     }
 

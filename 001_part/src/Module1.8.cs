@@ -110,7 +110,7 @@ internal partial class Module1
 		// the storage.
 		if (*(uint*)((byte*)array + 4) < usedNow)
 		{
-			qee(array, usedNow, true);
+			LightNodeArrayReallocate(array, usedNow, true);
 		}
 		*(uint*)((byte*)array + 8) = usedNow;
 	}
@@ -189,13 +189,13 @@ internal partial class Module1
 
 	internal static unsafe void DefineMap_Clear(irr.core.wk* map)
 	{
-		qgc(map);
+		DefineMapClearAll(map);
 	}
 
 	internal static unsafe void DefineArray_PushBack(irr.core.wi* array, SDefineExp* element)
 	{
 		// Inserting at the current used count makes this an append.
-		qgd(array, element, *(uint*)((byte*)array + 8));
+		DefineArrayInsert(array, element, *(uint*)((byte*)array + 8));
 	}
 
 	internal static unsafe void* DefineAllocator_New(irr.core.wm* allocator, uint cnt)
@@ -239,13 +239,13 @@ internal partial class Module1
 
 	internal static unsafe int FileBuf_PutBackFail(std.wn* buffer, int _Meta)
 	{
-		sbyte* current = xvq((std.uf*)buffer);
+		sbyte* current = StreambufGetCurrent((std.uf*)buffer);
 		// Stepping back in the get area only works when the previous byte equals the character
 		// being put back. For end-of-file any byte will do, and the result is then 0 rather than
 		// -1.
-		if (current != null && xuq((std.uf*)buffer) < current && (_Meta == -1 || (byte)current[-1] == _Meta))
+		if (current != null && StreambufGetBegin((std.uf*)buffer) < current && (_Meta == -1 || (byte)current[-1] == _Meta))
 		{
-			xut((std.uf*)buffer);
+			StreambufGetStepBack((std.uf*)buffer);
 			return _Meta == -1 ? 0 : _Meta;
 		}
 		_iobuf* file = *(_iobuf**)((byte*)buffer + 84);
@@ -262,7 +262,7 @@ internal partial class Module1
 		sbyte* putBack = (sbyte*)((byte*)buffer + 72);
 		// If the putback slot is already the active get area, it holds a byte that has not been
 		// read yet, so the put-back fails.
-		if (xvq((std.uf*)buffer) != putBack)
+		if (StreambufGetCurrent((std.uf*)buffer) != putBack)
 		{
 			*putBack = (sbyte)_Meta;
 			FileBuf_SetBack(buffer);
@@ -290,16 +290,16 @@ internal partial class Module1
 
 	internal static unsafe void FileBuf_Imbue(std.wn* buffer, std.locale* _Loc)
 	{
-		std.wp* converter = qhc(_Loc);
+		std.wp* converter = LocaleGetCodecvt(_Loc);
 		// A converter that never converts is not stored, so later reads skip conversion entirely.
-		if (xvn((std.codecvt_base*)converter))
+		if (CodecvtHasNoConversion((std.codecvt_base*)converter))
 		{
 			*(std.wp**)((byte*)buffer + 68) = null;
 		}
 		else
 		{
 			*(std.wp**)((byte*)buffer + 68) = converter;
-			xva((std.uf*)buffer);
+			StreambufInitPointers((std.uf*)buffer);
 		}
 	}
 
@@ -315,7 +315,7 @@ internal partial class Module1
 		{
 			// fclose still runs when the flush step fails, so the file handle is released either
 			// way. Any failure makes the result null.
-			if (!qgk(buffer))
+			if (!FileBufEndWrite(buffer))
 			{
 				result = null;
 			}
@@ -326,7 +326,7 @@ internal partial class Module1
 		}
 		*((sbyte*)buffer + 80) = 0;
 		*((sbyte*)buffer + 73) = 0;
-		xva((std.uf*)buffer);
+		StreambufInitPointers((std.uf*)buffer);
 		*(_iobuf**)((byte*)buffer + 84) = null;
 		*(int*)((byte*)buffer + 76) = dnq;
 		*(void**)((byte*)buffer + 68) = null;
@@ -337,7 +337,7 @@ internal partial class Module1
 	{
 		*((sbyte*)buffer + 80) = (sbyte)(_Which == std.wn._Initfl._Openfl ? 1 : 0);
 		*((sbyte*)buffer + 73) = 0;
-		xva((std.uf*)buffer);
+		StreambufInitPointers((std.uf*)buffer);
 		if (_File != null)
 		{
 			sbyte** fileBase = (sbyte**)((byte*)_File + 8);
@@ -345,7 +345,7 @@ internal partial class Module1
 			int* fileCount = (int*)((byte*)_File + 4);
 			// The get and put pointers alias the FILE's own base, pointer and count fields, so the
 			// stream and the C runtime share one buffer.
-			xva((std.uf*)buffer, fileBase, filePtr, fileCount, fileBase, filePtr, fileCount);
+			StreambufInitPointers((std.uf*)buffer, fileBase, filePtr, fileCount, fileBase, filePtr, fileCount);
 		}
 		*(_iobuf**)((byte*)buffer + 84) = _File;
 		*(int*)((byte*)buffer + 76) = dnq;
@@ -354,11 +354,11 @@ internal partial class Module1
 
 	internal static unsafe void FileBuf_ResetBack(std.wn* buffer)
 	{
-		if (xuq((std.uf*)buffer) == (sbyte*)((byte*)buffer + 72))
+		if (StreambufGetBegin((std.uf*)buffer) == (sbyte*)((byte*)buffer + 72))
 		{
 			sbyte* savedStart = *(sbyte**)((byte*)buffer + 60);
 			sbyte* savedEnd = *(sbyte**)((byte*)buffer + 64);
-			xuz((std.uf*)buffer, savedStart, savedStart, savedEnd);
+			StreambufSetGetArea((std.uf*)buffer, savedStart, savedStart, savedEnd);
 		}
 	}
 
@@ -367,12 +367,12 @@ internal partial class Module1
 		sbyte* putBack = (sbyte*)((byte*)buffer + 72);
 		// The current get area is saved only when it is not the putback slot. Saving the slot
 		// itself would stop FileBuf_ResetBack from ever restoring the real buffer.
-		if (xuq((std.uf*)buffer) != putBack)
+		if (StreambufGetBegin((std.uf*)buffer) != putBack)
 		{
-			*(sbyte**)((byte*)buffer + 60) = xuq((std.uf*)buffer);
-			*(sbyte**)((byte*)buffer + 64) = xur((std.uf*)buffer);
+			*(sbyte**)((byte*)buffer + 60) = StreambufGetBegin((std.uf*)buffer);
+			*(sbyte**)((byte*)buffer + 64) = StreambufGetEnd((std.uf*)buffer);
 		}
-		xuz((std.uf*)buffer, putBack, putBack, (sbyte*)((byte*)buffer + 73));
+		StreambufSetGetArea((std.uf*)buffer, putBack, putBack, (sbyte*)((byte*)buffer + 73));
 	}
 
 	internal static unsafe void DefineAllocator_Construct(irr.core.wm* allocator, SDefineExp* ptr, SDefineExp* e)
@@ -415,12 +415,12 @@ internal partial class Module1
 
 	internal static unsafe std.ul* String_AppendChar(std.ul* text, sbyte _Ch)
 	{
-		return qhi(text, 1u, _Ch);
+		return StdStringAppend(text, 1u, _Ch);
 	}
 
 	internal static unsafe void LocaleFacet_Release(std.locale.facet* facet)
 	{
-		xtv(facet);
+		FacetDecrementRef(facet);
 	}
 
 	internal static unsafe bool String_IsInside(std.ul* text, sbyte* _Ptr)
@@ -448,7 +448,7 @@ internal partial class Module1
 		{
 			end++;
 		}
-		qho(text, _Ptr, (uint)(end - _Ptr));
+		StdStringAppend(text, _Ptr, (uint)(end - _Ptr));
 		return text;
 	}
 
@@ -552,7 +552,7 @@ internal partial class Module1
 
 	internal static unsafe void ShaderPreprocessor_ClearDefines(CShaderPreprocessor* preprocessor)
 	{
-		qgc((irr.core.wk*)((byte*)preprocessor + 4));
+		DefineMapClearAll((irr.core.wk*)((byte*)preprocessor + 4));
 	}
 
 	internal static unsafe void EffectHandler_Update(EffectHandler* handler, irr.video.ITexture* outputTarget)
@@ -678,7 +678,7 @@ internal partial class Module1
 		}
 		*flags = (byte)(*flags | 2);
 		// An empty array searches the range 0..-1.
-		return qlq(array, element, 0, *(int*)((byte*)array + 8) - 1);
+		return SceneNodeArray_BinarySearch(array, element, 0, *(int*)((byte*)array + 8) - 1);
 	}
 
 	internal static unsafe void ShadowLightAllocator_Construct(irr.core.bx* allocator, SShadowLight* ptr, SShadowLight* e)

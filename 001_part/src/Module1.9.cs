@@ -66,7 +66,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static cpgf.kh* BindSettingsAudioValueCallback(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func) {
-        return qrl(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     unsafe internal static void qrn(void* self) {
@@ -102,11 +102,11 @@ internal partial class Module1 {
     }
 
     unsafe internal static cpgf.ic* BindSettingsGameCallback(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func) {
-        return qst(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     unsafe internal static cpgf.kh* BindSettingsGameValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func) {
-        return qsu(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     unsafe internal static void qsw(void* self) {
@@ -160,7 +160,7 @@ internal partial class Module1 {
 
     unsafe internal static void DimensionArrayPushBack(irr.core.yw* self, irr.core.bm* element) {
         // Appending inserts at the current count, the position just past the last element.
-        quv(self, element, *(uint*)((nint)self + 8));
+        DimensionArrayInsert(self, element, *(uint*)((nint)self + 8));
     }
 
     unsafe internal static irr.core.bm* DimensionArrayAt(irr.core.yw* self, uint index) {
@@ -181,7 +181,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static cpgf.kh* BindSettingsGraphicsValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func) {
-        return quy(self, obj, func, 0);
+        return CallbackBindMember(self, obj, func, 0);
     }
 
     unsafe internal static irr.core.bm* Assign(irr.core.bm* self, irr.core.jh* other) {
@@ -354,10 +354,10 @@ internal partial class Module1 {
         *(float*)(dst + 68) = *(float*)(src + 68);
         // The two nested members at 24 and 48 are copied through their own assignment helpers
         // rather than raw field copies.
-        qzt((irr.core.lg*)(dst + 24), (irr.core.lg*)(src + 24));
+        RectArrayAssign((irr.core.lg*)(dst + 24), (irr.core.lg*)(src + 24));
         dst[129] = src[129];
         dst[130] = src[130];
-        nil((irr.core.et*)(dst + 48), (irr.core.et*)(src + 48));
+        Assign((irr.core.et*)(dst + 48), (irr.core.et*)(src + 48));
         *(int*)(dst + 112) = *(int*)(src + 112);
         *(int*)(dst + 116) = *(int*)(src + 116);
     }
@@ -562,11 +562,11 @@ internal partial class Module1 {
     }
 
     unsafe internal static void Destruct(cpgf.zo* self) {
-        rds((cpgf.callback_internal.zr*)self);
+        CallbackDestroy((cpgf.callback_internal.zr*)self);
     }
 
     unsafe internal static void TweenDestruct(zp* self) {
-        otl((cpgf.callback_internal.bs*)self);
+        CallbackDestroy((cpgf.callback_internal.bs*)self);
     }
 
     unsafe internal static void rdb(CutsceneObject* self) {
@@ -620,7 +620,7 @@ internal partial class Module1 {
             // a finished tween does not fire it again.
             if (normalizedTime >= 1f && oldElapsed != *elapsed) {
                 *value = *end;
-                ott((cpgf.callback_internal.rc*)self);
+                CallbackListInvoke((cpgf.callback_internal.rc*)self);
             } else {
                 // Mode 1 interpolates linearly and mode 2 eases through SmoothStep; any other mode
                 // leaves the value unchanged until completion.
@@ -668,7 +668,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static void Destruct(cpgf._internal.zy* self) {
-        rer((cpgf._internal.aac*)self);
+        ConnectionChainDestroy((cpgf._internal.aac*)self);
     }
 
     unsafe internal static void rfb(void* self) {

@@ -269,7 +269,7 @@ internal unsafe partial class Module1
     /// <summary>iszero: true when the value lies within the tolerance of 0.</summary>
     internal static bool FloatIsZero(float value, float tolerance)
     {
-        return mus(value, 0f, tolerance);
+        return FloatEquals(value, 0f, tolerance);
     }
 
     /// <summary>clamp(value, low, high).</summary>

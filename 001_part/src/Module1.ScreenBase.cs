@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     /// <summary>Button activation: the click callback at 444 runs (as in GuiButtonClick).</summary>
     internal static void ButtonActivate(CGUIButton* button)
     {
-        nsk((cpgf.callback_internal.lt*)((byte*)button + 444), (IGUIElement*)button);
+        CallbackInvoke((cpgf.callback_internal.lt*)((byte*)button + 444), (IGUIElement*)button);
     }
 
     /// <summary>Button event handler; no event is consumed here.</summary>

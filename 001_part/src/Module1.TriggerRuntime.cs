@@ -124,7 +124,7 @@ internal unsafe partial class Module1
 	/// <summary>The trigger's own teardown: it empties the node set at +724.</summary>
 	internal static void TriggerObjectClearNodeSet(TriggerObject* self)
 	{
-		uur((aks*)((byte*)self + 724));
+		SceneNodeSetClear((aks*)((byte*)self + 724));
 	}
 
 	/// <summary>The scene object teardown that follows TriggerObjectClearNodeSet.</summary>

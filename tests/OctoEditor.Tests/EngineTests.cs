@@ -75,11 +75,11 @@ public unsafe class EngineTests
         byte* buffer = Zeroed(96);
         sbyte* text = (sbyte*)Zeroed(8);
         Module1.FileBuf_Init((std.wn*)buffer, null, std.wn._Initfl._Openfl);
-        Module1.xuz((std.uf*)buffer, text, text, text + 8);
+        Module1.StreambufSetGetArea((std.uf*)buffer, text, text, text + 8);
 
         Module1.FileBuf_SetBack((std.wn*)buffer);
         Module1.FileBuf_ResetBack((std.wn*)buffer);
-        Assert.Equal((nint)text, (nint)Module1.xvq((std.uf*)buffer));
-        Assert.Equal((nint)(text + 8), (nint)Module1.xur((std.uf*)buffer));
+        Assert.Equal((nint)text, (nint)Module1.StreambufGetCurrent((std.uf*)buffer));
+        Assert.Equal((nint)(text + 8), (nint)Module1.StreambufGetEnd((std.uf*)buffer));
     }
 }

@@ -25,21 +25,21 @@ internal unsafe partial class Module1
     }
 
     // Binding a member function of an object.
-    internal static cpgf.ic* nod(cpgf.callback_internal.ib* self, CGUIListButton* obj, f.la* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
+    internal static cpgf.ic* CallbackBindMember(cpgf.callback_internal.ib* self, CGUIListButton* obj, f.la* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
 
-    internal static cpgf.ic* nsr(cpgf.callback_internal.ib* self, CGUIOptionRemapHeader* obj, f.lx* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
+    internal static cpgf.ic* CallbackBindMember(cpgf.callback_internal.ib* self, CGUIOptionRemapHeader* obj, f.lx* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
 
-    internal static cpgf.ic* nxw(cpgf.callback_internal.ib* self, CGUISettingsControls* obj, f.mo* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
+    internal static cpgf.ic* CallbackBindMember(cpgf.callback_internal.ib* self, CGUISettingsControls* obj, f.mo* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* nxx(cpgf.callback_internal.kg* self, CGUISettingsControls* obj, f.mp* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsControls* obj, f.mp* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* qrl(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
-    internal static cpgf.ic* qst(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
+    internal static cpgf.ic* CallbackBindMember(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* qsu(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* quy(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
     // Copying a callback: the copy gets a block of its own.
     private static void CpgfCopy(void* target, void* source)
@@ -57,11 +57,11 @@ internal unsafe partial class Module1
         *(uint*)target = (uint)(nint)copy;
     }
 
-    internal static cpgf.ic* nff(cpgf.ic* self, cpgf.ic* other) { CpgfCopy(self, other); return self; }
+    internal static cpgf.ic* CallbackCopy(cpgf.ic* self, cpgf.ic* other) { CpgfCopy(self, other); return self; }
 
-    internal static cpgf.kh* nmd(cpgf.kh* self, cpgf.kh* other) { CpgfCopy(self, other); return self; }
+    internal static cpgf.kh* CallbackCopy(cpgf.kh* self, cpgf.kh* other) { CpgfCopy(self, other); return self; }
 
-    internal static cpgf.cf* ocq(cpgf.cf* self, cpgf.cf* other) { CpgfCopy(self, other); return self; }
+    internal static cpgf.cf* CallbackCopy(cpgf.cf* self, cpgf.cf* other) { CpgfCopy(self, other); return self; }
 
     // Destroying a callback frees its block.
     private static void CpgfRelease(void* callback)
@@ -71,13 +71,13 @@ internal unsafe partial class Module1
         *(uint*)callback = 0;
     }
 
-    internal static void nsj(cpgf.callback_internal.ib* self) => CpgfRelease(self);
+    internal static void CallbackDestroy(cpgf.callback_internal.ib* self) => CpgfRelease(self);
 
-    internal static void otl(cpgf.callback_internal.bs* self) => CpgfRelease(self);
+    internal static void CallbackDestroy(cpgf.callback_internal.bs* self) => CpgfRelease(self);
 
-    internal static void pam(sa* self) => CpgfRelease(self);
+    internal static void CallbackDestroy(sa* self) => CpgfRelease(self);
 
-    internal static void rds(cpgf.callback_internal.zr* self) => CpgfRelease(self);
+    internal static void CallbackDestroy(cpgf.callback_internal.zr* self) => CpgfRelease(self);
 
     // Destroying a connection chain: every node, linked through 8, is freed.
     private static void CpgfFreeChain(void* self)
@@ -92,19 +92,19 @@ internal unsafe partial class Module1
         *(uint*)self = 0;
     }
 
-    internal static void nfo(cpgf._internal.im* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(cpgf._internal.im* self) => CpgfFreeChain(self);
 
-    internal static void nhk(cpgf._internal.dv* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(cpgf._internal.dv* self) => CpgfFreeChain(self);
 
-    internal static void nmm(cpgf._internal.kq* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(cpgf._internal.kq* self) => CpgfFreeChain(self);
 
-    internal static void ntn(cpgf._internal.dq* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(cpgf._internal.dq* self) => CpgfFreeChain(self);
 
-    internal static void ocd(cpgf._internal.ck* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(cpgf._internal.ck* self) => CpgfFreeChain(self);
 
-    internal static void rer(cpgf._internal.aac* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(cpgf._internal.aac* self) => CpgfFreeChain(self);
 
-    internal static void pbw(sn* self) => CpgfFreeChain(self);
+    internal static void ConnectionChainDestroy(sn* self) => CpgfFreeChain(self);
 
     // Invoking: the bound member function is called on its object with the arguments.
     private static void CpgfInvoke(void* callback, void* argument, bool hasArgument)
@@ -132,9 +132,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void nsk(cpgf.callback_internal.lt* callback, irr.gui.IGUIElement* element) => CpgfInvoke(callback, element, true);
+    internal static void CallbackInvoke(cpgf.callback_internal.lt* callback, irr.gui.IGUIElement* element) => CpgfInvoke(callback, element, true);
 
-    internal static void ott(cpgf.callback_internal.rc* list) => CpgfInvokeList(list, null, false);
+    internal static void CallbackListInvoke(cpgf.callback_internal.rc* list) => CpgfInvokeList(list, null, false);
 
-    internal static void pbb(rz* list, LevelCallbackEvent* p0) => CpgfInvokeList(list, p0, true);
+    internal static void CallbackListInvoke(rz* list, LevelCallbackEvent* p0) => CpgfInvokeList(list, p0, true);
 }

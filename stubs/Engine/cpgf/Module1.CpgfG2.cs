@@ -3,19 +3,19 @@
 internal unsafe partial class Module1
 {
     /// <summary>Calls the PhysicsObject's callback (at +272) with the object as its argument.</summary>
-    internal static void rwm(er* callback, IDynamicNode* node)
+    internal static void CallbackInvoke(er* callback, IDynamicNode* node)
     {
         CpgfInvoke(callback, node, true);
     }
 
     /// <summary>Destroying a connection chain (Destruct): every node, linked through 8, is freed.</summary>
-    internal static void rxe(cpgf._internal.fs* self)
+    internal static void ConnectionChainDestroy(cpgf._internal.fs* self)
     {
         CpgfFreeChain(self);
     }
 
     /// <summary>Copies the callback into a list node's value slot (CreateNode).</summary>
-    internal static void sgs(cpgf.zx* self, cpgf.zx* other)
+    internal static void CallbackCopy(cpgf.zx* self, cpgf.zx* other)
     {
         CpgfCopy(self, other);
     }

@@ -7,5 +7,5 @@ internal unsafe partial class Module1
 {
     /// <summary>Sets the 3D position, velocity and orientation of an event.</summary>
     [DllImport("fmod_event.dll", EntryPoint = "FMOD_Event_Set3DAttributes")]
-    internal static extern FMOD_RESULT xxb(FMOD.Event* eEvent, FMOD_VECTOR* position, FMOD_VECTOR* velocity, FMOD_VECTOR* orientation);
+    internal static extern FMOD_RESULT FmodEventSet3DAttributes(FMOD.Event* eEvent, FMOD_VECTOR* position, FMOD_VECTOR* velocity, FMOD_VECTOR* orientation);
 }

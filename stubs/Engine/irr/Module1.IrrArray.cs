@@ -10,47 +10,47 @@ using System;
 internal unsafe partial class Module1
 {
     // insert(element, index) for each element type the callers use.
-    internal static void nlm(irr.core.js* array, irr.core.hb* element, uint index)
+    internal static void WideStringArrayInsert(irr.core.js* array, irr.core.hb* element, uint index)
     {
         // Wide strings: the element is first copied into a string of its own (it may lie inside this
         // array), and that copy is then moved into the new slot.
         byte* copy = stackalloc byte[16];
         *(ulong*)copy = 0;
         *(ulong*)(copy + 8) = 0;
-        ndm((irr.core.hb*)copy, element);
+        Assign((irr.core.hb*)copy, element);
         Buffer.MemoryCopy(copy, IrrArrayOpenSlot(array, index, 16), 16, 16);
     }
 
-    internal static void nqn(irr.core.li* array, CGUIOptionCycle** element, uint index)
+    internal static void OptionCycleArrayInsert(irr.core.li* array, CGUIOptionCycle** element, uint index)
     {
         IrrArrayInsert(array, element, index, 4);
     }
 
-    internal static void olc(irr.core.px* array, irr.video.S3DVertex* element, uint index)
+    internal static void VertexArrayInsert(irr.core.px* array, irr.video.S3DVertex* element, uint index)
     {
         // S3DVertex is 36 bytes (see VertexArrayAt).
         IrrArrayInsert(array, element, index, 36);
     }
 
-    internal static void opo(irr.core.qk* array, uint* element, uint index)
+    internal static void UIntArrayInsert(irr.core.qk* array, uint* element, uint index)
     {
         IrrArrayInsert(array, element, index, 4);
     }
 
-    internal static void qgd(irr.core.wi* array, SDefineExp* element, uint index)
+    internal static void DefineArrayInsert(irr.core.wi* array, SDefineExp* element, uint index)
     {
         SDefineExp copy = *element;
         Construct((SDefineExp*)IrrArrayOpenSlot(array, index, (uint)sizeof(SDefineExp)), &copy);
     }
 
-    internal static void quv(irr.core.yw* array, irr.core.bm* element, uint index)
+    internal static void DimensionArrayInsert(irr.core.yw* array, irr.core.bm* element, uint index)
     {
         // Two 32-bit fields (see DimensionEquals).
         IrrArrayInsert(array, element, index, 8);
     }
 
     /// <summary>linear_search from the start index for an equal pointer; -1 when absent.</summary>
-    internal static int ovo(rp* array, irr.scene.IAnimatedMeshSceneNode** element, uint start)
+    internal static int AnimatedMeshNodeArrayLinearSearch(rp* array, irr.scene.IAnimatedMeshSceneNode** element, uint start)
     {
         uint used = *(uint*)((byte*)array + 8);
         uint* data = (uint*)(nint)(*(uint*)array);
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>binary_search over a sorted array of node pointers in [left, right]; -1 when absent.</summary>
-    internal static int qlq(irr.core.ex* array, irr.scene.ISceneNode** element, int left, int right)
+    internal static int SceneNodeArray_BinarySearch(irr.core.ex* array, irr.scene.ISceneNode** element, int left, int right)
     {
         return IrrArrayBinarySearch(array, (uint)(nint)(*element), left, right);
     }
@@ -83,35 +83,35 @@ internal unsafe partial class Module1
     }
 
     // reallocate(new_size, canShrink) for each element type.
-    internal static void phy(irr.core.ta* array, uint newSize, bool canShrink)
+    internal static void ParticleArrayReallocate(irr.core.ta* array, uint newSize, bool canShrink)
     {
         IrrArrayReallocate(array, newSize, canShrink, (uint)sizeof(irr.scene.SParticle));
     }
 
-    internal static void ooy(irr.core.qh* array, uint newSize, bool canShrink)
+    internal static void IndexArrayReallocate(irr.core.qh* array, uint newSize, bool canShrink)
     {
         // 2-byte indices (see IndexArrayAt).
         IrrArrayReallocate(array, newSize, canShrink, 2);
     }
 
-    internal static void oli(irr.core.px* array, uint newSize, bool canShrink)
+    internal static void VertexArrayReallocate(irr.core.px* array, uint newSize, bool canShrink)
     {
         IrrArrayReallocate(array, newSize, canShrink, 36);
     }
 
-    internal static void poj(irr.core.ti* array, uint newSize, bool canShrink)
+    internal static void ClothParticleArrayReallocate(irr.core.ti* array, uint newSize, bool canShrink)
     {
         // 16-byte cloth particles (see ClothParticleArraySetUsed).
         IrrArrayReallocate(array, newSize, canShrink, 16);
     }
 
-    internal static void qee(irr.core.th* array, uint newSize, bool canShrink)
+    internal static void LightNodeArrayReallocate(irr.core.th* array, uint newSize, bool canShrink)
     {
         IrrArrayReallocate(array, newSize, canShrink, 4);
     }
 
     /// <summary>array = array for the frame array of a TextureAnimation: the elements are copied into a buffer of its own.</summary>
-    internal static irr.core.lg* qzt(irr.core.lg* self, irr.core.lg* other)
+    internal static irr.core.lg* RectArrayAssign(irr.core.lg* self, irr.core.lg* other)
     {
         if (self == other) return self;
         const uint size = 16; // rectangles, see TextureAnimationGetCurrentFrameRect
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Partition step of QuickSort over 32-bit elements: the last element is the pivot; returns its final index.</summary>
-    internal static int ncg(irr.core.fk* array, int left, int right)
+    internal static int QuickSortPartition(irr.core.fk* array, int left, int right)
     {
         int* data = (int*)array;
         int pivot = data[right];

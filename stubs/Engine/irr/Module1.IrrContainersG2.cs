@@ -9,43 +9,43 @@ internal unsafe partial class Module1
     // ---- equality with tolerance ----
 
     /// <summary>core::equals: a and b differ by at most the tolerance.</summary>
-    internal static bool mus(float a, float b, float tolerance)
+    internal static bool FloatEquals(float a, float b, float tolerance)
     {
         return a + tolerance >= b && a - tolerance <= b;
     }
 
     /// <summary>vector3df::equals: every component within the tolerance.</summary>
-    internal static bool ndd(bo* self, bo* other, float tolerance)
+    internal static bool Vector3Equals(bo* self, bo* other, float tolerance)
     {
         var a = (float*)self;
         var b = (float*)other;
-        return mus(a[0], b[0], tolerance) && mus(a[1], b[1], tolerance) && mus(a[2], b[2], tolerance);
+        return FloatEquals(a[0], b[0], tolerance) && FloatEquals(a[1], b[1], tolerance) && FloatEquals(a[2], b[2], tolerance);
     }
 
     // ---- strings ----
 
     /// <summary>stringw = stringw (WideStringAssign returns the target after it).</summary>
-    internal static void nkg(hb* self, hb* other)
+    internal static void WideStringCopy(hb* self, hb* other)
     {
-        ndm(self, other);
+        Assign(self, other);
     }
 
     // ---- maps ----
 
     /// <summary>Clears the map&lt;stringc, …&gt; that NamedValueMapDestruct destroys; the key strings are freed with their nodes.</summary>
-    internal static void svw(agl* map)
+    internal static void NamedValueMapClear(agl* map)
     {
         IrrMapClear(map, 12);
     }
 
     /// <summary>map&lt;stringc, …&gt;::find: the node whose key equals k, or null.</summary>
-    internal static void* svx(agl* map, et* k)
+    internal static void* NamedValueMapFind(agl* map, et* k)
     {
         return IrrMapFind(map, k);
     }
 
     /// <summary>Clears the map&lt;stringc, int&gt; of button names (ButtonNameMapDestroy).</summary>
-    internal static void szn(sq* map)
+    internal static void ButtonNameMapClear(sq* map)
     {
         IrrMapClear(map, 12);
     }
@@ -54,7 +54,7 @@ internal unsafe partial class Module1
     /// map&lt;stringc, int&gt;::insert (ButtonNameMapSetEntry's new entry): a 36-byte node with the key copied at 12,
     /// the value at 28 and the red flag at 32 (ButtonNameMapNodeSetRed/ButtonNameMapNodeSetBlack).
     /// </summary>
-    internal static void szr(sq* map, et* key, int* value)
+    internal static void ButtonNameMapInsert(sq* map, et* key, int* value)
     {
         byte* node = IrrMapNewNode(36, key);
         *(int*)(node + 28) = *value;
@@ -62,19 +62,19 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Clears the device map keyed by uint (DestroyDeviceMap).</summary>
-    internal static void tkw(ahj* map)
+    internal static void DeviceMapClear(ahj* map)
     {
         IrrMapClear(map);
     }
 
     /// <summary>Clears the map keyed by eSound (SoundMapDispose).</summary>
-    internal static void tyy(ajq* map)
+    internal static void SoundMapClear(ajq* map)
     {
         IrrMapClear(map);
     }
 
     /// <summary>Clears the map keyed by CharacterObject* (Suspicion's tree at +20).</summary>
-    internal static void uja(ajx* map)
+    internal static void CharacterObjectMapClear(ajx* map)
     {
         IrrMapClear(map);
     }
@@ -88,7 +88,7 @@ internal unsafe partial class Module1
     // ---- arrays ----
 
     /// <summary>array&lt;PxOctoSegment*&gt;::insert (SegmentArrayPushBack appends at the count).</summary>
-    internal static void uee(ua* array, PxOctoSegment** element, uint index)
+    internal static void OctoSegmentArrayInsert(ua* array, PxOctoSegment** element, uint index)
     {
         IrrArrayInsert(array, element, index, 4u);
     }
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
     /// +4) from left to right: the right element is the pivot, nearer elements move before it.
     /// Returns the pivot's final index (QuickSort recurses around it).
     /// </summary>
-    internal static int sog(vq* array, int left, int right)
+    internal static int QuickSortPartition(vq* array, int left, int right)
     {
         long* elements = (long*)array;
         float pivot = *(float*)((byte*)(elements + right) + 4);
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
     // ---- overloads of matrix4 and array helpers ----
 
     /// <summary>matrix4::transformVect in place (MatrixTransformBox transforms both box corners this way).</summary>
-    internal static void muk(cn* self, bo* vect)
+    internal static void MatrixTransformVect(cn* self, bo* vect)
     {
         float* copy = stackalloc float[3];
         Buffer.MemoryCopy(vect, copy, 12, 12);
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
     /// array&lt;PhysicsObject*&gt;::binary_search over [left, right] of the sorted pointers (ordered
     /// by address, as the heapsort before it orders them): the index of the element, or -1.
     /// </summary>
-    internal static int rva(nh* self, PhysicsObject** element, int left, int right)
+    internal static int PhysicsObjectArrayBinarySearch(nh* self, PhysicsObject** element, int left, int right)
     {
         return IrrArrayBinarySearch(self, *(uint*)element, left, right);
     }

@@ -21,43 +21,43 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Inserts an 8-byte position into the glyph position cache.</summary>
-	internal static void xje(jv* array, ea* element, uint index)
+	internal static void PositionArrayInsert(jv* array, ea* element, uint index)
 	{
 		IrrArrayInsert(array, element, index, 8u);
 	}
 
 	/// <summary>Inserts a 16-byte rectangle.</summary>
-	internal static void xjf(jx* array, ji* element, uint index)
+	internal static void RectArrayInsert(jx* array, ji* element, uint index)
 	{
 		IrrArrayInsert(array, element, index, 16u);
 	}
 
 	/// <summary>Inserts an 8-byte HUD texture entry.</summary>
-	internal static void wmo(amr* array, CGUIHud.HudTextureInfo* element, uint index)
+	internal static void HudTextureArrayInsert(amr* array, CGUIHud.HudTextureInfo* element, uint index)
 	{
 		IrrArrayInsert(array, element, index, 8u);
 	}
 
 	/// <summary>Reallocates the array of 48-byte glyphs.</summary>
-	internal static void xik(aoj* array, uint newSize, bool canShrink)
+	internal static void GlyphArrayReallocate(aoj* array, uint newSize, bool canShrink)
 	{
 		IrrArrayReallocate(array, newSize, canShrink, 48u);
 	}
 
 	/// <summary>Reallocates the byte buffer of a memory file.</summary>
-	internal static void xlj(amq* array, uint newSize, bool canShrink)
+	internal static void ByteArrayReallocate(amq* array, uint newSize, bool canShrink)
 	{
 		IrrArrayReallocate(array, newSize, canShrink, 1u);
 	}
 
 	/// <summary>Clears an array of 16-byte strings, freeing each string's characters.</summary>
-	internal static void nln(js* array)
+	internal static void WideStringArrayClear(js* array)
 	{
 		IrrArrayClear(array, 16u, true);
 	}
 
 	/// <summary>Clears an array of 4-byte entries.</summary>
-	internal static void nrc(lg* array)
+	internal static void OptionValueArrayClear(lg* array)
 	{
 		IrrArrayClear(array, 4u, false);
 	}
@@ -65,31 +65,31 @@ internal unsafe partial class Module1
 	// ---- map (the helpers are in Module1.IrrMap.cs) ----
 
 	/// <summary>Clears the set of scene nodes (24-byte nodes).</summary>
-	internal static void uur(aks* map)
+	internal static void SceneNodeSetClear(aks* map)
 	{
 		IrrMapClear(map);
 	}
 
 	/// <summary>Clears the direction map (24-byte nodes).</summary>
-	internal static void wcn(alz* map)
+	internal static void DirectionMapClear(alz* map)
 	{
 		IrrMapClear(map);
 	}
 
 	/// <summary>Clears the direction map (20-byte nodes).</summary>
-	internal static void wco(amb* map)
+	internal static void DirectionMapClear(amb* map)
 	{
 		IrrMapClear(map);
 	}
 
 	/// <summary>Clears the map keyed by unsigned int.</summary>
-	internal static void wwv(anp* map)
+	internal static void OptionsListMapClear(anp* map)
 	{
 		IrrMapClear(map);
 	}
 
 	/// <summary>Clears the glyph page map.</summary>
-	internal static void xit(aok* map)
+	internal static void GlyphPageMapClear(aok* map)
 	{
 		IrrMapClear(map);
 	}
@@ -98,16 +98,16 @@ internal unsafe partial class Module1
 	/// Inserts a 36-byte node: the key string copied at +12, the face pointer at +28, red flag at
 	/// +32. A key already present leaves the map unchanged.
 	/// </summary>
-	internal static void xjh(aoh* map, hb* k, SGUITTFace** v)
+	internal static void FaceMapInsert(aoh* map, hb* k, SGUITTFace** v)
 	{
 		byte* node = IrrMapNewNode(36, null);
-		ndm((hb*)(node + 12), k);
+		Assign((hb*)(node + 12), k);
 		*(uint*)(node + 28) = *(uint*)v;
 		IrrMapInsertNode(map, node, 32, &IrrMapCompareStringW, true);
 	}
 
 	/// <summary>Inserts a 24-byte node: key +12, glyph page +16, red flag +20.</summary>
-	internal static void xjl(aok* map, uint* k, CGUITTGlyphPage** v)
+	internal static void GlyphPageMapInsert(aok* map, uint* k, CGUITTGlyphPage** v)
 	{
 		byte* node = IrrMapNewNode(24, null);
 		*(uint*)(node + 12) = *k;
@@ -119,7 +119,7 @@ internal unsafe partial class Module1
 	/// Removes a node of the face map: it is rotated down until it has no right child, its left
 	/// child takes its place, and its key string and the node are freed. Null gives false.
 	/// </summary>
-	internal static bool xib(aoh* map, aoh.aoi* node)
+	internal static bool FaceMapRemove(aoh* map, aoh.aoi* node)
 	{
 		byte* p = (byte*)node;
 		if (p == null)
@@ -161,13 +161,13 @@ internal unsafe partial class Module1
 	// ---- matrix, quaternion ----
 
 	/// <summary>Element (row, col) of a 4x4 float matrix: M[row * 4 + col].</summary>
-	internal static float* xzs(cn* matrix, int row, int col)
+	internal static float* MatrixElementAt(cn* matrix, int row, int col)
 	{
 		return (float*)matrix + row * 4 + col;
 	}
 
 	/// <summary>Normalizes a quaternion (x, y, z, w); a unit one is returned unchanged.</summary>
-	internal static quaternion* ndb(quaternion* self)
+	internal static quaternion* QuaternionNormalize(quaternion* self)
 	{
 		float* q = (float*)self;
 		float n = q[0] * q[0] + q[1] * q[1] + q[2] * q[2] + q[3] * q[3];
@@ -186,19 +186,19 @@ internal unsafe partial class Module1
 	// ---- element copies ----
 
 	/// <summary>The 12-byte element copy with the addresses given as 32-bit values.</summary>
-	internal static void sdf(aav* self, int ptr, int e)
+	internal static void ConstructElement(aav* self, int ptr, int e)
 	{
 		ConstructElement(self, (bo*)(uint)ptr, (bo*)(uint)e);
 	}
 
 	/// <summary>Copy-constructs a 48-byte glyph in place.</summary>
-	internal static void xjo(SGUITTGlyph* self, SGUITTGlyph* other)
+	internal static void Construct(SGUITTGlyph* self, SGUITTGlyph* other)
 	{
 		Buffer.MemoryCopy(other, self, 48, 48);
 	}
 
 	/// <summary>Copy-constructs a 16-byte list value in place (the value slot of a 24-byte node).</summary>
-	internal static void uvs(fp* self, fp* other)
+	internal static void Construct(fp* self, fp* other)
 	{
 		Buffer.MemoryCopy(other, self, 16, 16);
 	}

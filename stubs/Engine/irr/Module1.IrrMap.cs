@@ -7,16 +7,16 @@
 internal unsafe partial class Module1
 {
     // find(key) for maps keyed by stringc.
-    internal static irr.core.oq.os* ogm(irr.core.oq* map, irr.core.et* key) => (irr.core.oq.os*)IrrMapFind(map, key);
+    internal static irr.core.oq.os* AchievementMapFind(irr.core.oq* map, irr.core.et* key) => (irr.core.oq.os*)IrrMapFind(map, key);
 
-    internal static irr.core.pg.ph* oin(irr.core.pg* map, irr.core.et* key) => (irr.core.pg.ph*)IrrMapFind(map, key);
+    internal static irr.core.pg.ph* SoundSetMapFind(irr.core.pg* map, irr.core.et* key) => (irr.core.pg.ph*)IrrMapFind(map, key);
 
-    internal static irr.core.pj.pk* oio(irr.core.pj* map, irr.core.et* key) => (irr.core.pj.pk*)IrrMapFind(map, key);
+    internal static irr.core.pj.pk* CharacterSoundMapFind(irr.core.pj* map, irr.core.et* key) => (irr.core.pj.pk*)IrrMapFind(map, key);
 
-    internal static irr.core.sq.sr* pdr(irr.core.sq* map, irr.core.et* key) => (irr.core.sq.sr*)IrrMapFind(map, key);
+    internal static irr.core.sq.sr* ButtonNameMapFind(irr.core.sq* map, irr.core.et* key) => (irr.core.sq.sr*)IrrMapFind(map, key);
 
     // insert(key, value).
-    internal static bool oiv(irr.core.pg* map, irr.core.et* key, irr.core.pj** value)
+    internal static bool SoundSetMapInsert(irr.core.pg* map, irr.core.et* key, irr.core.pj** value)
     {
         // Node: key at 12, the 4-byte value at 28, red flag at 32.
         byte* node = IrrMapNewNode(36, key);
@@ -24,7 +24,7 @@ internal unsafe partial class Module1
         return IrrMapInsertNode(map, node, 32, &IrrMapCompareStringC, true);
     }
 
-    internal static bool oiy(irr.core.pj* map, irr.core.et* key, CharacterSound* value)
+    internal static bool CharacterSoundMapInsert(irr.core.pj* map, irr.core.et* key, CharacterSound* value)
     {
         // Node: key at 12, the 64-byte CharacterSound at 28 (copied through CopyCharacterSound), red flag at 92.
         byte* node = IrrMapNewNode(96, key);
@@ -33,17 +33,17 @@ internal unsafe partial class Module1
     }
 
     // clear(): every node is freed with the strings it owns, and the map is left empty.
-    internal static void ogl(irr.core.oq* map) => IrrMapClear(map, 12);
+    internal static void AchievementMapClear(irr.core.oq* map) => IrrMapClear(map, 12);
 
-    internal static void ogt(irr.core.ou* map) => IrrMapClear(map, 12);
+    internal static void StatMapClear(irr.core.ou* map) => IrrMapClear(map, 12);
 
-    internal static void oij(irr.core.pe* map) => IrrMapClear(map, 12);
+    internal static void CharacterMapClear(irr.core.pe* map) => IrrMapClear(map, 12);
 
-    internal static void oim(irr.core.pg* map) => IrrMapClear(map, 12);
+    internal static void SoundSetMapClear(irr.core.pg* map) => IrrMapClear(map, 12);
 
-    internal static void qgc(irr.core.wk* map) => IrrMapClear(map, 12, 28);
+    internal static void DefineMapClearAll(irr.core.wk* map) => IrrMapClear(map, 12, 28);
 
-    internal static void ppo(irr.core.tl* map)
+    internal static void TieDescriptionMapClear(irr.core.tl* map)
     {
         // int key at 12, TieDescription at 16 with narrow strings at 4 and 20 and wide strings at 36 and 52 (see Assign).
         IrrMapClear(map, 20, 36, 52, 68);
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
         for (uint i = 0; i < size; i++) node[i] = 0;
         if (key != null)
         {
-            nil((irr.core.et*)(node + 12), key);
+            Assign((irr.core.et*)(node + 12), key);
         }
         return node;
     }

@@ -8,7 +8,7 @@ using System;
 internal unsafe partial class Module1
 {
     /// <summary>stringc = stringc: copies the characters of other into this string's own buffer.</summary>
-    internal static irr.core.et* nil(irr.core.et* self, irr.core.et* other)
+    internal static irr.core.et* Assign(irr.core.et* self, irr.core.et* other)
     {
         if (self != other)
         {
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>stringw = stringw.</summary>
-    internal static irr.core.hb* ndm(irr.core.hb* self, irr.core.hb* other)
+    internal static irr.core.hb* Assign(irr.core.hb* self, irr.core.hb* other)
     {
         if (self != other)
         {
@@ -28,21 +28,21 @@ internal unsafe partial class Module1
     }
 
     /// <summary>stringc = C string; a null source makes the string empty.</summary>
-    internal static irr.core.et* ndx(irr.core.et* self, sbyte* text)
+    internal static irr.core.et* Assign(irr.core.et* self, sbyte* text)
     {
         IrrStringSet(self, text, IrrStringLength(text, 1), 1);
         return self;
     }
 
     /// <summary>stringw = wide C string; the source may lie inside this string's own buffer (DeletePathFromFilename passes a tail of it).</summary>
-    internal static irr.core.hb* ngl(irr.core.hb* self, char* text)
+    internal static irr.core.hb* Assign(irr.core.hb* self, char* text)
     {
         IrrStringSet(self, text, IrrStringLength(text, 2), 2);
         return self;
     }
 
     /// <summary>stringw = narrow C string: each byte becomes one wide character.</summary>
-    internal static irr.core.hb* nnh(irr.core.hb* self, sbyte* text)
+    internal static irr.core.hb* Assign(irr.core.hb* self, sbyte* text)
     {
         uint length = IrrStringLength(text, 1);
         char* wide = (char*)@new((length + 1) * 2);
@@ -56,7 +56,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>stringc = wide C string (passed as its 32-bit buffer address): each character is narrowed to one byte.</summary>
-    internal static irr.core.et* nnd(irr.core.et* self, int wideText)
+    internal static irr.core.et* AssignWideText(irr.core.et* self, int wideText)
     {
         char* text = (char*)(nint)(uint)wideText;
         uint length = IrrStringLength(text, 2);
@@ -71,7 +71,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>stringw = stringw for the 16-bit strings (TTFontSetInvisibleCharacters sets a font's text through it).</summary>
-    internal static void qqf(irr.core.ju* self, irr.core.ju* other)
+    internal static void Assign(irr.core.ju* self, irr.core.ju* other)
     {
         if (self != other)
         {
@@ -175,8 +175,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>stringw == stringw (the face map's find, FaceMapFind).</summary>
-    internal static bool pcw(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) == 0;
+    internal static bool WideStringEquals(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) == 0;
 
     /// <summary>stringw &lt; stringw (the face map's find, FaceMapFind).</summary>
-    internal static bool xko(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) < 0;
+    internal static bool WideStringLessThan(irr.core.hb* left, irr.core.hb* right) => IrrStringCompare(left, right, 2) < 0;
 }

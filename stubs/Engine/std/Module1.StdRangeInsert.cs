@@ -3,7 +3,7 @@
 // type nor its size, so nothing is inserted.
 internal unsafe partial class Module1
 {
-    internal static void umv(std.akf* self, std.ake _Where, std.ake _First, std.ake _Last, std.forward_iterator_tag tag)
+    internal static void InsertRange(std.akf* self, std.ake _Where, std.ake _First, std.ake _Last, std.forward_iterator_tag tag)
     {
     }
 }

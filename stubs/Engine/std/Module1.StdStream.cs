@@ -8,16 +8,16 @@ internal unsafe partial class Module1
     private static uint* StreamCell(std.uf* buffer, int slot) => (uint*)(nint)(*(uint*)((byte*)buffer + slot));
 
     /// <summary>gptr(): the next character to read.</summary>
-    internal static sbyte* xvq(std.uf* buffer) => (sbyte*)(nint)(*StreamCell(buffer, 32));
+    internal static sbyte* StreambufGetCurrent(std.uf* buffer) => (sbyte*)(nint)(*StreamCell(buffer, 32));
 
     /// <summary>eback(): the start of the get area.</summary>
-    internal static sbyte* xuq(std.uf* buffer) => (sbyte*)(nint)(*StreamCell(buffer, 16));
+    internal static sbyte* StreambufGetBegin(std.uf* buffer) => (sbyte*)(nint)(*StreamCell(buffer, 16));
 
     /// <summary>egptr(): the end of the get area, the next pointer plus the remaining count.</summary>
-    internal static sbyte* xur(std.uf* buffer) => xvq(buffer) + *(int*)StreamCell(buffer, 48);
+    internal static sbyte* StreambufGetEnd(std.uf* buffer) => StreambufGetCurrent(buffer) + *(int*)StreamCell(buffer, 48);
 
     /// <summary>_Gndec(): steps the get position back one character and returns it.</summary>
-    internal static sbyte* xut(std.uf* buffer)
+    internal static sbyte* StreambufGetStepBack(std.uf* buffer)
     {
         *(int*)StreamCell(buffer, 48) += 1;
         uint* next = StreamCell(buffer, 32);
@@ -26,28 +26,28 @@ internal unsafe partial class Module1
     }
 
     /// <summary>setg(first, next, last).</summary>
-    internal static void xuz(std.uf* buffer, sbyte* first, sbyte* next, sbyte* last)
+    internal static void StreambufSetGetArea(std.uf* buffer, sbyte* first, sbyte* next, sbyte* last)
     {
         *StreamCell(buffer, 16) = (uint)(nint)first;
         *StreamCell(buffer, 32) = (uint)(nint)next;
         *(int*)StreamCell(buffer, 48) = (int)(last - next);
     }
 
-    internal static void xuz(std.uf* buffer, sbyte* first, sbyte* next, int last) => xuz(buffer, first, next, (sbyte*)(nint)(uint)last);
+    internal static void StreambufSetGetArea(std.uf* buffer, sbyte* first, sbyte* next, int last) => StreambufSetGetArea(buffer, first, next, (sbyte*)(nint)(uint)last);
 
-    internal static void xuz(std.uf* buffer, int first, int next, int last) => xuz(buffer, (sbyte*)(nint)(uint)first, (sbyte*)(nint)(uint)next, (sbyte*)(nint)(uint)last);
+    internal static void StreambufSetGetArea(std.uf* buffer, int first, int next, int last) => StreambufSetGetArea(buffer, (sbyte*)(nint)(uint)first, (sbyte*)(nint)(uint)next, (sbyte*)(nint)(uint)last);
 
     /// <summary>_Init(): points the six cells at the streambuf's own fields and empties both areas.</summary>
-    internal static void xva(std.uf* buffer)
+    internal static void StreambufInitPointers(std.uf* buffer)
     {
         byte* b = (byte*)buffer;
-        xva(buffer, (sbyte**)(b + 8), (sbyte**)(b + 24), (int*)(b + 40), (sbyte**)(b + 12), (sbyte**)(b + 28), (int*)(b + 44));
+        StreambufInitPointers(buffer, (sbyte**)(b + 8), (sbyte**)(b + 24), (int*)(b + 40), (sbyte**)(b + 12), (sbyte**)(b + 28), (int*)(b + 44));
         *(uint*)(b + 8) = 0; *(uint*)(b + 24) = 0; *(int*)(b + 40) = 0;
         *(uint*)(b + 12) = 0; *(uint*)(b + 28) = 0; *(int*)(b + 44) = 0;
     }
 
     /// <summary>_Init(get first, get next, get count, put first, put next, put count): stores the six cell addresses.</summary>
-    internal static void xva(std.uf* buffer, sbyte** getFirst, sbyte** getNext, int* getCount, sbyte** putFirst, sbyte** putNext, int* putCount)
+    internal static void StreambufInitPointers(std.uf* buffer, sbyte** getFirst, sbyte** getNext, int* getCount, sbyte** putFirst, sbyte** putNext, int* putCount)
     {
         byte* b = (byte*)buffer;
         *(uint*)(b + 16) = (uint)(nint)getFirst;
@@ -62,23 +62,23 @@ internal unsafe partial class Module1
     /// use_facet&lt;codecvt&gt;(locale). The locale here carries no converter facet, so the result is null,
     /// which the filebuf treats as "no conversion".
     /// </summary>
-    internal static std.wp* qhc(std.locale* locale) => null;
+    internal static std.wp* LocaleGetCodecvt(std.locale* locale) => null;
 
     /// <summary>always_noconv(): true when there is no converter to run.</summary>
-    internal static bool xvn(std.codecvt_base* converter) => converter == null;
+    internal static bool CodecvtHasNoConversion(std.codecvt_base* converter) => converter == null;
 
     /// <summary>
     /// filebuf _Endwrite(): with no converter (offset 68) or nothing written since the last flush
     /// (byte 73) there is nothing to finish; the written flag is then cleared.
     /// </summary>
-    internal static bool qgk(std.wn* buffer)
+    internal static bool FileBufEndWrite(std.wn* buffer)
     {
         *((sbyte*)buffer + 73) = 0;
         return true;
     }
 
     /// <summary>facet _Decref: drops one reference (count at 4) and frees the facet when none remain.</summary>
-    internal static void xtv(std.locale.facet* facet)
+    internal static void FacetDecrementRef(std.locale.facet* facet)
     {
         if (facet != null && --*(int*)((byte*)facet + 4) == 0)
         {
@@ -106,7 +106,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>append(ptr, count). The source may lie inside the string itself.</summary>
-    internal static std.ul* qho(std.ul* text, sbyte* ptr, uint count)
+    internal static std.ul* StdStringAppend(std.ul* text, sbyte* ptr, uint count)
     {
         uint length = *(uint*)((byte*)text + 16);
         sbyte* data = StdStringData(text);
@@ -128,16 +128,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>append(right, position, count): at most count characters of right from position on.</summary>
-    internal static std.ul* qho(std.ul* text, std.ul* right, uint position, uint count)
+    internal static std.ul* StdStringAppend(std.ul* text, std.ul* right, uint position, uint count)
     {
         uint length = *(uint*)((byte*)right + 16);
         if (position > length) throw new System.ArgumentOutOfRangeException(nameof(position));
         if (count > length - position) count = length - position;
-        return qho(text, StdStringData(right) + position, count);
+        return StdStringAppend(text, StdStringData(right) + position, count);
     }
 
     /// <summary>append(count, ch).</summary>
-    internal static std.ul* qhi(std.ul* text, uint count, sbyte ch)
+    internal static std.ul* StdStringAppend(std.ul* text, uint count, sbyte ch)
     {
         uint length = *(uint*)((byte*)text + 16);
         StdStringReserve(text, length + count);

@@ -12,19 +12,19 @@ using std;
 internal unsafe partial class Module1
 {
 	/// <summary>pptr: the current put position.</summary>
-	internal static sbyte* xvr(uf* self)
+	internal static sbyte* StreambufPutCurrent(uf* self)
 	{
 		return (sbyte*)(uint)*(int*)StreamCell(self, 36);
 	}
 
 	/// <summary>epptr: the put position plus the put count left.</summary>
-	internal static sbyte* xus(uf* self)
+	internal static sbyte* StreambufPutEnd(uf* self)
 	{
 		return (sbyte*)(uint)*(int*)StreamCell(self, 36) + *(int*)StreamCell(self, 52);
 	}
 
 	/// <summary>setp(first, last): the put area starts empty at first.</summary>
-	internal static void xxp(uf* self, int first, int last)
+	internal static void StreambufSetPutArea(uf* self, int first, int last)
 	{
 		*(int*)StreamCell(self, 20) = first;
 		*(int*)StreamCell(self, 36) = first;
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>gbump: moves the get position by offset and shrinks the get count by as much.</summary>
-	internal static void xxs(uf* self, int offset)
+	internal static void StreambufAdvanceGet(uf* self, int offset)
 	{
 		*(int*)StreamCell(self, 48) -= offset;
 		*(int*)StreamCell(self, 32) += offset;
@@ -42,7 +42,7 @@ internal unsafe partial class Module1
 	/// compare(offset, count, ptr, ptrCount): compares at most count characters from offset with
 	/// ptrCount characters at ptr through CharTraitsCompare; a tie is broken by the shorter length.
 	/// </summary>
-	internal static int uqr(ul* self, uint offset, uint count, sbyte* ptr, uint ptrCount)
+	internal static int StdStringCompare(ul* self, uint offset, uint count, sbyte* ptr, uint ptrCount)
 	{
 		uint size = *(uint*)((byte*)self + 16);
 		if (size < offset)
@@ -63,13 +63,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>The string buffer's destructor body: it frees an owned buffer through StringBufTidy.</summary>
-	internal static void upz(akm* self)
+	internal static void StringbufDestruct(akm* self)
 	{
 		StringBufTidy((akp*)self);
 	}
 
 	/// <summary>The stream buffer's destructor: it frees the locale object it holds at +56.</summary>
-	internal static void xvx(ue* self)
+	internal static void StreambufDestruct(ue* self)
 	{
 		void* locale = (void*)(uint)*(int*)((byte*)self + 56);
 		if (locale != null)
