@@ -518,7 +518,7 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// Same plane construction as Assign, except that nothing is returned. The normal is not
+    /// Same plane construction as Construct, except that nothing is returned. The normal is not
     /// normalised here.
     /// </summary>
     internal unsafe static void PlaneSetFromPointNormal(irr.core.aah* self, irr.core.bo* point, irr.core.bo* nvector)

@@ -458,7 +458,7 @@ partial class Module1
 
     /// <summary>
     /// Destroys the object, frees it and nulls the caller's pointer so it cannot be reused. A null
-    /// pointer only gets nulled again. SafeDelete and SafeDelete follow the same pattern.
+    /// pointer only gets nulled again. The other two SafeDelete overloads follow the same pattern.
     /// </summary>
     internal static unsafe void SafeDelete(OctoProfilerManager** x)
     {
@@ -487,7 +487,7 @@ partial class Module1
         var loc = *x;
         if (loc != null)
         {
-            EffectHandlerDestructTwin(loc);
+            EffectHandlerDestruct(loc);
             delete(loc);
         }
         *x = null;

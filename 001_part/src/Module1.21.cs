@@ -897,8 +897,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Copy assignment field by field. Fields at 0, 16, 64 and 80 are copied with Assign, fields at
-    /// 32, 48 and 104 with Assign, and the remaining ints directly. The order follows the layout.
+    /// Copy assignment field by field. Fields at 0, 16, 64 and 80 are copied with the narrow string's
+    /// Assign, fields at 32, 48 and 104 with the wide string's, and the remaining ints directly. The order follows the layout.
     /// </summary>
     internal static unsafe CGUINotification.NotifyDetails*
     Assign(CGUINotification.NotifyDetails* self, CGUINotification.NotifyDetails* other)

@@ -546,7 +546,7 @@ internal partial class Module1 {
     /// <summary>
     /// The factor at offset 500 defaults to 1 and is set after OptionsListUpdate and before wwg, so wwg sees this
     /// frame's value. Taking ScreenIsFadingIn's branch stores ScreenGetFadeInProgress directly. Taking ScreenIsFadingOut's branch stores 1 minus
-    /// ScreenGetFadeOutProgress, so an ScreenGetFadeOutProgress of 0.25 gives 0.75.
+    /// ScreenGetFadeOutProgress, so a ScreenGetFadeOutProgress of 0.25 gives 0.75.
     /// </summary>
     internal static unsafe void UpdateTiesScreen(CGUITiesScreen* self, uint timeMs) {
         OptionsListUpdate((CGUIOptionsList*)self, timeMs);
@@ -679,7 +679,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Strings are copied field by field at offsets 0 through 96 in steps of 16; offset 48 is
-    /// copied with Assign instead of Assign, and the two ints at 112 and 116 are copied as raw values.
+    /// copied with the narrow string's Assign instead of the wide one's, and the two ints at 112 and 116 are copied as raw values.
     /// </summary>
     internal static unsafe CGUIWorkshopScreen.LevelDetails* CopyLevelDetails(CGUIWorkshopScreen.LevelDetails* self, CGUIWorkshopScreen.LevelDetails* other) {
         Assign((irr.core.hb*)self, (irr.core.hb*)other);

@@ -759,7 +759,7 @@ internal partial class Module1 {
     }
 
     unsafe internal static irr.core.cn* IgnoreTransformNodeGetBaseTransform(IgnoreTransformNode* self) {
-        return SceneNodeGetAbsoluteTransformationTwin((irr.scene.ISceneNode*)self);
+        return SceneNodeGetAbsoluteTransformation((irr.scene.ISceneNode*)self);
     }
 
     unsafe internal static irr.core.bo* IgnoreTransformNodeGetAbsolutePosition(IgnoreTransformNode* self, irr.core.bo* result) {

@@ -49,17 +49,11 @@ internal unsafe partial class Module1
         }
     }
 
-    // ---- destructors run before delete (SafeDelete, SafeDelete, SafeDelete) ----
+    // ---- destructors run before delete (the SafeDelete overloads) ----
 
     internal static void OctoProfilerManagerDestruct(OctoProfilerManager* self) { }
 
     internal static void ShaderManagerDestruct(ShaderManager* self) { }
-
-    /// <summary>The EffectHandler's destructor is EffectHandlerDestruct.</summary>
-    internal static void EffectHandlerDestructTwin(EffectHandler* self)
-    {
-        EffectHandlerDestruct(self);
-    }
 
     internal static void vif(StackWalker* self) { }
 

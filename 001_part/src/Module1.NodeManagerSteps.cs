@@ -18,12 +18,6 @@ internal unsafe partial class Module1
     {
     }
 
-    /// <summary>The node's absolute transformation, the matrix at 24 (as SceneNodeGetAbsoluteTransformation).</summary>
-    internal static irr.core.cn* SceneNodeGetAbsoluteTransformationTwin(ISceneNode* node)
-    {
-        return (irr.core.cn*)((byte*)node + 24);
-    }
-
     /// <summary>Walks up the parents (pointer at 188) to the first one of the given type; null when none.</summary>
     internal static ISceneNode* FindFirstParentOfType(ISceneNode* node, int type)
     {
