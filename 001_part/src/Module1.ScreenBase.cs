@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     {
     }
 
-    /// <summary>Options-list step run after OptionsListUpdate (see Module1.21.cs).</summary>
+    /// <summary>Options-list step run after OptionsListUpdate (see Module1.GuiElements.cs).</summary>
     internal static void wwg(CGUIOptionsList* list)
     {
     }

@@ -1,5 +1,5 @@
 // Stand-in for the TreeViewAdv library's Node type (the model node), written from the callers
-// (SceneTreeAdv.cs, Module1.15.cs): Text, Tag, Parent, Nodes, NextNode, Index.
+// (SceneTreeAdv.cs, Module1.PlayerControls.cs): Text, Tag, Parent, Nodes, NextNode, Index.
 using System;
 using System.Collections.ObjectModel;
 

@@ -1,5 +1,5 @@
 // Stand-in for the TreeViewAdv library's TreeModel and TreePath types, written from the callers
-// (SceneTreeAdv.cs, Module1.15.cs): Root, Nodes, GetPath, and change events the views follow.
+// (SceneTreeAdv.cs, Module1.PlayerControls.cs): Root, Nodes, GetPath, and change events the views follow.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,5 @@
 // Stand-in for the TreeViewAdv library's TreeNodeAdv type (the view node), written from the
-// callers (SceneTreeAdv.cs, Module1.15.cs): Tag, Parent, Children, IsExpanded, Expand, Collapse,
+// callers (SceneTreeAdv.cs, Module1.PlayerControls.cs): Tag, Parent, Children, IsExpanded, Expand, Collapse,
 // IsSelected.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,5 @@
 // Stand-in for the TreeViewAdv library's TreeViewAdv control, written from the callers
-// (SceneTreeAdv.cs, Module1.15.cs). It mirrors a TreeModel as TreeNodeAdv rows, paints the
+// (SceneTreeAdv.cs, Module1.PlayerControls.cs). It mirrors a TreeModel as TreeNodeAdv rows, paints the
 // visible rows with a fixed height and a vertical scroll bar, selects by click (Ctrl+click
 // toggles in the Multi modes), expands by the +/- box or double-click, raises ItemDrag when a
 // selected row is dragged, and tracks DropPosition during DragOver.

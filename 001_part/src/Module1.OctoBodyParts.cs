@@ -1,7 +1,7 @@
 // The player body's parts (arms, legs, segments, analytics, animator and character profile) as
 // OctoArmsController, OctoBodyNode, OctoLegsController and the segment containers call them,
 // written from those callers. The arm calls of OctoArmsController take the arm slot as void* and
-// reach PxOctoArm's own accessors (Module1.17.cs) where one exists. Where Module1 shows only the
+// reach PxOctoArm's own accessors (Module1.PlayerLimbs.cs) where one exists. Where Module1 shows only the
 // call and nothing of what a step reads or changes, the step does nothing and a query answers
 // "not set".
 using irr.core;

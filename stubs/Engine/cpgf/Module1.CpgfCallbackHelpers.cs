@@ -1,5 +1,6 @@
-// Stand-in for cpgf's callbacks and connection chains used by Module1.11 to Module1.16, written from
-// Module1's callers; the layouts and helpers are those of Module1.Cpgf.cs.
+// Stand-in for cpgf's callbacks and connection chains used by the physics objects, the game's
+// managers and the player's body, written from Module1's callers; the layouts and helpers are those
+// of Module1.Cpgf.cs.
 internal unsafe partial class Module1
 {
     /// <summary>Calls the PhysicsObject's callback (at +272) with the object as its argument.</summary>

@@ -1,6 +1,7 @@
-// Stand-in for Irrlicht's core maps, arrays, strings, vectors and triangles used by Module1.10 to
-// Module1.17, written from Module1's callers. The layouts and the helpers that do the work are those
-// of Module1.IrrArray.cs, Module1.IrrMap.cs and Module1.IrrString.cs.
+// Stand-in for Irrlicht's core maps, arrays, strings, vectors and triangles used by the scene objects,
+// the game's managers, the input devices and the player's body, written from Module1's callers. The
+// layouts and the helpers that do the work are those of Module1.IrrArray.cs, Module1.IrrMap.cs and
+// Module1.IrrString.cs.
 using System;
 using irr.core;
 

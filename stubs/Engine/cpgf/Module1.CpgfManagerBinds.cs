@@ -1,5 +1,5 @@
-// Stand-in for cpgf's member-function binding that the Game's manager callbacks use (BindCameraManagerCallback … BindInputManagerCallback),
-// written from Module1's callers; CpgfBind (Module1.Cpgf.cs) stores the object and the function.
+// Stand-in for cpgf's member-function binding that the Game's manager callbacks use
+// (BindCameraManagerCallback … BindInputManagerCallback), written from Module1's callers; CpgfBind (Module1.Cpgf.cs) stores the object and the function.
 internal unsafe partial class Module1
 {
     internal static cpgf.cf* CallbackBindMember(cpgf.callback_internal.bs* self, CameraManager* obj, f.acg* func, int unused) => (cpgf.cf*)CpgfBind(self, obj, func);
