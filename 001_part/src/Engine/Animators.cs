@@ -20,3 +20,28 @@ internal struct ColorAnimator { }
 internal struct ControlMeshBoneAnimator { }
 
 internal struct FrameAnimator { }
+
+internal struct MeshBoneAnimator
+{
+    internal bool loop;
+}
+
+internal struct ParentAnimator { }
+
+internal struct PhysicsForceAnimator { }
+
+internal struct SplineAnimator
+{
+    internal bool loop;
+    internal bool pingpong;
+    internal float startFrame;
+    internal float frame;
+}
+
+internal struct SwimSplineAnimator { }
+
+internal struct TextureAnimation { }
+
+internal struct TextureAnimator { }
+
+internal struct UVAnimator { }

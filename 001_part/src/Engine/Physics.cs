@@ -1,4 +1,4 @@
-// The engine's physics and octopus-body types (names M to Z): only the members that Module1 names.
+// The engine's physics and octopus-body types: only the members that Module1 names.
 using System.Runtime.InteropServices;
 
 internal struct OctoArmsController { }

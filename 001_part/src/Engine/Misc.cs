@@ -1,4 +1,5 @@
-// Other engine types (names A–L): config, game, input mapping, character helpers, shaders, expressions: only the members that Module1 uses.
+// Other engine types: config, game, input mapping, character helpers, shaders, expressions: only the
+// members that Module1 uses.
 using System.Runtime.InteropServices;
 
 internal struct AchievementDescription { }
@@ -148,3 +149,21 @@ internal struct IgnoreTransformNode { }
 internal struct LevelAnalytics { }
 
 internal struct LimbControl { }
+
+internal struct NodeDistanceElement { }
+
+internal struct Objective { }
+
+internal struct ParticleSystemSceneNode { }
+
+internal struct PrintFTransform { }
+
+internal struct RealisticWaterSceneNode { }
+
+internal struct Suspicion { }
+
+internal struct TieDescription { }
+
+internal struct TokenPair { }
+
+internal struct VectorSubElementTransform { }

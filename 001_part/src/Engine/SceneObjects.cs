@@ -1,4 +1,4 @@
-// The engine's scene objects (names A–L): only the members that Module1 uses.
+// The engine's scene objects: only the members that Module1 uses.
 using System.Runtime.InteropServices;
 
 internal struct AdvancedPhysicsObject { }
@@ -67,3 +67,43 @@ internal struct InstancedObject { }
 internal struct JointObject { }
 
 internal struct LightObject { }
+
+internal struct MarkerObject { }
+
+internal struct OEditorWidget { }
+
+internal struct ParticleObject { }
+
+internal struct PhysicsObject { }
+
+internal struct SceneObject { }
+
+internal struct SoundObject
+{
+    internal enum eVoiceverAction { }
+}
+
+internal struct SplineObject { }
+
+internal struct SubLevelObject { }
+
+internal struct TextObject { }
+
+internal struct TieObject { }
+
+internal struct TriggerEventObject { }
+
+internal struct TriggerObject { }
+
+internal struct VariableObject
+{
+    internal float mVariable;
+}
+
+internal struct VolumeLightObject { }
+
+internal struct WaypointObject
+{
+    internal bool mIsEnd;
+    internal bool mSelector;
+}

@@ -1,4 +1,4 @@
-// The engine's shader callbacks and helpers (names M to Z): only the members that Module1 names.
+// The engine's shader callbacks and helpers: only the members that Module1 names.
 
 internal struct MeterShader { }
 

@@ -1,4 +1,4 @@
-// The engine's own enums (names e… from M to Z): only the members that Module1 names.
+// The engine's own enums: only the members that Module1 names.
 
 internal enum eControlType { }
 
