@@ -142,9 +142,9 @@ internal unsafe partial class Module1
     {
         fixed (float* values = transform)
         {
-            SceneNodeSetPosition(node, (irr.core.bo*)values);
-            SceneNodeSetRotation(node, (irr.core.bo*)(values + 3));
-            SceneNodeSetScale(node, (irr.core.bo*)(values + 6));
+            SceneNodeSetPosition(node, (irr.core.vector3df*)values);
+            SceneNodeSetRotation(node, (irr.core.vector3df*)(values + 3));
+            SceneNodeSetScale(node, (irr.core.vector3df*)(values + 6));
         }
     }
 

@@ -634,7 +634,7 @@ partial class Module1
     /// FMOD. The vector casts require the vectors to have FMOD_VECTOR's layout of three consecutive
     /// floats.
     /// </summary>
-    internal static unsafe bool SoundManagerSetEvent3DAttributes(SoundManager* a, FMOD.Event* eEvent, irr.core.bo* pos, irr.core.bo* vel, irr.core.bo* forward)
+    internal static unsafe bool SoundManagerSetEvent3DAttributes(SoundManager* a, FMOD.Event* eEvent, irr.core.vector3df* pos, irr.core.vector3df* vel, irr.core.vector3df* forward)
     {
         if (a->instanceType != 0)
         {
@@ -1005,15 +1005,15 @@ partial class Module1
     /// zero-length w divides by zero, which gives NaN components. The result is written into a and
     /// a is returned.
     /// </summary>
-    internal static unsafe irr.core.bo* Proj(irr.core.bo* a, irr.core.bo* v, irr.core.bo* w)
+    internal static unsafe irr.core.vector3df* Proj(irr.core.vector3df* a, irr.core.vector3df* v, irr.core.vector3df* w)
     {
-        var wz = (double)w->z;
-        var wx = (double)w->x;
-        var wy = (double)w->y;
-        var loc = (float)((float)(wy * v->y + wx * v->x + wz * v->z) / (double)(float)(wx * wx + wy * wy + wz * wz));
-        a->x = (float)((double)w->x * (double)loc);
-        a->y = (float)((double)loc * (double)w->y);
-        a->z = (float)((double)w->z * (double)loc);
+        var wz = (double)w->Z;
+        var wx = (double)w->X;
+        var wy = (double)w->Y;
+        var loc = (float)((float)(wy * v->Y + wx * v->X + wz * v->Z) / (double)(float)(wx * wx + wy * wy + wz * wz));
+        a->X = (float)((double)w->X * (double)loc);
+        a->Y = (float)((double)loc * (double)w->Y);
+        a->Z = (float)((double)w->Z * (double)loc);
         return a;
     }
 

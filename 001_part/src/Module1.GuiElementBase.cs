@@ -50,7 +50,7 @@ internal static partial class Module1
 		*(float*)((byte*)ptr + 4) = *(float*)((byte*)element + 4);
 	}
 
-	internal static unsafe irr.core.bo* Multiply(irr.core.bo* result, double scalar, irr.core.bo* vector)
+	internal static unsafe irr.core.vector3df* Multiply(irr.core.vector3df* result, double scalar, irr.core.vector3df* vector)
 	{
 		// The scalar is narrowed to float before multiplying, so double precision is lost.
 		float factor = (float)scalar;
@@ -62,7 +62,7 @@ internal static partial class Module1
 		return result;
 	}
 
-	internal static unsafe irr.core.bo* Multiply(irr.core.bo* result, float scalar, irr.core.bo* vector)
+	internal static unsafe irr.core.vector3df* Multiply(irr.core.vector3df* result, float scalar, irr.core.vector3df* vector)
 	{
 		float* source = (float*)vector;
 		float* target = (float*)result;
@@ -84,7 +84,7 @@ internal static partial class Module1
 		}
 	}
 
-	internal static unsafe irr.core.bo* GetScale(irr.core.cn* matrix, irr.core.bo* scale)
+	internal static unsafe irr.core.vector3df* GetScale(irr.core.matrix4* matrix, irr.core.vector3df* scale)
 	{
 		float* m = (float*)matrix;
 		float* s = (float*)scale;
@@ -120,7 +120,7 @@ internal static partial class Module1
 		return self;
 	}
 
-	internal static unsafe float* ElementAt(irr.core.cn* matrix, uint index)
+	internal static unsafe float* ElementAt(irr.core.matrix4* matrix, uint index)
 	{
 		return (float*)matrix + index;
 	}
@@ -129,7 +129,7 @@ internal static partial class Module1
 	{
 	}
 
-	internal static unsafe float GetLengthSquared(irr.core.bo* vector)
+	internal static unsafe float GetLengthSquared(irr.core.vector3df* vector)
 	{
 		float* v = (float*)vector;
 		// Summed in double and rounded to float once.
@@ -240,7 +240,7 @@ internal static partial class Module1
 		return Normalize(self);
 	}
 
-	internal static unsafe bool IsEqual(irr.core.bo* self, irr.core.bo* other, float tolerance)
+	internal static unsafe bool IsEqual(irr.core.vector3df* self, irr.core.vector3df* other, float tolerance)
 	{
 		float* v = (float*)self;
 		float* o = (float*)other;
@@ -251,7 +251,7 @@ internal static partial class Module1
 			&& (double)v[2] + tolerance >= o[2] && (double)v[2] - tolerance <= o[2];
 	}
 
-	internal static unsafe irr.core.bo* Interpolate(irr.core.bo* self, irr.core.bo* result, irr.core.bo* other, double d)
+	internal static unsafe irr.core.vector3df* Interpolate(irr.core.vector3df* self, irr.core.vector3df* result, irr.core.vector3df* other, double d)
 	{
 		// d weights self and 1 - d weights other, so d = 1 returns self and d = 0 returns other.
 		// With self.x = 4, other.x = 0 and d = 0.25, x is 1.
@@ -280,7 +280,7 @@ internal static partial class Module1
 		return *clamped;
 	}
 
-	internal static unsafe irr.core.bo* Scale(irr.core.bo* self, float factor)
+	internal static unsafe irr.core.vector3df* Scale(irr.core.vector3df* self, float factor)
 	{
 		float* v = (float*)self;
 		v[0] *= factor;
@@ -296,7 +296,7 @@ internal static partial class Module1
 		return *(LevelManager**)((byte*)game + 24);
 	}
 
-	internal static unsafe irr.core.bo* Add(irr.core.bo* self, irr.core.bo* result, irr.core.bo* other)
+	internal static unsafe irr.core.vector3df* Add(irr.core.vector3df* self, irr.core.vector3df* result, irr.core.vector3df* other)
 	{
 		float* v = (float*)self;
 		float* o = (float*)other;

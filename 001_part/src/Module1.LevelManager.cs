@@ -212,7 +212,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Rotates the point in place within the XZ plane about the centre. Y is left unchanged.
     /// </summary>
-    internal static void Vector3RotateXZBy(bo* point, double degrees, bo* center)
+    internal static void Vector3RotateXZBy(vector3df* point, double degrees, vector3df* center)
     {
         // The angle is scaled by cbt before use, because Math.Cos and Math.Sin expect radians.
         degrees = (cbt * degrees);
@@ -234,7 +234,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same as Vector3RotateXZBy, but in the XY plane. Z is left unchanged.
     /// </summary>
-    internal static void Vector3RotateXYBy(bo* point, double degrees, bo* center)
+    internal static void Vector3RotateXYBy(vector3df* point, double degrees, vector3df* center)
     {
         degrees = (cbt * degrees);
         float* p = (float*)point;
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
     /// Same scheme in the YZ plane. Z is computed first from the translated z and y, and both use
     /// the old values. X is left unchanged.
     /// </summary>
-    internal static void Vector3RotateYZBy(bo* point, double degrees, bo* center)
+    internal static void Vector3RotateYZBy(vector3df* point, double degrees, vector3df* center)
     {
         degrees = (cbt * degrees);
         float* p = (float*)point;
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
     /// depth 0 and zFar to 1. With near 1 and far 101, m[10] = 1.01 and m[14] = -1.01, so z = 101
     /// gives (102.01 - 1.01) / 101 = 1.
     /// </summary>
-    internal static cn* MatrixBuildProjectionPerspectiveFovLH(cn* matrix, float fieldOfViewRadians, float aspectRatio, float zNear, float zFar)
+    internal static matrix4* MatrixBuildProjectionPerspectiveFovLH(matrix4* matrix, float fieldOfViewRadians, float aspectRatio, float zNear, float zFar)
     {
         double depth, far;
         // A 90-degree field of view gives height 1. An aspect ratio of 2 then gives width 0.5.
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
     /// Only the translation slots 12 to 14 are written. The rest of the matrix keeps whatever it
     /// already holds, so the caller must set it up first.
     /// </summary>
-    internal static cn* MatrixSetTranslation(cn* matrix, bo* translation)
+    internal static matrix4* MatrixSetTranslation(matrix4* matrix, vector3df* translation)
     {
         float* m = (float*)matrix;
         float* t = (float*)translation;
@@ -672,7 +672,7 @@ internal unsafe partial class Module1
     /// Position and rotation are three floats each, at 256 and 268. Byte 284 is set only after both
     /// have been copied.
     /// </summary>
-    internal static void LevelManagerSetPositionAndRotation(LevelManager* manager, bo* pos, bo* rot)
+    internal static void LevelManagerSetPositionAndRotation(LevelManager* manager, vector3df* pos, vector3df* rot)
     {
         float* position = (float*)((byte*)manager + 256);
         float* rotation = (float*)((byte*)manager + 268);

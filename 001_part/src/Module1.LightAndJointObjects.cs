@@ -29,10 +29,10 @@ internal partial class Module1
     /// them. The two points can come in any order, because AabboxRepair makes the first corner the minimum
     /// on every axis.
     /// </summary>
-    internal static unsafe void MatrixTransformBox (cn* source, gs* box)
+    internal static unsafe void MatrixTransformBox (matrix4* source, gs* box)
     {
-        MatrixTransformVect(source, (bo*) box);
-        MatrixTransformVect(source, (bo*) ((nint) box + ((nint) 12u)));
+        MatrixTransformVect(source, (vector3df*) box);
+        MatrixTransformVect(source, (vector3df*) ((nint) box + ((nint) 12u)));
         AabboxRepair(box);
     }
 
@@ -300,14 +300,14 @@ internal partial class Module1
         *(int*) ((nint) levelInfo + ((nint) 516u)) = ((int) (mode));
     }
 
-    internal static unsafe bo* rkp (LevelInfo* levelInfo)
+    internal static unsafe vector3df* rkp (LevelInfo* levelInfo)
     {
-        return (bo*) ((nint) levelInfo + ((nint) 412u));
+        return (vector3df*) ((nint) levelInfo + ((nint) 412u));
     }
 
-    internal static unsafe bo* rkq (LevelInfo* levelInfo)
+    internal static unsafe vector3df* rkq (LevelInfo* levelInfo)
     {
-        return (bo*) ((nint) levelInfo + ((nint) 424u));
+        return (vector3df*) ((nint) levelInfo + ((nint) 424u));
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]

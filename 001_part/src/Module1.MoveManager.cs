@@ -745,35 +745,35 @@ internal partial class Module1
     /// This and the other emitter and affector factories below always return null and ignore every
     /// argument, so callers must accept a null result.
     /// </summary>
-    internal unsafe static irr.scene.IParticleAnimatedMeshSceneNodeEmitter* ParticleSystemCreateAnimatedMeshEmitter(ParticleSystemSceneNode* a, irr.scene.IAnimatedMeshSceneNode* node, bool useNormalDirection, irr.core.bo* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleAnimatedMeshSceneNodeEmitter* ParticleSystemCreateAnimatedMeshEmitter(ParticleSystemSceneNode* a, irr.scene.IAnimatedMeshSceneNode* node, bool useNormalDirection, irr.core.vector3df* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleBoxEmitter* ParticleSystemCreateBoxEmitter(ParticleSystemSceneNode* a, irr.core.gs* box, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleBoxEmitter* ParticleSystemCreateBoxEmitter(ParticleSystemSceneNode* a, irr.core.gs* box, irr.core.vector3df* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleCylinderEmitter* ParticleSystemCreateCylinderEmitter(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, irr.core.bo* normal, float length, bool outlineOnly, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPersSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleCylinderEmitter* ParticleSystemCreateCylinderEmitter(ParticleSystemSceneNode* a, irr.core.vector3df* center, float radius, irr.core.vector3df* normal, float length, bool outlineOnly, irr.core.vector3df* direction, uint minParticlesPerSecond, uint maxParticlesPersSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleMeshEmitter* ParticleSystemCreateMeshEmitter(ParticleSystemSceneNode* a, irr.scene.IMesh* mesh, bool useNormalDirection, irr.core.bo* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleMeshEmitter* ParticleSystemCreateMeshEmitter(ParticleSystemSceneNode* a, irr.scene.IMesh* mesh, bool useNormalDirection, irr.core.vector3df* direction, float normalDirectionModifier, int mbNumber, bool everyMeshVertex, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleEmitter* ParticleSystemCreatePointEmitter(ParticleSystemSceneNode* a, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleEmitter* ParticleSystemCreatePointEmitter(ParticleSystemSceneNode* a, irr.core.vector3df* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleRingEmitter* ParticleSystemCreateRingEmitter(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, float ringThickness, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleRingEmitter* ParticleSystemCreateRingEmitter(ParticleSystemSceneNode* a, irr.core.vector3df* center, float radius, float ringThickness, irr.core.vector3df* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleSphereEmitter* ParticleSystemCreateSphereEmitter(ParticleSystemSceneNode* a, irr.core.bo* center, float radius, irr.core.bo* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
+    internal unsafe static irr.scene.IParticleSphereEmitter* ParticleSystemCreateSphereEmitter(ParticleSystemSceneNode* a, irr.core.vector3df* center, float radius, irr.core.vector3df* direction, uint minParticlesPerSecond, uint maxParticlesPerSecond, irr.video.SColor* minStartColor, irr.video.SColor* maxStartColor, uint lifeTimeMin, uint lifeTimeMax, int maxAngleDegrees, irr.core.jg* minStartSize, irr.core.jg* maxStartSize)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleAttractionAffector* ParticleSystemCreateAttractionAffector(ParticleSystemSceneNode* a, irr.core.bo* point, float speed, bool attract, bool affectX, bool affectY, bool affectZ)
+    internal unsafe static irr.scene.IParticleAttractionAffector* ParticleSystemCreateAttractionAffector(ParticleSystemSceneNode* a, irr.core.vector3df* point, float speed, bool attract, bool affectX, bool affectY, bool affectZ)
     {
         return null;
     }
@@ -785,11 +785,11 @@ internal partial class Module1
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleGravityAffector* ParticleSystemCreateGravityAffector(ParticleSystemSceneNode* a, irr.core.bo* gravity, uint timeForceLost)
+    internal unsafe static irr.scene.IParticleGravityAffector* ParticleSystemCreateGravityAffector(ParticleSystemSceneNode* a, irr.core.vector3df* gravity, uint timeForceLost)
     {
         return null;
     }
-    internal unsafe static irr.scene.IParticleRotationAffector* ParticleSystemCreateRotationAffector(ParticleSystemSceneNode* a, irr.core.bo* speed, irr.core.bo* pivotPoint)
+    internal unsafe static irr.scene.IParticleRotationAffector* ParticleSystemCreateRotationAffector(ParticleSystemSceneNode* a, irr.core.vector3df* speed, irr.core.vector3df* pivotPoint)
     {
         return null;
     }
@@ -922,8 +922,8 @@ internal partial class Module1
     internal unsafe static void MeshBufferRecalculateBoundingBox(irr.scene.rm* a)
     {
         irr.scene.rm* box;
-        irr.core.bo* firstVertex;
-        irr.core.bo* position;
+        irr.core.vector3df* firstVertex;
+        irr.core.vector3df* position;
         int offset;
         uint index;
         // With no vertices, both edges are set to the origin rather than left stale. The maximum
@@ -931,13 +931,13 @@ internal partial class Module1
         if ((*(int*)((byte*)a + 240)) == 0)
         {
             box = (irr.scene.rm*)((byte*)a + 280);
-            irr.core.bo* edge;
+            irr.core.vector3df* edge;
             irr.scene.rm* maxEdge = (irr.scene.rm*)((byte*)box + 12);
-            edge = (irr.core.bo*)maxEdge;
+            edge = (irr.core.vector3df*)maxEdge;
             (*(float*)edge) = 0f;
             (*(float*)((byte*)edge + 4)) = 0f;
             (*(float*)((byte*)edge + 8)) = 0f;
-            edge = (irr.core.bo*)maxEdge;
+            edge = (irr.core.vector3df*)maxEdge;
             (*(float*)box) = (*(float*)edge);
             (*(float*)((byte*)box + 4)) = (*(float*)((byte*)edge + 4));
             (*(float*)((byte*)box + 8)) = (*(float*)((byte*)edge + 8));
@@ -946,7 +946,7 @@ internal partial class Module1
         {
             // Both edges start at the first vertex, so a single vertex gives a zero-size box at
             // that point rather than one that includes the origin.
-            firstVertex = (*(irr.core.bo**)((byte*)a + 232));
+            firstVertex = (*(irr.core.vector3df**)((byte*)a + 232));
             box = (irr.scene.rm*)((byte*)a + 280);
             (*(float*)((byte*)box + 12)) = (*(float*)firstVertex);
             (*(float*)((byte*)box + 12 + 4)) = (*(float*)((byte*)firstVertex + 4));
@@ -962,7 +962,7 @@ internal partial class Module1
                 offset = 36;
                 do
                 {
-                    position = (irr.core.bo*)(*(byte**)((byte*)a + 232) + offset);
+                    position = (irr.core.vector3df*)(*(byte**)((byte*)a + 232) + offset);
                     AabboxAddInternalPoint((irr.core.gs*)box,
                     (*(float*)position),
                     (*(float*)((byte*)position + 4)),
@@ -979,24 +979,24 @@ internal partial class Module1
     /// The vertex at i starts at i * 36. For i = 2 that is byte 72 of the array at offset 232. MeshBufferGetPosition
     /// returns the same.
     /// </summary>
-    internal unsafe static irr.core.bo* MeshBufferGetPositionConst(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetPositionConst(irr.scene.rm* a, uint i)
     {
-        return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36);
+        return (irr.core.vector3df*)(*(byte**)((byte*)a + 232) + i * 36);
     }
-    internal unsafe static irr.core.bo* MeshBufferGetPosition(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetPosition(irr.scene.rm* a, uint i)
     {
-        return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36);
+        return (irr.core.vector3df*)(*(byte**)((byte*)a + 232) + i * 36);
     }
     /// <summary>
     /// The three floats at offset 12 inside each 36-byte vertex. MeshBufferGetNormal returns the same.
     /// </summary>
-    internal unsafe static irr.core.bo* MeshBufferGetNormalConst(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetNormalConst(irr.scene.rm* a, uint i)
     {
-        return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36 + 12);
+        return (irr.core.vector3df*)(*(byte**)((byte*)a + 232) + i * 36 + 12);
     }
-    internal unsafe static irr.core.bo* MeshBufferGetNormal(irr.scene.rm* a, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetNormal(irr.scene.rm* a, uint i)
     {
-        return (irr.core.bo*)(*(byte**)((byte*)a + 232) + i * 36 + 12);
+        return (irr.core.vector3df*)(*(byte**)((byte*)a + 232) + i * 36 + 12);
     }
     /// <summary>
     /// The two floats at offset 28, which are the last 8 bytes of each 36-byte vertex. MeshBufferGetTCoords returns

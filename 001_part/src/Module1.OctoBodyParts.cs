@@ -167,7 +167,7 @@ internal unsafe partial class Module1
 
     internal static void ugo(PxOctoSegmentContainer* self) { }
 
-    internal static void SegmentContainerAddForce(PxOctoSegmentContainer* self, bo* force, physx.PxForceMode.Enum forceMode, bool addContinuously) { }
+    internal static void SegmentContainerAddForce(PxOctoSegmentContainer* self, vector3df* force, physx.PxForceMode.Enum forceMode, bool addContinuously) { }
 
     internal static void ArmSetStretch(PxOctoArm* self, PxOctoArm.eStretch stretch) { }
 

@@ -213,7 +213,7 @@ internal partial class Module1
         *((int*)a + 18) = (int)aggregate;
     }
 
-    internal unsafe static irr.core.bo* Vector3Multiply(irr.core.bo* a, irr.core.bo* b, irr.core.bo* other)
+    internal unsafe static irr.core.vector3df* Vector3Multiply(irr.core.vector3df* a, irr.core.vector3df* b, irr.core.vector3df* other)
     {
         *((float*)b + 0) = (float)(((double)*((float*)other + 0)) * ((double)*((float*)a + 0)));
         *((float*)b + 1) = (float)(((double)*((float*)other + 1)) * ((double)*((float*)a + 1)));
@@ -221,7 +221,7 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static irr.core.bo* BoundingBoxGetExtent(irr.core.gs* a, irr.core.bo* b)
+    internal unsafe static irr.core.vector3df* BoundingBoxGetExtent(irr.core.gs* a, irr.core.vector3df* b)
     {
         *((float*)b + 0) = (float)(((double)*((float*)a + 3)) - ((double)*((float*)a + 0)));
         *((float*)b + 1) = (float)(((double)*((float*)a + 4)) - ((double)*((float*)a + 1)));
@@ -460,7 +460,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static physx.PxVec3* ToPxVec3(physx.PxVec3* a, irr.core.bo* vector)
+    internal unsafe static physx.PxVec3* ToPxVec3(physx.PxVec3* a, irr.core.vector3df* vector)
     {
         float yVal;
         float xVal;
@@ -480,7 +480,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static irr.core.bo* ToVector3df(irr.core.bo* a, physx.PxVec3* vector)
+    internal unsafe static irr.core.vector3df* ToVector3df(irr.core.vector3df* a, physx.PxVec3* vector)
     {
         float yVal;
         float xVal;
@@ -492,7 +492,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static irr.core.bo* ToVector3df(irr.core.bo* a, physx.PxExtendedVec3* vector)
+    internal unsafe static irr.core.vector3df* ToVector3df(irr.core.vector3df* a, physx.PxExtendedVec3* vector)
     {
         *((float*)a + 0) = ((float)*((double*)vector + 0));
         *((float*)a + 1) = ((float)*((double*)vector + 1));
@@ -538,7 +538,7 @@ internal partial class Module1
     /// This flips two negative axes at a time. Two sign changes keep the sign of the product x*y*z,
     /// so the scale's handedness stays the same.
     /// </summary>
-    internal unsafe static void ToPositiveScale(irr.core.bo* scale)
+    internal unsafe static void ToPositiveScale(irr.core.vector3df* scale)
     {
         // When y and z are both negative, (2, -3, -4) becomes (2, 3, 4).
         if (((double)*((float*)scale + 1)) < 0.0 && ((double)*((float*)scale + 2)) < 0.0)

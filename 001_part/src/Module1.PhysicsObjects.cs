@@ -196,7 +196,7 @@ internal partial class Module1
 	/// inequality.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool Vector3NotEquals(bo* vector, bo* other)
+	internal unsafe static bool Vector3NotEquals(vector3df* vector, vector3df* other)
 	{
 		return !Module1.Vector3Equals(vector, other, 1E-06f);
 	}

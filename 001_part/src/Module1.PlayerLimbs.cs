@@ -5,7 +5,7 @@ internal partial class Module1
     /// Example: a.x = 10, b.x = 2, d = 0.25 gives 2 + 8 * 0.25 = 4. Math runs in double and is
     /// rounded to float on store.
     /// </summary>
-    internal static unsafe irr.core.bo* Vector3Interpolate(irr.core.bo* c, irr.core.bo* a, irr.core.bo* b, double d)
+    internal static unsafe irr.core.vector3df* Vector3Interpolate(irr.core.vector3df* c, irr.core.vector3df* a, irr.core.vector3df* b, double d)
     {
         *(float*)c = (float)(((double)(*(float*)a) - (double)(*(float*)b)) * d + (double)(*(float*)b));
         *(float*)((nint)c + 4) = (float)(((double)(*(float*)((nint)a + 4)) - (double)(*(float*)((nint)b + 4))) * d + (double)(*(float*)((nint)b + 4)));
@@ -264,13 +264,13 @@ internal partial class Module1
         return *(float*)((nint)a + 92);
     }
 
-    internal static unsafe irr.core.bo* uah(OctoLegsController* a, eSide side)
+    internal static unsafe irr.core.vector3df* uah(OctoLegsController* a, eSide side)
     {
         // Side 1 maps to the vector at offset 44; every other side value, including 0 and 2, maps
         // to offset 56.
         if (side == (eSide)1)
-            return (irr.core.bo*)((nint)a + 44);
-        return (irr.core.bo*)((nint)a + 56);
+            return (irr.core.vector3df*)((nint)a + 44);
+        return (irr.core.vector3df*)((nint)a + 56);
     }
 
     internal static unsafe irr.scene.ESCENE_NODE_TYPE PxOctoArmGetObjectType(PxOctoArm* a)
@@ -492,7 +492,7 @@ internal partial class Module1
         delete(ptr);
     }
 
-    internal static unsafe irr.core.EIntersectionRelation3D PlaneClassifyPointRelation(irr.core.aah* a, irr.core.bo* point)
+    internal static unsafe irr.core.EIntersectionRelation3D PlaneClassifyPointRelation(irr.core.aah* a, irr.core.vector3df* point)
     {
         float distance;
         // Signed distance of the point to the plane: dot(normal, point) + d, with the normal in
@@ -633,7 +633,7 @@ internal partial class Module1
         ugp((PxOctoSegmentContainer*)a);
     }
 
-    internal static unsafe void PxOctoStacheAddForce(PxOctoStache* a, irr.core.bo* force, physx.PxForceMode.Enum forceMode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addContinuously)
+    internal static unsafe void PxOctoStacheAddForce(PxOctoStache* a, irr.core.vector3df* force, physx.PxForceMode.Enum forceMode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool addContinuously)
     {
         SegmentContainerAddForce((PxOctoSegmentContainer*)a, force, forceMode, addContinuously);
     }

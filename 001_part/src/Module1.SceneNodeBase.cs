@@ -107,7 +107,7 @@ internal partial class Module1
     /// translation (m[12..14]) and m[15] = 1. The input is not normalised, so a non-unit quaternion
     /// also scales the result. Example: (0, 0, 0, 1) gives the identity matrix.
     /// </summary>
-    internal unsafe static void QuaternionGetMatrix(irr.core.quaternion* quaternion, irr.core.cn* dest)
+    internal unsafe static void QuaternionGetMatrix(irr.core.quaternion* quaternion, irr.core.matrix4* dest)
     {
         float* q = (float*)quaternion;
         float* m = (float*)dest;
@@ -134,7 +134,7 @@ internal partial class Module1
     /// radians. The result is unit length only if axis is. Example: angle = pi, axis (0, 0, 1)
     /// gives about (0, 0, 1, 0).
     /// </summary>
-    internal unsafe static irr.core.quaternion* QuaternionFromAngleAxis(irr.core.quaternion* quaternion, float angle, irr.core.bo* axis)
+    internal unsafe static irr.core.quaternion* QuaternionFromAngleAxis(irr.core.quaternion* quaternion, float angle, irr.core.vector3df* axis)
     {
         float sinHalf;
         float halfAngle = angle * 0.5f;
@@ -219,7 +219,7 @@ internal partial class Module1
     /// <summary>
     /// Translation of a column-major matrix is m[12..14], at byte offsets 48..56.
     /// </summary>
-    internal unsafe static irr.core.bo* MatrixGetTranslation(irr.core.cn* matrix, irr.core.bo* result)
+    internal unsafe static irr.core.vector3df* MatrixGetTranslation(irr.core.matrix4* matrix, irr.core.vector3df* result)
     {
         float z, y;
         float x = *(float*)((byte*)matrix + 48);
@@ -234,7 +234,7 @@ internal partial class Module1
     /// <summary>
     /// Same translation read as MatrixGetTranslation, from the matrix stored at node+24 (the one SceneNodeGetAbsoluteTransformation returns).
     /// </summary>
-    internal unsafe static irr.core.bo* SceneNodeGetAbsolutePosition(irr.scene.ISceneNode* node, irr.core.bo* result)
+    internal unsafe static irr.core.vector3df* SceneNodeGetAbsolutePosition(irr.scene.ISceneNode* node, irr.core.vector3df* result)
     {
         float z, y;
         float x = *(float*)((byte*)node + 24 + 48);
@@ -286,26 +286,26 @@ internal partial class Module1
         plm((irr.scene.ISceneNode*)node);
     }
 
-    internal unsafe static irr.core.bo* SceneNodeGetPosition(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.vector3df* SceneNodeGetPosition(irr.scene.ISceneNode* node)
     {
-        return (irr.core.bo*)((byte*)node + 152);
+        return (irr.core.vector3df*)((byte*)node + 152);
     }
 
-    internal unsafe static irr.core.bo* SceneNodeGetRotation(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.vector3df* SceneNodeGetRotation(irr.scene.ISceneNode* node)
     {
-        return (irr.core.bo*)((byte*)node + 164);
+        return (irr.core.vector3df*)((byte*)node + 164);
     }
 
-    internal unsafe static irr.core.bo* SceneNodeGetScale(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.vector3df* SceneNodeGetScale(irr.scene.ISceneNode* node)
     {
-        return (irr.core.bo*)((byte*)node + 176);
+        return (irr.core.vector3df*)((byte*)node + 176);
     }
 
     /// <summary>
     /// Every setter here also sets the byte at 247. Writing through the pointers from SceneNodeGetPosition, SceneNodeGetRotation or
     /// SceneNodeGetScale leaves that byte unchanged.
     /// </summary>
-    internal unsafe static void SceneNodeSetPosition(irr.scene.ISceneNode* node, irr.core.bo* newpos)
+    internal unsafe static void SceneNodeSetPosition(irr.scene.ISceneNode* node, irr.core.vector3df* newpos)
     {
         *(float*)((byte*)node + 152) = *(float*)newpos;
         *(float*)((byte*)node + 152 + 4) = *(float*)((byte*)newpos + 4);
@@ -313,7 +313,7 @@ internal partial class Module1
         *(sbyte*)((byte*)node + 247) = 1;
     }
 
-    internal unsafe static void SceneNodeSetRotation(irr.scene.ISceneNode* node, irr.core.bo* rotation)
+    internal unsafe static void SceneNodeSetRotation(irr.scene.ISceneNode* node, irr.core.vector3df* rotation)
     {
         *(float*)((byte*)node + 164) = *(float*)rotation;
         *(float*)((byte*)node + 164 + 4) = *(float*)((byte*)rotation + 4);
@@ -321,7 +321,7 @@ internal partial class Module1
         *(sbyte*)((byte*)node + 247) = 1;
     }
 
-    internal unsafe static void SceneNodeSetScale(irr.scene.ISceneNode* node, irr.core.bo* scale)
+    internal unsafe static void SceneNodeSetScale(irr.scene.ISceneNode* node, irr.core.vector3df* scale)
     {
         *(float*)((byte*)node + 176) = *(float*)scale;
         *(float*)((byte*)node + 176 + 4) = *(float*)((byte*)scale + 4);
@@ -356,9 +356,9 @@ internal partial class Module1
         return true;
     }
 
-    internal unsafe static irr.core.cn* SceneNodeGetAbsoluteTransformation(irr.scene.ISceneNode* node)
+    internal unsafe static irr.core.matrix4* SceneNodeGetAbsoluteTransformation(irr.scene.ISceneNode* node)
     {
-        return (irr.core.cn*)((byte*)node + 24);
+        return (irr.core.matrix4*)((byte*)node + 24);
     }
 
     /// <summary>
@@ -367,7 +367,7 @@ internal partial class Module1
     /// must not alias other_a or other_b. Sums run in double and are rounded to float once per
     /// entry.
     /// </summary>
-    internal unsafe static irr.core.cn* MatrixSetByProduct(irr.core.cn* matrix, irr.core.cn* other_a, irr.core.cn* other_b)
+    internal unsafe static irr.core.matrix4* MatrixSetByProduct(irr.core.matrix4* matrix, irr.core.matrix4* other_a, irr.core.matrix4* other_b)
     {
         float* m = (float*)matrix;
         float* m1 = (float*)other_a;

@@ -1136,7 +1136,7 @@ internal partial class Module1
         return (InputManager*)(*(int*)((byte*)manager + 64));
     }
 
-    internal static unsafe irr.core.bo* xmn(CameraManager* manager, irr.core.bo* result)
+    internal static unsafe irr.core.vector3df* xmn(CameraManager* manager, irr.core.vector3df* result)
     {
         *(float*)result = *(float*)((byte*)manager + 152);
         *((float*)result + 1uL) = *(float*)((byte*)manager + 152 + 4);

@@ -750,19 +750,19 @@ internal partial class Module1 {
     /// <summary>
     /// The flag at 276 selects which of the two stored transforms is returned.
     /// </summary>
-    unsafe internal static irr.core.cn* IgnoreTransformNodeGetAbsoluteTransform(IgnoreTransformNode* self) {
+    unsafe internal static irr.core.matrix4* IgnoreTransformNodeGetAbsoluteTransform(IgnoreTransformNode* self) {
         bool x = *(byte*)((nint)self + 276) != 0;
         if (x) {
-            return (irr.core.cn*)((nint)self + 88);
+            return (irr.core.matrix4*)((nint)self + 88);
         }
-        return (irr.core.cn*)((nint)self + 24);
+        return (irr.core.matrix4*)((nint)self + 24);
     }
 
-    unsafe internal static irr.core.cn* IgnoreTransformNodeGetBaseTransform(IgnoreTransformNode* self) {
+    unsafe internal static irr.core.matrix4* IgnoreTransformNodeGetBaseTransform(IgnoreTransformNode* self) {
         return SceneNodeGetAbsoluteTransformation((irr.scene.ISceneNode*)self);
     }
 
-    unsafe internal static irr.core.bo* IgnoreTransformNodeGetAbsolutePosition(IgnoreTransformNode* self, irr.core.bo* result) {
+    unsafe internal static irr.core.vector3df* IgnoreTransformNodeGetAbsolutePosition(IgnoreTransformNode* self, irr.core.vector3df* result) {
         bool x = *(byte*)((nint)self + 276) != 0;
         if (x) {
             float* data = ((float*)((nint)self + 136));

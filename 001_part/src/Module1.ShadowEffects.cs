@@ -501,14 +501,14 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe irr.core.cn* ShadowLight_GetProjectionMatrix(SShadowLight* light)
+	internal static unsafe irr.core.matrix4* ShadowLight_GetProjectionMatrix(SShadowLight* light)
 	{
-		return (irr.core.cn*)((byte*)light + 120);
+		return (irr.core.matrix4*)((byte*)light + 120);
 	}
 
 	internal static unsafe void ShadowLight_UpdateProjectionMatrix(SShadowLight* light)
 	{
-		irr.core.cn* projection = (irr.core.cn*)((byte*)light + 120);
+		irr.core.matrix4* projection = (irr.core.matrix4*)((byte*)light + 120);
 		float size = *(float*)((byte*)light + 52);
 		float nearValue = *(float*)((byte*)light + 44);
 		float farValue = *(float*)((byte*)light + 48);
@@ -741,7 +741,7 @@ internal partial class Module1
 		*((sbyte*)node + 36) = 0;
 	}
 
-	internal static unsafe irr.core.cn* Matrix_BuildProjectionOrthoLH(irr.core.cn* matrix, float widthOfViewVolume, float heightOfViewVolume, float zNear, float zFar)
+	internal static unsafe irr.core.matrix4* Matrix_BuildProjectionOrthoLH(irr.core.matrix4* matrix, float widthOfViewVolume, float heightOfViewVolume, float zNear, float zFar)
 	{
 		float* m = (float*)matrix;
 		// A width of 2 gives a scale of 1. A zero width or equal near and far divide by zero.
@@ -855,16 +855,16 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe irr.core.cn* PSSMUtils_GetViewMatrix(CPSSMUtils* utils, int vCurrent)
+	internal static unsafe irr.core.matrix4* PSSMUtils_GetViewMatrix(CPSSMUtils* utils, int vCurrent)
 	{
 		// Matrices are 64 bytes each. Views start at 112 and projections at 368, leaving room for
 		// four views.
-		return (irr.core.cn*)((byte*)utils + vCurrent * 64 + 112);
+		return (irr.core.matrix4*)((byte*)utils + vCurrent * 64 + 112);
 	}
 
-	internal static unsafe irr.core.cn* PSSMUtils_GetProjectionMatrix(CPSSMUtils* utils, int vCurrent)
+	internal static unsafe irr.core.matrix4* PSSMUtils_GetProjectionMatrix(CPSSMUtils* utils, int vCurrent)
 	{
-		return (irr.core.cn*)((byte*)utils + vCurrent * 64 + 368);
+		return (irr.core.matrix4*)((byte*)utils + vCurrent * 64 + 368);
 	}
 
 	internal static unsafe int PSSMUtils_GetSplitCount(CPSSMUtils* utils)
@@ -872,7 +872,7 @@ internal partial class Module1
 		return *(int*)((byte*)utils + 4);
 	}
 
-	internal static unsafe irr.core.cn* Matrix_AssignScalar(irr.core.cn* matrix, float* scalar)
+	internal static unsafe irr.core.matrix4* Matrix_AssignScalar(irr.core.matrix4* matrix, float* scalar)
 	{
 		float* m = (float*)matrix;
 		for (int i = 0; i < 16; i++)

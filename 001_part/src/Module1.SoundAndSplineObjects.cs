@@ -9,7 +9,7 @@ internal partial class Module1
     /// makes N · X + D zero for every X on the plane. Example: N = (0,1,0) and P = (5,2,7) give D =
     /// -2.
     /// </summary>
-    internal unsafe static irr.core.aah* Construct(irr.core.aah* self, irr.core.bo* MPoint, irr.core.bo* Normal)
+    internal unsafe static irr.core.aah* Construct(irr.core.aah* self, irr.core.vector3df* MPoint, irr.core.vector3df* Normal)
     {
         float nx = *(float*)Normal;
         *(float*)self = nx;
@@ -209,24 +209,24 @@ internal partial class Module1
     /// Vertices are 0x2c bytes each. The position sits at +0, the normal accessor reads +0xc and
     /// the texture coordinate accessor reads +0x1c. Index i is not bounds-checked.
     /// </summary>
-    internal unsafe static irr.core.bo* MeshBufferGetPositionConst(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetPositionConst(irr.scene.aaz* self, uint i)
     {
-        return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
+        return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
     }
     
-    internal unsafe static irr.core.bo* MeshBufferGetPosition(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetPosition(irr.scene.aaz* self, uint i)
     {
-        return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
+        return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
     }
     
-    internal unsafe static irr.core.bo* MeshBufferGetNormalConst(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetNormalConst(irr.scene.aaz* self, uint i)
     {
-        return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
+        return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
     }
     
-    internal unsafe static irr.core.bo* MeshBufferGetNormal(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetNormal(irr.scene.aaz* self, uint i)
     {
-        return (irr.core.bo*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
+        return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
     }
     
     internal unsafe static irr.core.eb* MeshBufferGetTCoordsConst(irr.scene.aaz* self, uint i)
@@ -326,7 +326,7 @@ internal partial class Module1
     /// checked first so a translated matrix is rejected early.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool MatrixIsIdentity(irr.core.cn* self)
+    internal unsafe static bool MatrixIsIdentity(irr.core.matrix4* self)
     {
         const double tolerance = 1e-06f;
         int zeroZ;
@@ -401,7 +401,7 @@ internal partial class Module1
     /// stored in row 0x20/0x24. The third column and fourth row stay identity. Example: angle 0 and
     /// scale (1,1) give a pure translation by translate + rotatecenter.
     /// </summary>
-    internal unsafe static irr.core.cn* MatrixBuildTextureTransform(irr.core.cn* self, float rotateRad, irr.core.eb* rotatecenter, irr.core.eb* translate, irr.core.eb* scale)
+    internal unsafe static irr.core.matrix4* MatrixBuildTextureTransform(irr.core.matrix4* self, float rotateRad, irr.core.eb* rotatecenter, irr.core.eb* translate, irr.core.eb* scale)
     {
         float cr;
         float sr;
@@ -510,7 +510,7 @@ internal partial class Module1
         return (void*)*(int*)((byte*)self + 0x4);
     }
     
-    internal unsafe static void MatrixTransformVect(irr.core.cn* self, irr.core.bo* @out, irr.core.bo* @in)
+    internal unsafe static void MatrixTransformVect(irr.core.matrix4* self, irr.core.vector3df* @out, irr.core.vector3df* @in)
     {
         *(float*)@out = (float)((double)*(float*)((byte*)self + 0x10) * *(float*)((byte*)@in + 0x4) + (double)*(float*)@in * *(float*)self + (double)*(float*)((byte*)self + 0x20) * *(float*)((byte*)@in + 0x8) + *(float*)((byte*)self + 0x30));
         *(float*)((byte*)@out + 0x4) = (float)((double)*(float*)((byte*)self + 0x4) * *(float*)@in + (double)*(float*)((byte*)self + 0x14) * *(float*)((byte*)@in + 0x4) + (double)*(float*)((byte*)self + 0x24) * *(float*)((byte*)@in + 0x8) + *(float*)((byte*)self + 0x34));
@@ -521,7 +521,7 @@ internal partial class Module1
     /// Same plane construction as Construct, except that nothing is returned. The normal is not
     /// normalised here.
     /// </summary>
-    internal unsafe static void PlaneSetFromPointNormal(irr.core.aah* self, irr.core.bo* point, irr.core.bo* nvector)
+    internal unsafe static void PlaneSetFromPointNormal(irr.core.aah* self, irr.core.vector3df* point, irr.core.vector3df* nvector)
     {
         *(float*)self = *(float*)nvector;
         *(float*)((byte*)self + 0x4) = *(float*)((byte*)nvector + 0x4);
@@ -628,7 +628,7 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static irr.core.cn* MatrixSetScale(irr.core.cn* self, irr.core.bo* scale)
+    internal unsafe static irr.core.matrix4* MatrixSetScale(irr.core.matrix4* self, irr.core.vector3df* scale)
     {
         *(float*)self = *(float*)scale;
         *(float*)((byte*)self + 0x14) = *(float*)((byte*)scale + 0x4);
@@ -869,9 +869,9 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a vector in place at ptr. A null ptr is skipped without error.
     /// </summary>
-    internal unsafe static void ConstructElement(irr.core.aav* self, irr.core.bo* ptr, irr.core.bo* e)
+    internal unsafe static void ConstructElement(irr.core.aav* self, irr.core.vector3df* ptr, irr.core.vector3df* e)
     {
-        irr.core.bo* target;
+        irr.core.vector3df* target;
         target = ptr;
         bool constructed = false;
         try
@@ -927,7 +927,7 @@ internal partial class Module1
     /// assumes min &lt;= max on each axis.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AabboxIsPointInside(irr.core.gs* self, irr.core.bo* p)
+    internal unsafe static bool AabboxIsPointInside(irr.core.gs* self, irr.core.vector3df* p)
     {
         int inside;
         float px = *(float*)p;

@@ -700,7 +700,7 @@ internal partial class Module1
 	/// 16,20,24 / 32,36,40, so a 4x4 layout) into a quaternion stored as x,y,z,w. Branches pick the
 	/// largest of w,x,y,z to divide by, keeping the square root argument well above zero.
 	/// </summary>
-	internal unsafe static quaternion* QuaternionSetFromMatrix(quaternion* self, cn* other)
+	internal unsafe static quaternion* QuaternionSetFromMatrix(quaternion* self, matrix4* other)
 	{
 		// Trace plus one equals 4w². For the identity matrix this is 1+1+1+1 = 4, giving scale 4
 		// and w = 1.

@@ -394,7 +394,7 @@ internal static unsafe partial class OEditor
         RecordPositions(new List<uint> { (uint)node }, new List<float[]> { origin });
     }
 
-    private static float[] Vector(irr.core.bo* vector)
+    private static float[] Vector(irr.core.vector3df* vector)
     {
         return new[] { ((float*)vector)[0], ((float*)vector)[1], ((float*)vector)[2] };
     }
@@ -439,6 +439,6 @@ internal static unsafe partial class OEditor
     {
         for (int i = 0; i < nodes.Count; i++)
             fixed (float* position = positions[i])
-                Module1.SceneNodeSetPosition((ISceneNode*)nodes[i], (irr.core.bo*)position);
+                Module1.SceneNodeSetPosition((ISceneNode*)nodes[i], (irr.core.vector3df*)position);
     }
 }

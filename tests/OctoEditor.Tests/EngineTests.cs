@@ -64,9 +64,9 @@ public unsafe class EngineTests
         *(float*)(node + 72) = 4f;
         *(float*)(node + 136) = 1f;
         node[276] = 1;
-        var position = new irr.core.bo();
+        var position = new irr.core.vector3df();
         Module1.IgnoreTransformNodeGetAbsolutePosition((IgnoreTransformNode*)node, &position);
-        Assert.Equal(1f, position.x);
+        Assert.Equal(1f, position.X);
     }
 
     [Fact]

@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 	// ---- matrix, quaternion ----
 
 	/// <summary>Element (row, col) of a 4x4 float matrix: M[row * 4 + col].</summary>
-	internal static float* MatrixElementAt(cn* matrix, int row, int col)
+	internal static float* MatrixElementAt(matrix4* matrix, int row, int col)
 	{
 		return (float*)matrix + row * 4 + col;
 	}
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
 	/// <summary>The 12-byte element copy with the addresses given as 32-bit values.</summary>
 	internal static void ConstructElement(aav* self, int ptr, int e)
 	{
-		ConstructElement(self, (bo*)(uint)ptr, (bo*)(uint)e);
+		ConstructElement(self, (vector3df*)(uint)ptr, (vector3df*)(uint)e);
 	}
 
 	/// <summary>Copy-constructs a 48-byte glyph in place.</summary>

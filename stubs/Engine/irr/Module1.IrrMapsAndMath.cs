@@ -16,7 +16,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector3df::equals: every component within the tolerance.</summary>
-    internal static bool Vector3Equals(bo* self, bo* other, float tolerance)
+    internal static bool Vector3Equals(vector3df* self, vector3df* other, float tolerance)
     {
         var a = (float*)self;
         var b = (float*)other;
@@ -206,11 +206,11 @@ internal unsafe partial class Module1
     // ---- overloads of matrix4 and array helpers ----
 
     /// <summary>matrix4::transformVect in place (MatrixTransformBox transforms both box corners this way).</summary>
-    internal static void MatrixTransformVect(cn* self, bo* vect)
+    internal static void MatrixTransformVect(matrix4* self, vector3df* vect)
     {
         float* copy = stackalloc float[3];
         Buffer.MemoryCopy(vect, copy, 12, 12);
-        MatrixTransformVect(self, vect, (bo*)copy);
+        MatrixTransformVect(self, vect, (vector3df*)copy);
     }
 
     /// <summary>

@@ -140,13 +140,6 @@ internal struct bg
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct bm { }
 
-internal struct bo
-{
-    internal float x;
-    internal float y;
-    internal float z;
-}
-
 internal struct bv { }
 
 internal struct bx { }
@@ -154,8 +147,6 @@ internal struct bx { }
 internal struct ca { }
 
 internal struct cd { }
-
-internal struct cn { }
 
 internal struct ea { }
 

@@ -94,7 +94,7 @@ namespace irr.scene
             Module1.SceneNodeSetId(node, -1);
             Module1.SceneNodeSetVisible(node, true);
             float* scale = stackalloc float[] { 1, 1, 1 };
-            Module1.SceneNodeSetScale(node, (irr.core.bo*)scale);
+            Module1.SceneNodeSetScale(node, (irr.core.vector3df*)scale);
             Nodes[(uint)node] = new NodeData { Type = type };
             if (parent != null)
                 Attach(node, parent, -1);
@@ -214,11 +214,11 @@ namespace irr.scene
                     for (int i = 0; i < 3; i++)
                         vector[i] = float.Parse(parts[i], CultureInfo.InvariantCulture);
                     if (name == "Position")
-                        Module1.SceneNodeSetPosition(node, (irr.core.bo*)vector);
+                        Module1.SceneNodeSetPosition(node, (irr.core.vector3df*)vector);
                     else if (name == "Rotation")
-                        Module1.SceneNodeSetRotation(node, (irr.core.bo*)vector);
+                        Module1.SceneNodeSetRotation(node, (irr.core.vector3df*)vector);
                     else
-                        Module1.SceneNodeSetScale(node, (irr.core.bo*)vector);
+                        Module1.SceneNodeSetScale(node, (irr.core.vector3df*)vector);
                     return true;
             }
             return false;
@@ -267,7 +267,7 @@ namespace irr.scene
                     float[] speed = AnimatorVector(animator, "Rotation");
                     for (int i = 0; i < 3; i++)
                         vector[i] = ((float*)Module1.SceneNodeGetRotation(node))[i] + speed[i] * (timeMs - start) * 0.1f;
-                    Module1.SceneNodeSetRotation(node, (irr.core.bo*)vector);
+                    Module1.SceneNodeSetRotation(node, (irr.core.vector3df*)vector);
                     animatorStarts[animator] = timeMs;
                 }
                 else if (type == "flyStraight")
@@ -279,7 +279,7 @@ namespace irr.scene
                     float phase = AnimatorValue(animator, "Loop") != "true" && time >= way ? 1f : (float)(time % way) / way;
                     for (int i = 0; i < 3; i++)
                         vector[i] = from[i] + (to[i] - from[i]) * phase;
-                    Module1.SceneNodeSetPosition(node, (irr.core.bo*)vector);
+                    Module1.SceneNodeSetPosition(node, (irr.core.vector3df*)vector);
                 }
             }
         }
