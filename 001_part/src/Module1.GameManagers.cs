@@ -364,12 +364,12 @@ partial class Module1
         return a->MinEdge.X <= other->MaxEdge.X && a->MinEdge.Y <= other->MaxEdge.Y && a->MinEdge.Z <= other->MaxEdge.Z && a->MaxEdge.X >= other->MinEdge.X && a->MaxEdge.Y >= other->MinEdge.Y && a->MaxEdge.Z >= other->MinEdge.Z;
     }
 
-    internal static unsafe void* Allocate(irr.core.vr* a, uint cnt)
+    internal static unsafe void* Allocate(irr.core.LightDistanceElementAllocator* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void Deallocate(irr.core.vr* a, void* ptr)
+    internal static unsafe void Deallocate(irr.core.LightDistanceElementAllocator* a, void* ptr)
     {
         delete(ptr);
     }
@@ -378,7 +378,7 @@ partial class Module1
     /// Copies an 8-byte distance element: an int followed by a float at offset 4. A null target
     /// copies nothing.
     /// </summary>
-    internal static unsafe void ConstructElement(irr.core.vr* a, LightManager.LightDistanceElement* ptr, LightManager.LightDistanceElement* e)
+    internal static unsafe void ConstructElement(irr.core.LightDistanceElementAllocator* a, LightManager.LightDistanceElement* ptr, LightManager.LightDistanceElement* e)
     {
         var element = ptr;
         var constructed = false;
@@ -416,42 +416,42 @@ partial class Module1
             while (left < right);
         }
     }
-    internal static unsafe cpgf.cf* BindCameraManagerCallback(cpgf.callback_internal.bs* a, CameraManager* obj, f.acg* func)
+    internal static unsafe cpgf.cf* BindCameraManagerCallback(cpgf.callback_internal.bs* a, CameraManager* obj, f.CameraManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindScreenManagerCallback(cpgf.callback_internal.bs* a, ScreenManager* obj, f.ach* func)
+    internal static unsafe cpgf.cf* BindScreenManagerCallback(cpgf.callback_internal.bs* a, ScreenManager* obj, f.ScreenManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindPhysicsManagerCallback(cpgf.callback_internal.bs* a, PhysicsManager* obj, f.aci* func)
+    internal static unsafe cpgf.cf* BindPhysicsManagerCallback(cpgf.callback_internal.bs* a, PhysicsManager* obj, f.PhysicsManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindEffectHandlerCallback(cpgf.callback_internal.bs* a, EffectHandler* obj, f.acj* func)
+    internal static unsafe cpgf.cf* BindEffectHandlerCallback(cpgf.callback_internal.bs* a, EffectHandler* obj, f.EffectHandlerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindLogManagerCallback(cpgf.callback_internal.bs* a, LogManager* obj, f.ack* func)
+    internal static unsafe cpgf.cf* BindLogManagerCallback(cpgf.callback_internal.bs* a, LogManager* obj, f.LogManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindLightManagerCallback(cpgf.callback_internal.bs* a, LightManager* obj, f.acl* func)
+    internal static unsafe cpgf.cf* BindLightManagerCallback(cpgf.callback_internal.bs* a, LightManager* obj, f.LightManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindSoundManagerCallback(cpgf.callback_internal.bs* a, SoundManager* obj, f.acm* func)
+    internal static unsafe cpgf.cf* BindSoundManagerCallback(cpgf.callback_internal.bs* a, SoundManager* obj, f.SoundManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
 
-    internal static unsafe cpgf.cf* BindInputManagerCallback(cpgf.callback_internal.bs* a, InputManager* obj, f.acn* func)
+    internal static unsafe cpgf.cf* BindInputManagerCallback(cpgf.callback_internal.bs* a, InputManager* obj, f.InputManagerMethod* func)
     {
         return CallbackBindMember(a, obj, func, 0);
     }
@@ -701,7 +701,7 @@ partial class Module1
     /// The array is sorted at most once. Bit 2 of IsSorted records that it has been sorted, and
     /// other bits are kept. The range lookup needs sorted input, so the sort must come before it.
     /// </summary>
-    internal static unsafe int EventArrayBinarySearch(irr.core.aga* a, FMOD.Event** element)
+    internal static unsafe int EventArrayBinarySearch(irr.core.EventArray* a, FMOD.Event** element)
     {
         if ((a->IsSorted & 2) == 0)
         {

@@ -234,7 +234,7 @@ internal partial class Module1 {
    }
 
    internal static unsafe physx.PxSimulationStatistics*
-   SimulationStatsArrayAt(irr.core.vb* self, uint index)
+   SimulationStatsArrayAt(irr.core.PxSimulationStatisticsArray* self, uint index)
    {
       // Indexes a contiguous array of 852-byte records: index 2 is at base + 1704. No bounds check
       // is made.
@@ -242,7 +242,7 @@ internal partial class Module1 {
    }
 
    internal static unsafe irr.gui.IGUIStaticText**
-   StaticTextArrayAt(irr.core.amh* self, uint index)
+   StaticTextArrayAt(irr.core.StaticTextArray* self, uint index)
    {
       // Elements are 4-byte pointers; there is no bounds check.
       return (irr.gui.IGUIStaticText**)(*(byte**)self + index * 4u);
@@ -629,14 +629,14 @@ internal partial class Module1 {
     }
 
     internal static unsafe void
-    HudTextureArrayPushBack(irr.core.amr* self, CGUIHud.HudTextureInfo* element)
+    HudTextureArrayPushBack(irr.core.HudTextureArray* self, CGUIHud.HudTextureInfo* element)
     {
        // Appends by inserting at the current count held at offset 8.
        HudTextureArrayInsert(self, element, (uint)(*(int*)((byte*)self + 8)));
     }
 
     internal static unsafe CGUIHud.HudTextureInfo*
-    HudTextureArrayAt(irr.core.amr* self, uint index)
+    HudTextureArrayAt(irr.core.HudTextureArray* self, uint index)
     {
        // Entries are 8 bytes apart; see Construct for the layout. There is no bounds check.
        return (CGUIHud.HudTextureInfo*)(*(byte**)self + index * 8u);
@@ -885,13 +885,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe void*
-    Allocate(irr.core.rg* self, uint cnt)
+    Allocate(irr.core.NotifyDetailsAllocator* self, uint cnt)
     {
        return @new(cnt);
     }
 
     internal static unsafe void
-    Deallocate(irr.core.rg* self, void* ptr)
+    Deallocate(irr.core.NotifyDetailsAllocator* self, void* ptr)
     {
        delete(ptr);
     }
@@ -927,7 +927,7 @@ internal partial class Module1 {
     /// releases the memory, because constructed is still false at that point.
     /// </summary>
     internal static unsafe void
-    ConstructElement(irr.core.rg* self, CGUINotification.NotifyDetails* ptr, CGUINotification.NotifyDetails* e)
+    ConstructElement(irr.core.NotifyDetailsAllocator* self, CGUINotification.NotifyDetails* ptr, CGUINotification.NotifyDetails* e)
     {
        var original = ptr;
        bool constructed = false;
@@ -1010,7 +1010,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe cpgf.cf*
-    BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func)
+    BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.ObjectiveCenterMethod* func)
     {
        // Forwards to the overload with the extra argument set to 0.
        return BindObjectiveCenterCallback(self, obj, func, 0);
@@ -1083,7 +1083,7 @@ internal partial class Module1 {
              *optionIndex = 0;
           // The callback receives the address of the 4-byte entry for the new index in the array
           // based at 508.
-          InvokeValueCallback((cpgf.callback_internal.aml*)((byte*)self + 464),
+          InvokeValueCallback((cpgf.callback_internal.ValueCallback*)((byte*)self + 464),
              *optionIndex * 4 + *(int*)((byte*)self + 508));
           OptionCycleRefresh(self);
        }
@@ -1102,7 +1102,7 @@ internal partial class Module1 {
           *optionIndex = *optionIndex + -1;
           if (*optionIndex < 0)
              *optionIndex = (int)optionCount - 1;
-          InvokeValueCallback((cpgf.callback_internal.aml*)((byte*)self + 464),
+          InvokeValueCallback((cpgf.callback_internal.ValueCallback*)((byte*)self + 464),
              *optionIndex * 4 + *(int*)((byte*)self + 508));
           OptionCycleRefresh(self);
        }

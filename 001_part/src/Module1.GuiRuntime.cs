@@ -125,16 +125,16 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Binds the object and its member function into the callback storage.</summary>
-	internal static cpgf.cf* BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.anh* func, int extra)
+	internal static cpgf.cf* BindObjectiveCenterCallback(cpgf.callback_internal.bs* self, CGUIObjectiveCenter* obj, f.ObjectiveCenterMethod* func, int extra)
 	{
 		return (cpgf.cf*)CpgfBind(self, obj, func);
 	}
 
-	internal static void InvokeValueCallback(cpgf.callback_internal.aml* self, int value)
+	internal static void InvokeValueCallback(cpgf.callback_internal.ValueCallback* self, int value)
 	{
 	}
 
-	internal static void InvokeValueCallback(cpgf.callback_internal.aml* self, int* value)
+	internal static void InvokeValueCallback(cpgf.callback_internal.ValueCallback* self, int* value)
 	{
 	}
 

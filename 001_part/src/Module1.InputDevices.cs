@@ -340,7 +340,7 @@ internal partial class Module1
 			while (true)
 			{
 				element = (int)next * 4 + *(int*)self;
-				LimbControlAllocatorConstruct((ahf*)allocator, (LimbControl*)(element - 4), (LimbControl*)element);
+				LimbControlAllocatorConstruct((LimbControlAllocator*)allocator, (LimbControl*)(element - 4), (LimbControl*)element);
 				if (++next >= (uint)*(int*)((byte*)self + 8))
 				{
 					break;
@@ -350,17 +350,17 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) + -1;
 	}
 
-	internal unsafe static void* Allocate(ahf* self, uint cnt)
+	internal unsafe static void* Allocate(LimbControlAllocator* self, uint cnt)
 	{
 		return @new(cnt);
 	}
 
-	internal unsafe static void Deallocate(ahf* self, void* ptr)
+	internal unsafe static void Deallocate(LimbControlAllocator* self, void* ptr)
 	{
 		delete(ptr);
 	}
 
-	internal unsafe static void LimbControlAllocatorConstruct(ahf* self, LimbControl* ptr, LimbControl* e)
+	internal unsafe static void LimbControlAllocatorConstruct(LimbControlAllocator* self, LimbControl* ptr, LimbControl* e)
 	{
 		LimbControl* _Ptr;
 		bool constructed = false;

@@ -379,17 +379,17 @@ internal unsafe partial class Module1
         return (uint)*(int*)((byte*)manager + 28);
     }
 
-    internal static void InvokeCallback(rc* list)
+    internal static void InvokeCallback(VoidCallbackList* list)
     {
         CallbackListInvoke(list);
     }
 
-    internal static void* Allocate(hl* allocator, uint cnt)
+    internal static void* Allocate(LanguageDescriptionAllocator* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static void Deallocate(hl* allocator, void* ptr)
+    internal static void Deallocate(LanguageDescriptionAllocator* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
     /// Builds the element in place with Construct. If Construct throws, the finally block calls delete on the
     /// slot and the exception carries on. A null ptr skips construction but still counts as done.
     /// </summary>
-    internal static void ConstructElement(hl* allocator, LanguageManager.LanguageDescription* ptr, LanguageManager.LanguageDescription* element)
+    internal static void ConstructElement(LanguageDescriptionAllocator* allocator, LanguageManager.LanguageDescription* ptr, LanguageManager.LanguageDescription* element)
     {
         LanguageManager.LanguageDescription* allocated = ptr;
         bool constructed = false;
@@ -520,7 +520,7 @@ internal unsafe partial class Module1
         delete(ptr);
     }
 
-    internal static void AnimatedMeshNodeArrayPushFront(rp* array, IAnimatedMeshSceneNode** element)
+    internal static void AnimatedMeshNodeArrayPushFront(AnimatedMeshNodeArray* array, IAnimatedMeshSceneNode** element)
     {
         AnimatedMeshNodeArrayLinearSearch(array, element, 0u);
     }
@@ -528,7 +528,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns the address of the slot, not the element. The index is not checked against any size.
     /// </summary>
-    internal static IAnimatedMeshSceneNode** AnimatedMeshNodeArrayAt(rp* array, uint index)
+    internal static IAnimatedMeshSceneNode** AnimatedMeshNodeArrayAt(AnimatedMeshNodeArray* array, uint index)
     {
         return *(IAnimatedMeshSceneNode***)array + index;
     }
@@ -664,7 +664,7 @@ internal unsafe partial class Module1
 
     internal static void oys(LevelManager* manager)
     {
-        CallbackListInvoke((rc*)((byte*)manager + 80));
+        CallbackListInvoke((VoidCallbackList*)((byte*)manager + 80));
         ojv(*(ImpactEffectManager**)((byte*)manager + 188));
     }
 

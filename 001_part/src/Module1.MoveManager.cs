@@ -628,11 +628,11 @@ internal partial class Module1
         delete(ptr);
         return;
     }
-    internal unsafe static void* Allocate(irr.core.su* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.TouchInfoAllocator* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void Deallocate(irr.core.su* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.TouchInfoAllocator* a, void* ptr)
     {
         delete(ptr);
         return;
@@ -667,7 +667,7 @@ internal partial class Module1
     /// Copies e into the slot at ptr when ptr is non-null. A null ptr copies nothing and deletes
     /// nothing.
     /// </summary>
-    internal static unsafe void ConstructElement(irr.core.su* a, MultitouchManager.TouchInfo* ptr, MultitouchManager.TouchInfo* e)
+    internal static unsafe void ConstructElement(irr.core.TouchInfoAllocator* a, MultitouchManager.TouchInfo* ptr, MultitouchManager.TouchInfo* e)
     {
         MultitouchManager.TouchInfo* place = ptr;
         bool constructed = false;
@@ -847,7 +847,7 @@ internal partial class Module1
     /// Grows storage through ParticleArrayReallocate only when the capacity at offset 4 is below usedNow. Shrinking
     /// only lowers the used count at offset 8.
     /// </summary>
-    internal unsafe static void ParticleArraySetUsed(irr.core.ta* a, uint usedNow)
+    internal unsafe static void ParticleArraySetUsed(irr.core.SParticleArray* a, uint usedNow)
     {
         if ((*(uint*)((byte*)a + 4)) < usedNow)
         {
@@ -856,11 +856,11 @@ internal partial class Module1
         (*(uint*)((byte*)a + 8)) = usedNow;
         return;
     }
-    internal unsafe static void* Allocate(irr.core.tb* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.SParticleAllocator* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal unsafe static void Deallocate(irr.core.tb* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.SParticleAllocator* a, void* ptr)
     {
         delete(ptr);
         return;

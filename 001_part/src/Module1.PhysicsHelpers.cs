@@ -145,7 +145,7 @@ internal partial class Module1
         return num;
     }
 
-    internal unsafe static PxUserData** UserDataArrayAt(irr.core.tz* a, uint index)
+    internal unsafe static PxUserData** UserDataArrayAt(irr.core.PxUserDataArray* a, uint index)
     {
         // The element address is the base pointer at offset 0 plus index * 4, so a pointer is
         // assumed to be 4 bytes. The index is not range-checked, so callers keep it below the
@@ -153,7 +153,7 @@ internal partial class Module1
         return ((PxUserData**)((uint)((int)((uint)index * (uint)4)) + (uint)*((int*)a + 0)));
     }
 
-    internal unsafe static uint UserDataArrayGetSize(irr.core.tz* a)
+    internal unsafe static uint UserDataArrayGetSize(irr.core.PxUserDataArray* a)
     {
         return (uint)*((int*)a + 2);
     }
@@ -169,7 +169,7 @@ internal partial class Module1
     }
 
     [return: MarshalAsAttribute(UnmanagedType.U1)]
-    internal unsafe static bool ContactPairFlagsIsAnySet(physx.uh* a)
+    internal unsafe static bool ContactPairFlagsIsAnySet(physx.PxContactPairFlags* a)
     {
         // This is true when any pair flag bit is set.
         return (*((ushort*)a + 0) > 0) ? true : false;
@@ -178,7 +178,7 @@ internal partial class Module1
     /// <summary>
     /// This writes into b the flags of a ANDed with the given mask, then returns b.
     /// </summary>
-    internal unsafe static physx.uh* ContactPairFlagsAnd(physx.uh* a, physx.uh* b, physx.PxContactPairFlag.Enum param2)
+    internal unsafe static physx.PxContactPairFlags* ContactPairFlagsAnd(physx.PxContactPairFlags* a, physx.PxContactPairFlags* b, physx.PxContactPairFlag.Enum param2)
     {
         *((short*)b + 0) = (short)((*((ushort*)a + 0) & (ushort)param2));
         return b;
@@ -229,7 +229,7 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static physx.PxMaterial** PxMaterialArrayAt(irr.core.ur* a, uint index)
+    internal unsafe static physx.PxMaterial** PxMaterialArrayAt(irr.core.PxMaterialArray* a, uint index)
     {
         // This uses the same 4-byte-element layout as UserDataArrayAt.
         return ((physx.PxMaterial**)((uint)((int)((uint)index * (uint)4)) + (uint)*((int*)a + 0)));
@@ -413,7 +413,7 @@ internal partial class Module1
         return (condret_11 > 0) ? true : false;
     }
 
-    internal unsafe static physx.PxTriangleMeshGeometry* Construct(physx.PxTriangleMeshGeometry* a, physx.PxTriangleMesh* mesh, physx.PxMeshScale* scaling, physx.uq* flags)
+    internal unsafe static physx.PxTriangleMeshGeometry* Construct(physx.PxTriangleMeshGeometry* a, physx.PxTriangleMesh* mesh, physx.PxMeshScale* scaling, physx.PxMeshGeometryFlags* flags)
     {
         *((int*)a + 0) = 5;
         *((float*)a + 1) = *((float*)scaling + 0);
@@ -628,7 +628,7 @@ internal partial class Module1
         return group;
     }
 
-    internal unsafe static irr.scene.CVertexBuffer** VertexBufferArrayAt(irr.core.uz* a, uint index)
+    internal unsafe static irr.scene.CVertexBuffer** VertexBufferArrayAt(irr.core.VertexBufferArray* a, uint index)
     {
         // This uses the same 4-byte-element layout as UserDataArrayAt.
         return ((irr.scene.CVertexBuffer**)((uint)((int)((uint)index * (uint)4)) + (uint)*((int*)a + 0)));
@@ -674,7 +674,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static void ConstructElement(irr.core.vj* a, PhysicsManager.ForceDescriptor* ptr, PhysicsManager.ForceDescriptor* param1)
+    internal unsafe static void ConstructElement(irr.core.ForceDescriptorAllocator* a, PhysicsManager.ForceDescriptor* ptr, PhysicsManager.ForceDescriptor* param1)
     {
         bool visited_0;
         visited_0 = false;
@@ -711,12 +711,12 @@ internal partial class Module1
         return _aligned_malloc(size, (uint)16);
     }
 
-    internal unsafe static void* Allocate(irr.core.vj* a, uint cnt)
+    internal unsafe static void* Allocate(irr.core.ForceDescriptorAllocator* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void Deallocate(irr.core.vj* a, void* ptr)
+    internal unsafe static void Deallocate(irr.core.ForceDescriptorAllocator* a, void* ptr)
     {
         delete(ptr);
     }
@@ -1175,13 +1175,13 @@ internal partial class Module1
         return (irr.core.vs.vt*)*((int*)a + 2);
     }
 
-    internal unsafe static irr.core.et* StringArrayAt(irr.core.vv* a, uint index)
+    internal unsafe static irr.core.et* StringArrayAt(irr.core.stringcArray* a, uint index)
     {
         // Elements here are 16 bytes wide. Index 3 lands 48 bytes past the base.
         return ((irr.core.et*)((uint)((int)((uint)index * (uint)16)) + (uint)*((int*)a + 0)));
     }
 
-    internal unsafe static uint StringArrayGetSize(irr.core.vv* a)
+    internal unsafe static uint StringArrayGetSize(irr.core.stringcArray* a)
     {
         return (uint)*((int*)a + 2);
     }

@@ -384,7 +384,7 @@ internal partial class Module1
 	{
 		Module1.rrx(self);
 		Module1.rry(self);
-		Module1.CallbackInvoke((er*)((byte*)self + 272L), (IDynamicNode*)self);
+		Module1.CallbackInvoke((DynamicNodeCallback*)((byte*)self + 272L), (IDynamicNode*)self);
 	}
 
 	internal unsafe static et* rsr(PhysicsObject* self)

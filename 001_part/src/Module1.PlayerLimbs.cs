@@ -41,12 +41,12 @@ internal partial class Module1
         delete(ptr);
     }
 
-    internal static unsafe void* PairAllocatorAllocate(irr.core.fb* a, uint cnt)
+    internal static unsafe void* PairAllocatorAllocate(irr.core.PairAllocator* a, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void PairAllocatorDeallocate(irr.core.fb* a, void* ptr)
+    internal static unsafe void PairAllocatorDeallocate(irr.core.PairAllocator* a, void* ptr)
     {
         delete(ptr);
     }
@@ -80,7 +80,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe int PairArrayBinarySearch(irr.core.ajo* a, std.ajp* element, int left, int right)
+    internal static unsafe int PairArrayBinarySearch(irr.core.PairArray* a, std.ajp* element, int left, int right)
     {
         // An empty array returns -1 before any entry is read, so the loop never dereferences data
         // when the count is zero.
@@ -120,7 +120,7 @@ internal partial class Module1
         return -1;
     }
 
-    internal static unsafe void PairAllocatorConstruct(irr.core.fb* a, std.ajp* ptr, std.ajp* e)
+    internal static unsafe void PairAllocatorConstruct(irr.core.PairAllocator* a, std.ajp* ptr, std.ajp* e)
     {
         std.ajp* allocation;
 
@@ -459,13 +459,13 @@ internal partial class Module1
         return (PhysicsObject*)*(int*)((nint)a + 368);
     }
 
-    internal static unsafe void SegmentArrayPushBack(irr.core.ua* a, PxOctoSegment** element)
+    internal static unsafe void SegmentArrayPushBack(irr.core.PxOctoSegmentArray* a, PxOctoSegment** element)
     {
         // Appends by inserting at the current count held at offset 8.
         OctoSegmentArrayInsert(a, element, (uint)(*(int*)((nint)a + 8)));
     }
 
-    internal static unsafe PxOctoSegment** SegmentArrayAt(irr.core.ua* a, uint index)
+    internal static unsafe PxOctoSegment** SegmentArrayAt(irr.core.PxOctoSegmentArray* a, uint index)
     {
         // Elements are 4-byte pointers starting at the address in the first word; the index is not
         // checked against the count.

@@ -41,7 +41,7 @@ internal partial class Module1
     /// Constructs a copy of element in place. A null ptr is treated as done and nothing is written.
     /// If the copy throws, constructed is still false and the finally releases the storage.
     /// </summary>
-    internal unsafe static void ConstructElement(irr.core.tb* allocator, irr.scene.SParticle* ptr, irr.scene.SParticle* element)
+    internal unsafe static void ConstructElement(irr.core.SParticleAllocator* allocator, irr.scene.SParticle* ptr, irr.scene.SParticle* element)
     {
         irr.scene.SParticle* original = ptr;
         bool constructed = false;
@@ -67,7 +67,7 @@ internal partial class Module1
     /// <summary>
     /// 2-byte elements. The index is not checked against the used count at offset 8.
     /// </summary>
-    internal unsafe static ushort* IndexArrayAt(irr.core.qh* array, uint index)
+    internal unsafe static ushort* IndexArrayAt(irr.core.u16Array* array, uint index)
     {
         return (ushort*)(*(byte**)array + index * 2);
     }
@@ -76,7 +76,7 @@ internal partial class Module1
     /// Array layout: data pointer at 0, capacity at 4, used count at 8. The array only grows, when
     /// capacity is below usedNow. Shrinking just lowers the used count and keeps the allocation.
     /// </summary>
-    internal unsafe static void IndexArraySetUsed(irr.core.qh* array, uint usedNow)
+    internal unsafe static void IndexArraySetUsed(irr.core.u16Array* array, uint usedNow)
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
@@ -476,7 +476,7 @@ internal partial class Module1
     /// <summary>
     /// Same grow-then-set rule as IndexArraySetUsed, for 16-byte cloth particles.
     /// </summary>
-    internal unsafe static void ClothParticleArraySetUsed(irr.core.ti* array, uint usedNow)
+    internal unsafe static void ClothParticleArraySetUsed(irr.core.PxClothParticleArray* array, uint usedNow)
     {
         if (*(uint*)((byte*)array + 4) < usedNow)
         {
@@ -488,22 +488,22 @@ internal partial class Module1
     /// <summary>
     /// 16-byte particle stride, matching ClothMeshDescFillParticles's 4 floats per particle.
     /// </summary>
-    internal unsafe static physx.PxClothParticle* ClothParticleArrayAt(irr.core.ti* array, uint index)
+    internal unsafe static physx.PxClothParticle* ClothParticleArrayAt(irr.core.PxClothParticleArray* array, uint index)
     {
         return (physx.PxClothParticle*)(*(byte**)array + index * 16);
     }
 
-    internal unsafe static physx.PxClothParticle* ClothParticleArrayGetPointer(irr.core.ti* array)
+    internal unsafe static physx.PxClothParticle* ClothParticleArrayGetPointer(irr.core.PxClothParticleArray* array)
     {
         return *(physx.PxClothParticle**)array;
     }
 
-    internal unsafe static void* Allocate(irr.core.tj* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.PxClothParticleAllocator* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void Deallocate(irr.core.tj* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.PxClothParticleAllocator* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -511,7 +511,7 @@ internal partial class Module1
     /// <summary>
     /// 12-byte PxVec3 stride.
     /// </summary>
-    internal unsafe static physx.PxVec3* PxVec3ArrayAt(irr.core.nk* array, uint index)
+    internal unsafe static physx.PxVec3* PxVec3ArrayAt(irr.core.PxVec3Array* array, uint index)
     {
         return (physx.PxVec3*)(*(byte**)array + index * 12);
     }
@@ -519,7 +519,7 @@ internal partial class Module1
     /// <summary>
     /// Same placement pattern as ConstructElement, copying 16 bytes: position plus inverse mass.
     /// </summary>
-    internal unsafe static void ConstructElement(irr.core.tj* allocator, physx.PxClothParticle* ptr, physx.PxClothParticle* element)
+    internal unsafe static void ConstructElement(irr.core.PxClothParticleAllocator* allocator, physx.PxClothParticle* ptr, physx.PxClothParticle* element)
     {
         physx.PxClothParticle* original = ptr;
         bool constructed = false;
@@ -548,7 +548,7 @@ internal partial class Module1
     /// <summary>
     /// Same placement pattern as ConstructElement, copying 12 bytes (x, y, z).
     /// </summary>
-    internal unsafe static void ConstructElement(irr.core.nl* allocator, physx.PxVec3* ptr, physx.PxVec3* element)
+    internal unsafe static void ConstructElement(irr.core.PxVec3Allocator* allocator, physx.PxVec3* ptr, physx.PxVec3* element)
     {
         physx.PxVec3* original = ptr;
         bool constructed = false;
@@ -573,7 +573,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void UIntArrayPushBack(irr.core.qk* array, uint* element)
+    internal unsafe static void UIntArrayPushBack(irr.core.u32Array* array, uint* element)
     {
         UIntArrayInsert(array, element, *(uint*)((byte*)array + 8));
     }
@@ -658,12 +658,12 @@ internal partial class Module1
         TieDescriptionMapClear(map);
     }
 
-    internal unsafe static void* Allocate(irr.core.ff* allocator, uint cnt)
+    internal unsafe static void* Allocate(irr.core.TieDescriptionAllocator* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal unsafe static void Deallocate(irr.core.ff* allocator, void* ptr)
+    internal unsafe static void Deallocate(irr.core.TieDescriptionAllocator* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -716,7 +716,7 @@ internal partial class Module1
     /// <summary>
     /// Same placement pattern as ConstructElement, using Construct for the copy.
     /// </summary>
-    internal unsafe static void ConstructElement(irr.core.ff* allocator, TieDescription* ptr, TieDescription* element)
+    internal unsafe static void ConstructElement(irr.core.TieDescriptionAllocator* allocator, TieDescription* ptr, TieDescription* element)
     {
         TieDescription* original = ptr;
         bool constructed = false;

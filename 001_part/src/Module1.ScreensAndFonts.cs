@@ -30,7 +30,7 @@ internal partial class Module1
         {
             // The callback receives a pointer to the stored field, not a copy, so it sees the
             // value after clamping.
-            InvokeValueCallback((cpgf.callback_internal.aml*)((byte*)meter + 464), current);
+            InvokeValueCallback((cpgf.callback_internal.ValueCallback*)((byte*)meter + 464), current);
             OptionMeterRefresh(meter);
         }
     }
@@ -516,17 +516,17 @@ internal partial class Module1
         return *(int*)((byte*)manager + 440);
     }
 
-    internal static unsafe void* Allocate(irr.core.zi* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.SubtitleInfoAllocator* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void Deallocate(irr.core.zi* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.SubtitleInfoAllocator* allocator, void* ptr)
     {
         delete(ptr);
     }
 
-    internal static unsafe void ConstructElement(irr.core.zi* allocator, SubtitleInfo* ptr, SubtitleInfo* e)
+    internal static unsafe void ConstructElement(irr.core.SubtitleInfoAllocator* allocator, SubtitleInfo* ptr, SubtitleInfo* e)
     {
         SubtitleInfo* target = ptr;
         bool constructed = false;
@@ -690,39 +690,39 @@ internal partial class Module1
         Assign((irr.core.ju*)((byte*)font + 168), s);
     }
 
-    internal static unsafe void TTFontSetPositionCache(irr.gui.CGUITTFont* font, irr.core.jv* cache)
+    internal static unsafe void TTFontSetPositionCache(irr.gui.CGUITTFont* font, irr.core.PositionArray* cache)
     {
         *(int*)((byte*)font + 148) = (int)cache;
     }
 
-    internal static unsafe byte* ByteArrayGetPointer(irr.core.aog* array)
+    internal static unsafe byte* ByteArrayGetPointer(irr.core.ByteArray* array)
     {
         return (byte*)(*(int*)array);
     }
 
-    internal static unsafe void PositionArrayPushBack(irr.core.jv* cache, irr.core.ea* element)
+    internal static unsafe void PositionArrayPushBack(irr.core.PositionArray* cache, irr.core.ea* element)
     {
         // The element is inserted at the current used count, which is an append.
         PositionArrayInsert(cache, element, *(uint*)((byte*)cache + 8));
     }
 
-    internal static unsafe uint PositionArrayGetSize(irr.core.jv* cache)
+    internal static unsafe uint PositionArrayGetSize(irr.core.PositionArray* cache)
     {
         return *(uint*)((byte*)cache + 8);
     }
 
-    internal static unsafe void RectArrayPushBack(irr.core.jx* map, irr.core.ji* element)
+    internal static unsafe void RectArrayPushBack(irr.core.RectArray* map, irr.core.ji* element)
     {
         // The element is appended at the current used count, the same way as PositionArrayPushBack.
         RectArrayInsert(map, element, *(uint*)((byte*)map + 8));
     }
 
-    internal static unsafe void* Allocate(irr.core.jy* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.RectAllocator* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void Deallocate(irr.core.jy* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.RectAllocator* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -783,7 +783,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe irr.gui.CGUITTGlyphPage** GlyphPageArrayAt(irr.core.kb* array, uint index)
+    internal static unsafe irr.gui.CGUITTGlyphPage** GlyphPageArrayAt(irr.core.GlyphPageArray* array, uint index)
     {
         // Glyph page slots are 4-byte pointers, so index 5 is at byte 20. No bounds check is made.
         return (irr.gui.CGUITTGlyphPage**)((byte*)(*(int*)array) + index * 4u);
@@ -799,7 +799,7 @@ internal partial class Module1
         delete(ptr);
     }
 
-    internal static unsafe void GlyphArraySetUsed(irr.core.aoj* array, uint usedNow)
+    internal static unsafe void GlyphArraySetUsed(irr.core.GlyphArray* array, uint usedNow)
     {
         // The array reallocates only when its capacity at offset 4 is below the requested count.
         // The used count at offset 8 is then set, and this may also shrink it.
@@ -810,19 +810,19 @@ internal partial class Module1
         *(uint*)((byte*)array + 8) = usedNow;
     }
 
-    internal static unsafe irr.gui.SGUITTGlyph* GlyphArrayAt(irr.core.aoj* array, uint index)
+    internal static unsafe irr.gui.SGUITTGlyph* GlyphArrayAt(irr.core.GlyphArray* array, uint index)
     {
         // Each glyph element is 48 bytes wide, so index 3 sits 144 bytes from the start of the
         // data.
         return (irr.gui.SGUITTGlyph*)((byte*)(*(int*)array) + index * 48u);
     }
 
-    internal static unsafe void* Allocate(irr.core.kd* allocator, uint cnt)
+    internal static unsafe void* Allocate(irr.core.GlyphAllocator* allocator, uint cnt)
     {
         return @new(cnt);
     }
 
-    internal static unsafe void Deallocate(irr.core.kd* allocator, void* ptr)
+    internal static unsafe void Deallocate(irr.core.GlyphAllocator* allocator, void* ptr)
     {
         delete(ptr);
     }
@@ -875,7 +875,7 @@ internal partial class Module1
         return (irr.gui.SGUITTFace**)((byte*)node + 28);
     }
 
-    internal static unsafe void ConstructElement(irr.core.kd* allocator, irr.gui.SGUITTGlyph* ptr, irr.gui.SGUITTGlyph* e)
+    internal static unsafe void ConstructElement(irr.core.GlyphAllocator* allocator, irr.gui.SGUITTGlyph* ptr, irr.gui.SGUITTGlyph* e)
     {
         irr.gui.SGUITTGlyph* target = ptr;
         bool constructed = false;
@@ -926,7 +926,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void ConstructElement(irr.core.jy* allocator, irr.core.ji* ptr, irr.core.ji* e)
+    internal static unsafe void ConstructElement(irr.core.RectAllocator* allocator, irr.core.ji* ptr, irr.core.ji* e)
     {
         irr.core.ji* target = ptr;
         bool constructed = false;

@@ -65,7 +65,7 @@ internal partial class Module1 {
     unsafe internal static void qrb(CGUISettingsAudio* self) {
     }
 
-    unsafe internal static cpgf.kh* BindSettingsAudioValueCallback(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func) {
+    unsafe internal static cpgf.kh* BindSettingsAudioValueCallback(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.SettingsAudioValueMethod* func) {
         return CallbackBindMember(self, obj, func, 0);
     }
 
@@ -101,11 +101,11 @@ internal partial class Module1 {
     unsafe internal static void qsg(CGUISettingsGame* self) {
     }
 
-    unsafe internal static cpgf.ic* BindSettingsGameCallback(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func) {
+    unsafe internal static cpgf.ic* BindSettingsGameCallback(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.SettingsGameMethod* func) {
         return CallbackBindMember(self, obj, func, 0);
     }
 
-    unsafe internal static cpgf.kh* BindSettingsGameValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func) {
+    unsafe internal static cpgf.kh* BindSettingsGameValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.SettingsGameValueMethod* func) {
         return CallbackBindMember(self, obj, func, 0);
     }
 
@@ -158,17 +158,17 @@ internal partial class Module1 {
         return *(uint*)self >= *(uint*)other && *(uint*)self <= *(uint*)other && *(uint*)((nint)self + 4) >= *(uint*)((nint)other + 4) && *(uint*)((nint)self + 4) <= *(uint*)((nint)other + 4);
     }
 
-    unsafe internal static void DimensionArrayPushBack(irr.core.yw* self, irr.core.bm* element) {
+    unsafe internal static void DimensionArrayPushBack(irr.core.dimension2duArray* self, irr.core.bm* element) {
         // Appending inserts at the current count, the position just past the last element.
         DimensionArrayInsert(self, element, *(uint*)((nint)self + 8));
     }
 
-    unsafe internal static irr.core.bm* DimensionArrayAt(irr.core.yw* self, uint index) {
+    unsafe internal static irr.core.bm* DimensionArrayAt(irr.core.dimension2duArray* self, uint index) {
         // Elements are 8 bytes apiece; the index is not checked against the count at offset 8.
         return (irr.core.bm*)((nint)(*(void**)self) + (nint)(index * 8u));
     }
 
-    unsafe internal static uint DimensionArraySize(irr.core.yw* self) {
+    unsafe internal static uint DimensionArraySize(irr.core.dimension2duArray* self) {
         return *(uint*)((nint)self + 8);
     }
 
@@ -180,7 +180,7 @@ internal partial class Module1 {
         delete(ptr);
     }
 
-    unsafe internal static cpgf.kh* BindSettingsGraphicsValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func) {
+    unsafe internal static cpgf.kh* BindSettingsGraphicsValueCallback(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.SettingsGraphicsValueMethod* func) {
         return CallbackBindMember(self, obj, func, 0);
     }
 
@@ -406,11 +406,11 @@ internal partial class Module1 {
         *(float*)((nint)self + 68) = (float)((double)(float)(end - start + 1) * (double)x);
     }
 
-    unsafe internal static void* Allocate(irr.core.zk* self, uint cnt) {
+    unsafe internal static void* Allocate(irr.core.SpriteInfoAllocator* self, uint cnt) {
         return @new(cnt);
     }
 
-    unsafe internal static void Deallocate(irr.core.zk* self, void* ptr) {
+    unsafe internal static void Deallocate(irr.core.SpriteInfoAllocator* self, void* ptr) {
         delete(ptr);
     }
 
@@ -418,7 +418,7 @@ internal partial class Module1 {
     /// If copying into the new element throws, the memory is released so a half-built element is
     /// not left allocated.
     /// </summary>
-    unsafe internal static void ConstructElement(irr.core.zk* self, SpriteInfo* ptr, SpriteInfo* e) {
+    unsafe internal static void ConstructElement(irr.core.SpriteInfoAllocator* self, SpriteInfo* ptr, SpriteInfo* e) {
         bool constructed = false;
         try {
             if (ptr != null) {
@@ -504,7 +504,7 @@ internal partial class Module1 {
     /// Writes texture coordinates into four vertices 36 bytes (nine floats) apart, mapping
     /// rectangle corners in the order (right, bottom), (right, top), (left, top), (left, bottom).
     /// </summary>
-    unsafe internal static void BillboardObjectSetTexCoords(BillboardObject* self, irr.core.sy* rectangle) {
+    unsafe internal static void BillboardObjectSetTexCoords(BillboardObject* self, irr.core.rectf* rectangle) {
         float* rect = (float*)rectangle;
         float* coords = (float*)((nint)self + 520);
         coords[0] = rect[2];
@@ -565,7 +565,7 @@ internal partial class Module1 {
         CallbackDestroy((cpgf.callback_internal.zr*)self);
     }
 
-    unsafe internal static void TweenDestruct(zp* self) {
+    unsafe internal static void TweenDestruct(Tween* self) {
         CallbackDestroy((cpgf.callback_internal.bs*)self);
     }
 
@@ -596,7 +596,7 @@ internal partial class Module1 {
         delete(ptr);
     }
 
-    unsafe internal static void TweenUpdate(zp* self, float deltaTime) {
+    unsafe internal static void TweenUpdate(Tween* self, float deltaTime) {
         float* value = (float*)((nint)self + 20);
         float* start = (float*)((nint)self + 24);
         float* end = (float*)((nint)self + 28);
@@ -620,7 +620,7 @@ internal partial class Module1 {
             // a finished tween does not fire it again.
             if (normalizedTime >= 1f && oldElapsed != *elapsed) {
                 *value = *end;
-                CallbackListInvoke((cpgf.callback_internal.rc*)self);
+                CallbackListInvoke((cpgf.callback_internal.VoidCallbackList*)self);
             } else {
                 // Mode 1 interpolates linearly and mode 2 eases through SmoothStep; any other mode
                 // leaves the value unchanged until completion.
@@ -646,7 +646,7 @@ internal partial class Module1 {
     /// Done means the value equals the end exactly; this relies on completion assigning the end
     /// value directly rather than computing it.
     /// </summary>
-    unsafe internal static bool TweenHasFinished(zp* self) {
+    unsafe internal static bool TweenHasFinished(Tween* self) {
         return *(float*)((nint)self + 20) == *(float*)((nint)self + 28);
     }
 

@@ -21,7 +21,7 @@ internal partial class Module1
         return self;
     }
     
-    internal unsafe static InstancedInfo* InstancedInfoArrayAt(irr.core.ni* self, uint index)
+    internal unsafe static InstancedInfo* InstancedInfoArrayAt(irr.core.InstancedInfoArray* self, uint index)
     {
         return (InstancedInfo*)((int)(index * 0x8u) + *(int*)self);
     }
@@ -41,7 +41,7 @@ internal partial class Module1
     /// the array as already sorted, so later calls skip the heapsort. The sort only runs for more
     /// than one element.
     /// </summary>
-    internal unsafe static int PhysicsObjectArrayBinarySearch(irr.core.nh* self, PhysicsObject** element)
+    internal unsafe static int PhysicsObjectArrayBinarySearch(irr.core.PhysicsObjectArray* self, PhysicsObject** element)
     {
         if ((*(byte*)((byte*)self + 0x14) & 0x2) == 0x0)
         {
@@ -66,12 +66,12 @@ internal partial class Module1
         delete(ptr);
     }
     
-    internal unsafe static void* Allocate(irr.core.nl* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.PxVec3Allocator* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void Deallocate(irr.core.nl* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.PxVec3Allocator* self, void* ptr)
     {
         delete(ptr);
     }
@@ -90,27 +90,27 @@ internal partial class Module1
         return self;
     }
     
-    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterialConst(irr.scene.aaz* self)
+    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterialConst(irr.scene.SMeshBufferLightMap* self)
     {
         return (irr.video.SMaterial*)((byte*)self + 0x18);
     }
     
-    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterial(irr.scene.aaz* self)
+    internal unsafe static irr.video.SMaterial* MeshBufferGetMaterial(irr.scene.SMeshBufferLightMap* self)
     {
         return (irr.video.SMaterial*)((byte*)self + 0x18);
     }
     
-    internal unsafe static void* MeshBufferGetVerticesConst(irr.scene.aaz* self)
+    internal unsafe static void* MeshBufferGetVerticesConst(irr.scene.SMeshBufferLightMap* self)
     {
         return (void*)*(int*)((byte*)self + 0xe8);
     }
     
-    internal unsafe static void* MeshBufferGetVertices(irr.scene.aaz* self)
+    internal unsafe static void* MeshBufferGetVertices(irr.scene.SMeshBufferLightMap* self)
     {
         return (void*)*(int*)((byte*)self + 0xe8);
     }
     
-    internal unsafe static uint MeshBufferGetVertexCount(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetVertexCount(irr.scene.SMeshBufferLightMap* self)
     {
         return (uint)*(int*)((byte*)self + 0xf0);
     }
@@ -118,33 +118,33 @@ internal partial class Module1
     /// <summary>
     /// This buffer type always reports 16-bit indices, matching the ushort index pointer at 0x100.
     /// </summary>
-    internal unsafe static irr.video.E_INDEX_TYPE MeshBufferGetIndexType(irr.scene.aaz* self)
+    internal unsafe static irr.video.E_INDEX_TYPE MeshBufferGetIndexType(irr.scene.SMeshBufferLightMap* self)
     {
         const int EIT_16BIT = 0;
         return (irr.video.E_INDEX_TYPE)EIT_16BIT;
     }
     
-    internal unsafe static ushort* MeshBufferGetIndicesConst(irr.scene.aaz* self)
+    internal unsafe static ushort* MeshBufferGetIndicesConst(irr.scene.SMeshBufferLightMap* self)
     {
         return (ushort*)*(int*)((byte*)self + 0x100);
     }
     
-    internal unsafe static ushort* MeshBufferGetIndices(irr.scene.aaz* self)
+    internal unsafe static ushort* MeshBufferGetIndices(irr.scene.SMeshBufferLightMap* self)
     {
         return (ushort*)*(int*)((byte*)self + 0x100);
     }
     
-    internal unsafe static uint MeshBufferGetIndexCount(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetIndexCount(irr.scene.SMeshBufferLightMap* self)
     {
         return (uint)*(int*)((byte*)self + 0x108);
     }
     
-    internal unsafe static irr.core.gs* MeshBufferGetBoundingBox(irr.scene.aaz* self)
+    internal unsafe static irr.core.gs* MeshBufferGetBoundingBox(irr.scene.SMeshBufferLightMap* self)
     {
         return (irr.core.gs*)((byte*)self + 0x118);
     }
     
-    internal unsafe static void MeshBufferSetBoundingBox(irr.scene.aaz* self, irr.core.gs* box)
+    internal unsafe static void MeshBufferSetBoundingBox(irr.scene.SMeshBufferLightMap* self, irr.core.gs* box)
     {
         *(float*)((byte*)self + 0x118) = *(float*)box;
         *(float*)((byte*)self + 0x118 + 0x4) = *(float*)((byte*)box + 0x4);
@@ -158,7 +158,7 @@ internal partial class Module1
     /// Recomputes the buffer bounding box at 0x118 from vertex positions. The vertex count is at
     /// 0xf0 and vertices are 0x2c bytes apart. With no vertices the box collapses to the origin.
     /// </summary>
-    internal unsafe static void MeshBufferRecalculateBoundingBox(irr.scene.aaz* self)
+    internal unsafe static void MeshBufferRecalculateBoundingBox(irr.scene.SMeshBufferLightMap* self)
     {
         byte* box;
         byte* vertex;
@@ -209,42 +209,42 @@ internal partial class Module1
     /// Vertices are 0x2c bytes each. The position sits at +0, the normal accessor reads +0xc and
     /// the texture coordinate accessor reads +0x1c. Index i is not bounds-checked.
     /// </summary>
-    internal unsafe static irr.core.vector3df* MeshBufferGetPositionConst(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetPositionConst(irr.scene.SMeshBufferLightMap* self, uint i)
     {
         return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
     }
     
-    internal unsafe static irr.core.vector3df* MeshBufferGetPosition(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetPosition(irr.scene.SMeshBufferLightMap* self, uint i)
     {
         return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8));
     }
     
-    internal unsafe static irr.core.vector3df* MeshBufferGetNormalConst(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetNormalConst(irr.scene.SMeshBufferLightMap* self, uint i)
     {
         return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
     }
     
-    internal unsafe static irr.core.vector3df* MeshBufferGetNormal(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.vector3df* MeshBufferGetNormal(irr.scene.SMeshBufferLightMap* self, uint i)
     {
         return (irr.core.vector3df*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0xc);
     }
     
-    internal unsafe static irr.core.eb* MeshBufferGetTCoordsConst(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.eb* MeshBufferGetTCoordsConst(irr.scene.SMeshBufferLightMap* self, uint i)
     {
         return (irr.core.eb*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0x1c);
     }
     
-    internal unsafe static irr.core.eb* MeshBufferGetTCoords(irr.scene.aaz* self, uint i)
+    internal unsafe static irr.core.eb* MeshBufferGetTCoords(irr.scene.SMeshBufferLightMap* self, uint i)
     {
         return (irr.core.eb*)((int)(i * 0x2cu) + *(int*)((byte*)self + 0xe8) + 0x1c);
     }
     
-    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetVertexMappingHint(irr.scene.aaz* self)
+    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetVertexMappingHint(irr.scene.SMeshBufferLightMap* self)
     {
         return (irr.scene.E_HARDWARE_MAPPING)(*(int*)((byte*)self + 0x10));
     }
     
-    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetIndexMappingHint(irr.scene.aaz* self)
+    internal unsafe static irr.scene.E_HARDWARE_MAPPING MeshBufferGetIndexMappingHint(irr.scene.SMeshBufferLightMap* self)
     {
         return (irr.scene.E_HARDWARE_MAPPING)(*(int*)((byte*)self + 0x14));
     }
@@ -253,7 +253,7 @@ internal partial class Module1
     /// Vertex and index mapping hints are stored separately at 0x10 and 0x14. EBT_VERTEX_AND_INDEX
     /// updates both, and any other buffer value changes nothing.
     /// </summary>
-    internal unsafe static void MeshBufferSetHardwareMappingHint(irr.scene.aaz* self, irr.scene.E_HARDWARE_MAPPING NewMappingHint, irr.scene.E_BUFFER_TYPE Buffer)
+    internal unsafe static void MeshBufferSetHardwareMappingHint(irr.scene.SMeshBufferLightMap* self, irr.scene.E_HARDWARE_MAPPING NewMappingHint, irr.scene.E_BUFFER_TYPE Buffer)
     {
         const int EBT_VERTEX = 1;
         const int EBT_INDEX = 2;
@@ -272,7 +272,7 @@ internal partial class Module1
     /// Bumps the change counters at 0x8 (vertex) and 0xc (index), which MeshBufferGetVertexChangedId and MeshBufferGetIndexChangedId report. The
     /// counters wrap on int overflow.
     /// </summary>
-    internal unsafe static void MeshBufferSetDirty(irr.scene.aaz* self, irr.scene.E_BUFFER_TYPE Buffer)
+    internal unsafe static void MeshBufferSetDirty(irr.scene.SMeshBufferLightMap* self, irr.scene.E_BUFFER_TYPE Buffer)
     {
         const int EBT_VERTEX = 1;
         const int EBT_INDEX = 2;
@@ -287,12 +287,12 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static uint MeshBufferGetVertexChangedId(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetVertexChangedId(irr.scene.SMeshBufferLightMap* self)
     {
         return (uint)*(int*)((byte*)self + 0x8);
     }
     
-    internal unsafe static uint MeshBufferGetIndexChangedId(irr.scene.aaz* self)
+    internal unsafe static uint MeshBufferGetIndexChangedId(irr.scene.SMeshBufferLightMap* self)
     {
         return (uint)*(int*)((byte*)self + 0xc);
     }
@@ -841,7 +841,7 @@ internal partial class Module1
         return *(float*)((byte*)self + 0x270);
     }
     
-    internal unsafe static SplineObject** SplineObjectArrayAt(irr.core.abh* self, uint index)
+    internal unsafe static SplineObject** SplineObjectArrayAt(irr.core.SplineObjectArray* self, uint index)
     {
         return (SplineObject**)((int)(index * 0x4u) + *(int*)self);
     }
@@ -856,12 +856,12 @@ internal partial class Module1
         delete(ptr);
     }
     
-    internal unsafe static void* Allocate(irr.core.aav* self, uint cnt)
+    internal unsafe static void* Allocate(irr.core.vector3dfAllocator* self, uint cnt)
     {
         return @new(cnt);
     }
     
-    internal unsafe static void Deallocate(irr.core.aav* self, void* ptr)
+    internal unsafe static void Deallocate(irr.core.vector3dfAllocator* self, void* ptr)
     {
         delete(ptr);
     }
@@ -869,7 +869,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a vector in place at ptr. A null ptr is skipped without error.
     /// </summary>
-    internal unsafe static void ConstructElement(irr.core.aav* self, irr.core.vector3df* ptr, irr.core.vector3df* e)
+    internal unsafe static void ConstructElement(irr.core.vector3dfAllocator* self, irr.core.vector3df* ptr, irr.core.vector3df* e)
     {
         irr.core.vector3df* target;
         target = ptr;

@@ -45,7 +45,7 @@ internal unsafe partial class Module1
     /// Binary search for the event pointer between indices left and right, both included, of the
     /// sorted array; its index, or -1.
     /// </summary>
-    internal static int EventArrayBinarySearch(irr.core.aga* a, FMOD.Event** element, int left, int right)
+    internal static int EventArrayBinarySearch(irr.core.EventArray* a, FMOD.Event** element, int left, int right)
     {
         var data = (FMOD.Event**)a->mFixedSizeAllocator;
         while (left <= right)

@@ -97,11 +97,11 @@ internal unsafe partial class Module1
         *((byte*)a + 44) = *((byte*)b + 44);
         return a;
     }
-    internal static void* Allocate(irr.core.alv* a, uint cnt)
+    internal static void* Allocate(irr.core.MovingObjectAllocator* a, uint cnt)
     {
         return @new(cnt);
     }
-    internal static void Deallocate(irr.core.alv* a, void* ptr)
+    internal static void Deallocate(irr.core.MovingObjectAllocator* a, void* ptr)
     {
         delete(ptr);
     }
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy-constructs into storage that is already allocated; a null slot is skipped.
     /// </summary>
-    internal static void ConstructElement(irr.core.alv* a, MoveObjectInfo.MovingObject* ptr, MoveObjectInfo.MovingObject* e)
+    internal static void ConstructElement(irr.core.MovingObjectAllocator* a, MoveObjectInfo.MovingObject* ptr, MoveObjectInfo.MovingObject* e)
     {
         if (ptr == null)
         {

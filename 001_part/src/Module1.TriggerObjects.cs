@@ -123,7 +123,7 @@ internal partial class Module1
 	/// to be written and bit 2 of the mode word at +64 is set. Passing -1 only steps the position
 	/// back and reports 0, so -1 never reads as failure.
 	/// </summary>
-	internal unsafe static int StringBufPutBackFail(akp* self, int _Meta)
+	internal unsafe static int StringBufPutBackFail(stringbuf* self, int _Meta)
 	{
 		if (StreambufGetCurrent((uf*)self) != null && (ulong)(long)StreambufGetCurrent((uf*)self) > (ulong)(long)StreambufGetBegin((uf*)self))
 		{
@@ -163,7 +163,7 @@ internal partial class Module1
 	/// Peeks the next character without consuming it and returns -1 when none is available. The
 	/// byte cast keeps characters at or above 0x80 from turning negative and colliding with -1.
 	/// </summary>
-	internal unsafe static int StringBufUnderflow(akp* self)
+	internal unsafe static int StringBufUnderflow(stringbuf* self)
 	{
 		if (StreambufGetCurrent((uf*)self) != null)
 		{
@@ -193,7 +193,7 @@ internal partial class Module1
 	/// and put areas and the high-water mark, and drops the ownership bit, so running this twice
 	/// does not free the buffer a second time.
 	/// </summary>
-	internal unsafe static void StringBufTidy(akp* self)
+	internal unsafe static void StringBufTidy(stringbuf* self)
 	{
 		if ((*(int*)((IntPtr)self + 64) & 1) != 0)
 		{
@@ -815,7 +815,7 @@ internal partial class Module1
 			do
 			{
 				int src = *(int*)self + offset;
-				ConstructElement((aav*)dest, src - 12, src);
+				ConstructElement((vector3dfAllocator*)dest, src - 12, src);
 				next++;
 				offset += 12;
 			}
@@ -826,7 +826,7 @@ internal partial class Module1
 	/// <summary>
 	/// Quaternions are 16 bytes each, so index 3 lies at byte 48 past the array base.
 	/// </summary>
-	internal unsafe static quaternion* QuaternionArrayAt(alh* self, uint index)
+	internal unsafe static quaternion* QuaternionArrayAt(quaternionArray* self, uint index)
 	{
 		return (quaternion*)((int)(index * 16u) + *(int*)self);
 	}

@@ -26,8 +26,8 @@ public unsafe class EngineTests
         byte* tween = Zeroed(44);
         *(float*)(tween + 28) = 5f;
         *(int*)(tween + 40) = 1;
-        Module1.TweenUpdate((zp*)tween, 0.1f);
-        Assert.True(Module1.TweenHasFinished((zp*)tween));
+        Module1.TweenUpdate((Tween*)tween, 0.1f);
+        Assert.True(Module1.TweenHasFinished((Tween*)tween));
 
         byte* screen = Zeroed(400);
         Module1.ScreenStartFadeIn((CGUIScreen*)screen, 0f);

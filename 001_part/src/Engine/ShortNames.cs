@@ -16,13 +16,13 @@ internal struct aha { }
 
 internal struct ahe { }
 
-internal struct ahf { }
+internal struct LimbControlAllocator { }
 
 internal struct akm { }
 
 internal struct ako { }
 
-internal struct akp { }
+internal struct stringbuf { }
 
 internal struct aks
 {
@@ -33,7 +33,7 @@ internal struct ale { }
 
 internal struct alf { }
 
-internal struct alh { }
+internal struct quaternionArray { }
 
 internal struct cj { }
 
@@ -53,7 +53,7 @@ internal struct fp { }
 
 internal struct gr { }
 
-internal struct hl { }
+internal struct LanguageDescriptionAllocator { }
 
 internal struct ia { }
 
@@ -97,7 +97,7 @@ internal struct rd
 
 internal struct ro { }
 
-internal struct rp { }
+internal struct AnimatedMeshNodeArray { }
 
 internal struct rq { }
 
@@ -120,11 +120,11 @@ internal struct tx { }
 
 internal struct ud { }
 
-internal struct zp { }
+internal struct Tween { }
 
 internal struct ey { }
 
-internal struct er { }
+internal struct DynamicNodeCallback { }
 
 internal struct sa { }
 

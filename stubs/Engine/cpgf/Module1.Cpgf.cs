@@ -33,13 +33,13 @@ internal unsafe partial class Module1
 
     internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsControls* obj, f.mp* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.yn* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsAudio* obj, f.SettingsAudioValueMethod* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
-    internal static cpgf.ic* CallbackBindMember(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.yr* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
+    internal static cpgf.ic* CallbackBindMember(cpgf.callback_internal.ib* self, CGUISettingsGame* obj, f.SettingsGameMethod* func, int unused) => (cpgf.ic*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.ys* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsGame* obj, f.SettingsGameValueMethod* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
-    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.yx* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
+    internal static cpgf.kh* CallbackBindMember(cpgf.callback_internal.kg* self, CGUISettingsGraphics* obj, f.SettingsGraphicsValueMethod* func, int unused) => (cpgf.kh*)CpgfBind(self, obj, func);
 
     // Copying a callback: the copy gets a block of its own.
     private static void CpgfCopy(void* target, void* source)
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
 
     internal static void CallbackInvoke(cpgf.callback_internal.lt* callback, irr.gui.IGUIElement* element) => CpgfInvoke(callback, element, true);
 
-    internal static void CallbackListInvoke(cpgf.callback_internal.rc* list) => CpgfInvokeList(list, null, false);
+    internal static void CallbackListInvoke(cpgf.callback_internal.VoidCallbackList* list) => CpgfInvokeList(list, null, false);
 
     internal static void CallbackListInvoke(rz* list, LevelCallbackEvent* p0) => CpgfInvokeList(list, p0, true);
 }

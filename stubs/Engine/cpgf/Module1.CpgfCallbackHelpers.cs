@@ -4,7 +4,7 @@
 internal unsafe partial class Module1
 {
     /// <summary>Calls the PhysicsObject's callback (at +272) with the object as its argument.</summary>
-    internal static void CallbackInvoke(er* callback, IDynamicNode* node)
+    internal static void CallbackInvoke(DynamicNodeCallback* callback, IDynamicNode* node)
     {
         CpgfInvoke(callback, node, true);
     }

@@ -9,9 +9,9 @@ internal struct ib { }
 
 internal struct lt { }
 
-internal struct aml { }
+internal struct ValueCallback { }
 
 internal struct zr { }
 
-internal struct rc { }
+internal struct VoidCallbackList { }
 

@@ -1,13 +1,13 @@
 // Stand-in for the member-function types (namespace f) that cpgf callbacks bind: only the members that Module1 uses.
 namespace f;
 
-internal struct yx { }
+internal struct SettingsGraphicsValueMethod { }
 
-internal struct ys { }
+internal struct SettingsGameValueMethod { }
 
-internal struct yr { }
+internal struct SettingsGameMethod { }
 
-internal struct yn { }
+internal struct SettingsAudioValueMethod { }
 
 internal struct mp { }
 
@@ -17,21 +17,21 @@ internal struct lx { }
 
 internal struct la { }
 
-internal struct anh { }
+internal struct ObjectiveCenterMethod { }
 
-internal struct acn { }
+internal struct InputManagerMethod { }
 
-internal struct acm { }
+internal struct SoundManagerMethod { }
 
-internal struct acl { }
+internal struct LightManagerMethod { }
 
-internal struct ack { }
+internal struct LogManagerMethod { }
 
-internal struct acj { }
+internal struct EffectHandlerMethod { }
 
-internal struct aci { }
+internal struct PhysicsManagerMethod { }
 
-internal struct ach { }
+internal struct ScreenManagerMethod { }
 
-internal struct acg { }
+internal struct CameraManagerMethod { }
 

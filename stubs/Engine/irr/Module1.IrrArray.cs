@@ -32,7 +32,7 @@ internal unsafe partial class Module1
         IrrArrayInsert(array, element, index, 36);
     }
 
-    internal static void UIntArrayInsert(irr.core.qk* array, uint* element, uint index)
+    internal static void UIntArrayInsert(irr.core.u32Array* array, uint* element, uint index)
     {
         IrrArrayInsert(array, element, index, 4);
     }
@@ -43,14 +43,14 @@ internal unsafe partial class Module1
         Construct((SDefineExp*)IrrArrayOpenSlot(array, index, (uint)sizeof(SDefineExp)), &copy);
     }
 
-    internal static void DimensionArrayInsert(irr.core.yw* array, irr.core.bm* element, uint index)
+    internal static void DimensionArrayInsert(irr.core.dimension2duArray* array, irr.core.bm* element, uint index)
     {
         // Two 32-bit fields (see DimensionEquals).
         IrrArrayInsert(array, element, index, 8);
     }
 
     /// <summary>linear_search from the start index for an equal pointer; -1 when absent.</summary>
-    internal static int AnimatedMeshNodeArrayLinearSearch(rp* array, irr.scene.IAnimatedMeshSceneNode** element, uint start)
+    internal static int AnimatedMeshNodeArrayLinearSearch(AnimatedMeshNodeArray* array, irr.scene.IAnimatedMeshSceneNode** element, uint start)
     {
         uint used = *(uint*)((byte*)array + 8);
         uint* data = (uint*)(nint)(*(uint*)array);
@@ -83,12 +83,12 @@ internal unsafe partial class Module1
     }
 
     // reallocate(new_size, canShrink) for each element type.
-    internal static void ParticleArrayReallocate(irr.core.ta* array, uint newSize, bool canShrink)
+    internal static void ParticleArrayReallocate(irr.core.SParticleArray* array, uint newSize, bool canShrink)
     {
         IrrArrayReallocate(array, newSize, canShrink, (uint)sizeof(irr.scene.SParticle));
     }
 
-    internal static void IndexArrayReallocate(irr.core.qh* array, uint newSize, bool canShrink)
+    internal static void IndexArrayReallocate(irr.core.u16Array* array, uint newSize, bool canShrink)
     {
         // 2-byte indices (see IndexArrayAt).
         IrrArrayReallocate(array, newSize, canShrink, 2);
@@ -99,7 +99,7 @@ internal unsafe partial class Module1
         IrrArrayReallocate(array, newSize, canShrink, 36);
     }
 
-    internal static void ClothParticleArrayReallocate(irr.core.ti* array, uint newSize, bool canShrink)
+    internal static void ClothParticleArrayReallocate(irr.core.PxClothParticleArray* array, uint newSize, bool canShrink)
     {
         // 16-byte cloth particles (see ClothParticleArraySetUsed).
         IrrArrayReallocate(array, newSize, canShrink, 16);

@@ -21,25 +21,25 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Inserts an 8-byte position into the glyph position cache.</summary>
-	internal static void PositionArrayInsert(jv* array, ea* element, uint index)
+	internal static void PositionArrayInsert(PositionArray* array, ea* element, uint index)
 	{
 		IrrArrayInsert(array, element, index, 8u);
 	}
 
 	/// <summary>Inserts a 16-byte rectangle.</summary>
-	internal static void RectArrayInsert(jx* array, ji* element, uint index)
+	internal static void RectArrayInsert(RectArray* array, ji* element, uint index)
 	{
 		IrrArrayInsert(array, element, index, 16u);
 	}
 
 	/// <summary>Inserts an 8-byte HUD texture entry.</summary>
-	internal static void HudTextureArrayInsert(amr* array, CGUIHud.HudTextureInfo* element, uint index)
+	internal static void HudTextureArrayInsert(HudTextureArray* array, CGUIHud.HudTextureInfo* element, uint index)
 	{
 		IrrArrayInsert(array, element, index, 8u);
 	}
 
 	/// <summary>Reallocates the array of 48-byte glyphs.</summary>
-	internal static void GlyphArrayReallocate(aoj* array, uint newSize, bool canShrink)
+	internal static void GlyphArrayReallocate(GlyphArray* array, uint newSize, bool canShrink)
 	{
 		IrrArrayReallocate(array, newSize, canShrink, 48u);
 	}
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
 	// ---- element copies ----
 
 	/// <summary>The 12-byte element copy with the addresses given as 32-bit values.</summary>
-	internal static void ConstructElement(aav* self, int ptr, int e)
+	internal static void ConstructElement(vector3dfAllocator* self, int ptr, int e)
 	{
 		ConstructElement(self, (vector3df*)(uint)ptr, (vector3df*)(uint)e);
 	}

@@ -89,7 +89,7 @@ internal unsafe partial class Module1
     // ---- arrays ----
 
     /// <summary>array&lt;PxOctoSegment*&gt;::insert (SegmentArrayPushBack appends at the count).</summary>
-    internal static void OctoSegmentArrayInsert(ua* array, PxOctoSegment** element, uint index)
+    internal static void OctoSegmentArrayInsert(PxOctoSegmentArray* array, PxOctoSegment** element, uint index)
     {
         IrrArrayInsert(array, element, index, 4u);
     }
@@ -217,7 +217,7 @@ internal unsafe partial class Module1
     /// array&lt;PhysicsObject*&gt;::binary_search over [left, right] of the sorted pointers (ordered
     /// by address, as the heapsort before it orders them): the index of the element, or -1.
     /// </summary>
-    internal static int PhysicsObjectArrayBinarySearch(nh* self, PhysicsObject** element, int left, int right)
+    internal static int PhysicsObjectArrayBinarySearch(PhysicsObjectArray* self, PhysicsObject** element, int left, int right)
     {
         return IrrArrayBinarySearch(self, *(uint*)element, left, right);
     }

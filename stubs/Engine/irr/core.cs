@@ -17,15 +17,15 @@ internal struct aam { }
 
 internal struct aau { }
 
-internal struct aav { }
+internal struct vector3dfAllocator { }
 
-internal struct abh { }
+internal struct SplineObjectArray { }
 
 internal struct abx { }
 
 internal struct acx { }
 
-internal struct aga
+internal struct EventArray
 {
     internal int mFixedSizeAllocator;
     internal uint mSize;
@@ -61,7 +61,7 @@ internal struct ahm
 
 internal struct ahn { }
 
-internal struct ajo { }
+internal struct PairArray { }
 
 internal struct ajq
 {
@@ -86,7 +86,7 @@ internal struct akb
 
 internal struct akg { }
 
-internal struct alv { }
+internal struct MovingObjectAllocator { }
 
 internal struct alz
 {
@@ -98,25 +98,25 @@ internal struct amb
     internal struct amc { }
 }
 
-internal struct amh { }
+internal struct StaticTextArray { }
 
 internal struct amq { }
 
-internal struct amr { }
+internal struct HudTextureArray { }
 
 internal struct anp
 {
     internal struct anq { }
 }
 
-internal struct aog { }
+internal struct ByteArray { }
 
 internal struct aoh
 {
     internal struct aoi { }
 }
 
-internal struct aoj { }
+internal struct GlyphArray { }
 
 internal struct aok
 {
@@ -184,13 +184,13 @@ internal struct ez { }
 
 internal struct fa { }
 
-internal struct fb { }
+internal struct PairAllocator { }
 
 internal struct fc { }
 
 internal struct fe { }
 
-internal struct ff { }
+internal struct TieDescriptionAllocator { }
 
 internal struct fi { }
 
@@ -265,19 +265,19 @@ internal struct jt { }
 
 internal struct ju { }
 
-internal struct jv { }
+internal struct PositionArray { }
 
-internal struct jx { }
+internal struct RectArray { }
 
-internal struct jy { }
+internal struct RectAllocator { }
 
 internal struct ka { }
 
-internal struct kb { }
+internal struct GlyphPageArray { }
 
 internal struct kc { }
 
-internal struct kd { }
+internal struct GlyphAllocator { }
 
 internal struct kz { }
 
@@ -300,15 +300,15 @@ internal struct mg { }
 
 internal struct mh { }
 
-internal struct nh { }
+internal struct PhysicsObjectArray { }
 
-internal struct ni { }
+internal struct InstancedInfoArray { }
 
 internal struct nj { }
 
-internal struct nk { }
+internal struct PxVec3Array { }
 
-internal struct nl { }
+internal struct PxVec3Allocator { }
 
 internal struct nm { }
 
@@ -341,9 +341,9 @@ internal struct pj
 
 internal struct px { }
 
-internal struct qh { }
+internal struct u16Array { }
 
-internal struct qk { }
+internal struct u32Array { }
 
 // x, y, z, w at float offsets 0..3 (w last).
 internal struct quaternion
@@ -354,7 +354,7 @@ internal struct quaternion
     internal float W;
 }
 
-internal struct rg { }
+internal struct NotifyDetailsAllocator { }
 
 internal struct rh { }
 
@@ -371,27 +371,27 @@ internal struct sq
     internal struct sr { }
 }
 
-internal struct su { }
+internal struct TouchInfoAllocator { }
 
 internal struct sw { }
 
 internal struct sx { }
 
-internal struct sy { }
+internal struct rectf { }
 
 internal struct sz { }
 
-internal struct ta { }
+internal struct SParticleArray { }
 
-internal struct tb { }
+internal struct SParticleAllocator { }
 
 internal struct tg { }
 
 internal struct th { }
 
-internal struct ti { }
+internal struct PxClothParticleArray { }
 
-internal struct tj { }
+internal struct PxClothParticleAllocator { }
 
 internal struct tl
 {
@@ -402,21 +402,21 @@ internal struct triangle3df { }
 
 internal struct triangle3dfAllocator { }
 
-internal struct tz { }
+internal struct PxUserDataArray { }
 
-internal struct ua { }
+internal struct PxOctoSegmentArray { }
 
 internal struct ub { }
 
 internal struct uc { }
 
-internal struct ur { }
+internal struct PxMaterialArray { }
 
 internal struct us { }
 
-internal struct uz { }
+internal struct VertexBufferArray { }
 
-internal struct vb { }
+internal struct PxSimulationStatisticsArray { }
 
 internal struct vd { }
 
@@ -441,13 +441,13 @@ internal struct vh { }
 
 internal struct vi { }
 
-internal struct vj { }
+internal struct ForceDescriptorAllocator { }
 
 internal struct vm { }
 
 internal struct vq { }
 
-internal struct vr { }
+internal struct LightDistanceElementAllocator { }
 
 internal struct vs
 {
@@ -456,7 +456,7 @@ internal struct vs
 
 internal struct vu { }
 
-internal struct vv { }
+internal struct stringcArray { }
 
 internal struct wc { }
 
@@ -480,7 +480,7 @@ internal struct xq
 
 internal struct xx { }
 
-internal struct yw { }
+internal struct dimension2duArray { }
 
 internal struct ze { }
 
@@ -490,9 +490,9 @@ internal struct zg { }
 
 internal struct zh { }
 
-internal struct zi { }
+internal struct SubtitleInfoAllocator { }
 
-internal struct zk { }
+internal struct SpriteInfoAllocator { }
 
 internal struct zt { }
 

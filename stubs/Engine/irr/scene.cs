@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace irr.scene;
 
-internal struct aaz { }
+internal struct SMeshBufferLightMap { }
 
 internal struct CGridSceneNode { }
 

@@ -145,11 +145,11 @@ internal struct ug { }
 
 // 16-bit contact pair flags.
 [StructLayout(LayoutKind.Sequential, Size = 2)]
-internal struct uh { }
+internal struct PxContactPairFlags { }
 
 // 8-bit mesh geometry flags.
 [StructLayout(LayoutKind.Sequential, Size = 1)]
-internal struct uq { }
+internal struct PxMeshGeometryFlags { }
 
 internal struct uv { }
 

@@ -65,7 +65,7 @@ internal unsafe partial class Module1
 	/// <summary>The string buffer's destructor body: it frees an owned buffer through StringBufTidy.</summary>
 	internal static void StringbufDestruct(akm* self)
 	{
-		StringBufTidy((akp*)self);
+		StringBufTidy((stringbuf*)self);
 	}
 
 	/// <summary>The stream buffer's destructor: it frees the locale object it holds at +56.</summary>
